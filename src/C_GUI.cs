@@ -1703,5 +1703,6 @@ namespace AL4_project
         public override void M_create_control() { }
         public override void M_Make_default() { }
         public override void M_Make_cancel() { }
+        public override void M_Click() { }
     }
 }

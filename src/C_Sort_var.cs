@@ -33,7 +33,7 @@ namespace AL4_project
         /**
         Compares two elements by the current sorting variant.
         **/
-        public override long M_data_compare(long X_E1, long X_E2)
+        public override int M_data_compare(int X_E1, int X_E2)
         {
             // Recursion depth is checked before the counter is incremented, so the finally block
             // only decrements after a matching increment.
@@ -51,7 +51,7 @@ namespace AL4_project
                 // Variant 0 means no sorting: every pair compares equal, and the Descending flag
                 // is skipped because the method returns at once.
                 case 0:
-                    return Result;
+                    return (int)Result;
                 case 1:
                     // Variant 1 orders by type, then by name within the same type.
                     Result = C_Sort_var.M_compare(obj.F_Types.get_str((int)X_E1), obj.F_Types.get_str((int)X_E2));
@@ -70,7 +70,7 @@ namespace AL4_project
                 {
                     Result = -Result;
                 }
-                return Result;
+                return (int)Result;
             }
             catch (TooDeepRecursionException e)
             {
@@ -92,7 +92,7 @@ namespace AL4_project
         /**
         Swaps two elements in all the lists.
         **/
-        public override void M_data_swap(long X_E1, long X_E2)
+        public override void M_data_swap(int X_E1, int X_E2)
         {
             if (m.Recursion_counter > m.Max_recursion_deep)
             {
@@ -365,11 +365,11 @@ namespace AL4_project
         {
         }
 
-        public override long M_data_compare(long X_E1 ,long X_E2)
+        public override int M_data_compare(int X_E1 ,int X_E2)
         {
             return 0;
         }
-        public override void M_data_swap(long X_E1 ,long X_E2)
+        public override void M_data_swap(int X_E1 ,int X_E2)
         {
         }
     }

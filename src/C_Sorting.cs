@@ -1203,6 +1203,13 @@ catch (System.OutOfMemoryException E_32) {
 					if (X_A < X_B) { Result_Temp = (double)(X_A); return Result_Temp; };
 					Result_Temp = (double)(X_B); return Result_Temp;
 				}
+				public static double M_Restrict(double X_V, double X_Min, double X_Max)
+				{
+					double Result_Temp = 0;
+					
+					// X_V kept within X_Min..X_Max: (5, 0, 3) gives 3, (-1, 0, 3) gives 0.
+					Result_Temp = M_Minimum_of_two_real_values(M_Maximum_of_two_values(X_V, X_Min), X_Max); return Result_Temp;
+				}
 				public static string M_Min1(string X_A, string X_B)
 				{
 					string Result_Temp = "";

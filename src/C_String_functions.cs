@@ -193,6 +193,16 @@ public static String M_Remove_starting(String X_S, String X_T) {
   return Result;
   }
 
+// Method after
+public static String M_After(String X_S, String X_What) {
+  String Result = "";
+  // The text after the first X_What; "" when X_What does not occur. Example: "a=b=c" with "="
+  // gives "b=c".
+  int k = AL4.AL4_system.Find_str(X_S, X_What);
+  if(k >= 0) Result = AL4.AL4_system.Substring(X_S, k + X_What.Length, X_S.Length-1);
+  return Result;
+  }
+
 // Method exclude
 public static String M_Exclude(String X_S, String X_W) {
   // Removes every occurrence of X_W, one per pass, restarting the search from the front each time.

@@ -422,5 +422,24 @@ public virtual void M_set_form_sender(AL4.Ref_obj X_Who)
 {
 AL4.AL4_object.Object_assign_weak(ref ((C_Form)((C_Control)THIS.hard_link.Obj).F_Form_.Obj.write).F_sender_,X_Who.Obj);
 }
+/// <summary>
+/// Clicks the control from code: the form's click handler runs with this control as sender, as
+/// after a real click, and the previous sender is put back afterwards.
+/// </summary>
+public virtual void M_Click()
+{
+AL4.Ref_obj keep_sender = C_Control.NoneObj_C_Control.hard_link;
+try
+{
+AL4.AL4_object.Object_assign_hard(ref keep_sender, ((C_Form)((C_Control)THIS.hard_link.Obj).F_Form_.Obj).F_sender_.Obj);
+THIS.Do.M_set_form_sender(THIS.hard_link);
+C_AL4_form.M_Control_click(THIS.hard_link);
+}
+finally
+{
+THIS.Do.M_set_form_sender(keep_sender);
+keep_sender.Ref_dec_hard();
+}
+}
 }
 }

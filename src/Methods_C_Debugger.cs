@@ -257,7 +257,7 @@ namespace AL4_project
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_n_start;
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
                       // A different tab is opened or selected only when the stopped class is not
                       // already the current source.
                       if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
@@ -283,7 +283,7 @@ namespace AL4_project
                     {
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
                     }
@@ -1326,7 +1326,7 @@ namespace AL4_project
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_pos;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
              {
               bool L_52=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Ignore_cs;
@@ -1346,7 +1346,7 @@ namespace AL4_project
         {
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
@@ -1360,7 +1360,7 @@ namespace AL4_project
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_pos;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
              {
               bool L_53=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Ignore_cs;
@@ -1380,7 +1380,7 @@ namespace AL4_project
         {
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
