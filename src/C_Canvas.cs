@@ -22,6 +22,14 @@ namespace AL4_project
         public static string[] Names_E_brush_style      =	 { "'SOLID_BRUSH'", "'CLEAR_BRUSH'", "'HORIZONTAL'", "'VERTICAL'", "'DIAGONAL'", "'BDIAGONAL'", "'CROSS'", "'DIAGONAL_CROSS'" };
         public static string[] Names_E_units            =	 { "'POINTS'", "'PIXELS'", "'INCHES'", "'CENTIMETERS'" };
         public static string[] Names_E_quality          =	 { "'HIGH'", "'MEDIUM'", "'LOW'" };
+        /// <summary>
+        /// Values of F_Brush, F_Units and F_Pen_style and the system colour indexes of
+        /// M_System_color, by their position in the Names_E_ arrays above.
+        /// </summary>
+        public static class enum_CanvBrush { public const byte Clear = 1; }
+        public static class enum_CanvUnit { public const byte Pixels = 1; }
+        public static class C_Pen_style { public const byte Solid = 0; }
+        public static class E_System_color { public const byte SysColor_windowtext = 21; }
 
         public Ref_obj F_Bitmap_; // if none, the canvas if for a control
         public Ref_obj F_Control_; // The control the canvas paints, if any

@@ -22,6 +22,12 @@ public static C_Designer DummyObj_C_Designer = null;
 /// Display names for view_style values 0-3, indexed by F_view_style.
 /// </summary>
 public static string[]   Names_E_view_style = { "'USUAL'", "'NAMES'", "'ALIASES'", "'COLUMNS'"  };
+/// <summary>
+/// Values of C_Info_control.F_Kind, by the order of C_Info_control.Names_E_item_kind (FORM, COLUMN,
+/// CONTROL).
+/// </summary>
+public static class E_ctrl_kind { public const byte Kind_form = 0, Kind_vertical = 1, Kind_own_control = 2; }
+public static class Ckind_target { public const byte Column = 1, Control_item = 2; }
 public static FixAStr DATA = new FixAStr(new string[] { "" });
 public Ref_obj F_Ide_;
 public Ref_obj F_Ide_source_;

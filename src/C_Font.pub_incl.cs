@@ -14,6 +14,11 @@ namespace AL4_project {
     /// what the current native handle was built from.
     /// </summary>
     public class C_Font : AL4_object {
+        /// <summary>
+        /// Style flags of an int style set (as in C_Report cells), one bit per Names_E_font_attr
+        /// entry.
+        /// </summary>
+        public static class C_Font_style { public const byte Bold = 1, Italic = 2, Underline = 4, Strikeout = 8; }
         
         public int F_Handle;
         public Ref_obj F_Canvas_;

@@ -1954,6 +1954,68 @@ namespace AL4_project
         return NoneObj_St_c_rep.hard_link;
         }
       }
+    /// <summary>
+    /// One queued form event. The common forms keep their queued and in-progress events in arrays
+    /// of these; only the NONE record, the arrays' default item, is used.
+    /// </summary>
+    public class St_event_q: Structure_any
+      {
+      public static St_event_q NoneObj_St_event_q;
+      public static St_event_q DummyObj_St_event_q;
+      public override Ref_obj Clone()
+        {
+        St_event_q New_instance = new St_event_q();
+        New_instance.hard_link = new Ref_obj(New_instance, 0);
+        New_instance.weak_link = new Ref_obj(New_instance, 1);
+        New_instance.Write = New_instance;
+        return New_instance.hard_link;
+        }
+      public St_event_q Write
+        {
+        get {return (St_event_q) write;}
+        set {write = value;}
+        }
+      public static Ref_obj New()
+        {
+        St_event_q Result = new St_event_q();
+        Result.hard_link = new Ref_obj(Result, 0);
+        Result.weak_link = new Ref_obj(Result, 1);
+        Result.Write = Result;
+        return Result.hard_link;
+        }
+      public static Ref_obj New_nofields()
+        {
+        St_event_q Result = new St_event_q();
+        Result.hard_link = new Ref_obj(Result, 2);
+        Result.weak_link = new Ref_obj(Result, 1);
+        Result.Write = Result;
+        return Result.hard_link;
+        }
+      public static void init_class_St_event_q()
+        {
+        NoneObj_St_event_q = (St_event_q)New_nofields().Obj;
+        NoneObj_St_event_q.hard_link.Count = -1;
+        NoneObj_St_event_q.Is_NONE_object = true;
+        DummyObj_St_event_q = (St_event_q)New_nofields().Obj;
+        NoneObj_St_event_q.write = DummyObj_St_event_q;
+        }
+      public override AL4_object NONE_base_obj()
+        {
+        return null;
+        }
+      public override Ref_obj NONE_obj_instance()
+        {
+        return NoneObj_St_event_q.hard_link;
+        }
+      }
+    /// <summary>
+    /// Sizing options of M_Set_size, by the order of Names_E_sizing: the size is kept within the
+    /// monitor (screen) that holds the form.
+    /// </summary>
+    public static class En_size_by
+      {
+      public const Byte screen = 0;
+      }
     // SECTION POS_CONST_FIX
     public static FixAStr DATA;// V_I=[1,0]
     /// <summary>

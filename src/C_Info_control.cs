@@ -11,6 +11,15 @@ public class C_Info_control: AL4_object
 	/// Display names for the values of F_Kind, in value order.
 	/// </summary>
 	public static string[] Names_E_item_kind;
+	/// <summary>
+	/// Values of F_Kind (Names_E_item_kind), F_Layout (C_Form.Names_E_layout: TOP, BOTTOM),
+	/// F_Controls_layout (C_Form.Names_E_controls_layout) and F_Form_positioning
+	/// (C_Form.Names_E_positioning).
+	/// </summary>
+	public static class E_kind { public const byte E_Separator = 2; }
+	public static class E_layout { public const byte E_Vert = 3, E_Horizo = 4; }
+	public static class E_controls_layout { public const byte E_Normal = 0; }
+	public static class E_positioning { public const byte E_Screen_center = 1; }
 	public byte F_Kind;
 	/// <summary>
 	/// Hides the inherited F_Class, so code holding an AL4_object reference reads the base field,

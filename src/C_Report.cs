@@ -21,6 +21,15 @@ namespace AL4_project
 		public static string[] Names_E_move_pos = new string[]{"'NOT_MOVE'","'MOVE_DOWN'","'MOVE_RIGHT'"};
 		public static string[] Names_E_page_size = new string[]{"'A4'","'A3'","'A5'","'CUSTOM_SIZE'"};
 		public static string[] Names_E_kind_command = new string[]{"'RECT'","'LINE'","'TEXT'","'COUNT'"};
+		/// <summary>
+		/// Values of the byte fields above, by their position in the Names_E_ arrays: command kinds
+		/// (Names_E_kind_command), relative moves (Names_E_move_pos), wrapping (Names_E_wrap) and page
+		/// formats (Names_E_page_size).
+		/// </summary>
+		public static class C_Report_commands { public const byte Fill = 0, Stroke = 1, Text = 2, Pager = 3; }
+		public static class C_Relative_move { public const byte Down = 1, Right = 2; }
+		public static class C_Wrapping { public const byte Syllabels = 2; }
+		public static class C_Page_format { public const byte Ax_P = 0; }
 		public AL4.DynAStr F_all_font_faces;
 		public AL4.DynAStr F_Band_names;
 		public AL4.DynAObjHard F_Cells;

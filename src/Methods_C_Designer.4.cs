@@ -152,7 +152,7 @@ namespace AL4_project {
 			Ref_obj var_p75=C_Geometry.St_point.New();
 			try {
 			try {
-			C_Canvas.enum_CanvBrush old_brush;
+			byte old_brush;
 			double old_pen_width;
 			int old_foreground, old_background;
 			// Navigation buttons keep their own look, so nothing is painted for them and the
