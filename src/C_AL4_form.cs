@@ -545,6 +545,13 @@ namespace AL4_project
        AF.Size=new Size(w,h);
       }
 
+      public static void M_Set_form_min_size(int X_F,int X_W,int X_H)
+      {if (X_F==0) return;
+       // The sizes are device pixels; the user cannot make the form smaller than this.
+       AL4Form AF = (AL4Form)AL4Form.All_descriptors[X_F];
+       AF.MinimumSize=new Size(X_W,X_H);
+      }
+
       public static byte M_Get_form_state(int X_F)
       {byte r = 0;
        AL4Form AF = (AL4Form)AL4Form.All_descriptors[X_F];

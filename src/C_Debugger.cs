@@ -692,6 +692,13 @@ namespace AL4_project
          finally {AL4_system.Recursion_counter=(long)(AL4_system.Recursion_counter-1);}
         }
       /// <summary>
+      /// Sets the smallest size, in device pixels, to which the dialog can be made.
+      /// </summary>
+      public virtual void M_Set_size_min(int X_W,int X_H)
+        {
+         C_AL4_form.M_Set_form_min_size(THIS.F_Handle,X_W,X_H);
+        }
+      /// <summary>
       /// The default hint prefix is empty. Subclasses may override it.
       /// </summary>
       public virtual string M_prefix_text_hint(AL4.Ref_obj X_c)
