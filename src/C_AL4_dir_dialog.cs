@@ -174,16 +174,4 @@ public static bool M_Show_dir_dialog(Ref_obj X_C)
 		}
 	}
 
-	//======================================================
-	public class Methods_C_AL4_drawing : Methods_AL4_object
-	{
-		public new C_AL4_drawing THIS { get {
-				return (C_AL4_drawing)This_obj;
-			} }
-		public Methods_C_AL4_drawing(C_AL4_drawing obj_this)
-		{
-			This_obj = obj_this;
-		}
-		public Methods_C_AL4_drawing() { }
-	}
 }

@@ -35,9 +35,8 @@ using System.Windows.Forms;
 namespace AL4_project
 {
 // class Methods_C_Designer : Methods_C_Form
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
-public C_Designer THIS { get => (C_Designer)hard_link.Obj;  }
 // VIRT method
 // function M_parent_column(X_Contr):
 public virtual Ref_obj M_parent_column(Ref_obj X_Contr)

@@ -3,16 +3,6 @@ namespace AL4_project
 // _section 0. Description, variables. {
 public partial class Methods_C_Designer: Methods_C_Form
 {
-   /// <summary>
-   /// Typed view of the shared designer object. The cast makes this property throw if the
-   /// underlying object is not a C_Designer.
-   /// </summary>
-   public new C_Designer THIS //stelene_m_cdesigner
-   {
-      // Every call reads base.THIS again, so the property always reflects the object currently
-      // held by the base class.
-      get {return (C_Designer)base.THIS.Obj;} //stelene at64_cdesigner
-   }
    // }
    public virtual bool M_recognize_new_control(string X_Name_c, string X_Line)
    {

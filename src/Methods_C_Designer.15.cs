@@ -3,9 +3,8 @@
 namespace AL4_project
 
 {
-	public class Methods_C_Designer : Methods_C_Form
+	public partial class Methods_C_Designer : Methods_C_Form
 	{
-		public C_Designer THIS{get{ return ((C_Designer)hard_link.Obj);}}
 		public virtual void M_generate_construct(string X_name, AL4.ArrayStr X_Out)
 		{
 			string _0_as_string = "";

@@ -3,9 +3,8 @@ using AL4;
 
 namespace AL4_project
 {
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
-  new public C_Designer THIS { get { return (C_Designer)hard_link.Obj; } }
 
 //==============================================================================
   public virtual void M_draw_column(Ref_obj X_Corner, Ref_obj X_Col)

@@ -8,7 +8,7 @@ namespace AL4_project{
 ///****************************************
 ///*****    Class: Methods_C_Designer
 ///****************************************
-public class Methods_C_Designer:Methods_C_Form{
+public partial class Methods_C_Designer:Methods_C_Form{
   /// <summary>
   /// Builds every property-panel control of the designer form in one pass, column by column, then
   /// sets the caption. Each control is created, attached to the form, and registered in the hide or

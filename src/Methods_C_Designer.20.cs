@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using AL4;
 namespace AL4_project {
-public class Methods_C_Designer : Methods_C_Form {
+public partial class Methods_C_Designer : Methods_C_Form {
 /// <summary>
 /// Draws the preview of one control (X_Contr) on the designer canvas. Font settings missing on the
 /// control are taken from the collection X_Col, which also provides the child list used for the

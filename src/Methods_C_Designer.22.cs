@@ -5,13 +5,8 @@ using AL4_project;
 
 namespace AL4_project
 {
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
-public C_Designer THIS {
-get {
-return (C_Designer)((C_Designer)hard_link.Obj.write);
-}
-}
 public virtual void M_get_properties()
 {
  string Str_temp = "";

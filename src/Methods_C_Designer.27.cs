@@ -8,11 +8,9 @@ namespace AL4_project
 /// The teardown for the designer window. It releases every toolbar button, insert tool, property
 /// editor and working list that the designer holds, and then runs the base form's teardown.
 /// </summary>
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
 
-// Reference: C_Designer
-public C_Designer THIS { get; }
 
 // Destructor.
 public override void DESTRUCT()

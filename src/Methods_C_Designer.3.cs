@@ -4,10 +4,9 @@ using AL4;
 
 namespace AL4_project
 {
-    public class Methods_C_Designer : Methods_C_Form
+    public partial class Methods_C_Designer : Methods_C_Form
     {
 
-        public C_Designer THIS { get { return (C_Designer)base.hard_link.Obj; } }
 
         public virtual void M_after_CONSTRUCT()
         {

@@ -6,7 +6,7 @@ namespace AL4_project {
 	/// Paint handler shared by the designer's toolbox buttons and its form preview; the sender's
 	/// alias selects which icon or view is drawn.
 	/// </summary>
-	public class Methods_C_Designer : Methods_C_Form {
+	public partial class Methods_C_Designer : Methods_C_Form {
 		/* args cnt: 0 */
 		public override void M_paint() {
 			List <ArrayAny> call_trace=ArrayAny.allocate_list_temps();

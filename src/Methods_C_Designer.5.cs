@@ -7,8 +7,7 @@ using O=AL4.ALObject;
 namespace AL4_project {
 // *************** declaration of class Methods_C_Designer ***************
 
-public class Methods_C_Designer : Methods_C_Form {
-   public C_Designer THIS {get {return (C_Designer)_this;}}
+public partial class Methods_C_Designer : Methods_C_Form {
 
 
 public override byte M_closing() {

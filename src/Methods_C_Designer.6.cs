@@ -5,8 +5,7 @@ namespace AL4_project {
     using System.Threading;
     using System.Media;
 
-    public class Methods_C_Designer : Methods_C_Form {
-        public new C_Designer THIS { get { return (C_Designer) Object_pointers.f_this; } }
+    public partial class Methods_C_Designer : Methods_C_Form {
 
         public override void M_mouse_up() {
             // Each handler checks the nesting depth before incrementing the counter, and finally

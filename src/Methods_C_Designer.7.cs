@@ -10,9 +10,8 @@ namespace AL4_project {
   /// Designer commands: maps each menu or button alias to an action and builds the designer's popup
   /// menus from the IDE source text.
   /// </summary>
-  public class Methods_C_Designer: Methods_C_Form {
+  public partial class Methods_C_Designer: Methods_C_Form {
 
-   public C_Designer THIS { get { return (C_Designer)hard_link.Obj; } }
 
    /// <summary>
    /// Handles every designer click. The sender alias is first mapped to an index and then

@@ -3,9 +3,8 @@ namespace AL4_project
 	using System;
 	using AL4;
 	
-	public class Methods_C_Ide_al4 : Methods_C_Form
+	public partial class Methods_C_Ide_al4 : Methods_C_Form
 	{
-		public C_Ide_al4 THIS { get; }
 		/// <summary>
 		/// Entry point for a key press. Records macros, maps a prefixed arrow key, then runs the
 		/// key and keeps the caret visible. Every early return still drops the references in

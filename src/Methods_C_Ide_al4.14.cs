@@ -5,7 +5,7 @@ using AL4;
 using AL4_project;
 namespace AL4_project
 {
-	public class Methods_C_Ide_al4 : Methods_C_Form
+	public partial class Methods_C_Ide_al4 : Methods_C_Form
 	{
 		#region M_do_key_down
 		//#comment: returns true if key was processed

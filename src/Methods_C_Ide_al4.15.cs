@@ -1,8 +1,7 @@
 using AL4;
 using System;
 namespace AL4_project {
-public class Methods_C_Ide_al4: Methods_C_Form {
-public C_Ide_al4 THIS { get; }
+public partial class Methods_C_Ide_al4: Methods_C_Form {
 /// <summary>
 /// Returns true when the text contains any template placeholder word; the list is filled on first
 /// use, when it is still empty.

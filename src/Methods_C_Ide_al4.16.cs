@@ -177,9 +177,8 @@ using System.Windows.Forms;
 
 namespace AL4_project
 {
-public class Methods_C_Ide_al4 : Methods_C_Form
+public partial class Methods_C_Ide_al4 : Methods_C_Form
 {
-public C_Ide_al4 THIS {get;}
 public virtual void M_mouse_selection(bool X_Start_selection)
 {
 Ref_obj VAR_SFile = C_Ide_source.NoneObj_C_Ide_source.hard_link /*VAR_SFile*/;

@@ -1,10 +1,7 @@
 using System;
 using AL4;
 namespace AL4_project {
-	public class Methods_C_Ide_al4 : Methods_C_Form {
-		public C_Ide_al4 THIS {
-			get { return (C_Ide_al4)this.hard_link.Obj; }
-		}
+	public partial class Methods_C_Ide_al4 : Methods_C_Form {
 		public virtual void M_apply_font_size(double X_New_f) {
 			((C_Ide_source)THIS.Do.M_Current_source().Obj.write).F_Last_Y_pos_caret=-1;
 			((C_Ide_al4)THIS.hard_link.Obj.write).F_Font_size=X_New_f;

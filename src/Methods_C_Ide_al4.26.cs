@@ -3,9 +3,8 @@ using System.Windows.Forms;
 using AL4;
 namespace AL4_project
 {
-    public class Methods_C_Ide_al4 : Methods_C_Form
+    public partial class Methods_C_Ide_al4 : Methods_C_Form
     {
-        public new C_Ide_al4 THIS { get { return (C_Ide_al4)Base_Object.THIS; } }
         public virtual void M_provide_certain_index_classes(Ref_obj X_Req)
         {
             string V_Lookup_path = "";

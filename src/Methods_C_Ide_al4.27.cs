@@ -6,7 +6,7 @@ using Object_C_String = AL4_project.C_String_functions;
 using Object_C_String_functions = AL4_project.C_String_functions;
 using Object_C_Form = AL4_project.C_Form;
 namespace AL4_project {
-	public class Methods_C_Ide_al4: Methods_C_Form {
+	public partial class Methods_C_Ide_al4: Methods_C_Form {
 		public virtual void M_do_instant_code() {
 			Ref_obj ra=C_Ide_source.NoneObj_C_Ide_source.hard_link;
 			String line="";

@@ -6,9 +6,8 @@ using System.Drawing.Text;
 
 namespace AL4_project
 {
-    public class Methods_C_Ide_al4 : Methods_C_Form
+    public partial class Methods_C_Ide_al4 : Methods_C_Form
     {
-        public C_Ide_al4 THIS { get { return (C_Ide_al4)hard_link; } }
         
         
         public virtual void M_Message_show_from_another_class(String X_Text)

@@ -18,9 +18,8 @@ namespace AL4_project
 	/// <para>help_menu - Menu button on top of IDE for other commands</para>
 	/// <para>Status: use</para>
 	/// </summary>
-	public class Methods_C_Ide_al4 : Methods_C_Form
+	public partial class Methods_C_Ide_al4 : Methods_C_Form
 	{
-		public C_Ide_al4 THIS { get { return (C_Ide_al4)hard_link.Obj; } }
 
 		/// <summary>
 		/// <para>Let a window interact to user</para>

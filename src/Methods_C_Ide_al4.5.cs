@@ -2,15 +2,8 @@ using System;
 
 namespace AL4_project
 {
-  public class Methods_C_Ide_al4 : Methods_C_Form
+  public partial class Methods_C_Ide_al4 : Methods_C_Form
   {
-    public C_Ide_al4 THIS
-    {
-      get
-      {
-        return (C_Ide_al4)hard_link;
-      }
-    }
     /// <summary>
     /// Builds one menu line per named section found outside function bodies; returns an empty
     /// string when none are found.

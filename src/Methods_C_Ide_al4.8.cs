@@ -4,10 +4,9 @@ using System.Collections.Generic;
 
 namespace AL4_project
 {
-    public class Methods_C_Ide_al4 : Methods_C_Form
+    public partial class Methods_C_Ide_al4 : Methods_C_Form
     {
 
-public C_Ide_al4 THIS {get;}
 
 public virtual void M_possible_draw_header_of_current_method()
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using AL4_project;
 
 namespace AL4_project {
-	public class Methods_C_Ide_al4 : Methods_C_Form {
-		public C_Ide_al4 THIS { get; }
+	public partial class Methods_C_Ide_al4 : Methods_C_Form {
 		public virtual void M_draw_visible_lines() {
 			AL4.Ref_obj sc = C_Ide_source.NoneObj_C_Ide_source.hard_link;
 			AL4.Ref_obj ca = C_Canvas.NoneObj_C_Canvas.hard_link;

@@ -2,7 +2,7 @@ namespace AL4_project
 {
 	using AL4;
 
-	public class Methods_C_Ide_al4:Methods_C_Form
+	public partial class Methods_C_Ide_al4:Methods_C_Form
 	{
 		public virtual void M_goto_symbol_under_cursor()
 		{

@@ -10,7 +10,7 @@ using b = AL4.AL4_builder;
 using f = AL4.AL4_functions;
 namespace AL4_project
 {
-    public class Methods_C_Ide_al4 : Methods_C_Form
+    public partial class Methods_C_Ide_al4 : Methods_C_Form
     {
         public Methods_C_Ide_al4(C_Ide_al4 obj_this) { This_obj = obj_this; }
         #nullable enable

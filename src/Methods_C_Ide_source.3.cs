@@ -2,9 +2,8 @@ using System;
 using AL4;
 
 namespace AL4_project {
-	public class Methods_C_Ide_source:Methods_C_Sorting {
+	public partial class Methods_C_Ide_source:Methods_C_Sorting {
 		#pragma warning disable 108
-		public C_Ide_source THIS{get{return (C_Ide_source)base.THIS;}}
 		#pragma warning restore 108
 		/// <summary>
 		/// Every classifier below follows one rule: with no translator it uses a fixed uppercase

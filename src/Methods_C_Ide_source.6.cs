@@ -6,12 +6,8 @@ using AL4_project;
 
 namespace AL4_project
 {
-    public class Methods_C_Ide_source : Methods_C_Sorting
+    public partial class Methods_C_Ide_source : Methods_C_Sorting
     {
-        public C_Ide_source THIS // Access for methods to itself
-        {
-            get { return (C_Ide_source)hard_link.Obj; }
-        }
         /// <summary>
         /// Draws the marker glyphs for one stretch of source text starting at X_X and returns how
         /// far the caller should advance. Each "." and ";" counts one character width and each

@@ -2,10 +2,7 @@ using System;
 using AL4;
 
 namespace AL4_project {
-public class Methods_C_Ide_source:Methods_C_Sorting {
-public new C_Ide_source THIS {
-  get { return (C_Ide_source) base.THIS; }
-}
+public partial class Methods_C_Ide_source:Methods_C_Sorting {
 
 
 // Method M_insert_as_selection

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 #endregion
 namespace AL4_project
 {
-public class Methods_C_Ide_source : Methods_C_Sorting
+public partial class Methods_C_Ide_source : Methods_C_Sorting
 {
   public C_Ide_source THIS{get{return (C_Ide_source)(this.This_obj);}}
   public Methods_C_Ide_source(C_Ide_source  obj_this){this.This_obj=obj_this; }

@@ -9,7 +9,6 @@ namespace AL4_project
 { 
     public partial class Methods_C_Report_editor: Methods_C_Form
     {
-        public new C_Report_editor THIS { get { return (C_Report_editor)((AL4.Ref_class)this).THIS; } }
         public virtual void M_move_band_down() {
             int active_band = 0;
             int i = 0;

@@ -4,8 +4,7 @@ using static AL4.AL4_object;
 using static AL4.AL4_system;
 
 namespace AL4_project {
-    public class Methods_C_Report_editor : Methods_C_Form {
-      public C_Report_editor THIS { get; }
+    public partial class Methods_C_Report_editor : Methods_C_Form {
 
        /// <summary>
        /// Writes the cell list as script lines into F_o. F_attr holds the formatting already in

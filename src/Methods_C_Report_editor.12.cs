@@ -3,13 +3,8 @@ using static AL4.AL4_constant;
 using static AL4.One;
 namespace AL4_project
 {
-public class Methods_C_Report_editor : Methods_C_Form
+public partial class Methods_C_Report_editor : Methods_C_Form
 {
-/// <summary>
-/// The editor instance whose fields DESTRUCT releases. It is read on every step, so it has to be
-/// set before DESTRUCT is called.
-/// </summary>
-public C_Report_editor THIS { get; }
 
 /// <summary>
 /// Releases every link this editor holds and then runs the base form teardown. Each field ends on

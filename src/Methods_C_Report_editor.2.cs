@@ -9,7 +9,7 @@ using System.Drawing.Drawing2D;
 
 namespace AL4_project
 {
-    public class Methods_C_Report_editor : Methods_C_Form
+    public partial class Methods_C_Report_editor : Methods_C_Form
     {
         /// <summary>
         /// Builds the report designer window in three columns: a menu and tool row, a cell property

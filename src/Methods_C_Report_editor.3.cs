@@ -6,7 +6,6 @@ namespace AL4_project {
   using AL4;
 
   public partial class Methods_C_Report_editor : Methods_C_Form {
-    public new C_Report_editor THIS { get; }
 
     public virtual void M_after_CONSTRUCT() {
       string L_s = "";

@@ -6,10 +6,6 @@ namespace AL4_project
     public partial class Methods_C_Report_editor : Methods_C_Form
     {
         /// <summary>
-        /// Every method here reaches the report editor through this cast of hard_link.Obj.
-        /// </summary>
-        public C_Report_editor THIS { get { return (C_Report_editor)hard_link.Obj; } }
-        /// <summary>
         /// Inserts X_Lines into the edited source at line X_At as a single undoable step.
         /// </summary>
         public virtual void M_insert_lines(int X_At, AL4.ArrayStr X_Lines)

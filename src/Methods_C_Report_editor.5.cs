@@ -5,13 +5,6 @@ namespace AL4_project
 {
     public partial class Methods_C_Report_editor : Methods_C_Form
     {
-        public C_Report_editor THIS
-        {
-            get
-            {
-                return (C_Report_editor)hard_link.Obj;
-            }
-        }
 
         public virtual void M_write_value()
         {

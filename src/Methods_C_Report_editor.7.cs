@@ -11,11 +11,6 @@ namespace AL4_project
   */
 	public partial class Methods_C_Report_editor : Methods_C_Form
 	{
-		public new C_Report_editor THIS
-		{
-			get
-			{ return  (C_Report_editor) C_Report_editor.NoneObj_C_Report_editor.hard_link.Obj; }
-		}
 		
 		//{ Private routines
 		

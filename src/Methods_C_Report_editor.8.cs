@@ -6,7 +6,6 @@ using AL4;
 namespace AL4_project {
 	using S_any = AL4.Structure_any;
 	public partial class Methods_C_Report_editor : Methods_C_Form {
-		public C_Report_editor THIS {get; }
 		public virtual void M_create_new_cell() {
 			int v_i = 0;
 			AL4.DynAStr v_used = new AL4.DynAStr();

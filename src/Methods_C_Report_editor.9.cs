@@ -7,7 +7,6 @@ namespace AL4_project
 {
   public partial class Methods_C_Report_editor : Methods_C_Form
   {
-    public C_Report_editor THIS { get { return (C_Report_editor)hard_link.Obj; } }
 
     public override void M_menu_item()
     {

@@ -1,6 +1,6 @@
 namespace AL4_project
 {
-	public class Methods_C_Report_editor : Methods_C_Form
+	public partial class Methods_C_Report_editor : Methods_C_Form
 	{
 		public C_Report_editor THIS { get {return (C_Report_editor) This_obj;} }
 		public Methods_C_Report_editor(C_Report_editor obj_this) { This_obj = obj_this; }

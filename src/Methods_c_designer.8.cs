@@ -2,15 +2,8 @@ using AL4;
 
 namespace AL4_project
 {
-public class Methods_C_Designer:Methods_C_Form
+public partial class Methods_C_Designer:Methods_C_Form
 {
-  public C_Designer THIS
-  {
-    get
-    {
-      return ((C_Designer)this.hard_link.Obj.write);
-    }
-  }
   
   // Menu, keyboard
   public override void M_menu_item()

@@ -4,12 +4,8 @@ using AL4;
 using System;
 using System.Runtime.CompilerServices;
 
-public class Methods_C_Ide_al4:Methods_C_Form
-{ new public C_Ide_al4 THIS
+public partial class Methods_C_Ide_al4:Methods_C_Form
 {
-    get
-    { return (C_Ide_al4)hard_link.Obj; }
-}
 /// <summary>
 /// Handles the mouse wheel. With Ctrl held it changes the font size by one step and returns false.
 /// Otherwise it scrolls the editor and returns true.
