@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using AL4;
-using System_;
 
 namespace AL4_project
 {

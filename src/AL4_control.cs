@@ -1,13 +1,6 @@
 namespace AL4_project {
 using AL4;
-using Key = AL4.Key;
-using Al4_path = AL4.Al4_path;
-using Multi_thread = AL4.Multi_thread;
 using Microsoft.Win32;
-using Herd = AL4.Herd;
-using TI_struct = AL4.TI_struct;
-using Medium_data = AL4.Medium_data;
-using Break_expr_struct = AL4.Break_expr_struct;
 using System.Windows.Forms;
 
 /// <summary>

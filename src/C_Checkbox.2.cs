@@ -1,6 +1,5 @@
 using System;
 using AL4;
-using CD;
 
 namespace AL4_project
 {

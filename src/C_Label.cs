@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using AL4;
-using C_Geometry;
 
 namespace AL4_project
 {

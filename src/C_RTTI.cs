@@ -1,6 +1,5 @@
 using System;
 using AL4;
-using stdio;
 
 namespace AL4_project
 {

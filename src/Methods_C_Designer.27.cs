@@ -1,6 +1,5 @@
 using AL4;
 using static AL4.AL4_object;
-using static AL4.AL4_array;
 
 namespace AL4_project
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using AL4;
-using O=AL4.ALObject;
 
 namespace AL4_project {
 // *************** declaration of class Methods_C_Designer ***************

@@ -2,8 +2,6 @@ using System;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using AL4;
-using AL4_app;
-using AL4waveform;
 namespace AL4_project { 
 public partial class Methods_C_Ide_al4 : Methods_C_Form { 
 public override void M_click() {

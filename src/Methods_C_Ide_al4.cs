@@ -1,13 +1,8 @@
-using Converted;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using co = AL4.AL4_object;
-using p = AL4.AL4_preprocessor;
 using global = AL4.AL4_system;
-using st = AL4.AL4_database;
-using b = AL4.AL4_builder;
-using f = AL4.AL4_functions;
 namespace AL4_project
 {
     public partial class Methods_C_Ide_al4 : Methods_C_Form

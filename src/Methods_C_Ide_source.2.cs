@@ -4,10 +4,7 @@ using WForms = System.Windows.Forms;
 using System.Drawing.Printing;
 using AL4;
 using static AL4.AL4_object;
-using static AL4.AL4_reg_system;
-using static AL4.AL4_thread;
 using static AL4.AL4_system;
-using static AL4_Bitmaps.Bitmaps_;
 
 namespace AL4_project
 {

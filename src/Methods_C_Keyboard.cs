@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using AL4;
-using C_Geometry;
 namespace AL4_project
 {
   /// <summary>

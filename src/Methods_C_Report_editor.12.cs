@@ -1,6 +1,4 @@
 using AL4;
-using static AL4.AL4_constant;
-using static AL4.One;
 namespace AL4_project
 {
 public partial class Methods_C_Report_editor : Methods_C_Form

@@ -3,8 +3,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Media;
 using AL4;
-using AL2;
-using AL3;
 using System.Drawing.Drawing2D;
 
 namespace AL4_project

@@ -1,5 +1,4 @@
 using AL4;
-using AL4.Xml_Schema;
 using AL4_project;
 using System;
 namespace AL4_project

@@ -1,8 +1,6 @@
 using AL4;
 using System;
 using Object = AL4.Ref_obj;
-using Nullable = ForCS.Nullable;
-using ForCS;
 using U8 = System.Char;
 using C8 = System.Char;
 using U16 = System.Char;

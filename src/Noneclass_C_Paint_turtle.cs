@@ -1,6 +1,5 @@
 namespace AL4_project {
 	using System.Windows.Forms;
-	using Wide_characters_unit;
 
 	/// <summary>
 	/// Default handler for C_Paint_turtle: every override below is empty, so erase, border,

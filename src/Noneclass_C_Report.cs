@@ -1,5 +1,4 @@
 using AL4;
-using IDE_AL4;
 using System.Collections.Generic; // List
 
 namespace AL4_project

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Printing;
 namespace AL4_project {
-using Ref_Cs = AL4.Ref_Cs;
-using hc=AL4.hc;
-using AC=AL4.Constants;
-using AT=AL4.Types;
 // /// @file
 // /// paintbox for font selection and preise styling: effects , alignment
 public class C_Paint_font_styles : C_Paintbox {
