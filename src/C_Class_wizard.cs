@@ -868,8 +868,8 @@ namespace AL4_project {
 		public new static Ref_obj New() {
 			C_Class_wizard Result;
 			Result = new C_Class_wizard();
-			Result.hard_link = new Ref_obj(Result, Counter_mode.Inc);
-			Result.weak_link = new Ref_obj(Result, Counter_mode.None);
+			Result.hard_link = new Ref_obj(Result, Ref_kind.Hl_normal);
+			Result.weak_link = new Ref_obj(Result, Ref_kind.Hl_weak);
 			Result.Write = Result;
 			Do_init_fields(Result);
 			return Result.hard_link;
@@ -956,8 +956,8 @@ namespace AL4_project {
 		public new static Ref_obj New_nofields() {
 			C_Class_wizard Result;
 			Result = new C_Class_wizard();
-			Result.hard_link = new Ref_obj(Result, Counter_mode.Static);
-			Result.weak_link = new Ref_obj(Result, Counter_mode.None);
+			Result.hard_link = new Ref_obj(Result, Ref_kind.Hl_write);
+			Result.weak_link = new Ref_obj(Result, Ref_kind.Hl_weak);
 			Result.Write = Result;
 			return Result.hard_link;
 		}

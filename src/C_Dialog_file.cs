@@ -4,6 +4,8 @@ namespace AL4_project
 {
 	public class C_Dialog_file : C_Control
 	{
+		// Type codes answered by RTTI_object_info_field (What 0), and this class's own type.
+		enum RTTI { RTTI_bool = 1, RTTI_int = 3, RTTI_real = 4, RTTI_string = 5, RTTI_form = 11, RTTI_object = 134, RTTI_dialog_file = 79 }
 		//PUSLIC///////////////////////////////////////////////
 		public static AL4.FixAStr DATA;
 		public static int First_localize_item = 0;

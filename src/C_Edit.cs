@@ -3,6 +3,9 @@ using AL4;
 using System.Windows.Forms;
 using AL4_project;
 namespace AL4_project{
+ // What codes and type codes of RTTI_object_info_field as C_Edit, C_Errors_show and C_Fake_parameters write them.
+ enum E_RTTI { Type = 0, Current_value = 1, Array_size_x = 2, Is_object_pointer = 3, Class_initializes_field = 4 }
+ enum E_RTTI_Value { Bool = 1, Int = 3, Real = 4, String = 5, Weak = 11 }
  /// <summary>
  /// Edit control whose fields are exposed by index through the RTTI_ methods; indices 0 to 20 are
  /// inherited from C_Control and 21 onward belong to this class, so every RTTI_ switch must keep

@@ -116,6 +116,9 @@ namespace AL4_project {
  // Any index outside 0..53 gives an empty name instead of throwing.
  default: return "";/*impossible*/}}
  
+ // The codes RTTI_object_info_field answers with (What 0..4; What 3 gives the read permission).
+ enum CS_obj_ftype_info { obj_fty_data_type = 0, obj_dim_count = 1, obj_array_dim1_size = 2, obj_reads_non_internals = 3, obj_current_array_size = 4 }
+ enum CS_access_permissions { fa_none = 0, fa_allow = 1 }
  /// <summary>
  /// Answers one question (What) about a field: its type code, its dimension count, its declared
  /// size, its read permission, or for dynamic arrays its current length. An unknown index or

@@ -7,6 +7,8 @@ namespace AL4_project
 {
     public class C_Paint_tabs : C_Paintbox
     {
+        // Type codes answered by RTTI_object_info_field (What 0).
+        enum FieldType { ft_boolean = 1, ft_int32 = 3, ft_real_64 = 4, ft_string = 5 }
         /// <summary>
         /// Set only in the static constructor.
         /// </summary>
@@ -2011,8 +2013,8 @@ namespace AL4_project
         public static Ref_obj New()
         {
             C_Paint_tabs Result = new C_Paint_tabs();
-            Result.hard_link = new Ref_obj(Result, (int) AL_ref_kind.RK_hard);
-            Result.weak_link = new Ref_obj(Result, (int) AL_ref_kind.RK_weak);
+            Result.hard_link = new Ref_obj(Result, Ref_kind.Hl_normal);
+            Result.weak_link = new Ref_obj(Result, Ref_kind.Hl_weak);
             Result.Write = Result;
             Do_init_fields(Result);
             return Result.hard_link;
@@ -2112,8 +2114,8 @@ namespace AL4_project
         /// </summary>
         public static Ref_obj New_nofields()
         { C_Paint_tabs Result = new C_Paint_tabs();
-          Result.hard_link = new Ref_obj(Result, (int) AL_ref_kind.RK_read_hard_link);
-          Result.weak_link = new Ref_obj(Result, (int) AL_ref_kind.RK_weak);
+          Result.hard_link = new Ref_obj(Result, Ref_kind.Hl_write);
+          Result.weak_link = new Ref_obj(Result, Ref_kind.Hl_weak);
           Result.Write = Result;
           return Result.hard_link;
         }

@@ -1,6 +1,9 @@
 using AL4;
 namespace AL4_project {
 public class C_Project_wizard : C_Dialog {
+  // Type codes answered by RTTI_object_info_field (What 0): the simple types, else the type code of the field's class.
+  enum RTTI_t { BOOL = 1, INT = 3, STRING = 5, OBJECT = 9, WEAK_OBJECT = 11, HARD_OBJECT = 12, BUTTON = 21, RETAIN_OBJECT = 23, HARD = 24,
+    LONG_OPERATION = 58, OBJECT_POINTER = 59, LINK = 6, COMPONENT = 78, BYTE = 113, LEVEL_INC_ON_EVENT_KIND = 119, FORM_STATE = 120, A_OBJECT = 122, STRUCT = 134 }
   /// <summary>
   /// This hides the base value, so the items of this class are found from this number and the base
   /// keeps its own.

@@ -12,6 +12,9 @@ namespace AL4_project
         public static string[] Names_E_flags_name = { "'SHORT_NAME'" ,  "'LONG_NAME'" ,  "'BEAM_SEPARATED'"  };
         public static string[] Names_E_type_kind = { "'RTTI_BOOL'" ,  "'RTTI_BYTE'" ,  "'RTTI_INT'" ,  "'RTTI_REAL'" ,  "'RTTI_STR'" ,  "'RTTI_ENUM'" ,  "'RTTI_RECORD'" ,  "'RTTI_OBJECT'" ,  "'RTTI_STRUCTURE'"  };
         public static string[] Names_E_kind_info = { "'TYPE_INDEX'" ,  "'IS_ARRAY'" ,  "'IS_FIXED'" ,  "'IS_PUBLIC'" ,  "'SIZE_ARRAY'"  };
+        // The positions in Names_E_type_kind and Names_E_kind_info.
+        enum TYPE_KIND_NAME { RTTI_BOOL = 0, RTTI_BYTE = 1, RTTI_INT = 2, RTTI_REAL = 3, RTTI_STR = 4, RTTI_ENUM = 5, RTTI_RECORD = 6, RTTI_OBJECT = 7, RTTI_STRUCTURE = 8 }
+        enum TYPE_KIND_INFO { TYPE_INDEX = 0, IS_ARRAY = 1, IS_FIXED = 2, IS_PUBLIC = 3, SIZE_ARRAY = 4 }
         public static FixAStr DATA = new FixAStr(new string[]{""});
 
      #region Virtual RTTI methods

@@ -11,6 +11,16 @@ namespace AL4_project
     {
 
         
+        // RTTI codes of this file: the type ids of the two classes, their field indexes (the ten
+        // fields of C_Screen, its DATA, then the fields of each class) and the field counts; the What
+        // codes and the type codes answered by RTTI_object_info_field, as C_Screen answers them.
+        internal enum rtti { c_Single_instance = 108, c_Optional_single_instance = 109,
+            c_Single_instance_F_All_forms = 0, c_Single_instance_F_Main_form_ = 1, c_Single_instance_F_Default_font_size = 2, c_Single_instance_F_Default_font_face = 3, c_Single_instance_F_In_menu = 4, c_Single_instance_F_Form_operation_ = 5, c_Single_instance_F_long_operation_internal = 6, c_Single_instance_F_Fake_answer = 7, c_Single_instance_F_Answer_default = 8, c_Single_instance_F_Fake_menu = 9, c_Single_instance_Attr_DATA = 10, c_Single_instance_Unique = 11, c_Single_instance_Shared_DATA = 12,
+            c_Optional_single_instance_F_All_forms = 0, c_Optional_single_instance_F_Main_form_ = 1, c_Optional_single_instance_F_Default_font_size = 2, c_Optional_single_instance_F_Default_font_face = 3, c_Optional_single_instance_F_In_menu = 4, c_Optional_single_instance_F_Form_operation_ = 5, c_Optional_single_instance_F_long_operation_internal = 6, c_Optional_single_instance_F_Fake_answer = 7, c_Optional_single_instance_F_Answer_default = 8, c_Optional_single_instance_F_Fake_menu = 9, c_Optional_single_instance_Attr_DATA = 10, c_Optional_single_instance_Unique = 11, c_Optional_single_instance_Shared_DATA = 12, c_Optional_single_instance_Static_DATA = 13 }
+        internal enum rtti_max { c_Single_instance_max = 13, c_Optional_single_instance_max = 14 }
+        internal enum rtti_what { rtti_Info_kind = 0, rtti_Info_class = 1, rtti_Info_attr = 2, rtti_Info_dims = 3, rtti_Info_dim_len = 4 }
+        internal enum rtti_innertype { rtti_BOOL = 1, rtti_REAL = 4, rtti_STRING = 5, rtti_OBJECT = 11 }
+
         // Code to support RTTI of class C_Single_instance
         public override int RTTI_object_type()
         {
