@@ -6,6 +6,8 @@ namespace AL4_project
   {
   public partial class C_Form
     {
+    // The numbers from..to inclusive, counting by step (1 or -1), for the foreach loops of this file.
+    static System.Collections.Generic.IEnumerable<int> for_int(int from, int to, int step = 1) { for (int i = from; step > 0 ? i <= to : i >= to; i += step) yield return i; }
     /// <summary>
     /// Passes the flag straight to the form layer, which applies it to forms in general rather than
     /// to a single form.

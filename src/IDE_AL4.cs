@@ -11,6 +11,9 @@ namespace AL4_project
 // class Methods_C_Designer : Methods_C_Form
 public partial class Methods_C_Designer : Methods_C_Form
 {
+// The two short forms this file writes: one step of the shared activity counter, and string (in)equality.
+static void global_activity_counter_dec() { if ((global_activity_counter = global_activity_counter - 1) < 0) check_long_operation(); }
+static class string_ops { public static bool op_equal(string a, string b) { return a == b; } public static bool op_not_equal(string a, string b) { return a != b; } }
 // VIRT method
 // function M_parent_column(X_Contr):
 public virtual Ref_obj M_parent_column(Ref_obj X_Contr)

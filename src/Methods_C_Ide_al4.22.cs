@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using AL4;
+using static AL4.AL4_system;
+using static AL4.AL4_object;
 namespace AL4_project
 {
 public partial class Methods_C_Ide_al4 : Methods_C_Form

@@ -1,4 +1,5 @@
 using AL4;
+using static AL4.AL4_object;
 using System;
 using System.Windows.Forms;
 namespace AL4_project{ 

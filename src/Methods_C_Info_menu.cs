@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using AL4;
+using static AL4.AL4_object;
 namespace AL4_project
 {
   public class Methods_C_Info_menu : Methods_AL4_object

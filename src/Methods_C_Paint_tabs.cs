@@ -1,6 +1,7 @@
 using System;
 
 using AL4;
+using static AL4.AL4_object;
 using AL4_project;
 
 namespace AL4_project

@@ -7,6 +7,8 @@ namespace AL4_project
 {
   public partial class Methods_C_Report_editor : Methods_C_Form
   {
+    // The bare Do of these methods is the editor's own method table.
+    Methods_C_Report_editor Do { get { return THIS.Do; } }
 
     public override void M_menu_item()
     {
