@@ -11,7 +11,8 @@ namespace AL4_project
     /// takes one entry of the tables with an empty text, so each class's First_localize_item is the
     /// entry after its header. A language file read by C_Localize_str.M_Localize replaces the texts
     /// by section and name. Offsets no code reads hold "(unused)", because an empty text would be
-    /// listed as a section header.
+    /// listed as a section header. No name starts with "K": M_Localize(lang, "K", ...) takes the
+    /// K-lines of every section when a source is translated, and those are keywords.
     /// </summary>
     public static class Localize_defaults
     {
@@ -57,9 +58,9 @@ namespace AL4_project
             "E_UNDO=Undo",
             "E_REDO=Redo",
             "E_MOVEUP=Move lines up",
-            "KEY_MOVEUP=Shift-Ctrl-Up",
+            "SHORTCUT_MOVEUP=Shift-Ctrl-Up",
             "E_MOVEDN=Move lines down",
-            "KEY_MOVEDN=Shift-Ctrl-Down",
+            "SHORTCUT_MOVEDN=Shift-Ctrl-Down",
             "E_SELALL=Select all",
             "MENU_TEXT=Text",
             "TO_UPPER=To upper case",
@@ -68,9 +69,9 @@ namespace AL4_project
             "INDENT_RTAB=Indent by tab",
             "INDENT_LTAB=Unindent by tab",
             "INDENT_RSPC=Indent by space",
-            "KEY_INDENT_RSPC=Space (lines selected)",
+            "SHORTCUT_INDENT_RSPC=Space (lines selected)",
             "INDENT_LSPC=Unindent by space",
-            "KEY_INDENT_LSPC=Shift-Space (lines selected)",
+            "SHORTCUT_INDENT_LSPC=Shift-Space (lines selected)",
             "E_SPLIT=Split / join lines",
             "E_BLOCKCOMMENT=Comment / uncomment block",
             "E_BLOCKQUOTE=Quote / unquote block",
@@ -81,9 +82,9 @@ namespace AL4_project
             "SP8_TO_TABS=Leading 8 spaces to tabs",
             "MENU_BACKSPACE=Backspace",
             "SMART_BK=Smart backspace",
-            "KEY_SMART_BK=Backspace",
+            "SHORTCUT_SMART_BK=Backspace",
             "STRICT_BK=Strict backspace",
-            "KEY_STRICT_BK=Backspace",
+            "SHORTCUT_STRICT_BK=Backspace",
             "E_OVER=No overwrite mode (Insert key)",
             "E_FIND=Find...",
             "E_FINDAGAIN=Find next",
@@ -375,17 +376,17 @@ namespace AL4_project
             "MENU_SCALE=Scale",
             "SCALE_NORM=Normal scale",
             "ZOOM_IN=Zoom in",
-            "KEY_ZOOM_IN=CTRL-ALT-[=]",
+            "SHORTCUT_ZOOM_IN=CTRL-ALT-[=]",
             "ZOOM_OUT=Zoom out",
-            "KEY_ZOOM_OUT=CTRL-ALT-[-]",
+            "SHORTCUT_ZOOM_OUT=CTRL-ALT-[-]",
             "GO_PREV=Previous control",
-            "KEY_GO_PREV=Left",
+            "SHORTCUT_GO_PREV=Left",
             "GO_NEXT=Next control",
-            "KEY_GO_NEXT=Right",
+            "SHORTCUT_GO_NEXT=Right",
             "E_MOVE_UP=Move up",
-            "KEY_MOVE_UP=Up",
+            "SHORTCUT_MOVE_UP=Up",
             "E_MOVE_DOWN=Move down",
-            "KEY_MOVE_DOWN=Down",
+            "SHORTCUT_MOVE_DOWN=Down",
             "E_DUPLICATE=Duplicate",
             "E_DELETE=Delete",
             "E_RESTORE=Restore deleted",
