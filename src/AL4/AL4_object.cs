@@ -169,7 +169,7 @@ namespace AL4
 		}
 
 		// The field an RTTI index names: F_<name> on classes, f_<name> on records.
-		object Field(int index, out FieldInfo fi) {
+		internal object Field(int index, out FieldInfo fi) {
 			string name = RTTI_object_field_name(index);
 			fi = null;
 			if (name == "") return null;
@@ -202,47 +202,77 @@ namespace AL4
 		}
 
 		//--------------------------------------------------------- class registry
-		// Types by RTTI index: the classes answer with their own RTTI_object_type;
-		// the simple types take the first indexes.
+		// Type codes: 1 BOOL, 2 BYTE, 3 INT, 4 REAL, 5 STR; a class answers with its
+		// RTTI_object_type less one; an enumeration with the code its fields carry.
 		static readonly string[] Simple_types = { "", "BOOL", "BYTE", "INT", "REAL", "STR" };
 		static Dictionary<int, Type> classes;
-		static Dictionary<int, Type> Classes {
-			get {
-				if (classes != null) return classes;
-				classes = new Dictionary<int, Type>();
-				foreach (Type t in typeof(AL4_object).Assembly.GetTypes()) {
-					if (!typeof(AL4_object).IsAssignableFrom(t) || t.IsAbstract || t == typeof(AL4_object)) continue;
-					FieldInfo none = t.GetField("NoneObj_" + t.Name, BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
-					AL4_object n = none == null ? null : none.GetValue(null) as AL4_object;
-					if (n == null || n.GetType() != t) continue;
-					int idx = n.RTTI_object_type();
-					if (idx >= Simple_types.Length && !classes.ContainsKey(idx)) classes[idx] = t;
+		static Dictionary<int, string[]> enums;
+		static Dictionary<int, List<int>> class_enums;
+		static Dictionary<int, Type> Classes { get { if (classes == null) Build_registry(); return classes; } }
+		static void Build_registry() {
+			classes = new Dictionary<int, Type>();
+			enums = new Dictionary<int, string[]>();
+			class_enums = new Dictionary<int, List<int>>();
+			List<AL4_object> nones = new List<AL4_object>();
+			foreach (Type t in typeof(AL4_object).Assembly.GetTypes()) {
+				if (!typeof(AL4_object).IsAssignableFrom(t) || t.IsAbstract || t == typeof(AL4_object)) continue;
+				FieldInfo none = t.GetField("NoneObj_" + t.Name, BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				AL4_object n = none == null ? null : none.GetValue(null) as AL4_object;
+				if (n == null || n.GetType() != t) continue;
+				nones.Add(n);
+				int code = n.RTTI_object_type() - 1;
+				if (code >= Simple_types.Length && !classes.ContainsKey(code)) classes[code] = t;
+			}
+			// Enumerations: the byte fields whose code is no type, named by the
+			// Names_E_<name> table of the class that best fits the field's name.
+			foreach (AL4_object n in nones) {
+				int cls = n.RTTI_object_type() - 1;
+				for (int i = 0; i < n.RTTI_object_field_count(); i++) {
+					int code = n.RTTI_object_info_field(i, 0);
+					if (code < Simple_types.Length || classes.ContainsKey(code)) continue;
+					FieldInfo fi;
+					n.Field(i, out fi);
+					if (fi == null || fi.FieldType != typeof(byte)) continue;
+					if (!enums.ContainsKey(code)) enums[code] = Names_table(fi.DeclaringType, RTTI_name_of(fi));
+					List<int> l;
+					if (!class_enums.TryGetValue(cls, out l)) class_enums[cls] = l = new List<int>();
+					if (!l.Contains(code)) l.Add(code);
 				}
-				return classes;
 			}
 		}
+		static string RTTI_name_of(FieldInfo fi) { return fi.Name.Length > 2 && fi.Name[1] == '_' ? fi.Name.Substring(2) : fi.Name; }
+		static string[] Names_table(Type t, string field) {
+			string[] best = new string[0];
+			int best_len = 0;
+			for (; t != null; t = t.BaseType)
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly)) {
+					if (!f.Name.StartsWith("Names_E_") || f.FieldType != typeof(string[])) continue;
+					string e = f.Name.Substring(8);
+					bool fits = field.EndsWith(e, StringComparison.OrdinalIgnoreCase) || e.EndsWith(field, StringComparison.OrdinalIgnoreCase);
+					if (fits && e.Length > best_len && f.GetValue(null) != null) { best = (string[])f.GetValue(null); best_len = e.Length; }
+				}
+			return best;
+		}
 		static Type Class_of(int type) { Type t; return Classes.TryGetValue(type, out t) ? t : null; }
+		static int Code_of(Type t) { foreach (KeyValuePair<int, Type> kv in Classes) if (kv.Value == t) return kv.Key; return 0; }
 
 		public static string RTTI_type_name(int type, byte flags) {
 			if (type >= 0 && type < Simple_types.Length) return Simple_types[type];
 			Type t = Class_of(type);
 			if (t == null) return "";
-			if (typeof(Structure_any).IsAssignableFrom(t) || t.IsEnum) return t.Name;
 			return t.Name.StartsWith("C_") ? t.Name.Substring(2) : t.Name;
 		}
-		// The kind codes of C_RTTI: 1 BOOL, 2 BYTE, 3 INT, 4 REAL, 5 STR, 6 OBJECT, 7 STRUCTURE.
+		// The kinds of C_RTTI: 0 BOOL, 1 BYTE, 2 INT, 3 REAL, 4 STR, 5 ENUM, 6 RECORD, 7 OBJECT.
 		public static int RTTI_type_kind(int type) {
-			if (type >= 0 && type < Simple_types.Length) return type;
+			if (type > 0 && type < Simple_types.Length) return type - 1;
 			Type t = Class_of(type);
-			if (t == null) return 0;
-			return typeof(Structure_any).IsAssignableFrom(t) ? 7 : 6;
+			if (t != null) return typeof(Structure_any).IsAssignableFrom(t) ? 6 : 7;
+			return enums.ContainsKey(type) ? 5 : 0;
 		}
 		public static int RTTI_count_classes() { return Classes.Count; }
 		public static int RTTI_base_class(int type) {
 			Type t = Class_of(type);
-			if (t == null) return 0;
-			foreach (KeyValuePair<int, Type> kv in Classes) if (kv.Value == t.BaseType) return kv.Key;
-			return 0;
+			return t == null ? 0 : Code_of(t.BaseType);
 		}
 		public static void RTTI_class_records(int cls, ArrayInt result) {
 			Type t = Class_of(cls);
@@ -250,22 +280,11 @@ namespace AL4
 			foreach (KeyValuePair<int, Type> kv in Classes)
 				if (kv.Value.DeclaringType == t && typeof(Structure_any).IsAssignableFrom(kv.Value)) result.Add(kv.Key);
 		}
-		// Enumerations are the Names_E_<x> string tables of a class.
-		static List<string[]> enums = new List<string[]>();
-		static Dictionary<int, List<int>> class_enums = new Dictionary<int, List<int>>();
 		public static void RTTI_class_enums(int cls, ArrayInt result) {
-			Type t = Class_of(cls);
-			if (t == null) return;
 			List<int> l;
-			if (!class_enums.TryGetValue(cls, out l)) {
-				l = new List<int>();
-				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.DeclaredOnly))
-					if (f.Name.StartsWith("Names_E_") && f.FieldType == typeof(string[])) { enums.Add((string[])f.GetValue(null)); l.Add(-enums.Count); }
-				class_enums[cls] = l;
-			}
-			foreach (int e in l) result.Add(e);
+			if (Classes != null && class_enums.TryGetValue(cls, out l)) foreach (int e in l) result.Add(e);
 		}
-		static string[] Enum_of(int en) { int i = -en - 1; return i >= 0 && i < enums.Count ? enums[i] : new string[0]; }
+		static string[] Enum_of(int en) { string[] e; return Classes != null && enums.TryGetValue(en, out e) ? e : new string[0]; }
 		public static string RTTI_enum_item(int en, int i) { string[] e = Enum_of(en); return i >= 0 && i < e.Length ? e[i].Trim('\'') : ""; }
 		public static int RTTI_enum_count(int en) { return Enum_of(en).Length; }
 	}
@@ -315,7 +334,8 @@ namespace AL4
 	}
 
 	// Type codes of the RTTI (RTTI_object_info_field(i, 0)).
-	public enum TAL4_RTTI { None = 0, Bool = 1, Byte = 2, Int = 3, Real = 4, Str = 5, Char = 5, Fix_array = 8 }
+	// A fixed array of characters (DATA) answers as a string (5), array 1, fixed 1, public 1.
+	public enum TAL4_RTTI { Char = 1, Fix_array = 5 }
 
 	public static class AL4_constants {
 		public static class C_Form_el {
