@@ -211,9 +211,14 @@ namespace AL4_project
             return Open(X_App, X_Scope, X_Section, true);
         }
 
+        /// <summary>
+        /// The new config comes with one hard reference, which the caller takes over
+        /// (Object_assign_hard_noincref).
+        /// </summary>
         static Ref_obj Open(string X_App, int X_Scope, string X_Section, bool X_Writable)
         {
-            Ref_obj Result = New();
+            Ref_obj Result = NoneObj_C_Config.hard_link;
+            AL4_object.Object_assign_hard(ref Result, New().Obj);
             C_Config c = (C_Config)Result.Obj.write;
             c.F_App = X_App;
             c.F_Section = X_Section;
