@@ -1,32 +1,6 @@
 using AL4;
-using static AL4.Main_functions;
-using static AL4.Environment_functions;
-using static AL4.Language_and_Reflection;
-using static AL4_project.general;
-using static AL4_project.Min_object;
-using static AL4_project.Ref_Fix_object;
-using static AL4_project.Forms;
-using static AL4_project.Date_Time_functions;
-using static AL4_project.String_functions;
-using static AL4_project.Directory_functions;
-using static AL4_project.File_path_functions;
-using static AL4_project.Regular_expression_functions;
-using static AL4_project.Text_processing.FindResult;
-using static AL4_project.Image_functions;
-using static AL4_project.Color_functions;
-using static AL4_project.Reference_functions;
-using static AL4_project.Random_functions;
-using static AL4_project.Parse_functions;
-using static AL4_project.Math_functions;
-using static AL4_project.Geometry;
-using static AL4_project.Class_info;
-using static AL4_project.Structure_info;
-using static AL4_project.Control_information;
-using static AL4_project.File_functions_pipe;
-using static AL4_project.System_functions;
-using static AL4_project.Control_build_in;
-using static AL4_project.Input_output_class;
-using static AL4_project.Control_object;
+using static AL4.AL4_system;
+using static AL4_project.C_String_functions;
 
 using System;
 using System.Linq;
@@ -35,9 +9,11 @@ using System.Windows.Forms;
 namespace AL4_project
 {
 // class Methods_C_Designer : Methods_C_Form
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
-public C_Designer THIS { get => (C_Designer)hard_link.Obj;  }
+// The two short forms this file writes: one step of the shared activity counter, and string (in)equality.
+static void global_activity_counter_dec() { if ((global_activity_counter = global_activity_counter - 1) < 0) check_long_operation(); }
+static class string_ops { public static bool op_equal(string a, string b) { return a == b; } public static bool op_not_equal(string a, string b) { return a != b; } }
 // VIRT method
 // function M_parent_column(X_Contr):
 public virtual Ref_obj M_parent_column(Ref_obj X_Contr)
