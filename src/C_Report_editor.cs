@@ -365,6 +365,11 @@ namespace AL4_project
             }
             return true;
         }
+        // Fields of this class are typed 51 in the IDE's RTTI (C_Ide_al4.F_Report_editor).
+        public override int RTTI_object_type()
+        {
+            return 52;
+        }
         public override int RTTI_object_field_count()
         {
             return base.RTTI_object_field_count() + Info_fields.Length;
