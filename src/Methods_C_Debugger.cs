@@ -424,7 +424,7 @@ namespace AL4_project
   /// </summary>
   public virtual void M_Make_stopped_line_visible(string X_Fun,long X_Line,long X_P)
    {
-      long L_4=0;
+      int L_4=0;
       string L_line="";
       string L_after="";
       string L_let="";
@@ -453,7 +453,7 @@ namespace AL4_project
               L_line=AL4.AL4_system.Substring(L_line,0,L_line.IndexOf(" ")-1);
               if(!(X_Fun.Equals(L_line)))
               continue;
-              L_4=L_J+X_Line;
+              L_4=(int)(L_J+X_Line);
               break;
               }//IF
              else 
@@ -490,7 +490,7 @@ namespace AL4_project
                  }//SWITCH
                 if(!(X_Fun.Equals(L_line)))
                  continue;
-                L_4=L_J+X_Line;
+                L_4=(int)(L_J+X_Line);
                 break;
                 }//IF
                else 
@@ -501,7 +501,7 @@ namespace AL4_project
                   L_line=AL4.AL4_system.Substring(L_line,0,L_line.IndexOf(" ")-1);
                   if(X_Fun.Equals(L_line))
                    {
-                    L_4=L_J+X_Line;
+                    L_4=(int)(L_J+X_Line);
                     break;
                    }
                   }//IF
@@ -1605,14 +1605,14 @@ namespace AL4_project
               L_pts.Add(((AL4.Structure_any)L_p6.Obj).Clone());
               }
            AL4.AL4_object.Object_assign_hard(ref L_6,((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj);//?v!//
-             long L_old_background=((C_Canvas)L_6.Obj).F_Background;
+             int L_old_background=((C_Canvas)L_6.Obj).F_Background;
              // The canvas colours are changed only for the triangle and are restored in nested
              // finally blocks, so the rows painted later keep their colours even if drawing
              // throws.
              try
                  {
-                     ((C_Canvas)L_6.Obj.write).F_Background=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4278222848);
-                 long L_old_foreground=((C_Canvas)L_6.Obj).F_Foreground;
+                     ((C_Canvas)L_6.Obj.write).F_Background=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4278222848));
+                 int L_old_foreground=((C_Canvas)L_6.Obj).F_Foreground;
                  try
                    {
                      ((C_Canvas)L_6.Obj.write).F_Foreground=((C_Canvas)L_6.Obj).F_Background;
@@ -1729,9 +1729,9 @@ namespace AL4_project
         // Old-value rows, which are marked with "-->", get one colour. Values that are new or
         // changed since the previous stop get another. Unchanged values keep the default colour.
         if(("-->".Length>0&&((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_(((C_Paint_table.St_drawing_item)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Drawing.Obj).f_Item,1).IndexOf("-->")>=0))
-          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4294901760);
+          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4294901760));
          else if(L_prev_index<0||!(((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).F_Value.get_str((int)L_new_index).Equals(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_prev_index).Obj).f_V)))
-          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4278190335);
+          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4278190335));
         break;
        }//CASE
     }//try

@@ -78,7 +78,7 @@ namespace AL4_project
 			//THIS.f_Label_1.M_Set_text(AL4_system.localize_str[first_localize_item_C_Insert_tag+0])
 			((C_Label)((C_Insert_tag)THIS.hard_link.Obj).F_Label_1.Obj).Do.M_Set_text(AL4_system.Localize_str[C_Insert_tag.First_localize_item_C_Insert_tag+0]);
 			//THIS.f_Memo:=C_memo.M_New_memo(THIS.hard_link,"MEMO",0)
-			AL4_object.Object_assign_hard(ref ((C_Insert_tag)THIS.hard_link.Obj.write).F_Memo,C_Memo.M_New_memo(THIS.hard_link,"MEMO",0L).Obj);
+			AL4_object.Object_assign_hard(ref ((C_Insert_tag)THIS.hard_link.Obj.write).F_Memo,C_Memo.M_New_memo(THIS.hard_link,"MEMO",0).Obj);
 			((C_Insert_tag)THIS.hard_link.Obj).F_Memo.Ref_dec_hard();
 			//THIS.f_Memo.M_Set_anchor_bottom(true)
 			((C_Memo)((C_Insert_tag)THIS.hard_link.Obj).F_Memo.Obj).Do.M_Set_anchor_bottom(true);
@@ -172,9 +172,9 @@ namespace AL4_project
 			//__v_ds2.discard
 			__v_ds2.Ref_dec_hard();
 			//THIS.M_new_column("COL_2",4,__v_ds2)
-			THIS.Do.M_new_column("COL_2",4L,__v_ds2);
+			THIS.Do.M_new_column("COL_2",4,__v_ds2);
 			// The three size structures are released in the outer finally whatever the outcome.
-			THIS.Do.M_Set_column_controls_layout(2L);
+			THIS.Do.M_Set_column_controls_layout(2);
 			//THIS.f_Button_OK:=C_button.M_New_button(THIS.hard_link,"OK",AL4_system.localize_str[first_localize_item_C_Insert_tag+6])
 			AL4_object.Object_assign_hard(ref ((C_Insert_tag)THIS.hard_link.Obj.write).F_Button_OK,C_Button.M_New_button(THIS.hard_link,"OK",AL4_system.Localize_str[C_Insert_tag.First_localize_item_C_Insert_tag+6]).Obj);
 			//THIS.f_grayable.M_add(THIS.f_Button_OK)
@@ -190,7 +190,7 @@ namespace AL4_project
 			((C_Form.St_sizes_col)__v_ds3.Obj.write).f_Width=200.0;
 			((C_Form.St_sizes_col)__v_ds3.Obj.write).f_Label=(-120);
 			// Third column: width 200 and label -120; it holds the tag buttons below.
-			THIS.Do.M_new_column("",2L,__v_ds3);
+			THIS.Do.M_new_column("",2,__v_ds3);
 			//THIS.f_Label_2:=C_label.new
 			AL4_object.Object_assign_hard(ref ((C_Insert_tag)THIS.hard_link.Obj.write).F_Label_2,C_Label.New().Obj);
 			//THIS.f_Label_2.f_form_:=THIS
@@ -324,7 +324,7 @@ namespace AL4_project
 			AL4_object.Object_assign_hard(ref ((C_Insert_tag)THIS.hard_link.Obj.write).F_Button_I,C_Button.M_New_button(THIS.hard_link,"BUTTON_I","<i>&.</i>").Obj);
 			((C_Insert_tag)THIS.hard_link.Obj).F_Button_I.Ref_dec_hard();
 			//THIS.M_Set_size(400,0,0)
-			THIS.Do.M_Set_size(400.0,0.0,0L);
+			THIS.Do.M_Set_size(400.0,0.0,0);
 			//THIS.M_Set_caption(AL4_system.localize_str[first_localize_item_C_Insert_tag+7])
 			THIS.Do.M_Set_caption(AL4_system.Localize_str[C_Insert_tag.First_localize_item_C_Insert_tag+7]);
 			// Runs last, after the caption is set, so what it changes is not overwritten by the

@@ -354,7 +354,7 @@ namespace AL4_project {
       bool line_done = false;
       THIS.hard_link.Count += 2;
       try {
-        AL4.AL4_object.Object_assign_hard( ref bm, C_Bitmap.M_New_bitmap( (long)1, (long)1, (long)32 ).Obj );
+        AL4.AL4_object.Object_assign_hard( ref bm, C_Bitmap.M_New_bitmap( 1, 1, 32 ).Obj );
         bm.Ref_dec_hard();
         ((C_Font)((C_Canvas)((C_Bitmap)bm.Obj).Do.M_Canvas().Obj).F_Font.Obj.write).F_Face = "Arial";
         ((C_Font)((C_Canvas)((C_Bitmap)bm.Obj).Do.M_Canvas().Obj).F_Font.Obj.write).F_Size = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).F_Font_size;
@@ -614,8 +614,8 @@ namespace AL4_project {
         // Stored line and column numbers are 1-based, while the editor's are 0-based. X_end one
         // left of X_start gives an empty selection at the caret.
         if (((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Line > (long)0) {
-          ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Y_pos = ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Line - 1;
-          ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_pos = ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Pos - 1;
+          ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Y_pos = (int)(((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Line - 1);
+          ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_pos = (int)(((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Pos - 1);
           ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Y_start = ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_Y_pos;
           ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Y_end = ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_Y_pos;
           ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_start = ((C_Ide_source)((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_X_pos;
@@ -681,18 +681,18 @@ namespace AL4_project {
               // Errors take precedence over keyword colouring. The keywords are matched
               // case-insensitively, because the text is upper-cased first.
               if (((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)item ).Obj).f_Is_error) {
-                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( (long)4278190335 );
+                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( unchecked((int)4278190335) );
               } else if ((("UNTESTED").Length > 0 && s.IndexOf("UNTESTED") >= (long)0) || (("TODO").Length > 0 && s.IndexOf("TODO") >= (long)0) || (("DEPRECATED").Length > 0 && s.IndexOf("DEPRECATED") >= (long)0) || (("PLATFORM").Length > 0 && s.IndexOf("PLATFORM") >= (long)0)) {
-                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( (long)4286611456 );
+                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( unchecked((int)4286611456) );
               } else if ((("DEBUG CODE").Length > 0 && s.IndexOf("DEBUG CODE") >= (long)0)) {
-                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( (long)4278222848 );
+                ((C_Canvas)canvas.Obj.write).F_Foreground = ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed( unchecked((int)4278222848) );
               }
               // The selected row gets its own background, with a separate value for the dark
               // theme.
               if (((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).F_Selection.get_int( (int)0 ) == ((C_Paint_table.St_drawing_item)((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).F_Drawing.Obj).f_Item) {
-                ((C_Canvas)canvas.Obj.write).F_Background = 4278255615L;
+                ((C_Canvas)canvas.Obj.write).F_Background = unchecked((int)4278255615L);
                 if (((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).F_Dark_theme) {
-                  ((C_Canvas)canvas.Obj.write).F_Background = 4278222976L;
+                  ((C_Canvas)canvas.Obj.write).F_Background = unchecked((int)4278222976L);
                 }
               }
               break;
