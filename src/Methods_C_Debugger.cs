@@ -276,7 +276,7 @@ namespace AL4_project
                       // abandoned before the stack and variables are refilled.
                       if(L_tab<0)
                       return;
-                      ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+                      ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
                     }
                    else 
@@ -519,7 +519,7 @@ namespace AL4_project
         ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_start=((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_X_pos;
         ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_end=((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_X_pos-1;
         ((C_Paint_lines)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Set_current_line(L_4);
-        ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view(true);
+        ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view();
         // The view scrolls only when the line lies outside it. A line above the view is shown one
         // line below the top, and a line below the view becomes the bottom line.
         if(((C_Paint_lines)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Top_line()>L_4&&L_4>0)
@@ -1058,7 +1058,7 @@ namespace AL4_project
             ((C_Ide_source.St_coord)L_coord.Obj.write).f_Y_line=((C_Ide_source)L_source.Obj).F_Y_pos;
             ((C_Ide_source)L_source.Obj.write).F_Bookmark.Add(((AL4.Structure_any)L_coord.Obj).Clone());//!o!//
             THIS.Do.M_Do_trace_to_br(L_Br);
-            ((C_Ide_source)L_source.Obj).F_Bookmark.Del_struc(((C_Ide_source)L_source.Obj).F_Bookmark.Count-1);
+            ((C_Ide_source)L_source.Obj).F_Bookmark.Delete(((C_Ide_source)L_source.Obj).F_Bookmark.Count-1);
           }
          else 
           THIS.Do.M_Do_step_in(L_Br);
@@ -1339,7 +1339,7 @@ namespace AL4_project
              }
             if(L_tab<0)
              return;
-            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
        else 
@@ -1373,7 +1373,7 @@ namespace AL4_project
              }
             if(L_tab<0)
              return;
-            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
        else 

@@ -610,7 +610,7 @@ namespace AL4_project {
         if (window < (long)0) {
           return ;
         }
-        ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab( window );
+        ((C_Ide_al4)((C_Show_errors)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab( (int)window, false );
         // Stored line and column numbers are 1-based, while the editor's are 0-based. X_end one
         // left of X_start gives an empty selection at the caret.
         if (((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Line > (long)0) {
