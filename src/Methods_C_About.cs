@@ -14,19 +14,19 @@ namespace AL4_project {
       THIS.Do.M_new_column ("COL_CLIENT",0,TMP_COL_CLIENT_1);
       THIS.Do.M_Set_column_font ("Arial",12,"Bold");
       AL4.AL4_object.Object_assign_hard_noincref( 
-         ref THIS.hard_link.Obj.write.F_View_version,C_Label.M_New_label(THIS.hard_link,"Version").Obj);
+         ref ((C_About)THIS.hard_link.Obj.write).F_View_version,C_Label.M_New_label(THIS.hard_link,"Version").Obj);
       AL4.AL4_object.Object_assign_hard_noincref( 
-         ref THIS.hard_link.Obj.write.F_Environment,C_Label.M_New_label(THIS.hard_link,"Environment").Obj);
+         ref ((C_About)THIS.hard_link.Obj.write).F_Environment,C_Label.M_New_label(THIS.hard_link,"Environment").Obj);
       AL4.AL4_object.Object_assign_hard_noincref( 
-         ref THIS.hard_link.Obj.write.F_View_history,C_Memo.M_New_memo(THIS.hard_link,"HISTORY", 3).Obj);
-      THIS.hard_link.Obj.F_View_history.Obj.Do.M_Set_anchor_bottom( true);
+         ref ((C_About)THIS.hard_link.Obj.write).F_View_history,C_Memo.M_New_memo(THIS.hard_link,"HISTORY", 3).Obj);
+      ((C_Memo)((C_About)THIS.hard_link.Obj).F_View_history.Obj).Do.M_Set_anchor_bottom( true);
 
 
       AL4.AL4_object.Object_assign_hard(ref TMP_COL_BOTTOM_4, C_Form.M_DEFAULT_SIZES().Obj);
       THIS.Do.M_new_column ("COL_BOTTOM",4,TMP_COL_BOTTOM_4);
       THIS.Do.M_Set_column_controls_layout (2);
       AL4.AL4_object.Object_assign_hard_noincref( 
-         ref THIS.hard_link.Obj.write.F_Close_button,C_Button.M_New_button(THIS.hard_link,"CLOSE",AL4.AL4_system.Localize_str[C_About.First_localize_item]).Obj);
+         ref ((C_About)THIS.hard_link.Obj.write).F_Close_button,C_Button.M_New_button(THIS.hard_link,"CLOSE",AL4.AL4_system.Localize_str[C_About.First_localize_item]).Obj);
 
       THIS.Do.M_Set_size (500.0,300.0,0);
       THIS.Do.M_Set_position (0.0,0.0,1);
@@ -38,10 +38,10 @@ namespace AL4_project {
  //**! <f_constructor> re-align {MANUAL editable: DO NOT edit the following lines }
     public virtual   void   M_after_CONSTRUCT () {
       THIS.Do.M_Set_caption( AL4.AL4_system.Localize_str[1 +C_About.First_localize_item]);
-      THIS.hard_link.Obj.F_View_version.Obj.Do.M_Set_text(C_About.M_word_version() + ": " + THIS.hard_link.Obj.F_Version);
+      ((C_Label)((C_About)THIS.hard_link.Obj).F_View_version.Obj).Do.M_Set_text(C_About.M_word_version() + ": " + ((C_About)THIS.hard_link.Obj).F_Version);
 
 
-      THIS.hard_link.Obj.F_Environment.Obj.Do.M_Set_text(AL4.AL4_system.Localize_str[2 +C_About.First_localize_item] + ": " + C_System_functions.M_Platform_info());
+      ((C_Label)((C_About)THIS.hard_link.Obj).F_Environment.Obj).Do.M_Set_text(AL4.AL4_system.Localize_str[2 +C_About.First_localize_item] + ": " + C_System_functions.M_Platform_info());
     }
       //<< f_constructor_end
     public override   byte   M_closing () { if ( AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep ) { throw new AL4.TooDeepRecursionException();} AL4.AL4_system.Recursion_counter +=  1; byte Result = 0; try {
@@ -57,7 +57,7 @@ namespace AL4_project {
  //**! //<f_primary_method_Simple>
     public override   void   M_click () { if ( AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep ) { throw new AL4.TooDeepRecursionException();} AL4.AL4_system.Recursion_counter +=  1; try {
  
-      if( THIS.Do.M_sender().Obj != THIS.hard_link.Obj.F_Close_button.Obj) { return ;}
+      if( THIS.Do.M_sender().Obj != ((C_About)THIS.hard_link.Obj).F_Close_button.Obj) { return ;}
 
       THIS.Do.M_Hide();
 
@@ -68,13 +68,13 @@ namespace AL4_project {
 
 
 
-      THIS.hard_link.Obj.F_View_history.Obj.Do.M_Clear();
+      ((C_Memo)((C_About)THIS.hard_link.Obj).F_View_history.Obj).Do.M_Clear();
       X_updates.Delete_range (0, int.MaxValue);
       {
-         int I_less_22 = THIS.hard_link.Obj.F_History.Count;
+         int I_less_22 = ((C_About)THIS.hard_link.Obj).F_History.Count;
 
          for ( int X_n = 0; X_n < I_less_22; X_n++) {
-            X_au = THIS.hard_link.Obj.F_History.get_str(X_n);  if ( (AL4.AL4_system.global_activity_counter -=  1) < 0 ) {AL4.AL4_system.check_long_operation();}
+            X_au = ((C_About)THIS.hard_link.Obj).F_History.get_str(X_n);  if ( (AL4.AL4_system.global_activity_counter -=  1) < 0 ) {AL4.AL4_system.check_long_operation();}
 
 
             if( C_String_functions.M_Starting(X_au, "CREATED") || C_String_functions.M_Starting(X_au, "UPDATED")) {
@@ -84,18 +84,18 @@ namespace AL4_project {
                AL4.AL4_object.Object_assign_hard(ref X_u, C_About.St_update.New().Obj);
                ((C_About.St_update)X_u.Obj.write).f_Header =  X_au;
                {
-                  int I_less_23 = THIS.hard_link.Obj.F_History.Count;
+                  int I_less_23 = ((C_About)THIS.hard_link.Obj).F_History.Count;
 
                   for ( X_i = X_n + 1; X_i < I_less_23; X_i++) {
                      if ( (AL4.AL4_system.global_activity_counter -=  1) < 0 ) {AL4.AL4_system.check_long_operation();}
-                     X_au = C_String_functions.M_Trim(THIS.hard_link.Obj.F_History.get_str(X_i));
+                     X_au = C_String_functions.M_Trim(((C_About)THIS.hard_link.Obj).F_History.get_str(X_i));
 
 
                      if( C_String_functions.M_Starting(X_au, "UPDATED")) { break;}
                      if( C_String_functions.M_Starting(X_au, "ADDED") || C_String_functions.M_Starting(X_au, "CHANGED") ||  C_String_functions.M_Starting(X_au, "FIXED")) {
                         X_h = AL4.AL4_system.Single_symbol(X_au,0);
                         X_au = C_String_functions.M_Trim(AL4.AL4_system.Substring(X_au, AL4.AL4_system.Find_str(X_au, ":") + 1, X_au.Length - 1));
-                        X_h += THIS.Do.M_extract_topic(X_au,X_i + 1,THIS.hard_link.Obj.F_History);
+                        X_h += THIS.Do.M_extract_topic(X_au,X_i + 1,((C_About)THIS.hard_link.Obj).F_History);
                         ((C_About.St_update)X_u.Obj.write).f_Topic.Add(X_h);
                      }
                   }
@@ -126,7 +126,7 @@ namespace AL4_project {
             X_lines.Add( "");
          }
       }
-      THIS.hard_link.Obj.F_View_history.Obj.Do.M_Set_text(C_String_functions.M_Merge(X_lines,"\r\n"));
+      ((C_Memo)((C_About)THIS.hard_link.Obj).F_View_history.Obj).Do.M_Set_text(C_String_functions.M_Merge(X_lines,"\r\n"));
       base.M_shown();
       return ;
 
@@ -140,7 +140,7 @@ namespace AL4_project {
          X_au = C_String_functions.M_Trim(AL4.AL4_system.Substring(Result, AL4.AL4_system.Find_str(Result, "\"") + 1, Result.Length - 1));
          X_au = C_String_functions.M_Trim(C_String_functions.M_Remove_starting(X_au, ","));
          Result = AL4.AL4_system.Substring(Result, 0, AL4.AL4_system.Find_str(Result, "\"") - 1);
-         if( "RU".Equals(THIS.hard_link.Obj.F_Ide_.Obj.F_Current_lang)) { Result = THIS.Do.M_extract_topic(AL4.AL4_system.Single_symbol(X_h,0) + X_au,X_i,X_hist);}
+         if( "RU".Equals(((C_Ide_al4)((C_About)THIS.hard_link.Obj).F_Ide_.Obj).F_Current_lang)) { Result = THIS.Do.M_extract_topic(AL4.AL4_system.Single_symbol(X_h,0) + X_au,X_i,X_hist);}
          return Result;
       }
       if( AL4.AL4_system.Single_symbol(Result,Result.Length - 1) == ";") {  {Result = C_String_functions.M_Remove_ending(AL4.AL4_system.Substring(Result, 0, Result.Length - 1 - 1), "\""); return Result;}}else {  Result = AL4.AL4_system.Substring(Result, 0, Result.Length - 1 - 1);}
@@ -161,7 +161,7 @@ namespace AL4_project {
                if( AL4.AL4_system.Single_symbol(Result,Result.Length - 1) == "-" && AL4.AL4_system.Single_symbol(X_line,0) != " ") {  Result = AL4.AL4_system.Substring(Result, 0, Result.Length - 1 - 1);}
                Result += X_line;
             }else { Result += AL4.AL4_system.Substring(X_line, 0, AL4.AL4_system.Find_str(X_line, "\"") - 1);
-               if( !"RU".Equals(THIS.hard_link.Obj.F_Ide_.Obj.F_Current_lang)) { return Result;} X_line = C_String_functions.M_Trim(AL4.AL4_system.Substring(X_line, AL4.AL4_system.Find_str(X_line, "\"") + 1, X_line.Length - 1));
+               if( !"RU".Equals(((C_Ide_al4)((C_About)THIS.hard_link.Obj).F_Ide_.Obj).F_Current_lang)) { return Result;} X_line = C_String_functions.M_Trim(AL4.AL4_system.Substring(X_line, AL4.AL4_system.Find_str(X_line, "\"") + 1, X_line.Length - 1));
                
 
                if( AL4.AL4_system.Single_symbol(X_line,X_line.Length - 1) == ";") { X_line = AL4.AL4_system.Substring(X_line, 0, X_line.Length - 1 - 1);}

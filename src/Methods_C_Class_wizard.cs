@@ -20,10 +20,10 @@ namespace AL4_project
     {} 
     
     public virtual void M_after_CONSTRUCT()
-    { THIS.Do.M_Set_default(THIS.hard_link.Obj.F_Create);
-      THIS.Do.M_Set_cancel(THIS.hard_link.Obj.F_Cancel);
-      THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Set_selection_range(1, 0);
-      THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Set_items
+    { THIS.Do.M_Set_default(((C_Class_wizard)THIS.hard_link.Obj).F_Create);
+      THIS.Do.M_Set_cancel(((C_Class_wizard)THIS.hard_link.Obj).F_Cancel);
+      ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Set_selection_range(1, 0);
+      ((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Set_items
       (
         AL4_system.Localize_str[C_Class_wizard.First_localize_item] + 
         "\r\n" + 
@@ -37,7 +37,7 @@ namespace AL4_project
         "\r\n" + 
         "{Thread}"
       );
-      THIS.hard_link.Obj.F_Import.Obj.Do.M_Set_items
+      ((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Import.Obj).Do.M_Set_items
       (
         AL4_system.Localize_str[2 + C_Class_wizard.First_localize_item] + 
         "\r\n" + 
@@ -71,7 +71,7 @@ namespace AL4_project
         THIS.Do.M_new_column("COL_SEL_DIR", 3, col_sel_dir_sizes);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_L_target, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_L_target, 
           C_Label.M_New_label
           (
             THIS.hard_link, 
@@ -82,13 +82,13 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Show_dir, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Show_dir, 
           C_Edit.M_New_read_only_edit(THIS.hard_link, "").Obj
         );
-        THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Set_width(/* 350 */350d);
+        ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Set_width(/* 350 */350d);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Select_dir, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Select_dir, 
           C_Button.M_New_button
           (
             THIS.hard_link, 
@@ -102,7 +102,7 @@ namespace AL4_project
         THIS.Do.M_new_column("COL_MAIN", 0, col_main_sizes);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_L_class, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_L_class, 
           C_Label.M_New_label
           (
             THIS.hard_link, 
@@ -115,16 +115,16 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Class_name, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Class_name, 
           C_Edit.M_New_edit(THIS.hard_link, "C_NAME").Obj
         );
-        THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Set_text
+        ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Set_text
         (
           /* {}*/"{}"
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_L_base, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_L_base, 
           C_Label.M_New_label
           (
             THIS.hard_link, 
@@ -137,14 +137,14 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Base_class, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Base_class, 
           C_Edit.M_New_edit(THIS.hard_link, "C_BASE").Obj
         );
         // Controls added to F_grayable are the ones M_disabled may gray out.
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_Base_class);
+        ((C_Class_wizard)THIS.hard_link.Obj).F_grayable.Add(((C_Class_wizard)THIS.hard_link.Obj).F_Base_class);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Usual_base, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Usual_base, 
           C_Combo.M_New_combo
           (
             THIS.hard_link, 
@@ -154,7 +154,7 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_L_import, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_L_import, 
           C_Label.M_New_label
           (
             THIS.hard_link, 
@@ -167,7 +167,7 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Import, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Import, 
           C_Combo.M_New_combo
           (
             THIS.hard_link, 
@@ -177,7 +177,7 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Localize_str, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Localize_str, 
           C_Checkbox.M_New_checkbox
           (
             THIS.hard_link, 
@@ -185,10 +185,10 @@ namespace AL4_project
             /* IMPORT: {Localize_str} .*/"IMPORT: {Localize_str} ."
           ).Obj
         );
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_Localize_str);
+        ((C_Class_wizard)THIS.hard_link.Obj).F_grayable.Add(((C_Class_wizard)THIS.hard_link.Obj).F_Localize_str);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_String_functions, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_String_functions, 
           C_Checkbox.M_New_checkbox
           (
             THIS.hard_link, 
@@ -197,10 +197,10 @@ namespace AL4_project
             "unctions} ."
           ).Obj
         );
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_String_functions);
+        ((C_Class_wizard)THIS.hard_link.Obj).F_grayable.Add(((C_Class_wizard)THIS.hard_link.Obj).F_String_functions);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Construct, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Construct, 
           C_Checkbox.M_New_checkbox
           (
             THIS.hard_link, 
@@ -210,7 +210,7 @@ namespace AL4_project
         );
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Generate_Main, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Generate_Main, 
           C_Checkbox.M_New_checkbox
           (
             THIS.hard_link, 
@@ -222,7 +222,7 @@ namespace AL4_project
         THIS.Do.M_new_column("COL_BOTTOM", 4, col_bottom_sizes);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Create, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Create, 
           C_Button.M_New_button
           (
             THIS.hard_link, 
@@ -230,10 +230,10 @@ namespace AL4_project
             AL4_system.Localize_str[7 + C_Class_wizard.First_localize_item]
           ).Obj
         );
-        THIS.hard_link.Obj.F_grayable.Add(THIS.hard_link.Obj.F_Create);
+        ((C_Class_wizard)THIS.hard_link.Obj).F_grayable.Add(((C_Class_wizard)THIS.hard_link.Obj).F_Create);
         AL4_object.Object_assign_hard_noincref
         (
-          ref THIS.hard_link.Obj.write.F_Cancel, 
+          ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_Cancel, 
           C_Button.M_New_button
           (
             THIS.hard_link, 
@@ -308,61 +308,61 @@ namespace AL4_project
           }
           break;
           case 1:
-          { if(AL4_system.Is_none(THIS.hard_link.Obj.F_ddir))
+          { if(AL4_system.Is_none(((C_Class_wizard)THIS.hard_link.Obj).F_ddir))
             { AL4_object.Object_assign_hard_noincref
               (
-                ref THIS.hard_link.Obj.write.F_ddir, 
+                ref ((C_Class_wizard)THIS.hard_link.Obj.write).F_ddir, 
                 C_Dialog_dir.M_New_dialog_dir(THIS.hard_link, "DDIR").Obj
               );
             } 
             // Browsing starts in the folder of the source currently open in the IDE.
-            THIS.hard_link.Obj.F_ddir.Obj.write.F_Initial_path = C_File_path.M_Extract_path(THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Current_source().Obj.Do.M_Path());
+            ((C_Dialog_dir)((C_Class_wizard)THIS.hard_link.Obj).F_ddir.Obj.write).F_Initial_path = C_File_path.M_Extract_path(((C_Ide_source)((C_Ide_al4)((C_Class_wizard)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Path());
             // The shown folder changes only when the user confirms a selection.
-            if(THIS.hard_link.Obj.F_ddir.Obj.Do.M_Select_dir())
-            { THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Set_text(THIS.hard_link.Obj.F_ddir.Obj.F_Path);
+            if(((C_Dialog_dir)((C_Class_wizard)THIS.hard_link.Obj).F_ddir.Obj).Do.M_Select_dir())
+            { ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Set_text(((C_Dialog_dir)((C_Class_wizard)THIS.hard_link.Obj).F_ddir.Obj).F_Path);
             } 
           }
           break;
           case 2:
-          { if(!THIS.Do.M_class_name_is_good(THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text(), true))
+          { if(!THIS.Do.M_class_name_is_good(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text(), true))
             { THIS.Do.M_message(AL4_system.Localize_str[10 + C_Class_wizard.First_localize_item]);
               return ;
             } 
             // Base class names may be short. The flag is saved and restored in finally, so the
             // early return below cannot leave it switched on.
-            bool c_allow_short_class_name = THIS.hard_link.Obj.F_allow_short_class_name;
+            bool c_allow_short_class_name = ((C_Class_wizard)THIS.hard_link.Obj).F_allow_short_class_name;
             try
-            { THIS.hard_link.Obj.write.F_allow_short_class_name = true;
+            { ((C_Class_wizard)THIS.hard_link.Obj.write).F_allow_short_class_name = true;
               // The base class is checked only when its edit is enabled and not blank. An empty or
               // disabled base never blocks creation.
-              if(!THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Get_disabled() && !/* */"".Equals(C_String_functions.M_Trim(THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Text())) && !THIS.Do.M_class_name_is_good(THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Text(), false))
+              if(!((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Get_disabled() && !/* */"".Equals(C_String_functions.M_Trim(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Text())) && !THIS.Do.M_class_name_is_good(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Text(), false))
               { THIS.Do.M_message(AL4_system.Localize_str[11 + C_Class_wizard.First_localize_item]);
                 return ;
               } 
             }
             finally
-            { THIS.hard_link.Obj.write.F_allow_short_class_name = c_allow_short_class_name;
+            { ((C_Class_wizard)THIS.hard_link.Obj.write).F_allow_short_class_name = c_allow_short_class_name;
             }
             // The path is the chosen folder with a trailing slash, then the file name taken from
             // the class name, then ".al4".
-            THIS.hard_link.Obj.write.F_Path = C_String_functions.M_Trailing_slash(THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Text()) + C_Class_wizard.M_extract_file_name(THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text()) + /* .al4*/".al4";
+            ((C_Class_wizard)THIS.hard_link.Obj.write).F_Path = C_String_functions.M_Trailing_slash(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Text()) + C_Class_wizard.M_extract_file_name(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text()) + /* .al4*/".al4";
             // An existing file is never overwritten. The user gets a message and nothing is
             // written.
-            if(C_File_path.M_Exists(THIS.hard_link.Obj.F_Path))
-            { THIS.Do.M_message(AL4_system.Localize_str[12 + C_Class_wizard.First_localize_item] + ": " + THIS.hard_link.Obj.F_Path);
+            if(C_File_path.M_Exists(((C_Class_wizard)THIS.hard_link.Obj).F_Path))
+            { THIS.Do.M_message(AL4_system.Localize_str[12 + C_Class_wizard.First_localize_item] + ": " + ((C_Class_wizard)THIS.hard_link.Obj).F_Path);
               return ;
             } 
             str_lines.Add(/* /**/"/*");
             str_lines.Add(/* */"");
-            str_lines.Add(/* CLASS X, UNTESTED: */"CLASS " + THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text() + ", UNTESTED:");
+            str_lines.Add(/* CLASS X, UNTESTED: */"CLASS " + ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text() + ", UNTESTED:");
             str_lines.Add(/* */"");
             // Usual_base indexes follow M_after_CONSTRUCT: 0 and 1 are localized entries, 2
             // {Form}, 3 {Dialog}, 4 {Sorting}, 5 {Thread}. Index 1 imports whatever the user typed
             // as base class.
-            int GEV_swth_nmr = THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Current();
+            int GEV_swth_nmr = ((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Current();
             switch(GEV_swth_nmr)
             {   case 1:
-              { str_imports += "IMPORT: " + THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Text() + /* .
+              { str_imports += "IMPORT: " + ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Text() + /* .
 */" .\r\n";
               }
               break;
@@ -388,7 +388,7 @@ namespace AL4_project
             } 
             // Import indexes follow the item list: 0 and 1 are localized entries, 2 is the form
             // set, 3 the dialog set, 4 the form-with-controls set.
-            switch(THIS.hard_link.Obj.F_Import.Obj.Do.M_Current())
+            switch(((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Import.Obj).Do.M_Current())
             { case 1:
               { str_imports += /* IMPORT: {}*/"IMPORT: {}";
               }
@@ -426,11 +426,11 @@ namespace AL4_project
               }
               break;
             } 
-            str_base_class = THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Text();
+            str_base_class = ((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Text();
             // The combo text becomes the base only when the typed base is empty and the combo text
             // begins with "{", which the braced entries do.
-            if(/* */"".Equals(str_base_class) && C_String_functions.M_Starting(THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Text(), /* {*/"{"))
-            { str_base_class = THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Text();
+            if(/* */"".Equals(str_base_class) && C_String_functions.M_Starting(((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Text(), /* {*/"{"))
+            { str_base_class = ((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Text();
             } 
             // A substring test avoids a second import of a base class already named, for example
             // {Form} from a Form base.
@@ -440,15 +440,15 @@ namespace AL4_project
             } 
             // A generated Main with an Import set of 2 or more runs a Screen, so {Screen} is added
             // when it is not already there.
-            if(THIS.hard_link.Obj.F_Import.Obj.Do.M_Current() >= 2 && THIS.hard_link.Obj.F_Generate_Main.Obj.Do.M_Checked() && !str_imports.Contains(/* {Screen}*/"{Screen}"))
+            if(((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Import.Obj).Do.M_Current() >= 2 && ((C_Checkbox)((C_Class_wizard)THIS.hard_link.Obj).F_Generate_Main.Obj).Do.M_Checked() && !str_imports.Contains(/* {Screen}*/"{Screen}"))
             { str_imports += /* IMPORT: {Screen} .
 */"IMPORT: {Screen} .\r\n";
             } 
-            if(THIS.hard_link.Obj.F_Localize_str.Obj.Do.M_Checked() && !str_imports.Contains(/* {Localize_str}*/"{Localize_str}"))
+            if(((C_Checkbox)((C_Class_wizard)THIS.hard_link.Obj).F_Localize_str.Obj).Do.M_Checked() && !str_imports.Contains(/* {Localize_str}*/"{Localize_str}"))
             { str_imports += /* IMPORT: {Localize_str} .
 */"IMPORT: {Localize_str} .\r\n";
             } 
-            if(THIS.hard_link.Obj.F_String_functions.Obj.Do.M_Checked())
+            if(((C_Checkbox)((C_Class_wizard)THIS.hard_link.Obj).F_String_functions.Obj).Do.M_Checked())
             { str_imports += /* IMPORT: {String_functions}, {File_path}, {Text_file}, {System_functions} .
 */"IMPORT: {String_functions}, {File_path}, {Text_file}, {System_functions} .\r\n";
             } 
@@ -464,18 +464,18 @@ namespace AL4_project
             { str_lines.Add("BASE CLASS: " + str_base_class + " .");
               str_lines.Add("");
             } 
-            if(THIS.hard_link.Obj.F_Construct.Obj.Do.M_Checked())
+            if(((C_Checkbox)((C_Class_wizard)THIS.hard_link.Obj).F_Construct.Obj).Do.M_Checked())
             { str_lines.Add(/* CONSTRUCT:*/"CONSTRUCT:");
               str_lines.Add(/* 	.*/new string((char)/* 9 */9, 1) + /* .*/".");
               str_lines.Add(/* */"");
             } 
-            if(THIS.hard_link.Obj.F_Generate_Main.Obj.Do.M_Checked())
-            { str_main_id = C_Class_wizard.M_extract_first_id(THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text());
+            if(((C_Checkbox)((C_Class_wizard)THIS.hard_link.Obj).F_Generate_Main.Obj).Do.M_Checked())
+            { str_main_id = C_Class_wizard.M_extract_first_id(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text());
               // The Main function name uses the first identifier of the class name after "Main|_".
               str_lines.Add(/* FUNCTION Main_XXX  :*/"FUNCTION Main|_" + str_main_id + " :");
               // Only a {Form} base gets a body that creates and runs the form. Every other base
               // gets an empty body.
-              if(/* {Form}*/"{Form}".Equals(THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Text()))
+              if(/* {Form}*/"{Form}".Equals(((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Text()))
               { str_lines.Add(new string((char)/* 9 */9, 1) + /* screen|_temp = {Screen}*/"screen|_temp = {Screen}");
                 str_lines.Add(new string((char)/* 9 */9, 1) + /* main_form|_temp = {XXX}(Screen_ = screen)*/"main_form|_temp = {" + str_main_id + "}(Screen_ = screen)");
                 str_lines.Add(new string((char)/* 9 */9, 1) + /* screen.Run(main_form) .*/"screen.Run(main_form) .");
@@ -487,7 +487,7 @@ namespace AL4_project
             str_lines.Add(/* END*/"END");
             str_lines.Add(/* */"");
             str_lines.Add(/* **/"*/");
-            C_Text_file.M_Text_save(THIS.hard_link.Obj.F_Path, str_lines);
+            C_Text_file.M_Text_save(((C_Class_wizard)THIS.hard_link.Obj).F_Path, str_lines);
             // The alias passed to M_ready is the one the caller sees as the result. Cancel passes
             // "" instead.
             THIS.Do.M_ready("CREATE_CLASS");
@@ -546,13 +546,13 @@ namespace AL4_project
         } 
         // A single-part name shorter than 8 characters fails unless F_allow_short_class_name is
         // set. "{Counter}" (7) fails and "{Counters}" (8) passes.
-        if(parts.Count == 1 && parts.get_str(0).Length < 8 && !THIS.hard_link.Obj.F_allow_short_class_name)
+        if(parts.Count == 1 && parts.get_str(0).Length < 8 && !((C_Class_wizard)THIS.hard_link.Obj).F_allow_short_class_name)
         { return GEV_return_value;
         } 
         // With X_Two set, more than two parts are always rejected, and two parts whose combined
         // length is under 8 are rejected unless short names are allowed. For example, "{Ab|Cd}"
         // joins to "AbCd", 4 characters, and fails.
-        if(parts.Count > 2 || (parts.get_str(0) + parts.get_str(1)).Length < 8 && !THIS.hard_link.Obj.F_allow_short_class_name && X_Two != false)
+        if(parts.Count > 2 || (parts.get_str(0) + parts.get_str(1)).Length < 8 && !((C_Class_wizard)THIS.hard_link.Obj).F_allow_short_class_name && X_Two != false)
         { return GEV_return_value;
         } 
         // The first character of the first part must be unchanged by M_Upper. Characters with no
@@ -608,15 +608,15 @@ namespace AL4_project
         } 
         switch(GEV_swth)
         {   case 0:
-          { GEV_return_value = /* */"".Equals(THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text()) || /* */"".Equals(THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Text()) || !C_File_path.M_Directory_exists(THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Text());
+          { GEV_return_value = /* */"".Equals(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text()) || /* */"".Equals(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Text()) || !C_File_path.M_Directory_exists(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Text());
           }
           break;
           case 1:
-          { GEV_return_value = !(THIS.hard_link.Obj.F_Usual_base.Obj.Do.M_Current() == 1);
+          { GEV_return_value = !(((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Usual_base.Obj).Do.M_Current() == 1);
           }
           break;
           case 2:
-          { GEV_return_value = THIS.hard_link.Obj.F_Import.Obj.Do.M_Current() == 0;
+          { GEV_return_value = ((C_Combo)((C_Class_wizard)THIS.hard_link.Obj).F_Import.Obj).Do.M_Current() == 0;
           }
           break;
         } 
@@ -641,44 +641,44 @@ namespace AL4_project
       AL4_system.Recursion_counter += 1;
       
       try
-      { if(THIS.hard_link.Obj.F_recoloring)
+      { if(((C_Class_wizard)THIS.hard_link.Obj).F_recoloring)
         { return ;
         } 
-        bool c_F_recoloring = THIS.hard_link.Obj.F_recoloring;
+        bool c_F_recoloring = ((C_Class_wizard)THIS.hard_link.Obj).F_recoloring;
         try
-        { THIS.hard_link.Obj.write.F_recoloring = true;
+        { ((C_Class_wizard)THIS.hard_link.Obj.write).F_recoloring = true;
           // A missing or empty target folder marks its label with a warning color. Otherwise the
           // label gets system color 5.
-          if(/* */"".Equals(THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Text()) || !C_File_path.M_Directory_exists(THIS.hard_link.Obj.F_Show_dir.Obj.Do.M_Text()))
-          { THIS.hard_link.Obj.F_L_target.Obj.Do.M_Set_foreground(-16776961);
+          if(/* */"".Equals(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Text()) || !C_File_path.M_Directory_exists(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Show_dir.Obj).Do.M_Text()))
+          { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_target.Obj).Do.M_Set_foreground(-16776961);
           } 
           else
-          { THIS.hard_link.Obj.F_L_target.Obj.Do.M_Set_foreground(C_Canvas.M_System_color(5));
+          { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_target.Obj).Do.M_Set_foreground(C_Canvas.M_System_color(5));
           } 
-          if(THIS.Do.M_class_name_is_good(THIS.hard_link.Obj.F_Class_name.Obj.Do.M_Text(), true))
-          { THIS.hard_link.Obj.F_L_class.Obj.Do.M_Set_foreground(C_Canvas.M_System_color(5));
+          if(THIS.Do.M_class_name_is_good(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Class_name.Obj).Do.M_Text(), true))
+          { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_class.Obj).Do.M_Set_foreground(C_Canvas.M_System_color(5));
           } 
           else
-          { THIS.hard_link.Obj.F_L_class.Obj.Do.M_Set_foreground(-16776961);
+          { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_class.Obj).Do.M_Set_foreground(-16776961);
           } 
-          bool c_F_allow_short_class_name = THIS.hard_link.Obj.F_allow_short_class_name;
+          bool c_F_allow_short_class_name = ((C_Class_wizard)THIS.hard_link.Obj).F_allow_short_class_name;
           try
-          { THIS.hard_link.Obj.write.F_allow_short_class_name = true;
+          { ((C_Class_wizard)THIS.hard_link.Obj.write).F_allow_short_class_name = true;
             // A disabled base edit always counts as valid, and short base names are accepted as in
             // M_click.
-            if(THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Get_disabled() || THIS.Do.M_class_name_is_good(THIS.hard_link.Obj.F_Base_class.Obj.Do.M_Text(), false))
-            { THIS.hard_link.Obj.F_L_base.Obj.Do.M_Set_foreground(C_Canvas.M_System_color(5));
+            if(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Get_disabled() || THIS.Do.M_class_name_is_good(((C_Edit)((C_Class_wizard)THIS.hard_link.Obj).F_Base_class.Obj).Do.M_Text(), false))
+            { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_base.Obj).Do.M_Set_foreground(C_Canvas.M_System_color(5));
             } 
             else
-            { THIS.hard_link.Obj.F_L_base.Obj.Do.M_Set_foreground(-16776961);
+            { ((C_Label)((C_Class_wizard)THIS.hard_link.Obj).F_L_base.Obj).Do.M_Set_foreground(-16776961);
             } 
           }
           finally
-          { THIS.hard_link.Obj.write.F_allow_short_class_name = c_F_allow_short_class_name;
+          { ((C_Class_wizard)THIS.hard_link.Obj.write).F_allow_short_class_name = c_F_allow_short_class_name;
           }
         }
         finally
-        { THIS.hard_link.Obj.write.F_recoloring = c_F_recoloring;
+        { ((C_Class_wizard)THIS.hard_link.Obj.write).F_recoloring = c_F_recoloring;
         }
         // The base handler runs only on the outer, non-recoloring pass.
         base.M_Any_change();

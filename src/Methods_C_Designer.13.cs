@@ -26,7 +26,7 @@ namespace AL4_project
                // whenever it drops below zero. This keeps a scan over a long description
                // responsive.
                if( --AL4.AL4_system.global_activity_counter < 0)  AL4.AL4_system.check_long_operation();
-               L=C_String_functions.M_Trim  (THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(Lineloop) ) ;
+               L=C_String_functions.M_Trim  (((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(Lineloop) ) ;
                // Only lines that open with "{" are considered. Everything up to and including the
                // first "}" is removed before comparing. Substring here takes an inclusive end
                // index, which is why the callers pass Length-1 or Find_str-1.
@@ -77,7 +77,7 @@ namespace AL4_project
          try{
           // The newest child is taken by Count-1. This relies on option lines following the line
           // that created their control.
-          AL4.AL4_object.Object_assign_hard(ref XI, THIS.hard_link.Obj.F_parent_col.Obj. F_Child_.get_obj(THIS.hard_link.Obj.F_parent_col.Obj. F_Child_.Count-1).Obj);
+          AL4.AL4_object.Object_assign_hard(ref XI, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_parent_col.Obj). F_Child_.get_obj(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_parent_col.Obj). F_Child_.Count-1).Obj);
           XLen = AL4.AL4_system.Find_str (X_Line, "(");
           // A line with no "(" that still ends in ")" is rejected before any field is written.
           if(XLen<0)
@@ -201,19 +201,19 @@ namespace AL4_project
           {
              case 0:  
                   
-                XI.Obj.write.F_Text =XHParamS ;
+                ((C_Info_control)XI.Obj.write).F_Text =XHParamS ;
                 Do_not_have_case_instruction =false;
                 
                 break;
              case 1:  
                   
-               XI.Obj.write.F_Default_button =true ;
+               ((C_Info_control)XI.Obj.write).F_Default_button =true ;
                Do_not_have_case_instruction =false;
                 
                 break;
              case 2:  
                   
-               XI.Obj.write.F_Cancel_button =true ;
+               ((C_Info_control)XI.Obj.write).F_Cancel_button =true ;
                Do_not_have_case_instruction =false;
                 
                 break;
@@ -242,13 +242,13 @@ namespace AL4_project
                {
                   case 0:  
                         
-                     XI.Obj.write.F_Checked_checkbox =true ;
+                     ((C_Info_control)XI.Obj.write).F_Checked_checkbox =true ;
                      Do_not_have_case_instruction =false;
                      
                      break;
                   case 1:  
                         
-                     XI.Obj.write.F_Checked_checkbox =false ;
+                     ((C_Info_control)XI.Obj.write).F_Checked_checkbox =false ;
                      Do_not_have_case_instruction =false;
                      
                      break;
@@ -266,19 +266,19 @@ namespace AL4_project
                   
                // The number is parsed by AL4_system.Int. The value for a non-numeric parameter
                // depends on that helper.
-               XI.Obj.write.F_Radio_group =AL4.AL4_system.Int ( XHParamS);
+               ((C_Info_control)XI.Obj.write).F_Radio_group =AL4.AL4_system.Int ( XHParamS);
                Do_not_have_case_instruction =false;
                 
                 break;
              case 5:  
                   
-               XI.Obj.write.F_Text =XHParamS ;
+               ((C_Info_control)XI.Obj.write).F_Text =XHParamS ;
                Do_not_have_case_instruction =false;
                 
                 break;
              case 6:  
                   
-               XI.Obj.write.F_Max_length =AL4.AL4_system.Int ( XHParamS);
+               ((C_Info_control)XI.Obj.write).F_Max_length =AL4.AL4_system.Int ( XHParamS);
                Do_not_have_case_instruction =false;
                 
                 break;
@@ -306,13 +306,13 @@ namespace AL4_project
                {
                   case 0:  
                         
-                     XI.Obj.write.F_Active =true ;
+                     ((C_Info_control)XI.Obj.write).F_Active =true ;
                      Do_not_have_case_instruction =false;
                      
                      break;
                   case 1:  
                         
-                     XI.Obj.write.F_Active =false ;
+                     ((C_Info_control)XI.Obj.write).F_Active =false ;
                      Do_not_have_case_instruction =false;
                      
                      break;
@@ -328,7 +328,7 @@ namespace AL4_project
                 break;
              case 8:  
                   
-               XI.Obj.write.F_Interval =AL4.AL4_system.Int ( XHParamS);
+               ((C_Info_control)XI.Obj.write).F_Interval =AL4.AL4_system.Int ( XHParamS);
                Do_not_have_case_instruction =false;
                 
                 break;
@@ -356,13 +356,13 @@ namespace AL4_project
                {
                   case 0:  
                         
-                     XI.Obj.write.F_Anchor_bottom =true ;
+                     ((C_Info_control)XI.Obj.write).F_Anchor_bottom =true ;
                      Do_not_have_case_instruction =false;
                      
                      break;
                   case 1:  
                         
-                     XI.Obj.write.F_Anchor_bottom =false ;
+                     ((C_Info_control)XI.Obj.write).F_Anchor_bottom =false ;
                      Do_not_have_case_instruction =false;
                      
                      break;
@@ -387,7 +387,7 @@ namespace AL4_project
             {
                XHParamS = AL4.AL4_system.Substring ( XHParamS, "System_color(".Length, XHParamS.Length-1-1);
             }
-               XI.Obj.write.F_Foreground =XHParamS ;
+               ((C_Info_control)XI.Obj.write).F_Foreground =XHParamS ;
                 
                 break;
              case 11:  
@@ -396,27 +396,27 @@ namespace AL4_project
             {
                XHParamS = AL4.AL4_system.Substring ( XHParamS, "System_color(".Length, XHParamS.Length-1-1);
             }
-               XI.Obj.write.F_Background =XHParamS ;
+               ((C_Info_control)XI.Obj.write).F_Background =XHParamS ;
                 
                 break;
              case 12:  
                   
             // Every font option also sets F_Custom_font, even when only one of face, size or style
             // is given.
-            XI.Obj.write.F_Font_face =XHParamS ;
-               XI.Obj.write.F_Custom_font =true ;
+            ((C_Info_control)XI.Obj.write).F_Font_face =XHParamS ;
+               ((C_Info_control)XI.Obj.write).F_Custom_font =true ;
                 
                 break;
              case 13:  
                   
-               XI.Obj.write.F_Font_size =C_Mathematics.M_Real(  XHParamS);
-               XI.Obj.write.F_Custom_font =true ;
+               ((C_Info_control)XI.Obj.write).F_Font_size =C_Mathematics.M_Real(  XHParamS);
+               ((C_Info_control)XI.Obj.write).F_Custom_font =true ;
                 
                 break;
              case 14:  
                   
-               XI.Obj.write.F_Font_styles =XHParamS ;
-               XI.Obj.write.F_Custom_font =true ;
+               ((C_Info_control)XI.Obj.write).F_Font_styles =XHParamS ;
+               ((C_Info_control)XI.Obj.write).F_Custom_font =true ;
                 
                 break;
              case 15:  
@@ -425,13 +425,13 @@ namespace AL4_project
                // the single point where bounds change. The location is cloned so the new rectangle
                // does not share it with the old bounds.
                AL4.AL4_object.Object_assign_hard(ref RecWidHei, C_Geometry.St_rect.New ().Obj);
-               AL4.AL4_object.Object_assign_hard(ref RecWidHei.Obj.write.f_Loc, XI.Obj. F_Bounds.Obj. f_Loc.Obj.Clone().Obj);
-               RecWidHei.Obj.write.f_Width =C_Mathematics.M_Real(  XHParamS) ;
-               RecWidHei.Obj.write.f_Height =XI.Obj. F_Bounds.Obj. f_Height;
-               XI.Obj.Do.M_Set_bounds(RecWidHei);
+               AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)RecWidHei.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Loc.Obj.Clone().Obj);
+               ((C_Geometry.St_rect)RecWidHei.Obj.write).f_Width =C_Mathematics.M_Real(  XHParamS) ;
+               ((C_Geometry.St_rect)RecWidHei.Obj.write).f_Height =((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Height;
+               ((C_Info_control)XI.Obj).Do.M_Set_bounds(RecWidHei);
                // Once F_Custom_size is true it stays true. Otherwise it becomes true only when the
                // resulting width is positive.
-               XI.Obj.write.F_Custom_size =XI.Obj. F_Custom_size||XI.Obj. F_Bounds.Obj. f_Width>0 ;
+               ((C_Info_control)XI.Obj.write).F_Custom_size =((C_Info_control)XI.Obj). F_Custom_size||((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Width>0 ;
                 
                 break;
              case 16:  
@@ -439,11 +439,11 @@ namespace AL4_project
                // This mirrors Set_width: the width is kept, only the height changes, and
                // F_Custom_size follows the new height.
                AL4.AL4_object.Object_assign_hard(ref RecHeiHei, C_Geometry.St_rect.New ().Obj);
-               AL4.AL4_object.Object_assign_hard(ref RecHeiHei.Obj.write.f_Loc, XI.Obj. F_Bounds.Obj. f_Loc.Obj.Clone().Obj);
-               RecHeiHei.Obj.write.f_Width =XI.Obj. F_Bounds.Obj. f_Width;
-               RecHeiHei.Obj.write.f_Height =C_Mathematics.M_Real(  XHParamS) ;
-               XI.Obj.Do.M_Set_bounds(RecHeiHei);
-               XI.Obj.write.F_Custom_size =XI.Obj. F_Custom_size||XI.Obj. F_Bounds.Obj. f_Height>0 ;
+               AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)RecHeiHei.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Loc.Obj.Clone().Obj);
+               ((C_Geometry.St_rect)RecHeiHei.Obj.write).f_Width =((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Width;
+               ((C_Geometry.St_rect)RecHeiHei.Obj.write).f_Height =C_Mathematics.M_Real(  XHParamS) ;
+               ((C_Info_control)XI.Obj).Do.M_Set_bounds(RecHeiHei);
+               ((C_Info_control)XI.Obj.write).F_Custom_size =((C_Info_control)XI.Obj). F_Custom_size||((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Height>0 ;
                 
                 break;
              default: 
@@ -495,19 +495,19 @@ namespace AL4_project
              case 0:  
                   
                // Filter, Title and Default_ext are stored without their surrounding quotes.
-               XI.Obj.write.F_Filter =C_Designer.M_Unquoted (XHParamS) ;
+               ((C_Info_control)XI.Obj.write).F_Filter =C_Designer.M_Unquoted (XHParamS) ;
                Do_not_have_case_instruction =false;
                 
                 break;
              case 1:  
                   
-               XI.Obj.write.F_Title =C_Designer.M_Unquoted (XHParamS) ;
+               ((C_Info_control)XI.Obj.write).F_Title =C_Designer.M_Unquoted (XHParamS) ;
                Do_not_have_case_instruction =false;
                 
                 break;
              case 2:  
                   
-               XI.Obj.write.F_Default_ext =C_Designer.M_Unquoted (XHParamS) ;
+               ((C_Info_control)XI.Obj.write).F_Default_ext =C_Designer.M_Unquoted (XHParamS) ;
                Do_not_have_case_instruction =false;
                 
                 break;
@@ -551,21 +551,21 @@ namespace AL4_project
          if("".Equals(S))
          {
             AL4.AL4_object.Object_assign_hard(ref XI, C_Info_control.New().Obj);
-            XI.Obj.write.F_Kind =1;
-            XI.Obj.write.F_Auto_arrange =true ;
-            THIS.hard_link.Obj.F_All_items.Add ( XI);
-            THIS.hard_link.Obj.F_Form_info.Obj.write.F_Child_.Add ( XI);
+            ((C_Info_control)XI.Obj.write).F_Kind =1;
+            ((C_Info_control)XI.Obj.write).F_Auto_arrange =true ;
+            ((C_Designer)THIS.hard_link.Obj).F_All_items.Add ( XI);
+            ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj.write).F_Child_.Add ( XI);
             return true;
          }
          // The "new_column" prefix is skipped by its length and is not compared. The caller must
          // have matched it already.
          string Za = AL4.AL4_system.Substring ( S, "new_column".Length, S.Length-1);
             AL4.AL4_object.Object_assign_hard(ref XI, C_Info_control.New().Obj);
-            XI.Obj.write.F_Kind =1;
-            XI.Obj.write.F_Auto_arrange =true ;
+            ((C_Info_control)XI.Obj.write).F_Kind =1;
+            ((C_Info_control)XI.Obj.write).F_Auto_arrange =true ;
             // The entry is added to F_All_items before parsing. If a later check fails and returns
             // false, the entry stays in F_All_items but is never added to the form's children.
-            THIS.hard_link.Obj.F_All_items.Add ( XI);
+            ((C_Designer)THIS.hard_link.Obj).F_All_items.Add ( XI);
             if(!"(".Equals(AL4.AL4_system.Single_symbol ( Za, 0)))
             {
                return false;
@@ -582,7 +582,7 @@ namespace AL4_project
             }
             // The alias is the text between the first pair of double quotes. For "Main", it is
             // Main.
-            XI.Obj.write.F_Alias =AL4.AL4_system.Substring ( Za, 0, I_-1) ;
+            ((C_Info_control)XI.Obj.write).F_Alias =AL4.AL4_system.Substring ( Za, 0, I_-1) ;
             Za=AL4.AL4_system.Substring ( Za, I_+1, Za.Length-1) ;
             if(!",".Equals(AL4.AL4_system.Single_symbol ( Za, 0)))
             {
@@ -642,19 +642,19 @@ namespace AL4_project
             switch(SWITCH_11)
             {
                case 0:  
-                  XI.Obj.write.F_Layout =0;
+                  ((C_Info_control)XI.Obj.write).F_Layout =0;
                   break;
                case 1:  
-                  XI.Obj.write.F_Layout =1;
+                  ((C_Info_control)XI.Obj.write).F_Layout =1;
                   break;
                case 2:  
-                  XI.Obj.write.F_Layout =2;
+                  ((C_Info_control)XI.Obj.write).F_Layout =2;
                   break;
                case 3:  
-                  XI.Obj.write.F_Layout =3;
+                  ((C_Info_control)XI.Obj.write).F_Layout =3;
                   break;
                case 4:  
-                  XI.Obj.write.F_Layout =4;
+                  ((C_Info_control)XI.Obj.write).F_Layout =4;
                   break;
                // An unknown layout word rejects the whole line.
                default: 
@@ -664,7 +664,7 @@ namespace AL4_project
             // The exact tail ",DEFAULT_SIZES)" ends parsing with the column's default bounds.
             if(",DEFAULT_SIZES)".Equals(Za))
             {
-               THIS.hard_link.Obj.F_Form_info.Obj.write.F_Child_.Add ( XI);
+               ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj.write).F_Child_.Add ( XI);
                return true;
             }
             if(!",".Equals(AL4.AL4_system.Single_symbol ( Za, 0)))
@@ -704,11 +704,11 @@ Jj_ < La.Count; Jj_++)
                   if(C_String_functions.M_Starting  ( Za, "Width="))
                   {
                      AL4.AL4_object.Object_assign_hard(ref RecWid, C_Geometry.St_rect.New ().Obj);
-                     AL4.AL4_object.Object_assign_hard(ref RecWid.Obj.write.f_Loc, XI.Obj. F_Bounds.Obj. f_Loc.Obj.Clone().Obj);
-                     RecWid.Obj.write.f_Width =AL4.AL4_system.Int ( AL4.AL4_system.Substring ( Za, "Width=".Length, Za.Length-1));
-                     RecWid.Obj.write.f_Height =XI.Obj. F_Bounds.Obj. f_Height;
-                     XI.Obj.Do.M_Set_bounds(RecWid);
-                     XI.Obj.write.F_Custom_size =true ;
+                     AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)RecWid.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Loc.Obj.Clone().Obj);
+                     ((C_Geometry.St_rect)RecWid.Obj.write).f_Width =AL4.AL4_system.Int ( AL4.AL4_system.Substring ( Za, "Width=".Length, Za.Length-1));
+                     ((C_Geometry.St_rect)RecWid.Obj.write).f_Height =((C_Geometry.St_rect)((C_Info_control)XI.Obj). F_Bounds.Obj). f_Height;
+                     ((C_Info_control)XI.Obj).Do.M_Set_bounds(RecWid);
+                     ((C_Info_control)XI.Obj.write).F_Custom_size =true ;
                      continue;
                   }
                   //#v+1
@@ -731,7 +731,7 @@ Jj_ < La.Count; Jj_++)
                      case 0:  
                         // A Label entry sets the label width, and the loop continues to the next
                         // entry.
-                        XI.Obj.write.F_Label_width =AL4.AL4_system.Int ( AL4.AL4_system.Substring ( Za, "Label=".Length, Za.Length-1));
+                        ((C_Info_control)XI.Obj.write).F_Label_width =AL4.AL4_system.Int ( AL4.AL4_system.Substring ( Za, "Label=".Length, Za.Length-1));
                         break;
                      case 1:  
                         Za=AL4.AL4_system.Substring ( Za, "Nested_in=".Length, Za.Length-1) ;
@@ -739,7 +739,7 @@ Jj_ < La.Count; Jj_++)
                         // quote. For example, Nested_in="Top" gives Top.
                         Za=C_String_functions.M_Remove_starting  ( Za, ""+'"');
                         Za=AL4.AL4_system.Substring ( Za, 0, AL4.AL4_system.Find_str (Za, ""+'"')-1) ;
-                        XI.Obj.write.F_Nested_in =Za ;
+                        ((C_Info_control)XI.Obj.write).F_Nested_in =Za ;
                         break;
                      case 2:  
                         // Nothing
@@ -756,7 +756,7 @@ Jj_ < La.Count; Jj_++)
                   }
                }
             }
-            THIS.hard_link.Obj.F_Form_info.Obj.write.F_Child_.Add ( XI);
+            ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj.write).F_Child_.Add ( XI);
             return true;
          }
          catch(System.OutOfMemoryException Ex)

@@ -24,25 +24,25 @@ namespace AL4_project {
     public override   string   M_Show_modal ( AL4.Ref_obj X_Parent ) { if ( AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep ) { throw new AL4.TooDeepRecursionException();} AL4.AL4_system.Recursion_counter +=  1; string Result = ""; try {
       // A dialog with no handle returns "" at once and leaves F_Ready, F_Answer and the parent
       // untouched.
-      if( THIS.hard_link.Obj.F_Handle == 0) { return Result;}
-      THIS.hard_link.Obj.write.F_Ready =  false;
-      THIS.hard_link.Obj.write.F_Answer =  "";
-      AL4.AL4_object.Object_assign_weak( ref THIS.hard_link.Obj.write.F_parent_form_,X_Parent.Obj);
+      if( ((C_Dialog)THIS.hard_link.Obj).F_Handle == 0) { return Result;}
+      ((C_Dialog)THIS.hard_link.Obj.write).F_Ready =  false;
+      ((C_Dialog)THIS.hard_link.Obj.write).F_Answer =  "";
+      AL4.AL4_object.Object_assign_weak( ref ((C_Dialog)THIS.hard_link.Obj.write).F_parent_form_,X_Parent.Obj);
       // A parent holds at most one current modal dialog; a different dialog still open there is
       // answered with "" first, so its modal wait ends before this one takes the slot.
-      if( !AL4.AL4_system.Is_none(X_Parent.Obj.F_current_modal_dialog_) && X_Parent.Obj.F_current_modal_dialog_.Obj != THIS.hard_link.Obj) {  AL4.AL4_system.As_obj(X_Parent.Obj.F_current_modal_dialog_,C_Dialog.NoneObj_C_Dialog.hard_link).Obj.Do.M_ready(  "");}
-      AL4.AL4_object.Object_assign_weak( ref X_Parent.Obj.write.F_current_modal_dialog_,THIS.hard_link.Obj);
+      if( !AL4.AL4_system.Is_none(((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_) && ((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_.Obj != THIS.hard_link.Obj) {  ((C_Dialog)AL4.AL4_system.As_obj(((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_,C_Dialog.NoneObj_C_Dialog.hard_link).Obj).Do.M_ready(  "");}
+      AL4.AL4_object.Object_assign_weak( ref ((C_Ide_al4)X_Parent.Obj.write).F_current_modal_dialog_,THIS.hard_link.Obj);
 
       // The suspended count is zeroed while the modal form runs and restored in the finally block,
       // even when showing throws.
-      int X_suspended_count_val = THIS.hard_link.Obj.F_suspended_count;
+      int X_suspended_count_val = ((C_Dialog)THIS.hard_link.Obj).F_suspended_count;
       try {
-         THIS.hard_link.Obj.write.F_suspended_count =  0;
+         ((C_Dialog)THIS.hard_link.Obj.write).F_suspended_count =  0;
 
          THIS.Do.M_Any_change();
          C_AL4_form.M_Show_form_modal(THIS.hard_link,X_Parent);
-         Result = THIS.hard_link.Obj.F_Answer;
-      } finally {THIS.hard_link.Obj.write.F_suspended_count = X_suspended_count_val; }
+         Result = ((C_Dialog)THIS.hard_link.Obj).F_Answer;
+      } finally {((C_Dialog)THIS.hard_link.Obj.write).F_suspended_count = X_suspended_count_val; }
       return Result;
 
   } catch(AL4.TooDeepRecursionException re) { AL4.AL4_system.Any_exception(re); if( AL4.AL4_system.Recursion_counter > 1) {throw;} return "";} finally {AL4.AL4_system.Recursion_counter -=  1;}}
@@ -51,28 +51,28 @@ namespace AL4_project {
  
       // The answer is stored before M_Set_modal_result, which hands F_Answer to the waiting
       // M_Show_modal caller.
-      THIS.hard_link.Obj.write.F_Answer = X_Result_to_set;
-      THIS.hard_link.Obj.write.F_Ready =  true;
+      ((C_Dialog)THIS.hard_link.Obj.write).F_Answer = X_Result_to_set;
+      ((C_Dialog)THIS.hard_link.Obj.write).F_Ready =  true;
       
 
       // The parent's slot is cleared only if it still points at this dialog, so a newer dialog
       // registered in the meantime stays in place.
-      if( THIS.hard_link.Obj.F_parent_form_.Obj.F_current_modal_dialog_.Obj == THIS.hard_link.Obj) {  AL4.AL4_object.Object_assign_weak( ref THIS.hard_link.Obj.F_parent_form_.Obj.write.F_current_modal_dialog_,C_Form.NoneObj_C_Form.hard_link.Obj);}
-      C_AL4_form.M_Set_modal_result(THIS.hard_link.Obj.F_Handle,THIS.hard_link.Obj.F_Answer);
+      if( ((C_Form)((C_Dialog)THIS.hard_link.Obj).F_parent_form_.Obj).F_current_modal_dialog_.Obj == THIS.hard_link.Obj) {  AL4.AL4_object.Object_assign_weak( ref ((C_Form)((C_Dialog)THIS.hard_link.Obj).F_parent_form_.Obj.write).F_current_modal_dialog_,C_Form.NoneObj_C_Form.hard_link.Obj);}
+      C_AL4_form.M_Set_modal_result(((C_Dialog)THIS.hard_link.Obj).F_Handle,((C_Dialog)THIS.hard_link.Obj).F_Answer);
     } catch(AL4.TooDeepRecursionException re) { AL4.AL4_system.Any_exception(re); if( AL4.AL4_system.Recursion_counter > 1) {throw;} return ;} finally {AL4.AL4_system.Recursion_counter -=  1;}}
  //**! //<f_primary_method_Simple> OnFormClosed
     public override   void   M_closed () { if ( AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep ) { throw new AL4.TooDeepRecursionException();} AL4.AL4_system.Recursion_counter +=  1; this.THIS.hard_link.Count +=  2; try {
  
       // Closing reuses the stored answer, so closing by the window frame returns whatever was last
       // set, initially "".
-      THIS.Do.M_ready(THIS.hard_link.Obj.F_Answer);
+      THIS.Do.M_ready(((C_Dialog)THIS.hard_link.Obj).F_Answer);
       base.M_closed();
 
   } catch(AL4.TooDeepRecursionException re) { AL4.AL4_system.Any_exception(re); if( AL4.AL4_system.Recursion_counter > 1) {throw;} return ;} finally {THIS.hard_link.Ref_dec_hard(); AL4.AL4_system.Recursion_counter -=  1;}}
  //**! //<f_primary_method_Simple> OnClose OnCancelEdit
     public override   void   M_Hide () { if ( AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep ) { throw new AL4.TooDeepRecursionException();} AL4.AL4_system.Recursion_counter +=  1; try {
  
-      THIS.Do.M_ready(THIS.hard_link.Obj.F_Answer);
+      THIS.Do.M_ready(((C_Dialog)THIS.hard_link.Obj).F_Answer);
       base.M_Hide();
 
   } catch(AL4.TooDeepRecursionException re) { AL4.AL4_system.Any_exception(re); if( AL4.AL4_system.Recursion_counter > 1) {throw;} return ;} finally {AL4.AL4_system.Recursion_counter -=  1;}}

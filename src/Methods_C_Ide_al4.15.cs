@@ -11,26 +11,26 @@ public virtual Boolean M_special_baks_words_in (String X_s) {
 var v_i = "";
 var result = false;
 try {
-if (THIS.hard_link.Obj.F_special_baks_words.Count == 0) {
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$statement");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$condition");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$variable");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$where");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$temp_value");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$temp");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$destination");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$parameter");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$type");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$item");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$value");
-THIS.hard_link.Obj.write.F_special_baks_words.Add ("$name");
+if (((C_Ide_al4)THIS.hard_link.Obj).F_special_baks_words.Count == 0) {
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$statement");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$condition");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$variable");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$where");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$temp_value");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$temp");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$destination");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$parameter");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$type");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$item");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$value");
+((C_Ide_al4)THIS.hard_link.Obj.write).F_special_baks_words.Add ("$name");
 }
 {
-var v_end1 = THIS.hard_link.Obj.F_special_baks_words.Count;
+var v_end1 = ((C_Ide_al4)THIS.hard_link.Obj).F_special_baks_words.Count;
 var v_i2 = 0;
 while (true) {
 if (!(v_i2 < v_end1)) break;
-v_i = THIS.hard_link.Obj.F_special_baks_words.get_str (v_i2);
+v_i = ((C_Ide_al4)THIS.hard_link.Obj).F_special_baks_words.get_str (v_i2);
 if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) {
 AL4.AL4_system.check_long_operation();
 }
@@ -60,30 +60,30 @@ var v_tmp = "";
 THIS.hard_link.Count += 2;
 try {
 AL4.AL4_object.Object_assign_hard (ref v_Current_source, THIS.Do.M_Current_source().Obj);
-if (v_Current_source.Obj.Do.M_Has_selection()) {
-THIS.hard_link.Obj.F_Words.Obj.Do.M_Clear();
+if (((C_Ide_source)v_Current_source.Obj).Do.M_Has_selection()) {
+((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Clear();
 THIS.Do.M_Delete_selection (THIS.Do.M_Current_source(), true);
 return;
 }
 v_s = X_S;
 // A plain character delete is done when non-blank text remains from the caret to the line end, or
 // when this is the last line; otherwise the next line is pulled up onto this one.
-if (!"".Equals (C_String_functions.M_Trim (AL4.AL4_system.Substring (X_S,v_Current_source.Obj.F_X_pos,X_S.Length - 1))) || v_Current_source.Obj.F_Text.Count <= v_Current_source.Obj.F_Y_pos + 1) {
-v_Current_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_Current_source.Obj.F_Y_pos, v_Current_source.Obj.F_X_pos, v_s);
+if (!"".Equals (C_String_functions.M_Trim (AL4.AL4_system.Substring (X_S,((C_Ide_source)v_Current_source.Obj).F_X_pos,X_S.Length - 1))) || ((C_Ide_source)v_Current_source.Obj).F_Text.Count <= ((C_Ide_source)v_Current_source.Obj).F_Y_pos + 1) {
+((C_Undo_stack)((C_Ide_source)v_Current_source.Obj).Do.M_Undo().Obj).Do.M_Change (((C_Ide_source)v_Current_source.Obj).F_Y_pos, ((C_Ide_source)v_Current_source.Obj).F_X_pos, v_s);
 // Joins the text before the caret with the text after it, dropping the one character at the caret
 // column; an empty left part when the caret is at column 0 leaves just the tail.
-v_s = AL4.AL4_system.Substring (v_s,0,v_Current_source.Obj.F_X_pos - 1) + AL4.AL4_system.Substring (v_s,v_Current_source.Obj.F_X_pos + 1,v_s.Length - 1);
-v_Current_source.Obj.write.F_Text.set_str (v_Current_source.Obj.F_Y_pos, v_s);
+v_s = AL4.AL4_system.Substring (v_s,0,((C_Ide_source)v_Current_source.Obj).F_X_pos - 1) + AL4.AL4_system.Substring (v_s,((C_Ide_source)v_Current_source.Obj).F_X_pos + 1,v_s.Length - 1);
+((C_Ide_source)v_Current_source.Obj.write).F_Text.set_str (((C_Ide_source)v_Current_source.Obj).F_Y_pos, v_s);
 THIS.Do.M_Invalidate_current_line();
 }
 else {
 // The padding, the deletion of the next line and the join are grouped so that one undo restores
 // both lines.
-v_Current_source.Obj.Do.M_Undo().Obj.Do.M_Group (true);
-v_Current_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_Current_source.Obj.F_Y_pos, v_Current_source.Obj.F_X_pos, v_s);
+((C_Undo_stack)((C_Ide_source)v_Current_source.Obj).Do.M_Undo().Obj).Do.M_Group (true);
+((C_Undo_stack)((C_Ide_source)v_Current_source.Obj).Do.M_Undo().Obj).Do.M_Change (((C_Ide_source)v_Current_source.Obj).F_Y_pos, ((C_Ide_source)v_Current_source.Obj).F_X_pos, v_s);
 // The line is padded with spaces up to the caret column, so the joined text starts where the caret
 // stands even when the caret sits past the end of the line.
-var v_end2 = v_Current_source.Obj.F_X_pos - 1;
+var v_end2 = ((C_Ide_source)v_Current_source.Obj).F_X_pos - 1;
 v_end2 = v_end2 + 1;
 {
 var v_start3 = v_s.Length;
@@ -97,23 +97,23 @@ v_s = v_s + " ";
 v_i1 = v_i1 + 1;
 }
 }
-v_tmp = v_Current_source.Obj.F_Text.get_str (v_Current_source.Obj.F_Y_pos + 1);
-v_Current_source.Obj.Do.M_Undo().Obj.Do.M_Delete (v_Current_source.Obj.F_Y_pos + 1, v_Current_source.Obj.F_X_pos, v_tmp);
+v_tmp = ((C_Ide_source)v_Current_source.Obj).F_Text.get_str (((C_Ide_source)v_Current_source.Obj).F_Y_pos + 1);
+((C_Undo_stack)((C_Ide_source)v_Current_source.Obj).Do.M_Undo().Obj).Do.M_Delete (((C_Ide_source)v_Current_source.Obj).F_Y_pos + 1, ((C_Ide_source)v_Current_source.Obj).F_X_pos, v_tmp);
 // A next line that starts with a space or tab loses all its leading whitespace and gets a single
 // space, so the indentation of the joined line does not land in the middle of the current line.
 if ((" " + "\t").Contains (AL4.AL4_system.Single_symbol (v_tmp, 0))) {
 v_tmp = " " + C_String_functions.M_TrimL (v_tmp);
 }
-v_Current_source.Obj.write.F_Text.set_str (v_Current_source.Obj.F_Y_pos, v_Current_source.Obj.F_Text.get_str (v_Current_source.Obj.F_Y_pos) + v_tmp);
-v_Current_source.Obj.F_Text.Delete (v_Current_source.Obj.F_Y_pos + 1);
-v_Current_source.Obj.Do.M_Undo().Obj.Do.M_Group (false);
+((C_Ide_source)v_Current_source.Obj.write).F_Text.set_str (((C_Ide_source)v_Current_source.Obj).F_Y_pos, ((C_Ide_source)v_Current_source.Obj).F_Text.get_str (((C_Ide_source)v_Current_source.Obj).F_Y_pos) + v_tmp);
+((C_Ide_source)v_Current_source.Obj).F_Text.Delete (((C_Ide_source)v_Current_source.Obj).F_Y_pos + 1);
+((C_Undo_stack)((C_Ide_source)v_Current_source.Obj).Do.M_Undo().Obj).Do.M_Group (false);
 THIS.Do.M_highlight_changed (v_Current_source);
-v_Current_source.Obj.Do.M_Line_changed (v_Current_source.Obj.F_Y_pos);
+((C_Ide_source)v_Current_source.Obj).Do.M_Line_changed (((C_Ide_source)v_Current_source.Obj).F_Y_pos);
 // The line count is passed as the text count plus one once the next line has been removed.
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Set_lines_count (v_Current_source.Obj.F_Text.Count + 1);
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Set_current_line (v_Current_source.Obj.F_Y_pos);
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Set_lines_count (((C_Ide_source)v_Current_source.Obj).F_Text.Count + 1);
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Set_current_line (((C_Ide_source)v_Current_source.Obj).F_Y_pos);
 THIS.Do.M_Move_caret_to_view();
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
 }
 }
 catch (OutOfMemoryException e) {
@@ -151,19 +151,19 @@ var v_s3 = "";
 THIS.hard_link.Count += 2;
 try {
 AL4.AL4_object.Object_assign_hard (ref v_source, THIS.Do.M_Current_source().Obj);
-v_s = v_source.Obj.F_Text.get_str (v_source.Obj.F_Y_pos);
-if (v_source.Obj.F_Y_end > v_source.Obj.F_Y_start) {
-v_s = v_source.Obj.F_Text.get_str (v_source.Obj.F_Y_start);
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (((C_Ide_source)v_source.Obj).F_Y_pos);
+if (((C_Ide_source)v_source.Obj).F_Y_end > ((C_Ide_source)v_source.Obj).F_Y_start) {
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (((C_Ide_source)v_source.Obj).F_Y_start);
 v_b1 = true;
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Group (true);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Group (true);
 v_b2 = C_String_functions.M_Starting (C_String_functions.M_Trim (v_s), X_Use_char + X_Use_char);
 // Uncomment walks down from the caret line and stops at the first line that does not start with
 // the marker; every occurrence of the marker in a line is removed, not only the leading one.
 if (!v_b1 && v_b2 != false) {
 {
-var v_start9 = v_source.Obj.F_Y_pos;
-var v_end10 = v_source.Obj.F_Text.Count - 1;
+var v_start9 = ((C_Ide_source)v_source.Obj).F_Y_pos;
+var v_end10 = ((C_Ide_source)v_source.Obj).F_Text.Count - 1;
 v_end10 = v_end10 + 1;
 v_i3 = v_start9;
 while (true) {
@@ -171,12 +171,12 @@ if (!(v_i3 < v_end10)) break;
 if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) {
 AL4.AL4_system.check_long_operation();
 }
-v_s = v_source.Obj.F_Text.get_str (v_i3);
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (v_i3);
 if (!C_String_functions.M_Starting (C_String_functions.M_Trim (v_s), X_Use_char + X_Use_char)) {
 break;
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_i3, v_source.Obj.F_X_pos, v_s);
-v_source.Obj.write.F_Text.set_str (v_i3, C_String_functions.M_Replace (v_s,X_Use_char + X_Use_char,""));
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Change (v_i3, ((C_Ide_source)v_source.Obj).F_X_pos, v_s);
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i3, C_String_functions.M_Replace (v_s,X_Use_char + X_Use_char,""));
 v_i3 = v_i3 + 1;
 }
 }
@@ -193,27 +193,27 @@ var v_source12 = new String[] {"FUNCTION", "FUN", "METHOD", "OVERRIDE", "SCENARI
 v_b5 = AL4.AL4_system.ArrayContains (v_source12,v_s1);
 }
 if (!v_b4 && !v_b5) {
-v_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_source.Obj.F_Y_pos, v_source.Obj.F_X_pos, v_s);
-v_source.Obj.write.F_Text.set_str (v_source.Obj.F_Y_pos, C_Ide_al4.M_first_sp (v_s) + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,C_Ide_al4.M_first_sp (v_s).Length,v_s.Length - 1));
-v_source.Obj.Do.M_Undo().Obj.Do.M_Group (false);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Change (((C_Ide_source)v_source.Obj).F_Y_pos, ((C_Ide_source)v_source.Obj).F_X_pos, v_s);
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (((C_Ide_source)v_source.Obj).F_Y_pos, C_Ide_al4.M_first_sp (v_s) + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,C_Ide_al4.M_first_sp (v_s).Length,v_s.Length - 1));
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Group (false);
 THIS.Do.M_highlight_changed (v_source);
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
 return;
 }
 if (v_b4) {
-v_i6 = v_source.Obj.Do.M_Block_end (v_source.Obj.F_Y_pos);
+v_i6 = ((C_Ide_source)v_source.Obj).Do.M_Block_end (((C_Ide_source)v_source.Obj).F_Y_pos);
 }
 else {
-v_i6 = v_source.Obj.Do.M_Declaration_end (v_source.Obj.F_Y_pos);
+v_i6 = ((C_Ide_source)v_source.Obj).Do.M_Declaration_end (((C_Ide_source)v_source.Obj).F_Y_pos);
 }
 v_s2 = C_Ide_al4.M_first_sp (v_s);
 v_i7 = C_Ide_source.M_Replace_tabs_to_spaces (v_s2).Length;
 // The commented range is selected afterwards: it starts after the marker on the header line and
 // ends at the last line changed.
-v_source.Obj.write.F_Y_start = v_source.Obj.F_Y_pos;
-v_source.Obj.write.F_X_start = v_source.Obj.F_X_pos;
+((C_Ide_source)v_source.Obj.write).F_Y_start = ((C_Ide_source)v_source.Obj).F_Y_pos;
+((C_Ide_source)v_source.Obj.write).F_X_start = ((C_Ide_source)v_source.Obj).F_X_pos;
 {
-var v_start13 = v_source.Obj.F_Y_pos;
+var v_start13 = ((C_Ide_source)v_source.Obj).F_Y_pos;
 var v_end14 = v_i6;
 v_end14 = v_end14 + 1;
 v_i3 = v_start13;
@@ -222,24 +222,24 @@ if (!(v_i3 < v_end14)) break;
 if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) {
 AL4.AL4_system.check_long_operation();
 }
-v_s = v_source.Obj.F_Text.get_str (v_i3);
-v_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_i3, v_source.Obj.F_X_pos, v_s);
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (v_i3);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Change (v_i3, ((C_Ide_source)v_source.Obj).F_X_pos, v_s);
 // A line indented less than the header gets the marker after its own indentation, unless its raw
 // indent text is shorter than the header's; every other line gets the marker at the header's
 // indentation.
 if (C_Ide_source.M_Replace_tabs_to_spaces (C_Ide_al4.M_first_sp (v_s)).Length < v_i7 && C_Ide_al4.M_first_sp (v_s).Length >= v_s2.Length) {
 v_i8 = C_Ide_al4.M_first_sp (v_s).Length;
-v_source.Obj.write.F_Text.set_str (v_i3, C_Ide_al4.M_first_sp (v_s) + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,C_Ide_al4.M_first_sp (v_s).Length,v_s.Length - 1));
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i3, C_Ide_al4.M_first_sp (v_s) + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,C_Ide_al4.M_first_sp (v_s).Length,v_s.Length - 1));
 }
 else {
-v_source.Obj.write.F_Text.set_str (v_i3, v_s2 + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,v_s2.Length,v_s.Length - 1));
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i3, v_s2 + X_Use_char + X_Use_char + AL4.AL4_system.Substring (v_s,v_s2.Length,v_s.Length - 1));
 v_i8 = v_s2.Length;
 }
-if (v_i3 == v_source.Obj.F_Y_pos) {
-v_source.Obj.write.F_X_start = v_i8;
+if (v_i3 == ((C_Ide_source)v_source.Obj).F_Y_pos) {
+((C_Ide_source)v_source.Obj.write).F_X_start = v_i8;
 }
-v_source.Obj.write.F_Y_end = v_i3;
-v_source.Obj.write.F_X_end = v_source.Obj.F_Text.get_str (v_i3).Length + 1;
+((C_Ide_source)v_source.Obj.write).F_Y_end = v_i3;
+((C_Ide_source)v_source.Obj.write).F_X_end = ((C_Ide_source)v_source.Obj).F_Text.get_str (v_i3).Length + 1;
 v_i3 = v_i3 + 1;
 }
 }
@@ -256,8 +256,8 @@ else {
 v_s3 = "";
 }
 {
-var v_start15 = v_source.Obj.F_Y_start;
-var v_end16 = v_source.Obj.F_Y_end;
+var v_start15 = ((C_Ide_source)v_source.Obj).F_Y_start;
+var v_end16 = ((C_Ide_source)v_source.Obj).F_Y_end;
 v_end16 = v_end16 + 1;
 v_i3 = v_start15;
 while (true) {
@@ -266,19 +266,19 @@ if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_cou
 AL4.AL4_system.check_long_operation();
 }
 // A selection ending at a negative column does not include its end line.
-if (v_i3 == v_source.Obj.F_Y_end && v_source.Obj.F_X_end < 0) {
+if (v_i3 == ((C_Ide_source)v_source.Obj).F_Y_end && ((C_Ide_source)v_source.Obj).F_X_end < 0) {
 break;
 }
-v_s = v_source.Obj.F_Text.get_str (v_i3);
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (v_i3);
 if (!"".Equals (C_String_functions.M_Trim (v_s))) {
-v_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_i3, v_source.Obj.F_X_pos, v_s);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Change (v_i3, ((C_Ide_source)v_source.Obj).F_X_pos, v_s);
 v_s2 = C_Ide_al4.M_first_sp (v_s);
 v_s = C_String_functions.M_Trim (v_s);
 // When the first line is commented, lines without a marker are left as they are; when it is not,
 // every line gets a marker.
 if (v_b2 && C_String_functions.M_Starting (v_s,X_Use_char + X_Use_char)) {
 v_s = v_s2 + v_s3 + AL4.AL4_system.Substring (v_s,2,v_s.Length - 1);
-v_source.Obj.write.F_Text.set_str (v_i3, v_s);
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i3, v_s);
 }
 else if (!v_b2) {
 v_s2 = C_Ide_source.M_Replace_tabs_to_spaces (v_s2);
@@ -291,7 +291,7 @@ v_s = C_String_functions.M_Repeat (" ",v_i7) + X_Use_char + X_Use_char + C_Strin
 else {
 v_s = v_s2 + X_Use_char + X_Use_char + v_s;
 }
-v_source.Obj.write.F_Text.set_str (v_i3, v_s);
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i3, v_s);
 }
 }
 v_i3 = v_i3 + 1;
@@ -299,9 +299,9 @@ v_i3 = v_i3 + 1;
 }
 }
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Group (false);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Group (false);
 THIS.Do.M_highlight_changed (v_source);
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
 }
 finally {
 THIS.hard_link.Ref_dec_hard();
@@ -330,18 +330,18 @@ var v_s7 = "";
 THIS.hard_link.Count += 2;
 try {
 AL4.AL4_object.Object_assign_hard (ref v_source, THIS.Do.M_Current_source().Obj);
-v_i1 = v_source.Obj.F_Y_start;
-v_i2 = v_source.Obj.F_Y_end;
+v_i1 = ((C_Ide_source)v_source.Obj).F_Y_start;
+v_i2 = ((C_Ide_source)v_source.Obj).F_Y_end;
 // A selection ending at a negative column leaves out its end line.
-if (v_source.Obj.F_X_end < 0) {
+if (((C_Ide_source)v_source.Obj).F_X_end < 0) {
 v_i2 = v_i2 - 1;
 }
 if (v_i1 < 0) {
-v_i1 = v_source.Obj.F_Y_pos;
+v_i1 = ((C_Ide_source)v_source.Obj).F_Y_pos;
 v_i2 = v_i1;
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Group (true);
-v_s = C_String_functions.M_TrimR (v_source.Obj.F_Text.get_str (v_i1));
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Group (true);
+v_s = C_String_functions.M_TrimR (((C_Ide_source)v_source.Obj).F_Text.get_str (v_i1));
 v_s1 = C_String_functions.M_TrimL (v_s);
 // A leading "@" is skipped before checking for an opening quote.
 if ("@".Equals (AL4.AL4_system.Single_symbol (v_s1,0))) {
@@ -364,7 +364,7 @@ if (!(v_i5 < v_end4)) break;
 if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) {
 AL4.AL4_system.check_long_operation();
 }
-v_s = v_source.Obj.F_Text.get_str (v_i5);
+v_s = ((C_Ide_source)v_source.Obj).F_Text.get_str (v_i5);
 v_s3 = v_s;
 if (v_b3) {
 v_s1 = C_String_functions.M_TrimL (v_s);
@@ -408,14 +408,14 @@ else {
 v_s = AL4.AL4_system.Substring (v_s2,0,v_s2.Length - v_s6.Length - 1) + v_s6 + C_String_functions.M_TrimR (v_s1) + v_s7;
 }
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Change (v_i5, v_source.Obj.F_X_pos, v_s3);
-v_source.Obj.write.F_Text.set_str (v_i5, v_s);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Change (v_i5, ((C_Ide_source)v_source.Obj).F_X_pos, v_s3);
+((C_Ide_source)v_source.Obj.write).F_Text.set_str (v_i5, v_s);
 v_i5 = v_i5 + 1;
 }
 }
-v_source.Obj.Do.M_Undo().Obj.Do.M_Group (false);
+((C_Undo_stack)((C_Ide_source)v_source.Obj).Do.M_Undo().Obj).Do.M_Group (false);
 THIS.Do.M_highlight_changed (v_source);
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
 }
 finally {
 THIS.hard_link.Ref_dec_hard();
@@ -443,13 +443,13 @@ var v_d = C_Ide_al4.St_description_pos.New();
 THIS.hard_link.Count += 2;
 try {
 if (THIS.Do.M_mouse_button() == 1 && "P_MARK".Equals (THIS.Do.M_sender_alias())) {
-if (THIS.hard_link.Obj.F_mouse_in_bookmark >= 0) {
-THIS.Do.M_goto_bookmark (THIS.hard_link.Obj.F_mouse_in_bookmark);
+if (((C_Ide_al4)THIS.hard_link.Obj).F_mouse_in_bookmark >= 0) {
+THIS.Do.M_goto_bookmark (((C_Ide_al4)THIS.hard_link.Obj).F_mouse_in_bookmark);
 }
 return;
 }
 else if (THIS.Do.M_mouse_button() == 1 && "FUN_PARAM".Equals (THIS.Do.M_sender_alias())) {
-THIS.hard_link.Obj.write.F_dragging_in_fun_param = true;
+((C_Ide_al4)THIS.hard_link.Obj.write).F_dragging_in_fun_param = true;
 return;
 }
 if (!"EDITOR".Equals (THIS.Do.M_sender_alias())) {
@@ -457,7 +457,7 @@ return;
 }
 AL4.AL4_object.Object_assign_hard (ref v_dt, C_Date_time.M_Now().Obj);
 // Clicks that fall before the ignore time are dropped.
-if (C_Date_time.M_Milliseconds_diff (v_dt,THIS.hard_link.Obj.F_Time_ignore_mouse) < 0) {
+if (C_Date_time.M_Milliseconds_diff (v_dt,((C_Ide_al4)THIS.hard_link.Obj).F_Time_ignore_mouse) < 0) {
 return;
 }
 if (THIS.Do.M_in_suggest()) {
@@ -468,65 +468,65 @@ THIS.Do.M_popup_menu ("E_COPY" + THIS.Do.M_if_disabled_copy_cut() + ":" + AL4.AL
 return;
 }
 AL4.AL4_object.Object_assign_hard (ref v_source, THIS.Do.M_Current_source().Obj);
-v_source.Obj.write.F_Last_selected_word = "";
-v_source.Obj.write.F_Last_Y_pos_caret = -1;
+((C_Ide_source)v_source.Obj.write).F_Last_selected_word = "";
+((C_Ide_source)v_source.Obj.write).F_Last_Y_pos_caret = -1;
 if (THIS.Do.M_mouse_button() != 1) {
 return;
 }
 AL4.AL4_object.Object_assign_hard (ref v_p, THIS.Do.M_mouse().Obj);
-AL4.AL4_object.Object_assign_hard (ref v_r, THIS.hard_link.Obj.F_Edit.Obj.Do.M_Bounds().Obj);
-AL4.AL4_object.Object_assign_hard (ref v_r1, THIS.hard_link.Obj.F_Edit.Obj.Do.M_Visible_area().Obj);
+AL4.AL4_object.Object_assign_hard (ref v_r, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Bounds().Obj);
+AL4.AL4_object.Object_assign_hard (ref v_r1, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Visible_area().Obj);
 // Converts the window y position to a text line by adding the scroll offset and dividing by the
 // line height.
-v_pos = AL4.AL4_system.RealAsInt (AL4.AL4_system.Safe_div (v_p.Obj.f_Y - v_r.Obj.f_Loc.Obj.f_Y + v_r1.Obj.f_Loc.Obj.f_Y,THIS.hard_link.Obj.F_Edit.Obj.F_Line_height));
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Set_current_line (v_pos);
+v_pos = AL4.AL4_system.RealAsInt (AL4.AL4_system.Safe_div (((C_Geometry.St_point)v_p.Obj).f_Y - ((C_Geometry.St_point)((C_Geometry.St_rect)v_r.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_point)((C_Geometry.St_rect)v_r1.Obj).f_Loc.Obj).f_Y,((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).F_Line_height));
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Set_current_line (v_pos);
 AL4.AL4_object.Object_assign_hard (ref v_p2, THIS.Do.M_mouse().Obj);
-if (v_p2.Obj.f_X < THIS.hard_link.Obj.F_nsiz.Obj.f_Width) {
-THIS.hard_link.Obj.F_P_Markers.Obj.Do.M_Invalidate_all();
-if (v_pos < THIS.hard_link.Obj.F_Edit.Obj.F_Lines_count) {
+if (((C_Geometry.St_point)v_p2.Obj).f_X < ((C_Geometry.St_rect)((C_Ide_al4)THIS.hard_link.Obj).F_nsiz.Obj).f_Width) {
+((C_Paintbox)((C_Ide_al4)THIS.hard_link.Obj).F_P_Markers.Obj).Do.M_Invalidate_all();
+if (v_pos < ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).F_Lines_count) {
 // The caret line is set to the clicked line only for the bookmark call and is always restored,
 // including on an early return.
-var v_i3 = v_source.Obj.F_Y_pos;
+var v_i3 = ((C_Ide_source)v_source.Obj).F_Y_pos;
 try {
-v_source.Obj.write.F_Y_pos = v_pos;
-if (!v_source.Obj.Do.M_Is_line_bookmarked (v_source.Obj.F_Y_pos)) {
-v_source.Obj.Do.M_Bookmark_line (-1);
+((C_Ide_source)v_source.Obj.write).F_Y_pos = v_pos;
+if (!((C_Ide_source)v_source.Obj).Do.M_Is_line_bookmarked (((C_Ide_source)v_source.Obj).F_Y_pos)) {
+((C_Ide_source)v_source.Obj).Do.M_Bookmark_line (-1);
 return;
 }
-v_source.Obj.Do.M_Remove_bookmark();
+((C_Ide_source)v_source.Obj).Do.M_Remove_bookmark();
 }
 finally {
-v_source.Obj.write.F_Y_pos = v_i3;
+((C_Ide_source)v_source.Obj.write).F_Y_pos = v_i3;
 }
 }
 THIS.Do.M_Invalidate_current_line();
 return;
 }
 // Shift+click keeps the existing selection so the click can extend it.
-if (!THIS.hard_link.Obj.F_Key.Obj.f_Shift) {
-if (v_source.Obj.Do.M_Has_selection()) {
-THIS.hard_link.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+if (!((C_Form.St_key_info)((C_Ide_al4)THIS.hard_link.Obj).F_Key.Obj).f_Shift) {
+if (((C_Ide_source)v_source.Obj).Do.M_Has_selection()) {
+((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
 }
-v_source.Obj.Do.M_Reset_selection();
+((C_Ide_source)v_source.Obj).Do.M_Reset_selection();
 }
-THIS.hard_link.Obj.write.F_mouse_LMB = true;
-AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_time_LMB, C_Date_time.M_Now().Obj);
+((C_Ide_al4)THIS.hard_link.Obj.write).F_mouse_LMB = true;
+AL4.AL4_object.Object_assign_hard (ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_time_LMB, C_Date_time.M_Now().Obj);
 THIS.Do.M_mouse_selection (true);
-if (!THIS.hard_link.Obj.F_Hints_mouse) {
+if (!((C_Ide_al4)THIS.hard_link.Obj).F_Hints_mouse) {
 return;
 }
-if (THIS.hard_link.Obj.F_Y_under >= 0) {
+if (((C_Ide_al4)THIS.hard_link.Obj).F_Y_under >= 0) {
 THIS.Do.M_goto_symbol_under_cursor();
 return;
 }
 AL4.AL4_object.Object_assign_hard (ref v_d, C_Ide_al4.St_description_pos.New().Obj);
-v_d.Obj.write.f_Tab = THIS.hard_link.Obj.F_Header.Obj.F_Current;
-v_d.Obj.write.f_Line = v_source.Obj.F_Y_pos;
-v_d.Obj.write.f_Pos = v_source.Obj.F_X_pos;
+((C_Ide_al4.St_description_pos)v_d.Obj.write).f_Tab = ((C_Paint_tabs)((C_Ide_al4)THIS.hard_link.Obj).F_Header.Obj).F_Current;
+((C_Ide_al4.St_description_pos)v_d.Obj.write).f_Line = ((C_Ide_source)v_source.Obj).F_Y_pos;
+((C_Ide_al4.St_description_pos)v_d.Obj.write).f_Pos = ((C_Ide_source)v_source.Obj).F_X_pos;
 // The parameter hint is recomputed only when the tab, line or column differs from the last one.
-if (THIS.hard_link.Obj.F_last_descr.Obj.f_Tab != v_d.Obj.f_Tab || THIS.hard_link.Obj.F_last_descr.Obj.f_Line != v_d.Obj.f_Line || THIS.hard_link.Obj.F_last_descr.Obj.f_Pos != v_d.Obj.f_Pos) {
+if (((C_Ide_al4.St_description_pos)((C_Ide_al4)THIS.hard_link.Obj).F_last_descr.Obj).f_Tab != ((C_Ide_al4.St_description_pos)v_d.Obj).f_Tab || ((C_Ide_al4.St_description_pos)((C_Ide_al4)THIS.hard_link.Obj).F_last_descr.Obj).f_Line != ((C_Ide_al4.St_description_pos)v_d.Obj).f_Line || ((C_Ide_al4.St_description_pos)((C_Ide_al4)THIS.hard_link.Obj).F_last_descr.Obj).f_Pos != ((C_Ide_al4.St_description_pos)v_d.Obj).f_Pos) {
 THIS.Do.M_provide_function_parameters_hint();
-AL4.AL4_object.Object_assign_hard (ref THIS.hard_link.Obj.write.F_last_descr, v_d.Obj.Clone().Obj);
+AL4.AL4_object.Object_assign_hard (ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_last_descr, v_d.Obj.Clone().Obj);
 }
 }
 catch (TooDeepRecursionException e) {
@@ -554,7 +554,7 @@ v_d.Ref_dec_hard();
 /// </summary>
 public virtual String M_if_disabled_copy_cut () {
 var result = "";
-if (!THIS.Do.M_Current_source().Obj.Do.M_Has_selection()) {
+if (!((C_Ide_source)THIS.Do.M_Current_source().Obj).Do.M_Has_selection()) {
 result = ",disabled";
 }
 return result;

@@ -18,17 +18,17 @@ public virtual void M_execute_macro
 		return;
 	} 
 	
-	THIS.hard_link.Obj.write.F_Recording_macro_command=false;
+	((C_Ide_al4)THIS.hard_link.Obj.write).F_Recording_macro_command=false;
 	if (THIS .F_macro_rec.Count==0){
 		THIS.Do.M_message(AL4.AL4_system.Localize_str[156+C_Ide_al4.First_localize_item]);
 		return;
 	} 
 	
-	THIS.hard_link.Obj.write.F_Playing_macro_command=true;
-	THIS.hard_link.Obj.write.F_play_pos=0;
+	((C_Ide_al4)THIS.hard_link.Obj.write).F_Playing_macro_command=true;
+	((C_Ide_al4)THIS.hard_link.Obj.write).F_play_pos=0;
 	bool X_save3=THIS .F_executing_macro;
 	try{
-		THIS.hard_link.Obj.write.F_executing_macro=true;
+		((C_Ide_al4)THIS.hard_link.Obj.write).F_executing_macro=true;
 		i=0;
 		int i_to = THIS.F_macro_rec.Count-1;
 		for (; i <= i_to; i=(int)(i+(int)(1))){
@@ -54,7 +54,7 @@ public virtual void M_execute_macro
 			}
 		} 
 		
-	}finally { THIS.hard_link.Obj.write.F_executing_macro=X_save3;}
+	}finally { ((C_Ide_al4)THIS.hard_link.Obj.write).F_executing_macro=X_save3;}
 	
 	}finally {THIS.hard_link.Ref_dec_hard();X_event.Ref_dec_hard();}
 } 
@@ -78,21 +78,21 @@ public virtual void M_next_bookmark
 	AL4.Ref_obj X_coord=C_Ide_source.St_coord.New();
 	THIS .hard_link.Count=THIS.hard_link.Count+2;try{
 	AL4.AL4_object.Object_assign_hard(ref X_src,THIS.Do.M_Current_source().Obj);
-	X_src.Obj.Do.M_Sort_bookmarks();
+	((C_Ide_source)X_src.Obj).Do.M_Sort_bookmarks();
 	// Default is the first bookmark, so going past the last one wraps to the start. Reading index
 	// 0 assumes the list is not empty.
-	i=X_src.Obj.F_Bookmark_i.get_int(0);
-	int k_to = X_src.Obj.F_Sorted_b.Count-1;
+	i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(0);
+	int k_to = ((C_Ide_source)X_src.Obj).F_Sorted_b.Count-1;
 	for (j = 0; j <= k_to; j=(int)(j+(int)(1))){
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
 		} 
 		
-		AL4.AL4_object.Object_assign_hard(ref X_coord,X_src.Obj.F_Sorted_b.get_obj(j) .Obj.Clone().Obj);
+		AL4.AL4_object.Object_assign_hard(ref X_coord,((C_Ide_source)X_src.Obj).F_Sorted_b.get_obj(j) .Obj.Clone().Obj);
 		// The first sorted bookmark strictly below the caret line is chosen, and a bookmark on the
 		// caret's own line is skipped.
-		if (((C_Ide_source.St_coord)X_coord.Obj ) .f_Y_line>X_src.Obj.F_Y_pos){
-			i=X_src.Obj.F_Bookmark_i.get_int(j);
+		if (((C_Ide_source.St_coord)X_coord.Obj ) .f_Y_line>((C_Ide_source)X_src.Obj).F_Y_pos){
+			i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(j);
 			break;
 		} 
 		
@@ -113,20 +113,20 @@ public virtual void M_prev_bookmark
 	AL4.Ref_obj X_coord=C_Ide_source.St_coord.New();
 	THIS .hard_link.Count=THIS.hard_link.Count+2;try{
 	AL4.AL4_object.Object_assign_hard(ref X_src,THIS.Do.M_Current_source().Obj);
-	X_src.Obj.Do.M_Sort_bookmarks();
+	((C_Ide_source)X_src.Obj).Do.M_Sort_bookmarks();
 	// Default is the last bookmark, so going before the first one wraps to the end.
-	i=X_src.Obj.F_Bookmark_i.get_int(X_src.Obj.F_Bookmark_i.Count-1);
-	int k_downto = X_src.Obj.F_Sorted_b.Count-1;
+	i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(((C_Ide_source)X_src.Obj).F_Bookmark_i.Count-1);
+	int k_downto = ((C_Ide_source)X_src.Obj).F_Sorted_b.Count-1;
 	int k_to = 0;
 	for (j = k_downto; j >= k_to; j=(int)(j-(int)(1))){
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
 		} 
 		
-		AL4.AL4_object.Object_assign_hard(ref X_coord,X_src.Obj.F_Sorted_b.get_obj(j) .Obj.Clone().Obj);
+		AL4.AL4_object.Object_assign_hard(ref X_coord,((C_Ide_source)X_src.Obj).F_Sorted_b.get_obj(j) .Obj.Clone().Obj);
 		// Scans backward for the nearest bookmark strictly above the caret line.
-		if (((C_Ide_source.St_coord)X_coord.Obj ) .f_Y_line<X_src.Obj.F_Y_pos){
-			i=X_src.Obj.F_Bookmark_i.get_int(j);
+		if (((C_Ide_source.St_coord)X_coord.Obj ) .f_Y_line<((C_Ide_source)X_src.Obj).F_Y_pos){
+			i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(j);
 			break;
 		} 
 		
@@ -145,23 +145,23 @@ public virtual void M_goto_bookmark
 	int j=0;
 	try{
 	AL4.AL4_object.Object_assign_hard(ref X_src,THIS.Do.M_Current_source().Obj);
-	i=X_src.Obj.F_Y_pos;
-	j=X_src.Obj.F_X_pos;
+	i=((C_Ide_source)X_src.Obj).F_Y_pos;
+	j=((C_Ide_source)X_src.Obj).F_X_pos;
 	// An index out of range, or a slot whose line is negative, counts as no bookmark set.
-	if (X_Index<0 || X_Index>=X_src.Obj.F_Bookmark.Count || ((C_Ide_source.St_coord)X_src.Obj.F_Bookmark.get_obj(X_Index) .Obj) .f_Y_line<0){
+	if (X_Index<0 || X_Index>=((C_Ide_source)X_src.Obj).F_Bookmark.Count || ((C_Ide_source.St_coord)((C_Ide_source)X_src.Obj).F_Bookmark.get_obj(X_Index) .Obj) .f_Y_line<0){
 		THIS.Do.M_message(AL4.AL4_system.Localize_str[157+C_Ide_al4.First_localize_item]);
 		return;
 	} 
 	
-	X_src.Obj.write.F_Y_pos=((C_Ide_source.St_coord)X_src.Obj.F_Bookmark.get_obj(X_Index) .Obj) .f_Y_line;
-	X_src.Obj.write.F_X_pos=((C_Ide_source.St_coord)X_src.Obj.F_Bookmark.get_obj(X_Index) .Obj) .f_X_char;
+	((C_Ide_source)X_src.Obj.write).F_Y_pos=((C_Ide_source.St_coord)((C_Ide_source)X_src.Obj).F_Bookmark.get_obj(X_Index) .Obj) .f_Y_line;
+	((C_Ide_source)X_src.Obj.write).F_X_pos=((C_Ide_source.St_coord)((C_Ide_source)X_src.Obj).F_Bookmark.get_obj(X_Index) .Obj) .f_X_char;
 	// If the caret is already at the bookmark, the selection and view are left as they are.
-	if (X_src.Obj.F_X_pos==j && X_src.Obj.F_Y_pos==i){
+	if (((C_Ide_source)X_src.Obj).F_X_pos==j && ((C_Ide_source)X_src.Obj).F_Y_pos==i){
 		return;
 	} 
 	
-	X_src.Obj.Do.M_Reset_selection();
-	((C_Paint_lines)THIS .F_Edit.Obj) .Do.M_Set_current_line(X_src.Obj.F_Y_pos);
+	((C_Ide_source)X_src.Obj).Do.M_Reset_selection();
+	((C_Paint_lines)THIS .F_Edit.Obj) .Do.M_Set_current_line(((C_Ide_source)X_src.Obj).F_Y_pos);
 	THIS.Do.M_Move_caret_to_view();
 	((C_Paint_lines)THIS .F_Edit.Obj) .Do.M_Invalidate_all();
 	}finally {X_src.Ref_dec_hard();}
@@ -222,9 +222,9 @@ public virtual void M_goto_enum_item_decl
 	
 	X_line=-1;
 	int scan_start = AL4.AL4_system.imax(X_line,0);
-	int scan_to = X_src.Obj.F_Text.Count-1;
+	int scan_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 	for (int ln = scan_start; ln <= scan_to; ln=(int)(ln+(int)(1))){
-		X_str=X_src.Obj.F_Text.get_str(ln);
+		X_str=((C_Ide_source)X_src.Obj).F_Text.get_str(ln);
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
 		} 
@@ -233,9 +233,9 @@ public virtual void M_goto_enum_item_decl
 		if (C_String_functions.M_Starting(X_str,"ENUM")){
 			X_text="";
 			int decl_start = AL4.AL4_system.imax(ln,0);
-			int decl_to = X_src.Obj.F_Text.Count-1;
+			int decl_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 			for (int dl = decl_start; dl <= decl_to; dl=(int)(dl+(int)(1))){
-				X_row=X_src.Obj.F_Text.get_str(dl);
+				X_row=((C_Ide_source)X_src.Obj).F_Text.get_str(dl);
 				AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 					AL4.AL4_system.check_long_operation();
 				} 
@@ -273,7 +273,7 @@ public virtual void M_goto_enum_item_decl
 	} 
 	
 	if (X_line>=0){
-		int find_to = X_src.Obj.F_Text.Count-1;
+		int find_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 		for (k = X_line; k <= find_to; k=(int)(k+(int)(1))){
 			AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 				AL4.AL4_system.check_long_operation();
@@ -285,7 +285,7 @@ public virtual void M_goto_enum_item_decl
 				break;
 			} 
 			
-			X_text=X_src.Obj.F_Text.get_str(k);
+			X_text=((C_Ide_source)X_src.Obj).F_Text.get_str(k);
 			if (X_text.Contains(X_item)){
 				X_line=k;
 				break;
@@ -293,25 +293,25 @@ public virtual void M_goto_enum_item_decl
 			
 		} 
 		
-		X_text=X_src.Obj.F_Text.get_str(X_line);
-		X_src.Obj.write.F_Y_start=X_line;
+		X_text=((C_Ide_source)X_src.Obj).F_Text.get_str(X_line);
+		((C_Ide_source)X_src.Obj.write).F_Y_start=X_line;
 		X_str=X_Word;
 		if (THIS .F_navigation.Count==0){
-			THIS.hard_link.Obj.write.F_n_pos=-1;
+			((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=-1;
 		} 
 		
 		// When the navigation list is empty, F_n_pos is -1 here and get_obj is called with -1. A
 		// back entry is pushed only when the start class or line differs from the current entry,
 		// so repeated jumps from one spot do not stack duplicates.
-		if ( !X_start_src.Obj.Do.M_Class_name().Equals(((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Class) || ((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Line!=X_start_src.Obj.F_Y_pos){
+		if ( !((C_Ide_source)X_start_src.Obj).Do.M_Class_name().Equals(((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Class) || ((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Line!=((C_Ide_source)X_start_src.Obj).F_Y_pos){
 			// The back entry is inserted just after the current index and the forward entry after
 			// it, so F_n_pos ends on the target and rises by 2 in total.
-			THIS.hard_link.Obj.write.F_n_pos=THIS .F_n_pos+1;
+			((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=THIS .F_n_pos+1;
 			AL4.AL4_object.Object_assign_hard(ref X_back_pos,C_Ide_al4.St_navigation_pos.New().Obj);
-			X_back_pos.Obj.write.f_Class=X_start_src.Obj.Do.M_Class_name();
-			X_back_pos.Obj.write.f_File_path=X_start_src.Obj.Do.M_Path();
-			X_back_pos.Obj.write.f_Line=X_start_src.Obj.F_Y_pos;
-			X_back_pos.Obj.write.f_Word=X_str;
+			((C_Ide_al4.St_navigation_pos)X_back_pos.Obj.write).f_Class=((C_Ide_source)X_start_src.Obj).Do.M_Class_name();
+			((C_Ide_al4.St_navigation_pos)X_back_pos.Obj.write).f_File_path=((C_Ide_source)X_start_src.Obj).Do.M_Path();
+			((C_Ide_al4.St_navigation_pos)X_back_pos.Obj.write).f_Line=((C_Ide_source)X_start_src.Obj).F_Y_pos;
+			((C_Ide_al4.St_navigation_pos)X_back_pos.Obj.write).f_Word=X_str;
 			THIS .F_navigation.Insert(THIS .F_n_pos,X_back_pos);
 		} 
 		
@@ -322,35 +322,35 @@ public virtual void M_goto_enum_item_decl
 			X_str=AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1);
 		} 
 		
-		X_src.Obj.write.F_X_start=AL4.AL4_system.Find_str(X_text,AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1));
-		X_src.Obj.write.F_Y_end=X_src.Obj.F_Y_start;
-		X_src.Obj.write.F_X_end=X_src.Obj.F_X_start+X_str.Length-1;
+		((C_Ide_source)X_src.Obj.write).F_X_start=AL4.AL4_system.Find_str(X_text,AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1));
+		((C_Ide_source)X_src.Obj.write).F_Y_end=((C_Ide_source)X_src.Obj).F_Y_start;
+		((C_Ide_source)X_src.Obj.write).F_X_end=((C_Ide_source)X_src.Obj).F_X_start+X_str.Length-1;
 		// A braced item is selected from its start up to the first '}' on the line.
 		if ("{".Equals(AL4.AL4_system.Single_symbol(X_str,0)) ){
-			X_src.Obj.write.F_X_end=AL4.AL4_system.Find_str(X_text,"}");
+			((C_Ide_source)X_src.Obj.write).F_X_end=AL4.AL4_system.Find_str(X_text,"}");
 		} 
 		
-		X_src.Obj.write.F_Y_pos=X_src.Obj.F_Y_end;
-		X_src.Obj.write.F_X_pos=X_src.Obj.F_X_end+1;
-		THIS.hard_link.Obj.write.F_n_pos=THIS .F_n_pos+1;
+		((C_Ide_source)X_src.Obj.write).F_Y_pos=((C_Ide_source)X_src.Obj).F_Y_end;
+		((C_Ide_source)X_src.Obj.write).F_X_pos=((C_Ide_source)X_src.Obj).F_X_end+1;
+		((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=THIS .F_n_pos+1;
 		AL4.AL4_object.Object_assign_hard(ref X_new_pos,C_Ide_al4.St_navigation_pos.New().Obj);
-		X_new_pos.Obj.write.f_Class=X_src.Obj.Do.M_Class_name();
-		X_new_pos.Obj.write.f_File_path=X_src.Obj.Do.M_Path();
-		X_new_pos.Obj.write.f_Line=X_src.Obj.F_Y_start;
-		X_new_pos.Obj.write.f_Word=X_str;
+		((C_Ide_al4.St_navigation_pos)X_new_pos.Obj.write).f_Class=((C_Ide_source)X_src.Obj).Do.M_Class_name();
+		((C_Ide_al4.St_navigation_pos)X_new_pos.Obj.write).f_File_path=((C_Ide_source)X_src.Obj).Do.M_Path();
+		((C_Ide_al4.St_navigation_pos)X_new_pos.Obj.write).f_Line=((C_Ide_source)X_src.Obj).F_Y_start;
+		((C_Ide_al4.St_navigation_pos)X_new_pos.Obj.write).f_Word=X_str;
 		THIS .F_navigation.Insert(THIS .F_n_pos,X_new_pos);
 		THIS.Do.M_navigate_selected();
 		// A quoted item is selected as the raw span from the caret. Any other item gets its
 		// selection from select_current_word after the caret moves one place right.
 		if (!"'".Equals(AL4.AL4_system.Single_symbol(X_str,0)) ){
-			X_src.Obj.write.F_X_pos=X_src.Obj.F_X_pos+1;
+			((C_Ide_source)X_src.Obj.write).F_X_pos=((C_Ide_source)X_src.Obj).F_X_pos+1;
 			THIS.Do.M_select_current_word(true);
 		} 
 		else {
-			X_src.Obj.write.F_Y_start=X_src.Obj.F_Y_pos;
-			X_src.Obj.write.F_Y_end=X_src.Obj.F_Y_pos;
-			X_src.Obj.write.F_X_start=X_src.Obj.F_X_pos;
-			X_src.Obj.write.F_X_end=X_src.Obj.F_X_pos+X_str.Length;
+			((C_Ide_source)X_src.Obj.write).F_Y_start=((C_Ide_source)X_src.Obj).F_Y_pos;
+			((C_Ide_source)X_src.Obj.write).F_Y_end=((C_Ide_source)X_src.Obj).F_Y_pos;
+			((C_Ide_source)X_src.Obj.write).F_X_start=((C_Ide_source)X_src.Obj).F_X_pos;
+			((C_Ide_source)X_src.Obj.write).F_X_end=((C_Ide_source)X_src.Obj).F_X_pos+X_str.Length;
 		} 
 		
 		}finally { X_str=X_save36;}
@@ -361,7 +361,7 @@ public virtual void M_goto_enum_item_decl
 	// The import search is reached only when the current or named source had no match. The first
 	// import that has the item wins and returns.
 	X_imports.Delete_range(0,int.MaxValue);
-	X_src.Obj.Do.M_List_import(X_imports);
+	((C_Ide_source)X_src.Obj).Do.M_List_import(X_imports);
 	int  X_imports_count = X_imports.Count;
 	for (int ii = 0; ii < X_imports_count; ii=(int)(ii+(int)(1))){
 		X_import=X_imports.get_str(ii);
@@ -374,9 +374,9 @@ public virtual void M_goto_enum_item_decl
 			if (!AL4.AL4_system.Is_none(X_src)){
 			// X_line is still -1 here, so every import is scanned from line 0.
 			int scan2_start = AL4.AL4_system.imax(X_line,0);
-			int scan2_to = X_src.Obj.F_Text.Count-1;
+			int scan2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 			for (int ln2 = scan2_start; ln2 <= scan2_to; ln2=(int)(ln2+(int)(1))){
-				X_str=X_src.Obj.F_Text.get_str(ln2);
+				X_str=((C_Ide_source)X_src.Obj).F_Text.get_str(ln2);
 				AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 					AL4.AL4_system.check_long_operation();
 				} 
@@ -385,9 +385,9 @@ public virtual void M_goto_enum_item_decl
 				if (C_String_functions.M_Starting(X_str,"ENUM")){
 					X_text="";
 					int decl2_start = AL4.AL4_system.imax(ln2,0);
-					int decl2_to = X_src.Obj.F_Text.Count-1;
+					int decl2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 					for (int dl2 = decl2_start; dl2 <= decl2_to; dl2=(int)(dl2+(int)(1))){
-						X_row=X_src.Obj.F_Text.get_str(dl2);
+						X_row=((C_Ide_source)X_src.Obj).F_Text.get_str(dl2);
 						AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 							AL4.AL4_system.check_long_operation();
 						} 
@@ -420,7 +420,7 @@ public virtual void M_goto_enum_item_decl
 			} 
 			
 			if (X_line>=0){
-				int find2_to = X_src.Obj.F_Text.Count-1;
+				int find2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
 				for (k = X_line; k <= find2_to; k=(int)(k+(int)(1))){
 					AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 						AL4.AL4_system.check_long_operation();
@@ -430,7 +430,7 @@ public virtual void M_goto_enum_item_decl
 						break;
 					} 
 					
-					X_text=X_src.Obj.F_Text.get_str(k);
+					X_text=((C_Ide_source)X_src.Obj).F_Text.get_str(k);
 					if (X_text.Contains(X_item)){
 						X_line=k;
 						break;
@@ -438,20 +438,20 @@ public virtual void M_goto_enum_item_decl
 					
 				} 
 				
-				X_text=X_src.Obj.F_Text.get_str(X_line);
-				X_src.Obj.write.F_Y_start=X_line;
+				X_text=((C_Ide_source)X_src.Obj).F_Text.get_str(X_line);
+				((C_Ide_source)X_src.Obj.write).F_Y_start=X_line;
 				X_str=X_Word;
 				if (THIS .F_navigation.Count==0){
-					THIS.hard_link.Obj.write.F_n_pos=-1;
+					((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=-1;
 				} 
 				
-				if ( !X_start_src.Obj.Do.M_Class_name().Equals(((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Class) || ((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Line!=X_start_src.Obj.F_Y_pos){
-					THIS.hard_link.Obj.write.F_n_pos=THIS .F_n_pos+1;
+				if ( !((C_Ide_source)X_start_src.Obj).Do.M_Class_name().Equals(((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Class) || ((C_Ide_al4.St_navigation_pos)THIS .F_navigation.get_obj(THIS .F_n_pos) .Obj) .f_Line!=((C_Ide_source)X_start_src.Obj).F_Y_pos){
+					((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=THIS .F_n_pos+1;
 					AL4.AL4_object.Object_assign_hard(ref X_back_pos2,C_Ide_al4.St_navigation_pos.New().Obj);
-					X_back_pos2.Obj.write.f_Class=X_start_src.Obj.Do.M_Class_name();
-					X_back_pos2.Obj.write.f_File_path=X_start_src.Obj.Do.M_Path();
-					X_back_pos2.Obj.write.f_Line=X_start_src.Obj.F_Y_pos;
-					X_back_pos2.Obj.write.f_Word=X_str;
+					((C_Ide_al4.St_navigation_pos)X_back_pos2.Obj.write).f_Class=((C_Ide_source)X_start_src.Obj).Do.M_Class_name();
+					((C_Ide_al4.St_navigation_pos)X_back_pos2.Obj.write).f_File_path=((C_Ide_source)X_start_src.Obj).Do.M_Path();
+					((C_Ide_al4.St_navigation_pos)X_back_pos2.Obj.write).f_Line=((C_Ide_source)X_start_src.Obj).F_Y_pos;
+					((C_Ide_al4.St_navigation_pos)X_back_pos2.Obj.write).f_Word=X_str;
 					THIS .F_navigation.Insert(THIS .F_n_pos,X_back_pos2);
 				} 
 				
@@ -460,32 +460,32 @@ public virtual void M_goto_enum_item_decl
 					X_str=AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1);
 				} 
 				
-				X_src.Obj.write.F_X_start=AL4.AL4_system.Find_str(X_text,AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1));
-				X_src.Obj.write.F_Y_end=X_src.Obj.F_Y_start;
-				X_src.Obj.write.F_X_end=X_src.Obj.F_X_start+X_str.Length-1;
+				((C_Ide_source)X_src.Obj.write).F_X_start=AL4.AL4_system.Find_str(X_text,AL4.AL4_system.Substring(X_str,0,X_str.Length-1-1));
+				((C_Ide_source)X_src.Obj.write).F_Y_end=((C_Ide_source)X_src.Obj).F_Y_start;
+				((C_Ide_source)X_src.Obj.write).F_X_end=((C_Ide_source)X_src.Obj).F_X_start+X_str.Length-1;
 				if ("{".Equals(AL4.AL4_system.Single_symbol(X_str,0)) ){
-					X_src.Obj.write.F_X_end=AL4.AL4_system.Find_str(X_text,"}");
+					((C_Ide_source)X_src.Obj.write).F_X_end=AL4.AL4_system.Find_str(X_text,"}");
 				} 
 				
-				X_src.Obj.write.F_Y_pos=X_src.Obj.F_Y_end;
-				X_src.Obj.write.F_X_pos=X_src.Obj.F_X_end+1;
-				THIS.hard_link.Obj.write.F_n_pos=THIS .F_n_pos+1;
+				((C_Ide_source)X_src.Obj.write).F_Y_pos=((C_Ide_source)X_src.Obj).F_Y_end;
+				((C_Ide_source)X_src.Obj.write).F_X_pos=((C_Ide_source)X_src.Obj).F_X_end+1;
+				((C_Ide_al4)THIS.hard_link.Obj.write).F_n_pos=THIS .F_n_pos+1;
 				AL4.AL4_object.Object_assign_hard(ref X_new_pos2,C_Ide_al4.St_navigation_pos.New().Obj);
-				X_new_pos2.Obj.write.f_Class=X_src.Obj.Do.M_Class_name();
-				X_new_pos2.Obj.write.f_File_path=X_src.Obj.Do.M_Path();
-				X_new_pos2.Obj.write.f_Line=X_src.Obj.F_Y_start;
-				X_new_pos2.Obj.write.f_Word=X_str;
+				((C_Ide_al4.St_navigation_pos)X_new_pos2.Obj.write).f_Class=((C_Ide_source)X_src.Obj).Do.M_Class_name();
+				((C_Ide_al4.St_navigation_pos)X_new_pos2.Obj.write).f_File_path=((C_Ide_source)X_src.Obj).Do.M_Path();
+				((C_Ide_al4.St_navigation_pos)X_new_pos2.Obj.write).f_Line=((C_Ide_source)X_src.Obj).F_Y_start;
+				((C_Ide_al4.St_navigation_pos)X_new_pos2.Obj.write).f_Word=X_str;
 				THIS .F_navigation.Insert(THIS .F_n_pos,X_new_pos2);
 				THIS.Do.M_navigate_selected();
 				if (!"'".Equals(AL4.AL4_system.Single_symbol(X_str,0)) ){
-					X_src.Obj.write.F_X_pos=X_src.Obj.F_X_pos+1;
+					((C_Ide_source)X_src.Obj.write).F_X_pos=((C_Ide_source)X_src.Obj).F_X_pos+1;
 					THIS.Do.M_select_current_word(true);
 				} 
 				else {
-					X_src.Obj.write.F_Y_start=X_src.Obj.F_Y_pos;
-					X_src.Obj.write.F_Y_end=X_src.Obj.F_Y_pos;
-					X_src.Obj.write.F_X_start=X_src.Obj.F_X_pos;
-					X_src.Obj.write.F_X_end=X_src.Obj.F_X_pos+X_str.Length;
+					((C_Ide_source)X_src.Obj.write).F_Y_start=((C_Ide_source)X_src.Obj).F_Y_pos;
+					((C_Ide_source)X_src.Obj.write).F_Y_end=((C_Ide_source)X_src.Obj).F_Y_pos;
+					((C_Ide_source)X_src.Obj.write).F_X_start=((C_Ide_source)X_src.Obj).F_X_pos;
+					((C_Ide_source)X_src.Obj.write).F_X_end=((C_Ide_source)X_src.Obj).F_X_pos+X_str.Length;
 				} 
 				
 				}finally { X_str=X_save38;}

@@ -25,12 +25,12 @@ namespace AL4_project
             THIS.hard_link.Count += 2;
             try
             {
-                WHAT_X = THIS.Do.M_Current_source().Obj.Do.M_Base_class();
+                WHAT_X = ((C_Ide_source)THIS.Do.M_Current_source().Obj).Do.M_Base_class();
                 // A source whose base class is {Report} goes to the report editor instead of the
                 // form designer, and X_Show is ignored: the editor's visibility is simply toggled.
                 if ("{Report}".Equals(WHAT_X))
                 {
-                    if (!THIS.F_Report_editor.Obj.Do.M_Visible())
+                    if (!((C_Report_editor)THIS.F_Report_editor.Obj).Do.M_Visible())
                     {
                         // The editor, designer and diagram viewer are created lazily on first use
                         // and kept for later calls, so each is constructed at most once.
@@ -40,16 +40,16 @@ namespace AL4_project
                             // Screen and IDE links are assigned weak before CONSTRUCT runs, so the
                             // child can reach both during construction without holding the IDE
                             // alive.
-                            AL4_object.Object_assign_weak(ref THIS.F_Report_editor.Obj.write.F_Screen_, THIS.F_Screen_.Obj);
-                            AL4_object.Object_assign_weak(ref THIS.F_Report_editor.Obj.write.F_Ide_, THIS);
-                            THIS.F_Report_editor.Obj.Do.CONSTRUCT();
+                            AL4_object.Object_assign_weak(ref ((C_Report_editor)THIS.F_Report_editor.Obj.write).F_Screen_, THIS.F_Screen_.Obj);
+                            AL4_object.Object_assign_weak(ref ((C_Report_editor)THIS.F_Report_editor.Obj.write).F_Ide_, THIS);
+                            ((C_Report_editor)THIS.F_Report_editor.Obj).Do.CONSTRUCT();
                         }
-                        THIS.F_Report_editor.Obj.Do.M_Show();
-                        THIS.F_Report_editor.Obj.Do.M_Open_report(THIS.Do.M_Current_source());
+                        ((C_Report_editor)THIS.F_Report_editor.Obj).Do.M_Show();
+                        ((C_Report_editor)THIS.F_Report_editor.Obj).Do.M_Open_report(THIS.Do.M_Current_source());
                     }
                     else
                     {
-                        THIS.F_Report_editor.Obj.Do.M_Hide();
+                        ((C_Report_editor)THIS.F_Report_editor.Obj).Do.M_Hide();
                     }
                     return;
                 }
@@ -59,17 +59,17 @@ namespace AL4_project
                     if (AL4_system.Is_none(THIS.F_Designer))
                     {
                         AL4_object.Object_assign_hard(ref THIS.write.F_Designer, C_Designer.New().Obj);
-                        AL4_object.Object_assign_weak(ref THIS.F_Designer.Obj.write.F_Screen_, THIS.F_Screen_.Obj);
-                        AL4_object.Object_assign_weak(ref THIS.F_Designer.Obj.write.F_Ide_, THIS);
-                        THIS.F_Designer.Obj.Do.CONSTRUCT();
+                        AL4_object.Object_assign_weak(ref ((C_Designer)THIS.F_Designer.Obj.write).F_Screen_, THIS.F_Screen_.Obj);
+                        AL4_object.Object_assign_weak(ref ((C_Designer)THIS.F_Designer.Obj.write).F_Ide_, THIS);
+                        ((C_Designer)THIS.F_Designer.Obj).Do.CONSTRUCT();
                     }
-                    THIS.F_Designer.Obj.Do.M_Show();
-                    THIS.F_Designer.Obj.Do.M_Open_form(THIS.Do.M_Current_source());
+                    ((C_Designer)THIS.F_Designer.Obj).Do.M_Show();
+                    ((C_Designer)THIS.F_Designer.Obj).Do.M_Open_form(THIS.Do.M_Current_source());
                 }
                 else
                 {
                     // This branch calls M_Hide on F_Designer without first creating it.
-                    THIS.F_Designer.Obj.Do.M_Hide();
+                    ((C_Designer)THIS.F_Designer.Obj).Do.M_Hide();
                 }
             }
             finally { THIS.hard_link.Ref_dec_hard(); }
@@ -80,19 +80,19 @@ namespace AL4_project
             if (AL4_system.Is_none(THIS.F_VDiag))
             {
                 AL4_object.Object_assign_hard(ref THIS.write.F_VDiag, C_View_diagram.New().Obj);
-                AL4_object.Object_assign_weak(ref THIS.F_VDiag.Obj.write.F_Screen_, THIS.F_Screen_.Obj);
-                AL4_object.Object_assign_weak(ref THIS.F_VDiag.Obj.write.F_Ide_, THIS);
-                THIS.F_VDiag.Obj.Do.CONSTRUCT();
+                AL4_object.Object_assign_weak(ref ((C_View_diagram)THIS.F_VDiag.Obj.write).F_Screen_, THIS.F_Screen_.Obj);
+                AL4_object.Object_assign_weak(ref ((C_View_diagram)THIS.F_VDiag.Obj.write).F_Ide_, THIS);
+                ((C_View_diagram)THIS.F_VDiag.Obj).Do.CONSTRUCT();
             }
             
             // Asking again for the diagram already loaded and visible does nothing, so the file is
             // not reloaded.
-            if (X_Path.Equals(THIS.F_VDiag.Obj.F_Path) && THIS.F_VDiag.Obj.Do.M_Visible())
+            if (X_Path.Equals(((C_View_diagram)THIS.F_VDiag.Obj).F_Path) && ((C_View_diagram)THIS.F_VDiag.Obj).Do.M_Visible())
             {
                 return;
             }
-            THIS.F_VDiag.Obj.Do.M_Load_file(X_Path);
-            THIS.F_VDiag.Obj.Do.M_Show();
+            ((C_View_diagram)THIS.F_VDiag.Obj).Do.M_Load_file(X_Path);
+            ((C_View_diagram)THIS.F_VDiag.Obj).Do.M_Show();
             THIS.Do.M_Show();
         }
     }

@@ -56,12 +56,12 @@ namespace AL4_project
                         tm = AL4_system.Int(AL4_system.Substring(item, "SECTION_".Length, item.Length - 1));
                         // The source's Y position is set first, so the caret line set on the
                         // editor, the centring and the selection reset all work on the same line.
-                        r_source.Obj.write.F_Y_pos = tm;
+                        ((C_Ide_source)r_source.Obj.write).F_Y_pos = tm;
                         ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Set_current_line(tm);
                         THIS.Do.M_Center_current_line();
                         // Any old selection is dropped, so nothing stays highlighted away from the
                         // line just jumped to.
-                        r_source.Obj.Do.M_Reset_selection();
+                        ((C_Ide_source)r_source.Obj).Do.M_Reset_selection();
                         ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                         return;
                     }
@@ -101,7 +101,7 @@ namespace AL4_project
                             THIS.Do.M_open_file();
                             break;
                         case "F_DEFAULT_UTF8":
-                            THIS.hard_link.Obj.write.F_Default_encoding_UTF8 = !THIS.hard_link.Obj.F_Default_encoding_UTF8;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Default_encoding_UTF8 = !((C_Ide_al4)THIS.hard_link.Obj).F_Default_encoding_UTF8;
                             break;
                         case "F_SAVE_AS":
                             THIS.Do.M_save_file_as();
@@ -201,29 +201,29 @@ namespace AL4_project
                             break;
                         case "SMART_BK":
                             // The whole current line is read before any change.
-                            tstr = r_source.Obj.F_Text.get_str(r_source.Obj.F_Y_pos);
+                            tstr = ((C_Ide_source)r_source.Obj).F_Text.get_str(((C_Ide_source)r_source.Obj).F_Y_pos);
                             // The undo record gets the untouched line and the caret position
                             // before the line is rewritten, so an undo restores the exact prior
                             // text.
-                            r_source.Obj.Do.M_Undo().Obj.Do.M_Change(r_source.Obj.F_Y_pos, r_source.Obj.F_X_pos, tstr);
+                            ((C_Undo_stack)((C_Ide_source)r_source.Obj).Do.M_Undo().Obj).Do.M_Change(((C_Ide_source)r_source.Obj).F_Y_pos, ((C_Ide_source)r_source.Obj).F_X_pos, tstr);
                             txt = THIS.Do.M_smart_backspace(THIS.Do.M_Current_source());
                             // Only the current line is replaced, so a repaint of that single line
                             // is enough.
-                            r_source.Obj.write.F_Text.set_str(r_source.Obj.F_Y_pos, txt);
+                            ((C_Ide_source)r_source.Obj.write).F_Text.set_str(((C_Ide_source)r_source.Obj).F_Y_pos, txt);
                             THIS.Do.M_Invalidate_current_line();
                             break;
                         case "STRICT_BK":
                             // The caret X position is saved first, because it marks where the line
                             // is split.
-                            x = r_source.Obj.F_X_pos;
-                            tstr = r_source.Obj.F_Text.get_str(r_source.Obj.F_Y_pos);
-                            r_source.Obj.Do.M_Undo().Obj.Do.M_Change(r_source.Obj.F_Y_pos, r_source.Obj.F_X_pos, tstr);
+                            x = ((C_Ide_source)r_source.Obj).F_X_pos;
+                            tstr = ((C_Ide_source)r_source.Obj).F_Text.get_str(((C_Ide_source)r_source.Obj).F_Y_pos);
+                            ((C_Undo_stack)((C_Ide_source)r_source.Obj).Do.M_Undo().Obj).Do.M_Change(((C_Ide_source)r_source.Obj).F_Y_pos, ((C_Ide_source)r_source.Obj).F_X_pos, tstr);
                             // The text before the caret, from index 0 to x - 1, goes through
                             // M_backspace_one_char, and the rest from x onward is appended
                             // unchanged. For example, with "abcd" and x = 2, the part "ab" is
                             // shortened and "cd" is kept.
                             txt = C_Ide_al4.M_backspace_one_char(r_source, AL4_system.Substring(tstr, 0, x - 1)) + AL4_system.Substring(tstr, x, tstr.Length - 1);
-                            r_source.Obj.write.F_Text.set_str(r_source.Obj.F_Y_pos, txt);
+                            ((C_Ide_source)r_source.Obj.write).F_Text.set_str(((C_Ide_source)r_source.Obj).F_Y_pos, txt);
                             THIS.Do.M_Invalidate_current_line();
                             break;
                         case "E_BLOCKCOMMENT":
@@ -235,13 +235,13 @@ namespace AL4_project
                         case "E_OVER":
                             // This only toggles whether overwrite is allowed. The current
                             // overwrite mode is a separate flag.
-                            THIS.hard_link.Obj.write.F_Use_overwrite = !THIS.hard_link.Obj.F_Use_overwrite;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Use_overwrite = !((C_Ide_al4)THIS.hard_link.Obj).F_Use_overwrite;
                             // When overwrite is switched off while the editor is in overwrite
                             // mode, the mode is left as well, so the editor never stays in a state
                             // that is disabled. The repaint shows the change at once.
-                            if (!THIS.hard_link.Obj.F_Use_overwrite && THIS.hard_link.Obj.F_Overwrite_mode)
+                            if (!((C_Ide_al4)THIS.hard_link.Obj).F_Use_overwrite && ((C_Ide_al4)THIS.hard_link.Obj).F_Overwrite_mode)
                             {
-                                THIS.hard_link.Obj.write.F_Overwrite_mode = false;
+                                ((C_Ide_al4)THIS.hard_link.Obj.write).F_Overwrite_mode = false;
                                 ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             }
                             break;
@@ -251,13 +251,13 @@ namespace AL4_project
                         case "E_FINDAGAIN":
                             // Before the first search there is no find dialog to repeat from, so
                             // the find dialog is opened instead.
-                            if (AL4_system.Is_none(THIS.hard_link.Obj.F_Find_dialog))
+                            if (AL4_system.Is_none(((C_Ide_al4)THIS.hard_link.Obj).F_Find_dialog))
                                 THIS.Do.M_find_text();
                             else
                                 THIS.Do.M_find_again(1);
                             break;
                         case "E_FINDBACKW":
-                            if (AL4_system.Is_none(THIS.hard_link.Obj.F_Find_dialog))
+                            if (AL4_system.Is_none(((C_Ide_al4)THIS.hard_link.Obj).F_Find_dialog))
                                 THIS.Do.M_find_text();
                             else
                                 THIS.Do.M_find_again(-1);
@@ -279,19 +279,19 @@ namespace AL4_project
                             THIS.Do.M_select_macro();
                             break;
                         case "E_USUAL":
-                            THIS.hard_link.Obj.write.F_Instant_code = false;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Instant_code = false;
                             break;
                         case "E_INSTANT":
-                            THIS.hard_link.Obj.write.F_Instant_code = true;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Instant_code = true;
                             break;
                         case "E_BOOKMARK":
                             // With -1, M_Bookmark_line works on the current line. The marker pane
                             // is drawn separately from the text, so it is repainted as well.
-                            THIS.Do.M_Current_source().Obj.Do.M_Bookmark_line(-1);
+                            ((C_Ide_source)THIS.Do.M_Current_source().Obj).Do.M_Bookmark_line(-1);
                             ((C_Paintbox)((C_Ide_al4)THIS.hard_link.Obj).F_P_Markers.Obj).Do.M_Invalidate_all();
                             break;
                         case "E_REMOVEBOOKM":
-                            THIS.Do.M_Current_source().Obj.Do.M_Remove_bookmark();
+                            ((C_Ide_source)THIS.Do.M_Current_source().Obj).Do.M_Remove_bookmark();
                             ((C_Paintbox)((C_Ide_al4)THIS.hard_link.Obj).F_P_Markers.Obj).Do.M_Invalidate_all();
                             break;
                         case "E_NEXTMARK":
@@ -319,7 +319,7 @@ namespace AL4_project
                             // The theme affects the editor, the tab header and the parameter box,
                             // so all three are repainted. The turtle ink is then adjusted to the
                             // new colours before the state is saved.
-                            THIS.hard_link.Obj.write.F_Dark_theme = !THIS.hard_link.Obj.F_Dark_theme;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Dark_theme = !((C_Ide_al4)THIS.hard_link.Obj).F_Dark_theme;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             ((C_Paint_tabs)((C_Ide_al4)THIS.hard_link.Obj).F_Header.Obj).Do.M_Invalidate_all();
                             ((C_Paintbox)((C_Ide_al4)THIS.hard_link.Obj).F_Function_param.Obj).Do.M_Invalidate_all();
@@ -327,104 +327,104 @@ namespace AL4_project
                             THIS.Do.M_save_state();
                             break;
                         case "V_ZEBRA":
-                            THIS.hard_link.Obj.write.F_Zebra_lines = !THIS.hard_link.Obj.F_Zebra_lines;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Zebra_lines = !((C_Ide_al4)THIS.hard_link.Obj).F_Zebra_lines;
                             // The zebra stripes are reset from line 0 only when they are switched
                             // on. Switching them off needs only the repaint.
-                            if (THIS.hard_link.Obj.F_Zebra_lines) r_source.Obj.Do.M_Reset_zebra(0);
+                            if (((C_Ide_al4)THIS.hard_link.Obj).F_Zebra_lines) ((C_Ide_source)r_source.Obj).Do.M_Reset_zebra(0);
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_LARGE":
-                            THIS.hard_link.Obj.write.F_Large_headers = !THIS.hard_link.Obj.F_Large_headers;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Large_headers = !((C_Ide_al4)THIS.hard_link.Obj).F_Large_headers;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_SYMBOLS":
-                            THIS.hard_link.Obj.write.F_Shaped_special = !THIS.hard_link.Obj.F_Shaped_special;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Shaped_special = !((C_Ide_al4)THIS.hard_link.Obj).F_Shaped_special;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_SUPERB":
-                            THIS.hard_link.Obj.write.F_Super_bold = !THIS.hard_link.Obj.F_Super_bold;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Super_bold = !((C_Ide_al4)THIS.hard_link.Obj).F_Super_bold;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_BOLD_ASSIGN":
-                            THIS.hard_link.Obj.write.F_Bold_assign = !THIS.hard_link.Obj.F_Bold_assign;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Bold_assign = !((C_Ide_al4)THIS.hard_link.Obj).F_Bold_assign;
                             // Line marks are cleared, so every line is marked again under the new
                             // setting instead of keeping marks computed under the old one.
-                            THIS.Do.M_Current_source().Obj.F_Line_mark.Clear();
+                            ((C_Ide_source)THIS.Do.M_Current_source().Obj).F_Line_mark.Clear();
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_HLIGHTNONLATIN":
-                            THIS.hard_link.Obj.write.F_Highlight_nonlatin = !THIS.hard_link.Obj.F_Highlight_nonlatin;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Highlight_nonlatin = !((C_Ide_al4)THIS.hard_link.Obj).F_Highlight_nonlatin;
                             // Line marks and all markups are cleared, so no highlighting made
                             // under the old setting stays visible.
-                            THIS.Do.M_Current_source().Obj.F_Line_mark.Clear();
+                            ((C_Ide_source)THIS.Do.M_Current_source().Obj).F_Line_mark.Clear();
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_clear_all_markups();
                             THIS.Do.M_save_state();
                             break;
                         case "V_LINES":
-                            THIS.hard_link.Obj.write.F_Show_lines = !THIS.hard_link.Obj.F_Show_lines;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Show_lines = !((C_Ide_al4)THIS.hard_link.Obj).F_Show_lines;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_BRANCH":
-                            THIS.hard_link.Obj.write.F_Lines_branches = !THIS.hard_link.Obj.F_Lines_branches;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Lines_branches = !((C_Ide_al4)THIS.hard_link.Obj).F_Lines_branches;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_COLOR_BLOCKS":
-                            THIS.hard_link.Obj.write.F_Color_nesting = !THIS.hard_link.Obj.F_Color_nesting;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Color_nesting = !((C_Ide_al4)THIS.hard_link.Obj).F_Color_nesting;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_BORDER":
-                            THIS.hard_link.Obj.write.F_Right_border_line = !THIS.hard_link.Obj.F_Right_border_line;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Right_border_line = !((C_Ide_al4)THIS.hard_link.Obj).F_Right_border_line;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_WORDS_POS":
-                            THIS.hard_link.Obj.write.F_Mark_highlighted_pos = !THIS.hard_link.Obj.F_Mark_highlighted_pos;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Mark_highlighted_pos = !((C_Ide_al4)THIS.hard_link.Obj).F_Mark_highlighted_pos;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_BRACKETS":
-                            THIS.hard_link.Obj.write.F_Highlight_brackets = !THIS.hard_link.Obj.F_Highlight_brackets;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Highlight_brackets = !((C_Ide_al4)THIS.hard_link.Obj).F_Highlight_brackets;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_CARETMARK":
-                            THIS.hard_link.Obj.write.F_Show_caret_mark = !THIS.hard_link.Obj.F_Show_caret_mark;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Show_caret_mark = !((C_Ide_al4)THIS.hard_link.Obj).F_Show_caret_mark;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_IN_LONG_COMMENTS":
-                            THIS.hard_link.Obj.write.F_Treat_long_comments = !THIS.hard_link.Obj.F_Treat_long_comments;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Treat_long_comments = !((C_Ide_al4)THIS.hard_link.Obj).F_Treat_long_comments;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_ALTER_COLORS":
-                            THIS.hard_link.Obj.write.F_Alter_colors = !THIS.hard_link.Obj.F_Alter_colors;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Alter_colors = !((C_Ide_al4)THIS.hard_link.Obj).F_Alter_colors;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_ALTER_BKGND":
-                            THIS.hard_link.Obj.write.F_Alter_background = !THIS.hard_link.Obj.F_Alter_background;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Alter_background = !((C_Ide_al4)THIS.hard_link.Obj).F_Alter_background;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
                         case "V_CLASSNAME":
-                            THIS.hard_link.Obj.write.F_Show_class = !THIS.hard_link.Obj.F_Show_class;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Show_class = !((C_Ide_al4)THIS.hard_link.Obj).F_Show_class;
                             // Tab titles depend on this flag, so they are rebuilt before the state
                             // is saved.
                             THIS.Do.M_apply_tabs_names();
                             THIS.Do.M_save_state();
                             break;
                         case "V_NUMBERS":
-                            THIS.hard_link.Obj.write.F_Line_numbers = !THIS.hard_link.Obj.F_Line_numbers;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Line_numbers = !((C_Ide_al4)THIS.hard_link.Obj).F_Line_numbers;
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
@@ -449,7 +449,7 @@ namespace AL4_project
                             THIS.Do.M_save_state();
                             break;
                         case "V_FONT_SMOOTH":
-                            THIS.hard_link.Obj.write.F_Smooth_font = !THIS.hard_link.Obj.F_Smooth_font;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Smooth_font = !((C_Ide_al4)THIS.hard_link.Obj).F_Smooth_font;
                             // The state is saved before the repaint here. Both run in either
                             // order, and the saved flag does not depend on painting.
                             THIS.Do.M_save_state();
@@ -458,27 +458,27 @@ namespace AL4_project
                         case "V_WHEEL1":
                             // The wheel speed takes only the fixed values 1 to 5, each set by its
                             // own menu item.
-                            THIS.hard_link.Obj.write.F_Wheel_speed = 1;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Wheel_speed = 1;
                             THIS.Do.M_save_state();
                             break;
                         case "V_WHEEL2":
-                            THIS.hard_link.Obj.write.F_Wheel_speed = 2;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Wheel_speed = 2;
                             THIS.Do.M_save_state();
                             break;
                         case "V_WHEEL3":
-                            THIS.hard_link.Obj.write.F_Wheel_speed = 3;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Wheel_speed = 3;
                             THIS.Do.M_save_state();
                             break;
                         case "V_WHEEL4":
-                            THIS.hard_link.Obj.write.F_Wheel_speed = 4;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Wheel_speed = 4;
                             THIS.Do.M_save_state();
                             break;
                         case "V_WHEEL5":
-                            THIS.hard_link.Obj.write.F_Wheel_speed = 5;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Wheel_speed = 5;
                             THIS.Do.M_save_state();
                             break;
                         case "V_TEXTONLY":
-                            THIS.hard_link.Obj.write.F_Text_only = !THIS.hard_link.Obj.F_Text_only;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Text_only = !((C_Ide_al4)THIS.hard_link.Obj).F_Text_only;
                             // Text-only mode changes what the editor shows, so the dependent state
                             // is refreshed before saving.
                             THIS.Do.M_Any_change();
@@ -488,11 +488,11 @@ namespace AL4_project
                             THIS.Do.M_show_form_designer(true);
                             break;
                         case "V_HINTS_KEY":
-                            THIS.hard_link.Obj.write.F_Hints_key = !THIS.hard_link.Obj.F_Hints_key;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Hints_key = !((C_Ide_al4)THIS.hard_link.Obj).F_Hints_key;
                             THIS.Do.M_save_state();
                             break;
                         case "V_HINTS_MOUSE":
-                            THIS.hard_link.Obj.write.F_Hints_mouse = !THIS.hard_link.Obj.F_Hints_mouse;
+                            ((C_Ide_al4)THIS.hard_link.Obj.write).F_Hints_mouse = !((C_Ide_al4)THIS.hard_link.Obj).F_Hints_mouse;
                             THIS.Do.M_save_state();
                             break;
                         case "T_CLOSE":
@@ -516,19 +516,19 @@ namespace AL4_project
                         case "H_ABOUT":
                             // The about box is created only once and then reused, so its version
                             // and history are filled in only on the first open.
-                            if (AL4_system.Is_none(THIS.hard_link.Obj.F_about))
+                            if (AL4_system.Is_none(((C_Ide_al4)THIS.hard_link.Obj).F_about))
                             {
                                 tx = THIS.Do.M_extract_version();
                                 // The IDE holds the about box with a hard reference.
-                                AL4_object.Object_assign_hard(ref THIS.hard_link.Obj.write.F_about, C_About.New().Obj);
+                                AL4_object.Object_assign_hard(ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_about, C_About.New().Obj);
                                 // The about box points back to the screen and the IDE through weak
                                 // references, so it does not keep them alive.
-                                AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_about.Obj.write.F_Screen_, THIS.hard_link.Obj.F_Screen_.Obj);
+                                AL4_object.Object_assign_weak(ref ((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj.write).F_Screen_, ((C_Ide_al4)THIS.hard_link.Obj).F_Screen_.Obj);
                                 // The version is set before CONSTRUCT, so it is already there when
                                 // the box builds itself.
-                                THIS.hard_link.Obj.F_about.Obj.write.F_Version = tx;
-                                AL4_object.Object_assign_weak(ref THIS.hard_link.Obj.F_about.Obj.write.F_Ide_, THIS.hard_link.Obj);
-                                THIS.hard_link.Obj.F_about.Obj.Do.CONSTRUCT();
+                                ((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj.write).F_Version = tx;
+                                AL4_object.Object_assign_weak(ref ((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj.write).F_Ide_, THIS.hard_link.Obj);
+                                ((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj).Do.CONSTRUCT();
                                 // The loop bound is read once before the loop starts.
                                 int _loop1_to = C_Ide_al4.DATA.Count;
                                 for (int _loop1 = 0; _loop1 < _loop1_to; _loop1++)
@@ -538,12 +538,12 @@ namespace AL4_project
                                     // Once it goes below zero, check_long_operation runs, so a
                                     // long history list does not stall the UI unchecked.
                                     if ((AL4_system.global_activity_counter--) < 0) AL4_system.check_long_operation();
-                                    THIS.hard_link.Obj.F_about.Obj.write.F_History.Add(txt);
+                                    ((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj.write).F_History.Add(txt);
                                 }
                             }
                             // The modal result goes to M_answer. This runs on every open, not only
                             // the first.
-                            THIS.Do.M_answer(THIS.hard_link.Obj.F_about.Obj.Do.M_Show_modal(THIS.hard_link));
+                            THIS.Do.M_answer(((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj).Do.M_Show_modal(THIS.hard_link));
                             break;
                         // An empty alias is treated as a no-op, so it does not show the
                         // not-implemented message.

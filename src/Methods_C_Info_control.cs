@@ -18,7 +18,7 @@ namespace AL4_project
 		{
 			// The incoming rectangle is cloned before the hard assignment, so later changes to the
 			// caller's value never reach F_Bounds.
-			Object_assign_hard(ref THIS.hard_link.Obj.write.F_Bounds, ((Structure_any)X_Value.Obj).Clone().Obj);
+			Object_assign_hard(ref ((C_Info_control)THIS.hard_link.Obj.write).F_Bounds, ((Structure_any)X_Value.Obj).Clone().Obj);
 		}
 		public override void DESTRUCT()
 		{ try

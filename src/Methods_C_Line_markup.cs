@@ -23,7 +23,7 @@ namespace AL4_project {
       // object alive while it is worked on.
       THIS.hard_link.Count += 2;
       try {
-        THIS.hard_link.Obj.write.F_Text = THIS.Do.M_provide_line_markups (THIS.hard_link.Obj.F_Text, THIS.hard_link.Obj.F_Source_.Obj.F_Text.get_str (THIS.hard_link.Obj.F_Line + 1));
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Text = THIS.Do.M_provide_line_markups (((C_Line_markup)THIS.hard_link.Obj).F_Text, ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str (((C_Line_markup)THIS.hard_link.Obj).F_Line + 1));
       } finally { THIS.hard_link.Ref_dec_hard (); } }
     /// <summary>
     /// Returns the text to display (S, or a rebuilt big header) and fills F_Mark with one bit set
@@ -37,15 +37,15 @@ namespace AL4_project {
       S = "";
       S = X_Pa;
       string Selected_id = "";
-      Selected_id = THIS.hard_link.Obj.F_Source_.Obj.F_Highlighted_word;
+      Selected_id = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Highlighted_word;
       // With no highlighted word, a single-line selection that is an identifier becomes the
       // selected word, lowered for case-insensitive comparison.
-      if ("".Equals ((Selected_id)) && !AL4_system.Is_none (THIS.hard_link.Obj.F_Source_) && THIS.hard_link.Obj.F_Source_.Obj.F_Y_start == THIS.hard_link.Obj.F_Source_.Obj.F_Y_end && C_Ide_source.M_Is_ident (THIS.hard_link.Obj.F_Source_.Obj.Do.M_Selection ())) {
-        Selected_id = C_String_functions.M_Lower (THIS.hard_link.Obj.F_Source_.Obj.Do.M_Selection ());
+      if ("".Equals ((Selected_id)) && !AL4_system.Is_none (((C_Line_markup)THIS.hard_link.Obj).F_Source_) && ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Y_start == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Y_end && C_Ide_source.M_Is_ident (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Selection ())) {
+        Selected_id = C_String_functions.M_Lower (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Selection ());
       }
       // F_Mark is rebuilt from empty with one zero per character, so every later index refers to
       // S; an empty S leaves F_Mark empty.
-      THIS.hard_link.Obj.F_Mark.Clear ();
+      ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Clear ();
       {
         int _694 = 0;
         int _695 = S.Length - 1;
@@ -54,25 +54,25 @@ namespace AL4_project {
           // Counts down a shared activity counter; on going below zero the long-operation check
           // runs. Every loop here does the same.
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-          THIS.hard_link.Obj.write.F_Mark.Add (0);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.Add (0);
         }
       }
       bool Valid_other_lang = false;
       Valid_other_lang = false;
       // Embedded-language markup is tried only inside long comments and only when the option is
       // on; the call also marks the line itself.
-      if (THIS.hard_link.Obj.F_Is_long_comment && THIS.hard_link.Obj.F_Ide_.Obj.F_Treat_long_comments && THIS.Do.M_provide_markups_other_lang (S, Selected_id)) {
+      if (((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment && ((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Treat_long_comments && THIS.Do.M_provide_markups_other_lang (S, Selected_id)) {
 
         Result = S;
         Valid_other_lang = true;
       };
 
       // Without a recognised embedded language the whole long-comment line gets bit 8.
-      if (!Valid_other_lang && THIS.hard_link.Obj.F_Is_long_comment) {
-        int _696 = THIS.hard_link.Obj.F_Mark.Count;
+      if (!Valid_other_lang && ((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment) {
+        int _696 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count;
         for (int II = 0; II < _696; II++) {
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-          THIS.hard_link.Obj.write.F_Mark.set_int (II, (THIS.hard_link.Obj.F_Mark.get_int (II)) | 8);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (II, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) | 8);
         }
       }
       int Index_start = 0;
@@ -94,8 +94,8 @@ namespace AL4_project {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             // Clearing bit 16 (-17 is every bit but 16) and setting 8192 turns the diagram tag
             // from comment colour into its own colour.
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) & -17);
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & -17);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
           }
         }
       }
@@ -105,7 +105,7 @@ namespace AL4_project {
       Is_char = false;
       bool Is_comment_oneline = false;
       Is_comment_oneline = false;
-      if (THIS.hard_link.Obj.F_Ide_.Obj.F_Highlight_nonlatin) {
+      if (((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Highlight_nonlatin) {
 
         {
           int _699 = 0;
@@ -116,7 +116,7 @@ namespace AL4_project {
             // Only characters past "z" that count as letters get bit 32768, so ASCII letters are
             // never marked.
             if (C_String_functions.M_Ord (AL4_system.Single_symbol (S, I)) > C_String_functions.M_Ord ("z") && C_Ide_source.M_Letter (AL4_system.Single_symbol (S, I))) {
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 32768);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 32768);
             }
           }
         }
@@ -127,21 +127,21 @@ namespace AL4_project {
       // line, can become a big header; otherwise the marks already set are returned.
       if (Valid_other_lang) {
 
-        if (!(THIS.hard_link.Obj.F_Ide_.Obj.F_Large_headers) || !(THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj.Do.M_Is_function (S)) || C_String_functions.M_TrimR (S).Length > 40 || THIS.hard_link.Obj.F_Line <= 0) {
+        if (!(((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Large_headers) || !(((C_Other_languages)((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj).Do.M_Is_function (S)) || C_String_functions.M_TrimR (S).Length > 40 || ((C_Line_markup)THIS.hard_link.Obj).F_Line <= 0) {
           return Result;
         }
-        THIS.hard_link.Obj.write.F_Can_be_big = true;
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Can_be_big = true;
         // A big header needs an empty preceding line, no highlighted word on this line and the
         // source's own condition for the line.
-        THIS.hard_link.Obj.write.F_Is_big_header = "".Equals (C_String_functions.M_Trim (THIS.hard_link.Obj.F_Source_.Obj.F_Text.get_str (THIS.hard_link.Obj.F_Line - 1))) && !(THIS.hard_link.Obj.F_Has_highlighted_word) && THIS.hard_link.Obj.F_Source_.Obj.Do.M_Condition_is_big (THIS.hard_link.Obj.F_Line);
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_big_header = "".Equals (C_String_functions.M_Trim (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str (((C_Line_markup)THIS.hard_link.Obj).F_Line - 1))) && !(((C_Line_markup)THIS.hard_link.Obj).F_Has_highlighted_word) && ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Condition_is_big (((C_Line_markup)THIS.hard_link.Obj).F_Line);
 
-        if (!(THIS.hard_link.Obj.F_Is_big_header)) {
+        if (!(((C_Line_markup)THIS.hard_link.Obj).F_Is_big_header)) {
           return Result;
         }
         Syntax_func_header = true;
         {
           int _701 = 0;
-          int _702 = THIS.hard_link.Obj.F_Mark.Count - 1;
+          int _702 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
           _702++;
           for (int I = _701; I < _702; I++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
@@ -149,7 +149,7 @@ namespace AL4_project {
             // every character gets bit 16384.
             if (!(Syntax_func_header && (" \t").Contains (AL4_system.Single_symbol (S, I)))) {
               Syntax_func_header = false;
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 16384);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 16384);
             }
           }
         }
@@ -157,7 +157,7 @@ namespace AL4_project {
       };
       // The character loop below tracks a string, a quoted-pair literal and a one-line comment;
       // once a comment starts, the rest of the line gets bit 16.
-      if (!THIS.hard_link.Obj.F_Is_long_comment) {
+      if (!((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment) {
 
         {
           int _703 = 0;
@@ -167,30 +167,30 @@ namespace AL4_project {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             if (Is_comment_oneline) {
 
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 16);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 16);
               continue;
             }
             // A double quote ends a string only when it was not opened as a quoted-pair literal.
             if (In_string && (new StringBuilder ().Append ("").Append ('"').ToString ()).Equals (AL4_system.Single_symbol (S, I)) && !(Is_char)) {
 
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 4);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = false;
             } else if (In_string && Is_char != false && ("'").Equals (AL4_system.Single_symbol (S, I)) && ("'").Equals (AL4_system.Single_symbol (S, I - 1)) && !("".Equals (C_String_functions.M_Trim (AL4_system.Substring (S, 0, I - 2))))) {
 
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 4);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = false;
             } else if (In_string) {
 
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 4);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
             } else if ((new StringBuilder ().Append ("").Append ('"').ToString ()).Equals (AL4_system.Single_symbol (S, I))) {
 
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 4);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = true;
             } else if (("'").Equals (AL4_system.Single_symbol (S, I)) && ("'").Equals (AL4_system.Single_symbol (S, I + 1)) && "".Equals (C_String_functions.M_Trim (AL4_system.Substring (S, 0, I - 1)))) {
 
               In_string = true;
               Is_char = true;
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 4);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
             } else if (("$").Equals (AL4_system.Single_symbol (S, I))) {
 
               // "$" and "#" are handled by helpers that set their own bits and do not move I; the
@@ -202,7 +202,7 @@ namespace AL4_project {
             } else if (("/").Equals (AL4_system.Single_symbol (S, I)) && ("/").Equals (AL4_system.Single_symbol (S, I + 1)) || ("\\").Equals (AL4_system.Single_symbol (S, I)) && ("\\").Equals (AL4_system.Single_symbol (S, I + 1))) {
 
               Is_comment_oneline = true;
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 16);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 16);
             }
           }
         }
@@ -219,8 +219,8 @@ namespace AL4_project {
             int _706 = Index_end;
             for (int I = _705; I < _706; I++) {
               if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) & -17);
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & -17);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
             }
           }
         }
@@ -234,11 +234,11 @@ namespace AL4_project {
             _708++;
             for (int I = _707; I < _708; I++) {
               if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 32);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 32);
             }
           }
         }
-      } else if (THIS.hard_link.Obj.F_Is_long_comment && THIS.hard_link.Obj.F_Ide_.Obj.F_Treat_long_comments && THIS.Do.M_is_comment_to_end (C_String_functions.M_Trim (S)) || (C_String_functions.M_Starting (C_String_functions.M_Trim (S), "//"))) {
+      } else if (((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment && ((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Treat_long_comments && THIS.Do.M_is_comment_to_end (C_String_functions.M_Trim (S)) || (C_String_functions.M_Starting (C_String_functions.M_Trim (S), "//"))) {
 
         StringBuilder Spaces = new StringBuilder ();
         // Leading whitespace is not marked as comment, so indentation keeps no comment background.
@@ -249,7 +249,7 @@ namespace AL4_project {
           _710++;
           for (int I = _709; I < _710; I++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 16);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 16);
           }
         }
       }
@@ -275,27 +275,27 @@ namespace AL4_project {
           // The mask 131124 is bits 4, 16, 32 and 131072 combined, so string, comment, "--" line
           // and ghost characters get only the selected-word highlight and skip bracket, brace,
           // quote, identifier and assignment marking.
-          if (((THIS.hard_link.Obj.F_Mark.get_int (I)) & 131124) == 0) {
+          if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 131124) == 0) {
 
             THIS.Do.M_markup_bracket_pairs (S, I);
             // Brace levels, quotes and identifiers are marked only outside long comments (bit 8).
-            if (((THIS.hard_link.Obj.F_Mark.get_int (I)) & 8) == 0) {
+            if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 8) == 0) {
 
               if (("{").Equals (AL4_system.Single_symbol (S, I))) {
 
                 // Text between "{" and its "}" on this line gets bit 64; a "}" with no open level
                 // is treated as an ordinary character.
-                THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 64);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 64);
                 Level++;
                 continue;
               } else if (Level > 0 && ("}").Equals (AL4_system.Single_symbol (S, I))) {
 
                 Level--;
-                THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 64);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 64);
                 continue;
               } else if ((Level > 0)) {
 
-                THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 64);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 64);
               }
               // A single quote toggles the character-constant state; both quotes and everything
               // between them get bit 128.
@@ -304,15 +304,15 @@ namespace AL4_project {
                 if (!(Is_character_const)) {
 
                   Is_character_const = true;
-                  THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 128);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 128);
                 } else {
 
                   Is_character_const = false;
-                  THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 128);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 128);
                 }
               } else if (Is_character_const) {
 
-                THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 128);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 128);
               } else {
 
                 // An identifier run starts with a letter or underscore and continues through
@@ -322,23 +322,23 @@ namespace AL4_project {
                 }
                 if (Is_identifier) {
 
-                  THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 2);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 2);
                 } else if (C_Ide_source.M_Letter (AL4_system.Single_symbol (S, I)) || ("_").Equals (AL4_system.Single_symbol (S, I))) {
 
                   Is_identifier = true;
-                  THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 2);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 2);
                 } else {
 
                   // "=" not preceded by "!" or "=" and not followed by "=", or "<<", bolds the
                   // identifier to its left; "==" and "!=" are not assignments.
-                  if (THIS.hard_link.Obj.F_Ide_.Obj.F_Bold_assign && ((("=").Equals (AL4_system.Single_symbol (S, I)) && !("!=").Contains (AL4_system.Single_symbol (S, I - 1)) && !("=").Equals (AL4_system.Single_symbol (S, I + 1))) || (("<").Equals (AL4_system.Single_symbol (S, I)) && ("<").Equals (AL4_system.Single_symbol (S, I + 1))))) {
+                  if (((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Bold_assign && ((("=").Equals (AL4_system.Single_symbol (S, I)) && !("!=").Contains (AL4_system.Single_symbol (S, I - 1)) && !("=").Equals (AL4_system.Single_symbol (S, I + 1))) || (("<").Equals (AL4_system.Single_symbol (S, I)) && ("<").Equals (AL4_system.Single_symbol (S, I + 1))))) {
                     THIS.Do.M_make_previous_ident_bold (I, S);
                     continue;
                   };
 
                   // Beyond the trimmed text, the identifier is bolded when the next line starts
                   // with "=" (not "==") or "<<", so assignments split across lines are found.
-                  if (THIS.hard_link.Obj.F_Ide_.Obj.F_Bold_assign && I >= Trimmed_line.Length && (((C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "=")) && !(C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "=="))) || (C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "<<")))) {
+                  if (((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Bold_assign && I >= Trimmed_line.Length && (((C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "=")) && !(C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "=="))) || (C_String_functions.M_Starting (C_String_functions.M_Trim (X_Ne), "<<")))) {
                     THIS.Do.M_make_previous_ident_bold (I, S);
                   };
                 }
@@ -348,7 +348,7 @@ namespace AL4_project {
         }
       }
       // Long-comment lines stop here: no keyword, separator or header marking.
-      if (THIS.hard_link.Obj.F_Is_long_comment) {
+      if (((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment) {
         Result = S;
         return Result;
       }
@@ -363,7 +363,7 @@ namespace AL4_project {
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
           // The mask 62 is bits 2, 4, 8, 16 and 32, so only characters outside identifiers,
           // strings, comments and "--" lines are checked for a separator.
-          if ((((THIS.hard_link.Obj.F_Mark.get_int (I)) & 62) == 0)) {
+          if ((((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 62) == 0)) {
 
             // "." and ";" outside identifiers, strings and comments get bit 2048, as do all three
             // characters of "==>".
@@ -374,16 +374,16 @@ namespace AL4_project {
               if ((".").Equals (AL4_system.Single_symbol (S, I)) && !("".Equals (C_String_functions.M_Trim (AL4_system.Substring (S, I + 1, S.Length - 1))))) {
                 continue;
               }
-              THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 2048);
+              ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 2048);
               if ((AL4_system.CompareSubstrWithStr (S, I, I + 2, "==>") == 0)) {
-                THIS.hard_link.Obj.write.F_Mark.set_int (I + 1, (THIS.hard_link.Obj.F_Mark.get_int (I + 1)) | 2048);
-                THIS.hard_link.Obj.write.F_Mark.set_int (I + 2, (THIS.hard_link.Obj.F_Mark.get_int (I + 2)) | 2048);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I + 1, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I + 1)) | 2048);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I + 2, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I + 2)) | 2048);
               }
               continue;
             }
           }
           // Start of an identifier: bit 2 here but not on the previous character.
-          if ((((THIS.hard_link.Obj.F_Mark.get_int (I)) & 2) != 0) && (((THIS.hard_link.Obj.F_Mark.get_int (I - 1)) & 2) == 0)) {
+          if ((((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 2) != 0) && (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I - 1)) & 2) == 0)) {
 
             Is_func = true;
             int Pos_end = 0;
@@ -394,7 +394,7 @@ namespace AL4_project {
               _716++;
               for (int I1 = _715; I1 < _716; I1++) {
                 if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                if (((THIS.hard_link.Obj.F_Mark.get_int (I1)) & 2) == 0) {
+                if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I1)) & 2) == 0) {
 
                   // The_id runs from the identifier start to the last character with bit 2.
                   The_id = AL4_system.Substring (S, I, I1 - 1);
@@ -411,45 +411,45 @@ namespace AL4_project {
 
               // Keywords get bit 1, and also 8192 when the source reports them as important;
               // modifiers get 4096; system types and constants get 64.
-              if (THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_keyword (The_id)) {
+              if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_keyword (The_id)) {
 
                 {
                   int _719 = I;
                   int _720 = ((I + The_id.Length - 1) + 1);
                   for (int I1 = _719; I1 < _720; I1++) {
                     if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                    THIS.hard_link.Obj.write.F_Mark.set_int (I1, (THIS.hard_link.Obj.F_Mark.get_int (I1)) | 1);
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I1, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I1)) | 1);
                   }
                 }
-                if (THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_important (The_id)) {
+                if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_important (The_id)) {
 
                   {
                     int _721 = I;
                     int _722 = ((I + The_id.Length - 1) + 1);
                     for (int I1 = _721; I1 < _722; I1++) {
                       if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                      THIS.hard_link.Obj.write.F_Mark.set_int (I1, (THIS.hard_link.Obj.F_Mark.get_int (I1)) | 8192);
+                      ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I1, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I1)) | 8192);
                     }
                   }
                 }
-              } else if (THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_modifier (The_id)) {
+              } else if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_modifier (The_id)) {
 
                 {
                   int _723 = I;
                   int _724 = ((I + The_id.Length - 1) + 1);
                   for (int I1 = _723; I1 < _724; I1++) {
                     if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                    THIS.hard_link.Obj.write.F_Mark.set_int (I1, (THIS.hard_link.Obj.F_Mark.get_int (I1)) | 4096);
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I1, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I1)) | 4096);
                   }
                 }
-              } else if (THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_system_type (The_id) || THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_system_const (The_id)) {
+              } else if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_system_type (The_id) || ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_system_const (The_id)) {
 
                 {
                   int _725 = I;
                   int _726 = ((I + The_id.Length - 1) + 1);
                   for (int I1 = _725; I1 < _726; I1++) {
                     if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                    THIS.hard_link.Obj.write.F_Mark.set_int (I1, (THIS.hard_link.Obj.F_Mark.get_int (I1)) | 64);
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I1, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I1)) | 64);
                   }
                 }
               }
@@ -462,19 +462,19 @@ namespace AL4_project {
       Trimmed_src = C_String_functions.M_Trim (S);
       // A big header is a line starting with a letter or "-" that passes the big-header test and
       // the source's condition for this line.
-      if (THIS.hard_link.Obj.F_Ide_.Obj.F_Large_headers) {
+      if (((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Large_headers) {
 
         if ((C_Ide_source.M_Letter (AL4_system.Single_symbol (Trimmed_src, 0)) || ("-").Equals (AL4_system.Single_symbol (S, 0)))) {
 
-          if (THIS.Do.M_is_big_header (Trimmed_src) && !(THIS.hard_link.Obj.F_Is_long_comment)) {
+          if (THIS.Do.M_is_big_header (Trimmed_src) && !(((C_Line_markup)THIS.hard_link.Obj).F_Is_long_comment)) {
 
-            THIS.hard_link.Obj.write.F_Can_be_big = true;
-            THIS.hard_link.Obj.write.F_Is_big_header = THIS.hard_link.Obj.F_Source_.Obj.Do.M_Condition_is_big (THIS.hard_link.Obj.F_Line);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Can_be_big = true;
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_big_header = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Condition_is_big (((C_Line_markup)THIS.hard_link.Obj).F_Line);
           }
         }
       }
       // F_Is_big_header may also have been set earlier, by the embedded-language path.
-      if (!(THIS.hard_link.Obj.F_Is_big_header)) {
+      if (!(((C_Line_markup)THIS.hard_link.Obj).F_Is_big_header)) {
         return Result;
       }
       // A line starting with "-" becomes a dashed title built from the text beginning at its first
@@ -494,8 +494,8 @@ namespace AL4_project {
         // Result replaces the line text, so the marks are cleared and rebuilt to Result's length
         // rather than S's.
         Result = C_String_functions.M_Repeat ("-", N - 1) + " " + C_String_functions.M_Trim (AL4_system.Substring (S, Index, S.Length - 1));
-        THIS.hard_link.Obj.F_Mark.Clear ();
-        THIS.hard_link.Obj.write.F_Is_big_header = true;
+        ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Clear ();
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_big_header = true;
         {
           int _727 = 0;
           int _728 = Result.Length - 1;
@@ -504,7 +504,7 @@ namespace AL4_project {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             // 16416 is bit 16384 (big header) plus bit 32 (the "--" mark), set on every character
             // of the rebuilt line.
-            THIS.hard_link.Obj.write.F_Mark.Add (16416);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.Add (16416);
           }
         }
         return Result;
@@ -521,7 +521,7 @@ namespace AL4_project {
             if (!((C_Ide_source.M_Is_letter_digit_underline (AL4_system.Single_symbol (S, I)) || (" |{}+-*/").Contains (AL4_system.Single_symbol (S, I))))) {
               break;
             }
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 16384);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 16384);
           }
         }
       }
@@ -596,7 +596,7 @@ namespace AL4_project {
             if (Bracket_counter <= 0) {
               // The first character met at bracket depth zero must be part of an identifier, else
               // nothing is bolded.
-              if (((THIS.hard_link.Obj.F_Mark.get_int (I)) & 2) == 0) {
+              if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 2) == 0) {
 
                 return;
               }
@@ -624,11 +624,11 @@ namespace AL4_project {
                 // identifier back to its start.
                 for (int II = _733; II > _734; II--) {
                   if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                  if (((THIS.hard_link.Obj.F_Mark.get_int (II)) & 2) == 0) {
+                  if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) & 2) == 0) {
 
                     return;
                   }
-                  THIS.hard_link.Obj.write.F_Mark.set_int (II, (THIS.hard_link.Obj.F_Mark.get_int (II)) | 65536);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (II, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) | 65536);
                 }
               }
               return;
@@ -697,7 +697,7 @@ namespace AL4_project {
             }
             break;
           default:
-            if (((THIS.hard_link.Obj.F_Mark.get_int (I)) & 2) == 0) {
+            if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 2) == 0) {
 
               // "=" counts only when not part of "<=", ">=", "!=" or "==".
               if (Bracket_counter == 0 && ("=").Equals (AL4_system.Single_symbol (X_S, I)) && !(("<>!=").Contains (AL4_system.Single_symbol (X_S, I - 1)))) {
@@ -726,7 +726,7 @@ namespace AL4_project {
       --_738;
       for (I = _737; I > _738; I--) {
         if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-        if (((THIS.hard_link.Obj.F_Mark.get_int (I)) & 2) == 0 && !((" \t").Contains (AL4_system.Single_symbol (X_S, I)))) {
+        if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 2) == 0 && !((" \t").Contains (AL4_system.Single_symbol (X_S, I)))) {
 
           if (("|").Equals (AL4_system.Single_symbol (X_S, I))) {
             Result = I;
@@ -750,67 +750,67 @@ namespace AL4_project {
         I = X_Index_char;
         S = X_S;
 
-        if (THIS.hard_link.Obj.F_Line == THIS.hard_link.Obj.F_Source_.Obj.F_Line_open_br && I == THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_open_br) {
+        if (((C_Line_markup)THIS.hard_link.Obj).F_Line == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_open_br && I == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_open_br) {
 
-          if (THIS.hard_link.Obj.F_Source_.Obj.F_Line_close_br >= 0) {
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 1024);
+          if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_close_br >= 0) {
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 1024);
           } else {
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
           }
         }
-        if (THIS.hard_link.Obj.F_Line == THIS.hard_link.Obj.F_Source_.Obj.F_Line_close_br && I == THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_close_br) {
+        if (((C_Line_markup)THIS.hard_link.Obj).F_Line == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_close_br && I == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_close_br) {
 
-          if (THIS.hard_link.Obj.F_Source_.Obj.F_Line_open_br >= 0) {
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 1024);
+          if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_open_br >= 0) {
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 1024);
           } else {
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
           }
         }
-        if (THIS.hard_link.Obj.F_Line == THIS.hard_link.Obj.F_Source_.Obj.F_Y_pos && (("([{").Contains (AL4_system.Single_symbol (S, I)))) {
+        if (((C_Line_markup)THIS.hard_link.Obj).F_Line == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Y_pos && (("([{").Contains (AL4_system.Single_symbol (S, I)))) {
 
           // The source's bracket fields are set to this bracket for the search and restored in
           // reverse order in the finally blocks, so the pair shown for the cursor is left
           // unchanged.
-          int Start_found = THIS.hard_link.Obj.F_Source_.Obj.F_Line_open_br;
+          int Start_found = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_open_br;
           try {
-            THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_open_br = THIS.hard_link.Obj.F_Line;
-            int Start_xpos = THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_open_br;
+            ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_open_br = ((C_Line_markup)THIS.hard_link.Obj).F_Line;
+            int Start_xpos = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_open_br;
             try {
-              THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_open_br = I;
-              int End_found = THIS.hard_link.Obj.F_Source_.Obj.F_Line_close_br;
+              ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_open_br = I;
+              int End_found = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_close_br;
               try {
-                int End_xpos = THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_close_br;
+                int End_xpos = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_close_br;
                 try {
-                  THIS.hard_link.Obj.F_Source_.Obj.Do.M_Find_close_bracket (AL4_system.Single_symbol (S, I), true);
+                  ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Find_close_bracket (AL4_system.Single_symbol (S, I), true);
                   // A negative line after the search means no matching bracket; this bracket gets
                   // bit 8192.
-                  if (THIS.hard_link.Obj.F_Source_.Obj.F_Line_close_br < 0) {
-                    THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+                  if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_close_br < 0) {
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
                   }
-                } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_close_br = End_xpos;}
-              } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_close_br = End_found;}
-            } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_open_br = Start_xpos;}
-          } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_open_br = Start_found;}
-        } else if (THIS.hard_link.Obj.F_Line == THIS.hard_link.Obj.F_Source_.Obj.F_Y_pos && ((")]}").Contains (AL4_system.Single_symbol (S, I)))) {
+                } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_close_br = End_xpos;}
+              } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_close_br = End_found;}
+            } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_open_br = Start_xpos;}
+          } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_open_br = Start_found;}
+        } else if (((C_Line_markup)THIS.hard_link.Obj).F_Line == ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Y_pos && ((")]}").Contains (AL4_system.Single_symbol (S, I)))) {
 
-          int End_found = THIS.hard_link.Obj.F_Source_.Obj.F_Line_close_br;
+          int End_found = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_close_br;
           try {
-            THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_close_br = THIS.hard_link.Obj.F_Line;
-            int End_xpos = THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_close_br;
+            ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_close_br = ((C_Line_markup)THIS.hard_link.Obj).F_Line;
+            int End_xpos = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_close_br;
             try {
-              THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_close_br = I;
-              int Start_found = THIS.hard_link.Obj.F_Source_.Obj.F_Line_open_br;
+              ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_close_br = I;
+              int Start_found = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_open_br;
               try {
-                int Start_xpos = THIS.hard_link.Obj.F_Source_.Obj.F_Xpos_open_br;
+                int Start_xpos = ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Xpos_open_br;
                 try {
-                  THIS.hard_link.Obj.F_Source_.Obj.Do.M_Find_open_bracket (AL4_system.Single_symbol (S, I), true);
-                  if (THIS.hard_link.Obj.F_Source_.Obj.F_Line_open_br < 0) {
-                    THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 8192);
+                  ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_Find_open_bracket (AL4_system.Single_symbol (S, I), true);
+                  if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Line_open_br < 0) {
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 8192);
                   }
-                } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_open_br = Start_xpos;}
-              } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_open_br = Start_found;}
-            } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Xpos_close_br = End_xpos;}
-          } finally {THIS.hard_link.Obj.F_Source_.Obj.write.F_Line_close_br = End_found;}
+                } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_open_br = Start_xpos;}
+              } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_open_br = Start_found;}
+            } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Xpos_close_br = End_xpos;}
+          } finally {((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Line_close_br = End_found;}
         }
       } finally { THIS.hard_link.Ref_dec_hard (); } }
     /// <summary>
@@ -821,9 +821,9 @@ namespace AL4_project {
       bool Result = false;
       string S = "";
       {
-        int _780 = THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj.F_Comment_at_start.Count;
+        int _780 = ((C_Other_languages)((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj).F_Comment_at_start.Count;
         for (int II = 0; II < _780; II++) {
-          S = THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj.F_Comment_at_start.get_str (II);
+          S = ((C_Other_languages)((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj).F_Comment_at_start.get_str (II);
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
           if (AL4_system.CompareSubstrWithStr (X_S, 0, ((S.Length - 1)), S) == 0) {
 
@@ -833,9 +833,9 @@ namespace AL4_project {
         }
       }
       {
-        int _781 = THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj.F_Comment_to_end.Count;
+        int _781 = ((C_Other_languages)((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj).F_Comment_to_end.Count;
         for (int II = 0; II < _781; II++) {
-          S = THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj.F_Comment_to_end.get_str (II);
+          S = ((C_Other_languages)((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj).F_Comment_to_end.get_str (II);
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
           if (AL4_system.CompareSubstrWithStr (X_S, 0, ((S.Length - 1)), S) == 0) {
 
@@ -913,7 +913,7 @@ namespace AL4_project {
           _744++;
           for (int I = _743; I < _744; I++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-            THIS.hard_link.Obj.write.F_Mark.set_int (I, (THIS.hard_link.Obj.F_Mark.get_int (I)) | 5);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 5);
           }
         }
       } catch (System.OutOfMemoryException OutOfMemoryE) {
@@ -927,7 +927,7 @@ namespace AL4_project {
     /// "$" and the letters, digits and underscores right after it get bit 131072.
     /// </summary>
     public virtual /*virtual*/  void M_markup_ghost_chars (string X_S, int X_Index) {
-      THIS.hard_link.Obj.write.F_Mark.set_int (X_Index, (THIS.hard_link.Obj.F_Mark.get_int (X_Index)) | 131072);
+      ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (X_Index, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (X_Index)) | 131072);
       {
         int _745 = X_Index + 1;
         int _746 = X_S.Length - 1;
@@ -938,7 +938,7 @@ namespace AL4_project {
 
             return;
           }
-          THIS.hard_link.Obj.write.F_Mark.set_int (II, (THIS.hard_link.Obj.F_Mark.get_int (II)) | 131072);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (II, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) | 131072);
         }
       }
     }
@@ -960,13 +960,13 @@ namespace AL4_project {
       }
       {
         int _747 = 0;
-        int _748 = THIS.hard_link.Obj.F_Mark.Count - 1;
+        int _748 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
         _748++;
         for (int II = _747; II < _748; II++) {
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
           // The mask 8720 is bits 16, 512 and 8192: a line holding any comment, selected-word or
           // diagram/unmatched-bracket mark is never taken as a big header.
-          if (((THIS.hard_link.Obj.F_Mark.get_int (II)) & 8720) != 0) {
+          if (((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) & 8720) != 0) {
 
             return Result;
           }
@@ -981,7 +981,7 @@ namespace AL4_project {
           if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
           if (!C_Ide_source.M_Is_letter_digit_underline (AL4_system.Single_symbol (X_S, II))) {
             S = AL4_system.Substring (X_S, 0, II - 1);
-            if (!(THIS.hard_link.Obj.F_Source_.Obj.Do.M_is_class_level_keyword (S))) {
+            if (!(((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).Do.M_is_class_level_keyword (S))) {
               return Result;
             }
             Result = true;
@@ -996,19 +996,19 @@ namespace AL4_project {
       try {
 
         // The name list is filled on first use and kept on the object; DESTRUCT clears it.
-        if (THIS.hard_link.Obj.F_encode_char.Count == 0) {
-          THIS.hard_link.Obj.write.F_encode_char.Add ("BK");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("TAB");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("CR");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("LF");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("NL");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("DEL");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("BELL");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("SP");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("QU");
-          THIS.hard_link.Obj.write.F_encode_char.Add ("ESC");
+        if (((C_Line_markup)THIS.hard_link.Obj).F_encode_char.Count == 0) {
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("BK");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("TAB");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("CR");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("LF");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("NL");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("DEL");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("BELL");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("SP");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("QU");
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_encode_char.Add ("ESC");
         }
-        Result = THIS.hard_link.Obj.F_encode_char.Contains (X_Code);
+        Result = ((C_Line_markup)THIS.hard_link.Obj).F_encode_char.Contains (X_Code);
         return Result;
       } catch (System.OutOfMemoryException OutOfMemoryE) {
         AL4_system.Any_exception (OutOfMemoryE);
@@ -1034,29 +1034,29 @@ namespace AL4_project {
       try {
         // The language is looked up once per source; a failed lookup is remembered in
         // F_Not_supported_other_lang, so later lines skip it.
-        if (AL4_system.Is_none (THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments)) {
+        if (AL4_system.Is_none (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments)) {
 
 
-          if (THIS.hard_link.Obj.F_Source_.Obj.F_Not_supported_other_lang) {
+          if (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Not_supported_other_lang) {
             return Result;
           }
 
           string Ext = "";
           // The extension is the text after the last "." of the file path.
-          Ext = AL4_system.Substring (THIS.hard_link.Obj.F_Source_.Obj.F_File_path, ((C_String_functions.M_Find_last (THIS.hard_link.Obj.F_Source_.Obj.F_File_path, ".")) + 1), THIS.hard_link.Obj.F_Source_.Obj.F_File_path.Length - 1);
-          AL4_object.Object_assign_hard_noincref (ref THIS.hard_link.Obj.F_Source_.Obj.write.F_Language_in_comments, THIS.hard_link.Obj.F_Ide_.Obj.F_Root_other_lang.Obj.Do.M_Supported_lang (Ext).Obj);
-          if (AL4_system.Is_none (THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments)) {
+          Ext = AL4_system.Substring (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_File_path, ((C_String_functions.M_Find_last (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_File_path, ".")) + 1), ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_File_path.Length - 1);
+          AL4_object.Object_assign_hard_noincref (ref ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Language_in_comments, ((C_Other_languages)((C_Ide_al4)((C_Line_markup)THIS.hard_link.Obj).F_Ide_.Obj).F_Root_other_lang.Obj).Do.M_Supported_lang (Ext).Obj);
+          if (AL4_system.Is_none (((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments)) {
 
-            THIS.hard_link.Obj.F_Source_.Obj.write.F_Not_supported_other_lang = true;
+            ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj.write).F_Not_supported_other_lang = true;
             return Result;
           }
         }
         Result = true;
-        AL4_object.Object_assign_hard (ref Language_in_this_file, THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj);
+        AL4_object.Object_assign_hard (ref Language_in_this_file, ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj);
         {
-          int _751 = Language_in_this_file.Obj.F_Comment_at_start.Count;
+          int _751 = ((C_Other_languages)Language_in_this_file.Obj).F_Comment_at_start.Count;
           for (int II = 0; II < _751; II++) {
-            Supported_lang = Language_in_this_file.Obj.F_Comment_at_start.get_str (II);
+            Supported_lang = ((C_Other_languages)Language_in_this_file.Obj).F_Comment_at_start.get_str (II);
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             // A line starting with a comment-at-start marker is all comment (bit 16) and ends the
             // markup.
@@ -1064,11 +1064,11 @@ namespace AL4_project {
 
               {
                 int _752 = 0;
-                int _753 = THIS.hard_link.Obj.F_Mark.Count - 1;
+                int _753 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
                 _753++;
                 for (int III = _752; III < _753; III++) {
                   if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                  THIS.hard_link.Obj.write.F_Mark.set_int (III, (THIS.hard_link.Obj.F_Mark.get_int (III)) | 16);
+                  ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (III, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (III)) | 16);
                 }
               }
               return Result;
@@ -1077,32 +1077,32 @@ namespace AL4_project {
         }
         {
           int _754 = 0;
-          int _755 = THIS.hard_link.Obj.F_Mark.Count - 1;
+          int _755 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
           _755++;
           for (int II = _754; II < _755; II++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             // Only characters with no mark yet are examined, so a string or long comment marked
             // earlier is not marked again.
-            if (THIS.hard_link.Obj.F_Mark.get_int (II) == 0) {
+            if (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II) == 0) {
 
-              if ((Language_in_this_file.Obj.F_String_start.Contains (AL4_system.Single_symbol (X_S, II))) && Language_in_this_file.Obj.Do.M_Is_start_of_string (X_S, II)) {
+              if ((((C_Other_languages)Language_in_this_file.Obj).F_String_start.Contains (AL4_system.Single_symbol (X_S, II))) && ((C_Other_languages)Language_in_this_file.Obj).Do.M_Is_start_of_string (X_S, II)) {
 
-                Str_len = Language_in_this_file.Obj.Do.M_String_len (X_S, II);
+                Str_len = ((C_Other_languages)Language_in_this_file.Obj).Do.M_String_len (X_S, II);
                 {
                   int _756 = II;
                   int _757 = (II + Str_len - 1) + 1;
                   for (int III = _756; III < _757; III++) {
                     if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                    THIS.hard_link.Obj.write.F_Mark.set_int (III, (THIS.hard_link.Obj.F_Mark.get_int (III)) | 4);
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (III, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (III)) | 4);
                   }
                 }
                 continue;
               }
               bool Long_comment_found = false;
               {
-                int _758 = Language_in_this_file.Obj.F_Long_comment_start.Count;
+                int _758 = ((C_Other_languages)Language_in_this_file.Obj).F_Long_comment_start.Count;
                 for (int III = 0; III < _758; III++) {
-                  Supported_lang = Language_in_this_file.Obj.F_Long_comment_start.get_str (III);
+                  Supported_lang = ((C_Other_languages)Language_in_this_file.Obj).F_Long_comment_start.get_str (III);
                   if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
                   if (AL4_system.CompareSubstrWithStr (X_S, II, ((II + Supported_lang.Length - 1)), Supported_lang) == 0) {
 
@@ -1114,7 +1114,7 @@ namespace AL4_project {
                       int _760 = (J - 1) + 1;
                       for (int IV = _759; IV < _760; IV++) {
                         if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                        THIS.hard_link.Obj.write.F_Mark.set_int (IV, (THIS.hard_link.Obj.F_Mark.get_int (IV)) | 8);
+                        ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (IV, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (IV)) | 8);
                       }
                     }
                     Long_comment_found = true;
@@ -1126,9 +1126,9 @@ namespace AL4_project {
                 continue;
               }
               {
-                int _761 = Language_in_this_file.Obj.F_Comment_to_end.Count;
+                int _761 = ((C_Other_languages)Language_in_this_file.Obj).F_Comment_to_end.Count;
                 for (int III = 0; III < _761; III++) {
-                  Supported_lang = Language_in_this_file.Obj.F_Comment_to_end.get_str (III);
+                  Supported_lang = ((C_Other_languages)Language_in_this_file.Obj).F_Comment_to_end.get_str (III);
                   if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
                   // A comment-to-end marker gives bit 16 to the rest of the line and ends the
                   // markup.
@@ -1136,11 +1136,11 @@ namespace AL4_project {
 
                     {
                       int _762 = II;
-                      int _763 = THIS.hard_link.Obj.F_Mark.Count - 1;
+                      int _763 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
                       _763++;
                       for (int IV = _762; IV < _763; IV++) {
                         if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                        THIS.hard_link.Obj.write.F_Mark.set_int (IV, (THIS.hard_link.Obj.F_Mark.get_int (IV)) | 16);
+                        ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (IV, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (IV)) | 16);
                       }
                     }
                     return Result;
@@ -1152,7 +1152,7 @@ namespace AL4_project {
               if (C_Ide_source.M_Is_letter_digit_underline (AL4_system.Single_symbol (X_S, II)) && !(("0123456789").Contains (AL4_system.Single_symbol (X_S, II)))) {
 
                 The_id = C_Line_markup.M_get_ident (X_S, II);
-                if (Language_in_this_file.Obj.Do.M_Is_keyword (The_id)) {
+                if (((C_Other_languages)Language_in_this_file.Obj).Do.M_Is_keyword (The_id)) {
                   Type_word = 1;
                 } else {
                   Type_word = 2;
@@ -1163,29 +1163,29 @@ namespace AL4_project {
                   int _767 = (II + The_id.Length - 1) + 1;
                   for (int III = _766; III < _767; III++) {
                     if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                    THIS.hard_link.Obj.write.F_Mark.set_int (III, (THIS.hard_link.Obj.F_Mark.get_int (III)) | Type_word);
+                    ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (III, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (III)) | Type_word);
                   }
                 }
               }
             }
           }
         }
-        THIS.hard_link.Obj.write.F_Is_function_start = Language_in_this_file.Obj.Do.M_Is_function (X_S);
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_function_start = ((C_Other_languages)Language_in_this_file.Obj).Do.M_Is_function (X_S);
 
-        if (THIS.hard_link.Obj.F_Is_function_start) {
+        if (((C_Line_markup)THIS.hard_link.Obj).F_Is_function_start) {
           // A function start is a big header only when allowed by F_Can_be_big and at most 40
           // characters after right-trimming.
-          THIS.hard_link.Obj.write.F_Is_big_header = THIS.hard_link.Obj.F_Can_be_big && !(C_String_functions.M_TrimR (X_S).Length > 40);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_big_header = ((C_Line_markup)THIS.hard_link.Obj).F_Can_be_big && !(C_String_functions.M_TrimR (X_S).Length > 40);
 
-          if (THIS.hard_link.Obj.F_Is_big_header) {
+          if (((C_Line_markup)THIS.hard_link.Obj).F_Is_big_header) {
 
             {
               int _768 = 0;
-              int _769 = THIS.hard_link.Obj.F_Mark.Count - 1;
+              int _769 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
               _769++;
               for (int II = _768; II < _769; II++) {
                 if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-                THIS.hard_link.Obj.write.F_Mark.set_int (II, (THIS.hard_link.Obj.F_Mark.get_int (II)) | 16384);
+                ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (II, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) | 16384);
               }
             }
           }
@@ -1193,16 +1193,16 @@ namespace AL4_project {
 
           // Non-function lines record block start, nesting level and block end for the embedded
           // language.
-          THIS.hard_link.Obj.write.F_Is_block_start = Language_in_this_file.Obj.Do.M_Is_block (THIS.hard_link.Obj.F_Source_, THIS.hard_link.Obj.F_Line);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_block_start = ((C_Other_languages)Language_in_this_file.Obj).Do.M_Is_block (((C_Line_markup)THIS.hard_link.Obj).F_Source_, ((C_Line_markup)THIS.hard_link.Obj).F_Line);
 
-          if (THIS.hard_link.Obj.F_Is_block_start) {
-            THIS.hard_link.Obj.write.F_Block_level = Language_in_this_file.Obj.Do.M_Nesting_level (THIS.hard_link.Obj.F_Source_, THIS.hard_link.Obj.F_Line);
+          if (((C_Line_markup)THIS.hard_link.Obj).F_Is_block_start) {
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Block_level = ((C_Other_languages)Language_in_this_file.Obj).Do.M_Nesting_level (((C_Line_markup)THIS.hard_link.Obj).F_Source_, ((C_Line_markup)THIS.hard_link.Obj).F_Line);
           }
-          THIS.hard_link.Obj.write.F_Is_end_of_block = Language_in_this_file.Obj.Do.M_Is_end (THIS.hard_link.Obj.F_Source_, THIS.hard_link.Obj.F_Line);
+          ((C_Line_markup)THIS.hard_link.Obj.write).F_Is_end_of_block = ((C_Other_languages)Language_in_this_file.Obj).Do.M_Is_end (((C_Line_markup)THIS.hard_link.Obj).F_Source_, ((C_Line_markup)THIS.hard_link.Obj).F_Line);
         }
         {
           int _772 = 0;
-          int _773 = THIS.hard_link.Obj.F_Mark.Count - 1;
+          int _773 = ((C_Line_markup)THIS.hard_link.Obj).F_Mark.Count - 1;
           _773++;
           for (int II = _772; II < _773; II++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
@@ -1223,15 +1223,15 @@ namespace AL4_project {
       I = X_Index_char;
       // Matches the lowered word at I, not already marked 512, and not followed by a letter, digit
       // or underscore.
-      if (!(("").Equals (X_Selected_id)) && ((THIS.hard_link.Obj.F_Mark.get_int (I)) & 512) == 0 && C_String_functions.M_Lower (AL4_system.Single_symbol (X_S, I)).Equals (AL4_system.Single_symbol (X_Selected_id, 0)) && C_String_functions.M_Lower (AL4_system.Substring (X_S, I, I + X_Selected_id.Length - 1)).Equals (X_Selected_id) && !C_Ide_source.M_Is_letter_digit_underline (AL4_system.Single_symbol (X_S, I + X_Selected_id.Length))) {
+      if (!(("").Equals (X_Selected_id)) && ((((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) & 512) == 0 && C_String_functions.M_Lower (AL4_system.Single_symbol (X_S, I)).Equals (AL4_system.Single_symbol (X_Selected_id, 0)) && C_String_functions.M_Lower (AL4_system.Substring (X_S, I, I + X_Selected_id.Length - 1)).Equals (X_Selected_id) && !C_Ide_source.M_Is_letter_digit_underline (AL4_system.Single_symbol (X_S, I + X_Selected_id.Length))) {
 
-        THIS.hard_link.Obj.write.F_Has_highlighted_word = true;
+        ((C_Line_markup)THIS.hard_link.Obj.write).F_Has_highlighted_word = true;
         {
           int _775 = I;
           int _776 = (I + X_Selected_id.Length - 1) + 1;
           for (int II = _775; II < _776; II++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-            THIS.hard_link.Obj.write.F_Mark.set_int (II, (THIS.hard_link.Obj.F_Mark.get_int (II)) | 512);
+            ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (II, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (II)) | 512);
           }
         }
       }
@@ -1245,7 +1245,7 @@ namespace AL4_project {
       string Supported_lang = "";
       int Result = 0;
       try {
-        AL4_object.Object_assign_hard (ref Language_in_this_file, THIS.hard_link.Obj.F_Source_.Obj.F_Language_in_comments.Obj);
+        AL4_object.Object_assign_hard (ref Language_in_this_file, ((C_Ide_source)((C_Line_markup)THIS.hard_link.Obj).F_Source_.Obj).F_Language_in_comments.Obj);
         {
           int _777 = X_From + 1;
           int _778 = X_S.Length - 1;
@@ -1253,9 +1253,9 @@ namespace AL4_project {
           for (int II = _777; II < _778; II++) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
             {
-              int _779 = Language_in_this_file.Obj.F_Long_comment_end.Count;
+              int _779 = ((C_Other_languages)Language_in_this_file.Obj).F_Long_comment_end.Count;
               for (int III = 0; III < _779; III++) {
-                Supported_lang = Language_in_this_file.Obj.F_Long_comment_end.get_str (III);
+                Supported_lang = ((C_Other_languages)Language_in_this_file.Obj).F_Long_comment_end.get_str (III);
                 if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
                 if (AL4_system.CompareSubstrWithStr (X_S, II, ((II + Supported_lang.Length - 1)), Supported_lang) == 0) {
                   Result = II + Supported_lang.Length;

@@ -9,7 +9,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     
     public Methods_C_Menu_edit() { }
     public virtual  void M_before_CONSTRUCT(){
-        this.THIS.hard_link.Obj.write.F_showing_options=true;
+        ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_showing_options=true;
     }
     /// <summary>
     /// Builds the form: a button row, a property column with label and edit pairs plus a hint memo,
@@ -28,82 +28,82 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            THIS.Do.M_before_CONSTRUCT();
            AL4_object.Object_assign_hard( ref  L_cols_from, C_Form.M_DEFAULT_SIZES().Obj );
            THIS.Do.M_new_column( "COL_BUTTONS", 3, L_cols_from );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Move_up, C_Paint_turtle.M_New_paint_turtle_button( THIS.hard_link, "MOVE_UP", "20L30 DFR30 BL15 LL30 RR30 RR30 LL15 BL30" ).Obj );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Move_up, C_Paint_turtle.M_New_paint_turtle_button( THIS.hard_link, "MOVE_UP", "20L30 DFR30 BL15 LL30 RR30 RR30 LL15 BL30" ).Obj );
            // Each editing button is added to F_grayable, so its enabled state comes from
            // M_disabled.
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Move_up );
-           this.THIS.hard_link.Obj.F_Move_up.Obj.Do.M_Set_width( 18 );
-           this.THIS.hard_link.Obj.F_Move_up.Obj.Do.M_Set_height( 18 );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Move_down, C_Paint_turtle.M_New_paint_turtle_button( THIS.hard_link, "MOVE_DOWN", "100B 20L30 DFR30 BL15 LL30 RR30 RR30 LL15 BL30" ).Obj );
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Move_down );
-           this.THIS.hard_link.Obj.F_Move_down.Obj.Do.M_Set_width( 18 );
-           this.THIS.hard_link.Obj.F_Move_down.Obj.Do.M_Set_height( 18 );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Add_item, C_Button.M_New_button( THIS.hard_link, "ADD_ITEM", AL4_system.Localize_str[C_Menu_edit.First_localize_item] ).Obj );
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Add_item );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Delete_item, C_Button.M_New_button( THIS.hard_link, "DELETE_ITEM", AL4_system.Localize_str[1 + C_Menu_edit.First_localize_item] ).Obj );
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Delete_item );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Restore_deleted, C_Button.M_New_button( THIS.hard_link, "RESTORE_DELETED", AL4_system.Localize_str[2 + C_Menu_edit.First_localize_item] ).Obj );
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Restore_deleted );
-           this.THIS.hard_link.Obj.F_Restore_deleted.Obj.Do.M_Set_width( 120 );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Create_submenu, C_Button.M_New_button( THIS.hard_link, "CREATE_SUBMENU", AL4_system.Localize_str[3 + C_Menu_edit.First_localize_item] ).Obj );
-           THIS.hard_link.Obj.F_grayable.Add( this.THIS.hard_link.Obj.F_Create_submenu );
-           this.THIS.hard_link.Obj.F_Create_submenu.Obj.Do.M_Set_width( 120 );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_up );
+           ((C_Paint_turtle)((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_up.Obj).Do.M_Set_width( 18 );
+           ((C_Paint_turtle)((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_up.Obj).Do.M_Set_height( 18 );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Move_down, C_Paint_turtle.M_New_paint_turtle_button( THIS.hard_link, "MOVE_DOWN", "100B 20L30 DFR30 BL15 LL30 RR30 RR30 LL15 BL30" ).Obj );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_down );
+           ((C_Paint_turtle)((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_down.Obj).Do.M_Set_width( 18 );
+           ((C_Paint_turtle)((C_Menu_edit)this.THIS.hard_link.Obj).F_Move_down.Obj).Do.M_Set_height( 18 );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Add_item, C_Button.M_New_button( THIS.hard_link, "ADD_ITEM", AL4_system.Localize_str[C_Menu_edit.First_localize_item] ).Obj );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Add_item );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Delete_item, C_Button.M_New_button( THIS.hard_link, "DELETE_ITEM", AL4_system.Localize_str[1 + C_Menu_edit.First_localize_item] ).Obj );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Delete_item );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Restore_deleted, C_Button.M_New_button( THIS.hard_link, "RESTORE_DELETED", AL4_system.Localize_str[2 + C_Menu_edit.First_localize_item] ).Obj );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Restore_deleted );
+           ((C_Button)((C_Menu_edit)this.THIS.hard_link.Obj).F_Restore_deleted.Obj).Do.M_Set_width( 120 );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Create_submenu, C_Button.M_New_button( THIS.hard_link, "CREATE_SUBMENU", AL4_system.Localize_str[3 + C_Menu_edit.First_localize_item] ).Obj );
+           ((C_Menu_edit)THIS.hard_link.Obj).F_grayable.Add( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Create_submenu );
+           ((C_Button)((C_Menu_edit)this.THIS.hard_link.Obj).F_Create_submenu.Obj).Do.M_Set_width( 120 );
            AL4_object.Object_assign_hard( ref  L_cols_to, C_Form.St_sizes_col.New().Obj );
-           L_cols_to.Obj.write.f_Width=200;
-           L_cols_to.Obj.write.f_Label=50;
+           ((C_Form.St_sizes_col)L_cols_to.Obj.write).f_Width=200;
+           ((C_Form.St_sizes_col)L_cols_to.Obj.write).f_Label=50;
            THIS.Do.M_new_column( "COL_PROP", 1, L_cols_to );
            THIS.Do.M_Set_column_font( "Arial", 9, "" );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_alias_item, C_Label.New().Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_alias_item, C_Label.New().Obj );
            // The labels are created by hand with a weak link back to the form, so the label does
            // not keep the form alive.
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_alias_item.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_alias_item.Obj.write.F_Alias="alias_item";
-           this.THIS.hard_link.Obj.F_alias_item.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_alias_item.Obj.Do.M_Set_text( AL4_system.Localize_str[4 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Alias_item1, C_Edit.M_New_edit( THIS.hard_link, "ALIAS_ITEM" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_text_item, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_text_item.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_text_item.Obj.write.F_Alias="text";
-           this.THIS.hard_link.Obj.F_text_item.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_text_item.Obj.Do.M_Set_text( AL4_system.Localize_str[5 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Edit_text, C_Edit.M_New_edit( THIS.hard_link, "TEXT" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_hotkeys_item, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_hotkeys_item.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_hotkeys_item.Obj.write.F_Alias="hotkeys_item";
-           this.THIS.hard_link.Obj.F_hotkeys_item.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_hotkeys_item.Obj.Do.M_Set_text( AL4_system.Localize_str[6 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Hotkeys_item1, C_Edit.M_New_edit( THIS.hard_link, "HOTKEYS_ITEM" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_condition_checked, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_condition_checked.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_condition_checked.Obj.write.F_Alias="condition_checked";
-           this.THIS.hard_link.Obj.F_condition_checked.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_condition_checked.Obj.Do.M_Set_text( AL4_system.Localize_str[7 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Condition_checked1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_CHECKED" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_condition_disabled, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_condition_disabled.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_condition_disabled.Obj.write.F_Alias="condition_disabled";
-           this.THIS.hard_link.Obj.F_condition_disabled.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_condition_disabled.Obj.Do.M_Set_text( AL4_system.Localize_str[8 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Condition_disabled1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_DISABLED" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_condition_hidden, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_condition_hidden.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_condition_hidden.Obj.write.F_Alias="condition_hidden";
-           this.THIS.hard_link.Obj.F_condition_hidden.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_condition_hidden.Obj.Do.M_Set_text( AL4_system.Localize_str[9 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Condition_hidden1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_HIDDEN" ).Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_custom, C_Label.New().Obj );
-           AL4_object.Object_assign_weak( ref this.THIS.hard_link.Obj.F_custom.Obj.write.F_Form_, THIS.hard_link.Obj );
-           this.THIS.hard_link.Obj.F_custom.Obj.write.F_Alias="custom";
-           this.THIS.hard_link.Obj.F_custom.Obj.Do.CONSTRUCT();
-           this.THIS.hard_link.Obj.F_custom.Obj.Do.M_Set_text( AL4_system.Localize_str[10 + C_Menu_edit.First_localize_item] );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Custom_seq, C_Edit.M_New_edit( THIS.hard_link, "CUSTOM" ).Obj );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Hint, C_Memo.M_New_memo( THIS.hard_link, "MEMO_HINT", 5 ).Obj );
-           this.THIS.hard_link.Obj.F_Hint.Obj.Do.M_Set_anchor_bottom( true );
-           this.THIS.hard_link.Obj.F_Hint.Obj.Do.M_Set_background( C_Canvas.M_System_color( 4 ) );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_alias_item.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_alias_item.Obj.write).F_Alias="alias_item";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_alias_item.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_alias_item.Obj).Do.M_Set_text( AL4_system.Localize_str[4 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Alias_item1, C_Edit.M_New_edit( THIS.hard_link, "ALIAS_ITEM" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_text_item, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_text_item.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_text_item.Obj.write).F_Alias="text";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_text_item.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_text_item.Obj).Do.M_Set_text( AL4_system.Localize_str[5 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Edit_text, C_Edit.M_New_edit( THIS.hard_link, "TEXT" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_hotkeys_item, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_hotkeys_item.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_hotkeys_item.Obj.write).F_Alias="hotkeys_item";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_hotkeys_item.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_hotkeys_item.Obj).Do.M_Set_text( AL4_system.Localize_str[6 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Hotkeys_item1, C_Edit.M_New_edit( THIS.hard_link, "HOTKEYS_ITEM" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_condition_checked, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_checked.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_checked.Obj.write).F_Alias="condition_checked";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_checked.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_checked.Obj).Do.M_Set_text( AL4_system.Localize_str[7 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Condition_checked1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_CHECKED" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_condition_disabled, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_disabled.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_disabled.Obj.write).F_Alias="condition_disabled";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_disabled.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_disabled.Obj).Do.M_Set_text( AL4_system.Localize_str[8 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Condition_disabled1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_DISABLED" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_condition_hidden, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_hidden.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_hidden.Obj.write).F_Alias="condition_hidden";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_hidden.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_condition_hidden.Obj).Do.M_Set_text( AL4_system.Localize_str[9 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Condition_hidden1, C_Edit.M_New_edit( THIS.hard_link, "CONDITION_HIDDEN" ).Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_custom, C_Label.New().Obj );
+           AL4_object.Object_assign_weak( ref ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_custom.Obj.write).F_Form_, THIS.hard_link.Obj );
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_custom.Obj.write).F_Alias="custom";
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_custom.Obj).Do.CONSTRUCT();
+           ((C_Label)((C_Menu_edit)this.THIS.hard_link.Obj).F_custom.Obj).Do.M_Set_text( AL4_system.Localize_str[10 + C_Menu_edit.First_localize_item] );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Custom_seq, C_Edit.M_New_edit( THIS.hard_link, "CUSTOM" ).Obj );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Hint, C_Memo.M_New_memo( THIS.hard_link, "MEMO_HINT", 5 ).Obj );
+           ((C_Memo)((C_Menu_edit)this.THIS.hard_link.Obj).F_Hint.Obj).Do.M_Set_anchor_bottom( true );
+           ((C_Memo)((C_Menu_edit)this.THIS.hard_link.Obj).F_Hint.Obj).Do.M_Set_background( C_Canvas.M_System_color( 4 ) );
            AL4_object.Object_assign_hard( ref  L_menu_size_col, C_Form.M_DEFAULT_SIZES().Obj );
            THIS.Do.M_new_column( "COL_MENU", 0, L_menu_size_col );
-           AL4_object.Object_assign_hard_noincref( ref this.THIS.hard_link.Obj.write.F_Menu_show, C_Paintbox.M_New_paintbox( THIS.hard_link, "MENU_SHOW", "VH" ).Obj );
-           this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Set_anchor_bottom( true );
+           AL4_object.Object_assign_hard_noincref( ref ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Menu_show, C_Paintbox.M_New_paintbox( THIS.hard_link, "MENU_SHOW", "VH" ).Obj );
+           ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Set_anchor_bottom( true );
            this.THIS.Do.M_Set_caption( AL4_system.Localize_str[11 + C_Menu_edit.First_localize_item] );
            this.THIS.Do.M_after_CONSTRUCT();
         }
@@ -127,7 +127,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     }
     public virtual  void M_after_CONSTRUCT(){
         THIS.Do.M_Restore_bounds( "IDE.AL4", "MenuEdit", "*" );
-        this.THIS.hard_link.Obj.write.F_showing_options=false;
+        ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_showing_options=false;
     }
     /// <summary>
     /// Loads the menu whose statement starts at X_Line. If recognition fails, the editor caret is
@@ -141,21 +141,21 @@ public class Methods_C_Menu_edit: Methods_C_Form {
        try {
            // The current item is reset first so that a failed parse does not leave a selection
            // pointing into the old tree.
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, C_Info_menu.NoneObj_C_Info_menu.hard_link.Obj );
-           this.THIS.hard_link.Obj.write.F_source_line=X_Line;
-           THIS.Do.M_get_text( X_Line, this.THIS.hard_link.Obj.F_source_text );
-           this.THIS.hard_link.Obj.write.F_Ok_recognized=THIS.Do.M_recognize_menu();
-           if( !( this.THIS.hard_link.Obj.F_Ok_recognized ) )
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, C_Info_menu.NoneObj_C_Info_menu.hard_link.Obj );
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_line=X_Line;
+           THIS.Do.M_get_text( X_Line, ((C_Menu_edit)this.THIS.hard_link.Obj).F_source_text );
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Ok_recognized=THIS.Do.M_recognize_menu();
+           if( !( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Ok_recognized ) )
            {
-               this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_pos=X_Line;
-               this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Set_current_line( X_Line );
-             this.THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Move_caret_to_view();
-                 this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+               ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_pos=X_Line;
+               ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Set_current_line( X_Line );
+             ((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view();
+                 ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Invalidate_all();
            }
-           this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
-           if( this.THIS.hard_link.Obj.F_Top_level.Count > 0 )
+           ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
+           if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Count > 0 )
            {
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, this.THIS.hard_link.Obj.F_Top_level.get_obj(0).Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.get_obj(0).Obj );
            }
            // The fields are refilled for the new current item. M_show_options sets
            // F_showing_options, so filling them does not trigger M_value_change and a rewrite of
@@ -177,10 +177,10 @@ public class Methods_C_Menu_edit: Methods_C_Form {
        try {
            X_Text.Clear();
           int i=X_Line;
-          int i_max = this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.Count-1;i_max++;
+          int i_max = ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Count-1;i_max++;
       for(L_Y = i;L_Y<i_max;L_Y++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               L_s=this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(L_Y);
+               L_s=((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_Y);
                // The comment search runs on the masked copy so that "//" inside a string literal
                // is not taken as a comment. The cut is made on the unmasked line at the same
                // position. Substring's end index is inclusive, so pos-1 keeps everything before
@@ -193,7 +193,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                }
                L_s=C_String_functions.M_TrimR( L_s );
                X_Text.Add( L_s );
-               L_next_str=C_String_functions.M_TrimL( this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(L_Y + 1) );
+               L_next_str=C_String_functions.M_TrimL( ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_Y + 1) );
                // The statement continues while the line ends with "(", "[" or ",". Otherwise it
                // also continues unless the next line begins with "[", "<", ";" or "." or a letter
                // (a character whose lower and upper case differ), or with "--".
@@ -240,31 +240,31 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     /// </summary>
     public virtual  void M_skip_sp(){
         int  L_Y=0; string  L_s=""; int  L_x=0;
-        int i=THIS.hard_link.Obj.F_pos.Obj.f_Y;
-          int i_max = THIS.hard_link.Obj.F_source_text.Count-1;i_max++;
+        int i=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y;
+          int i_max = ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count-1;i_max++;
       for(L_Y = i;L_Y<i_max;L_Y++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               L_s=THIS.hard_link.Obj.F_source_text.get_str(L_Y);
-             int j=THIS.hard_link.Obj.F_pos.Obj.f_X;
+               L_s=((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(L_Y);
+             int j=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X;
           int j_max = L_s.Length-1;j_max++;
       for(L_x = j;L_x<j_max;L_x++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
                    if( (" " + '\t').Contains( AL4_system.Single_symbol( L_s, L_x ) ) )
                    {
-                       THIS.hard_link.Obj.F_pos.Obj.write.f_X=L_x + 1;
+                       ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_X=L_x + 1;
                    }
                    else
                    {
                        return;
                    }
                }
-               THIS.hard_link.Obj.F_pos.Obj.write.f_Y=L_Y + 1;
-               THIS.hard_link.Obj.F_pos.Obj.write.f_X=0;
+               ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_Y=L_Y + 1;
+               ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_X=0;
            }
     }
     public virtual  bool M_ended(){
         bool  L_ended=false;
-        L_ended=THIS.hard_link.Obj.F_pos.Obj.f_Y >= THIS.hard_link.Obj.F_source_text.Count;
+        L_ended=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y >= ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count;
         return L_ended;
     }
     /// <summary>
@@ -274,11 +274,11 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     public virtual  bool M_next( string X_Token ){
         string  L_s=""; bool  L_next=false;
         THIS.Do.M_skip_sp();
-        L_s=THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_pos.Obj.f_Y);
-        if( AL4_system.CompareSubstrWithStr( L_s, THIS.hard_link.Obj.F_pos.Obj.f_X, THIS.hard_link.Obj.F_pos.Obj.f_X + X_Token.Length - 1, X_Token ) ==
+        L_s=((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y);
+        if( AL4_system.CompareSubstrWithStr( L_s, ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X, ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X + X_Token.Length - 1, X_Token ) ==
            0 )
         {
-            this.THIS.hard_link.Obj.F_pos.Obj.write.f_X=THIS.hard_link.Obj.F_pos.Obj.f_X + X_Token.Length;
+            ((C_Menu_edit.St_position)((C_Menu_edit)this.THIS.hard_link.Obj).F_pos.Obj.write).f_X=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X + X_Token.Length;
             THIS.Do.M_skip_sp();
             L_next=true;
         }
@@ -300,13 +300,13 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            }
            THIS.Do.M_skip_sp();
            L_br=1;
-          int i=THIS.hard_link.Obj.F_pos.Obj.f_Y;
-          int i_max = THIS.hard_link.Obj.F_source_text.Count-1;i_max++;
+          int i=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y;
+          int i_max = ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count-1;i_max++;
       for(L_Y = i;L_Y<i_max;L_Y++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               L_s=THIS.hard_link.Obj.F_source_text.get_str(L_Y);
+               L_s=((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(L_Y);
                L_masked=C_Designer.M_Mask_strings( L_s );
-             int j=THIS.hard_link.Obj.F_pos.Obj.f_X;
+             int j=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X;
           int j_max = L_s.Length-1;j_max++;
       for(L_x = j;L_x<j_max;L_x++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
@@ -324,16 +324,16 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                    {
                        // L_x is the closing bracket. The inclusive end L_x-1 takes the text up to
                        // but not including it.
-                       L_read=L_read + " " + AL4_system.Substring( L_s, THIS.hard_link.Obj.F_pos.Obj.f_X, L_x - 1 );
-                       THIS.hard_link.Obj.F_pos.Obj.write.f_X=L_x + 1;
+                       L_read=L_read + " " + AL4_system.Substring( L_s, ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X, L_x - 1 );
+                       ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_X=L_x + 1;
                        THIS.Do.M_skip_sp();
                        L_read=C_String_functions.M_Trim( L_read );
                        return L_read;
                    }
                }
-               L_read=L_read + " " + AL4_system.Substring( L_s, THIS.hard_link.Obj.F_pos.Obj.f_X, L_s.Length - 1 );
-               THIS.hard_link.Obj.F_pos.Obj.write.f_Y=THIS.hard_link.Obj.F_pos.Obj.f_Y + 1;
-               THIS.hard_link.Obj.F_pos.Obj.write.f_X=0;
+               L_read=L_read + " " + AL4_system.Substring( L_s, ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_X, L_s.Length - 1 );
+               ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_Y=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y + 1;
+               ((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj.write).f_X=0;
            }
            return L_read;
        }
@@ -348,17 +348,17 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     /// </summary>
     public virtual  bool M_recognize_menu(){
         bool  L_ok=false;
-        THIS.hard_link.Obj.F_All_menu_items.Clear();
-        THIS.hard_link.Obj.F_Top_level.Clear();
-        AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_pos, C_Menu_edit.St_position.New().Obj );
+        ((C_Menu_edit)THIS.hard_link.Obj).F_All_menu_items.Clear();
+        ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level.Clear();
+        AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_pos, C_Menu_edit.St_position.New().Obj );
         // F_pos starts at the "popup_menu" keyword rather than at column 0, so any assignment in
         // front of it is skipped.
-        this.THIS.hard_link.Obj.F_pos.Obj.write.f_X=AL4_system.Find_str(THIS.hard_link.Obj.F_source_text.get_str(0),"popup_menu");
+        ((C_Menu_edit.St_position)((C_Menu_edit)this.THIS.hard_link.Obj).F_pos.Obj.write).f_X=AL4_system.Find_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(0),"popup_menu");
         if( !( THIS.Do.M_next( "popup_menu" ) ) || !( THIS.Do.M_next( "(" ) ) )
         {
             return L_ok;
         }
-        L_ok=THIS.Do.M_recognize_level( THIS.hard_link.Obj.F_Top_level, false );
+        L_ok=THIS.Do.M_recognize_level( ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level, false );
         return L_ok;
     }
     /// <summary>
@@ -378,11 +378,11 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            // The total character count of the text bounds the main loop. Each pass that does not
            // return consumes at least one token, so the loop cannot run forever on text that never
            // closes.
-           int i=THIS.hard_link.Obj.F_pos.Obj.f_Y;
-          int i_max = THIS.hard_link.Obj.F_source_text.Count-1;i_max++;
+           int i=((C_Menu_edit.St_position)((C_Menu_edit)THIS.hard_link.Obj).F_pos.Obj).f_Y;
+          int i_max = ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count-1;i_max++;
       for(L_Y = i;L_Y<i_max;L_Y++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               L_text_size=L_text_size + THIS.hard_link.Obj.F_source_text.get_str(L_Y).Length;
+               L_text_size=L_text_size + ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(L_Y).Length;
            }
           int j=0;
           int j_max = L_text_size;j_max++;
@@ -411,18 +411,18 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                else if( THIS.Do.M_next( "Separator" ) )
                {
                    AL4_object.Object_assign_hard( ref  L_m_it, C_Info_menu.New().Obj );
-                   L_m_it.Obj.write.F_Alias="-";
-                   L_m_it.Obj.write.F_Text="-";
-                   THIS.hard_link.Obj.F_All_menu_items.Add( L_m_it );
+                   ((C_Info_menu)L_m_it.Obj.write).F_Alias="-";
+                   ((C_Info_menu)L_m_it.Obj.write).F_Text="-";
+                   ((C_Menu_edit)THIS.hard_link.Obj).F_All_menu_items.Add( L_m_it );
                    X_Level.Add( L_m_it );
                }
                else if( THIS.Do.M_next( "Custom" ) )
                {
                    AL4_object.Object_assign_hard( ref  L_m_it, C_Info_menu.New().Obj );
-                   L_m_it.Obj.write.F_Alias="";
-                   L_m_it.Obj.write.F_Text="";
-                   L_m_it.Obj.write.F_Custom=THIS.Do.M_to_close_br();
-                   THIS.hard_link.Obj.F_All_menu_items.Add( L_m_it );
+                   ((C_Info_menu)L_m_it.Obj.write).F_Alias="";
+                   ((C_Info_menu)L_m_it.Obj.write).F_Text="";
+                   ((C_Info_menu)L_m_it.Obj.write).F_Custom=THIS.Do.M_to_close_br();
+                   ((C_Menu_edit)THIS.hard_link.Obj).F_All_menu_items.Add( L_m_it );
                    X_Level.Add( L_m_it );
                }
                else
@@ -466,9 +466,9 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                        return L_recursed;
                    }
                    AL4_object.Object_assign_hard( ref  L_m_it, C_Info_menu.New().Obj );
-                   L_m_it.Obj.write.F_Alias=C_String_functions.M_Trim( L_quoted.get_str(0) );
-                   L_m_it.Obj.write.F_Text=C_String_functions.M_Trim( L_quoted.get_str(1) );
-                   THIS.hard_link.Obj.F_All_menu_items.Add( L_m_it );
+                   ((C_Info_menu)L_m_it.Obj.write).F_Alias=C_String_functions.M_Trim( L_quoted.get_str(0) );
+                   ((C_Info_menu)L_m_it.Obj.write).F_Text=C_String_functions.M_Trim( L_quoted.get_str(1) );
+                   ((C_Menu_edit)THIS.hard_link.Obj).F_All_menu_items.Add( L_m_it );
                    X_Level.Add( L_m_it );
                    L_count=0;
                    int k1=1;
@@ -484,23 +484,23 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                        }
                        if( THIS.Do.M_next( "Checked" ) )
                        {
-                           L_m_it.Obj.write.F_Checked=THIS.Do.M_to_close_br();
-                           L_ready="" != L_m_it.Obj.F_Checked;
+                           ((C_Info_menu)L_m_it.Obj.write).F_Checked=THIS.Do.M_to_close_br();
+                           L_ready="" != ((C_Info_menu)L_m_it.Obj).F_Checked;
                        }
                        else if( THIS.Do.M_next( "Disabled" ) )
                        {
-                           L_m_it.Obj.write.F_Disabled=THIS.Do.M_to_close_br();
-                           L_ready="" != L_m_it.Obj.F_Disabled;
+                           ((C_Info_menu)L_m_it.Obj.write).F_Disabled=THIS.Do.M_to_close_br();
+                           L_ready="" != ((C_Info_menu)L_m_it.Obj).F_Disabled;
                        }
                        else if( THIS.Do.M_next( "Hotkey" ) )
                        {
-                           L_m_it.Obj.write.F_Hotkey=THIS.Do.M_to_close_br();
-                           L_ready="" != L_m_it.Obj.F_Hotkey;
+                           ((C_Info_menu)L_m_it.Obj.write).F_Hotkey=THIS.Do.M_to_close_br();
+                           L_ready="" != ((C_Info_menu)L_m_it.Obj).F_Hotkey;
                        }
                        else if( THIS.Do.M_next( "Hidden" ) )
                        {
-                           L_m_it.Obj.write.F_Hidden=THIS.Do.M_to_close_br();
-                           L_ready="" != L_m_it.Obj.F_Hidden;
+                           ((C_Info_menu)L_m_it.Obj.write).F_Hidden=THIS.Do.M_to_close_br();
+                           L_ready="" != ((C_Info_menu)L_m_it.Obj).F_Hidden;
                        }
                        else
                        {
@@ -515,7 +515,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                    // item's F_Child_ until the matching End. If the submenu does not close
                    // properly, the whole parse fails.
                    THIS.Do.M_next( "\"\"" );
-                   if( THIS.Do.M_next( "Begin" ) && !( THIS.Do.M_recognize_level( L_m_it.Obj.F_Child_, true ) ) )
+                   if( THIS.Do.M_next( "Begin" ) && !( THIS.Do.M_recognize_level( ((C_Info_menu)L_m_it.Obj).F_Child_, true ) ) )
                    {
                        return L_recursed;
                    }
@@ -553,51 +553,51 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            {
                return;
            }
-           AL4_object.Object_assign_hard( ref  L_can, this.THIS.hard_link.Obj.F_Menu_show.Obj.F_Canvas.Obj );
-           L_can.Obj.write.F_Background=C_Canvas.M_System_color( 20 );
-           L_can.Obj.Do.M_Reset_transform();
-           L_can.Obj.Do.M_Erase();
-           AL4_object.Object_assign_hard( ref  L_size, this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Visible_area().Obj );
-           L_can.Obj.Do.M_Offset( -C_Geometry.M_Left( L_size ), -C_Geometry.M_Top( L_size ) );
-           if( !( THIS.hard_link.Obj.F_Ok_recognized ) )
+           AL4_object.Object_assign_hard( ref  L_can, ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).F_Canvas.Obj );
+           ((C_Canvas)L_can.Obj.write).F_Background=C_Canvas.M_System_color( 20 );
+           ((C_Canvas)L_can.Obj).Do.M_Reset_transform();
+           ((C_Canvas)L_can.Obj).Do.M_Erase();
+           AL4_object.Object_assign_hard( ref  L_size, ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Visible_area().Obj );
+           ((C_Canvas)L_can.Obj).Do.M_Offset( -C_Geometry.M_Left( L_size ), -C_Geometry.M_Top( L_size ) );
+           if( !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized ) )
            {
-               int L_i0=L_can.Obj.F_Foreground;
+               int L_i0=((C_Canvas)L_can.Obj).F_Foreground;
                try
                {
-                   L_can.Obj.write.F_Foreground=unchecked( (int)0xFF0000FF );
+                   ((C_Canvas)L_can.Obj.write).F_Foreground=unchecked( (int)0xFF0000FF );
                    L_s=AL4_system.Localize_str[12 + C_Menu_edit.First_localize_item];
-                   AL4_object.Object_assign_hard( ref  L_txt_size, L_can.Obj.Do.M_Measure( L_s ).Obj );
+                   AL4_object.Object_assign_hard( ref  L_txt_size, ((C_Canvas)L_can.Obj).Do.M_Measure( L_s ).Obj );
                    // The text is centered horizontally, and vertically for two lines of text,
                    // which is why the height is doubled. For example, with a 300x200 box and text
                    // 120x16, the first line starts at (90, 84).
-                   AL4_object.Object_assign_hard( ref  L_pos, C_Geometry.M_Pt( AL4_system.Safe_div( THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Width() - L_txt_size.Obj.f_Width, 2 ), AL4_system.Safe_div( this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Height() - L_txt_size.Obj.f_Height*2, 2 ) ).Obj );
-                   if( L_pos.Obj.f_Y < 0 )
+                   AL4_object.Object_assign_hard( ref  L_pos, C_Geometry.M_Pt( AL4_system.Safe_div( ((C_Paintbox)((C_Menu_edit)THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Width() - ((C_Geometry.St_rect)L_txt_size.Obj).f_Width, 2 ), AL4_system.Safe_div( ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Height() - ((C_Geometry.St_rect)L_txt_size.Obj).f_Height*2, 2 ) ).Obj );
+                   if( ((C_Geometry.St_point)L_pos.Obj).f_Y < 0 )
                    {
-                     L_pos.Obj.write.f_Y=0;
+                     ((C_Geometry.St_point)L_pos.Obj.write).f_Y=0;
                    }
-                   if( L_pos.Obj.f_X < 0 )
+                   if( ((C_Geometry.St_point)L_pos.Obj).f_X < 0 )
                    {
-                     L_pos.Obj.write.f_X=0;
+                     ((C_Geometry.St_point)L_pos.Obj.write).f_X=0;
                    }
-                   L_can.Obj.Do.M_Text( L_pos, L_s );
-                   AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( L_pos.Obj.f_X, L_pos.Obj.f_Y + L_txt_size.Obj.f_Height ).Obj );
-                   L_can.Obj.Do.M_Text( L_p1, AL4_system.Localize_str[13 + C_Menu_edit.First_localize_item] );
+                   ((C_Canvas)L_can.Obj).Do.M_Text( L_pos, L_s );
+                   AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X, ((C_Geometry.St_point)L_pos.Obj).f_Y + ((C_Geometry.St_rect)L_txt_size.Obj).f_Height ).Obj );
+                   ((C_Canvas)L_can.Obj).Do.M_Text( L_p1, AL4_system.Localize_str[13 + C_Menu_edit.First_localize_item] );
                }
                  finally {
-                   L_can.Obj.write.F_Foreground=L_i0;
+                   ((C_Canvas)L_can.Obj.write).F_Foreground=L_i0;
                  }
            }
            // The extent starts at 100x100 and grows as items are laid out. The content size is
            // updated only when it is smaller than the extent or exceeds it by more than 20 in
            // either direction, so small changes do not resize the scroll area on every paint.
-           this.THIS.hard_link.Obj.write.F_x_max=100;
-             this.THIS.hard_link.Obj.write.F_y_max=100;
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_x_max=100;
+             ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_y_max=100;
              AL4_object.Object_assign_hard( ref  L_p2, C_Geometry.M_Pt( 0, 0 ).Obj );
-           THIS.Do.M_paint_level( L_p2, THIS.hard_link.Obj.F_Top_level );
-           if( ( L_size.Obj.f_Width < THIS.hard_link.Obj.F_x_max ) || ( L_size.Obj.f_Height < THIS.hard_link.Obj.F_y_max ) || 
-            ( L_size.Obj.f_Width > THIS.hard_link.Obj.F_x_max + 20 ) || ( L_size.Obj.f_Height > THIS.hard_link.Obj.F_y_max + 20 ) )
+           THIS.Do.M_paint_level( L_p2, ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level );
+           if( ( ((C_Geometry.St_rect)L_size.Obj).f_Width < ((C_Menu_edit)THIS.hard_link.Obj).F_x_max ) || ( ((C_Geometry.St_rect)L_size.Obj).f_Height < ((C_Menu_edit)THIS.hard_link.Obj).F_y_max ) || 
+            ( ((C_Geometry.St_rect)L_size.Obj).f_Width > ((C_Menu_edit)THIS.hard_link.Obj).F_x_max + 20 ) || ( ((C_Geometry.St_rect)L_size.Obj).f_Height > ((C_Menu_edit)THIS.hard_link.Obj).F_y_max + 20 ) )
            {
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Set_content_size( THIS.hard_link.Obj.F_x_max, THIS.hard_link.Obj.F_y_max );
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Set_content_size( ((C_Menu_edit)THIS.hard_link.Obj).F_x_max, ((C_Menu_edit)THIS.hard_link.Obj).F_y_max );
            }
        }
        catch(TooDeepRecursionException loc_exc) {    AL4_system.Any_exception( loc_exc );
@@ -630,7 +630,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         Ref_obj L_pos = C_Geometry.St_point.New(); Ref_obj L_can = C_Canvas.NoneObj_C_Canvas.hard_link; double  L_max_text=0; double  L_max_hotkeys=0; Ref_obj L_m_it = C_Info_menu.NoneObj_C_Info_menu.hard_link; Ref_obj L_m_size = C_Geometry.St_rect.New(); bool  L_is_separator=false; double  L_m_height=0; Ref_obj L_p1 = C_Geometry.St_point.New(); Ref_obj L_p2 = C_Geometry.St_point.New(); Ref_obj L_p3 = C_Geometry.St_point.New(); Ref_obj L_p4 = C_Geometry.St_point.New(); Ref_obj L_p5 = C_Geometry.St_point.New(); Ref_obj L_l0 = C_Geometry.St_point.New(); Ref_obj L_l1 = C_Geometry.St_point.New(); Ref_obj L_t0 = C_Geometry.St_point.New(); Ref_obj L_t1 = C_Geometry.St_point.New(); Ref_obj L_t2 = C_Geometry.St_point.New(); Ref_obj L_h0 = C_Geometry.St_point.New(); DynAObjHard L_triangle = new DynAObjHard(C_Geometry.St_point.NoneObj_St_point.hard_link); Ref_obj L_pt0 = C_Geometry.St_point.New(); Ref_obj L_pt1 = C_Geometry.St_point.New(); Ref_obj L_pt2 = C_Geometry.St_point.New(); Ref_obj L_f0 = C_Geometry.St_point.New(); Ref_obj L_f1 = C_Geometry.St_point.New(); Ref_obj L_f2 = C_Geometry.St_point.New(); Ref_obj L_f3 = C_Geometry.St_point.New(); Ref_obj L_d0 = C_Geometry.St_point.New(); Ref_obj L_d1 = C_Geometry.St_point.New(); Ref_obj L_d2 = C_Geometry.St_point.New(); Ref_obj L_d3 = C_Geometry.St_point.New();         
        try {
            AL4_object.Object_assign_hard( ref  L_pos, X_Dest.Obj.Clone().Obj );
-           AL4_object.Object_assign_hard( ref  L_can, this.THIS.hard_link.Obj.F_Menu_show.Obj.F_Canvas.Obj );
+           AL4_object.Object_assign_hard( ref  L_can, ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).F_Canvas.Obj );
            L_max_text=10;
            L_max_hotkeys=0;
           int i=0;
@@ -639,17 +639,17 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_m_it, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               AL4_object.Object_assign_hard( ref  L_m_size, L_can.Obj.Do.M_Measure( C_Menu_edit.M_unquoted( L_m_it.Obj.F_Text ) ).Obj );
-               if( L_m_size.Obj.f_Width + 8 > L_max_text )
+               AL4_object.Object_assign_hard( ref  L_m_size, ((C_Canvas)L_can.Obj).Do.M_Measure( C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Text ) ).Obj );
+               if( ((C_Geometry.St_rect)L_m_size.Obj).f_Width + 8 > L_max_text )
                {
-                   L_max_text=L_m_size.Obj.f_Width + 12;
+                   L_max_text=((C_Geometry.St_rect)L_m_size.Obj).f_Width + 12;
                }
-               if( !( "" == C_Menu_edit.M_unquoted( L_m_it.Obj.F_Hotkey ) ) )
+               if( !( "" == C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Hotkey ) ) )
                {
-                   AL4_object.Object_assign_hard( ref  L_m_size, L_can.Obj.Do.M_Measure( C_Menu_edit.M_unquoted( L_m_it.Obj.F_Hotkey ) ).Obj );
-                   if( L_m_size.Obj.f_Width > L_max_hotkeys )
+                   AL4_object.Object_assign_hard( ref  L_m_size, ((C_Canvas)L_can.Obj).Do.M_Measure( C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Hotkey ) ).Obj );
+                   if( ((C_Geometry.St_rect)L_m_size.Obj).f_Width > L_max_hotkeys )
                    {
-                       L_max_hotkeys=L_m_size.Obj.f_Width;
+                       L_max_hotkeys=((C_Geometry.St_rect)L_m_size.Obj).f_Width;
                    }
                }
            }
@@ -664,164 +664,164 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
                ArrayAny.clear_list_temps( loc_temps );
-               int L_i1=L_can.Obj.F_Background;
+               int L_i1=((C_Canvas)L_can.Obj).F_Background;
                try
                {
-                   L_can.Obj.write.F_Background=C_Canvas.M_System_color( 4 );
+                   ((C_Canvas)L_can.Obj.write).F_Background=C_Canvas.M_System_color( 4 );
                    // "A" is appended before measuring so that an empty text still gets a full line
                    // height.
-                   AL4_object.Object_assign_hard( ref  L_m_size, L_can.Obj.Do.M_Measure( L_m_it.Obj.F_Text + "A" ).Obj );
-                   if( AL4_system.ArrayContains( new string[]{ "-", "\"" + "-" + "\"" }, L_m_it.Obj.F_Text ) )
+                   AL4_object.Object_assign_hard( ref  L_m_size, ((C_Canvas)L_can.Obj).Do.M_Measure( ((C_Info_menu)L_m_it.Obj).F_Text + "A" ).Obj );
+                   if( AL4_system.ArrayContains( new string[]{ "-", "\"" + "-" + "\"" }, ((C_Info_menu)L_m_it.Obj).F_Text ) )
                    {
                        L_is_separator=true;
                        L_m_height=8;
                    }
                    else
                    {
-                       L_m_height=L_m_size.Obj.f_Height + 4;
+                       L_m_height=((C_Geometry.St_rect)L_m_size.Obj).f_Height + 4;
                        L_is_separator=false;
                    }
-                   AL4_object.Object_assign_hard( ref  L_m_it.Obj.write.F_Draw_bounds, C_Geometry.St_rect.New().Obj );
-                   AL4_object.Object_assign_hard( ref  L_m_it.Obj.F_Draw_bounds.Obj.write.f_Loc, L_pos.Obj.Clone().Obj );
-                   L_m_it.Obj.F_Draw_bounds.Obj.write.f_Width=L_max_text;
-                   L_m_it.Obj.F_Draw_bounds.Obj.write.f_Height=L_m_height;
-                   if( C_Geometry.M_Right( L_m_it.Obj.F_Draw_bounds ) > this.THIS.hard_link.Obj.F_x_max )
+                   AL4_object.Object_assign_hard( ref  ((C_Info_menu)L_m_it.Obj.write).F_Draw_bounds, C_Geometry.St_rect.New().Obj );
+                   AL4_object.Object_assign_hard( ref  ((C_Geometry.St_rect)((C_Info_menu)L_m_it.Obj).F_Draw_bounds.Obj.write).f_Loc, L_pos.Obj.Clone().Obj );
+                   ((C_Geometry.St_rect)((C_Info_menu)L_m_it.Obj).F_Draw_bounds.Obj.write).f_Width=L_max_text;
+                   ((C_Geometry.St_rect)((C_Info_menu)L_m_it.Obj).F_Draw_bounds.Obj.write).f_Height=L_m_height;
+                   if( C_Geometry.M_Right( ((C_Info_menu)L_m_it.Obj).F_Draw_bounds ) > ((C_Menu_edit)this.THIS.hard_link.Obj).F_x_max )
                    {
-                       this.THIS.hard_link.Obj.write.F_x_max=C_Geometry.M_Right( L_m_it.Obj.F_Draw_bounds );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_x_max=C_Geometry.M_Right( ((C_Info_menu)L_m_it.Obj).F_Draw_bounds );
                    }
-                   if( C_Geometry.M_Bottom( L_m_it.Obj.F_Draw_bounds ) > this.THIS.hard_link.Obj.F_y_max )
+                   if( C_Geometry.M_Bottom( ((C_Info_menu)L_m_it.Obj).F_Draw_bounds ) > ((C_Menu_edit)this.THIS.hard_link.Obj).F_y_max )
                    {
-                       this.THIS.hard_link.Obj.write.F_y_max=C_Geometry.M_Bottom( L_m_it.Obj.F_Draw_bounds );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_y_max=C_Geometry.M_Bottom( ((C_Info_menu)L_m_it.Obj).F_Draw_bounds );
                    }
-                   int L_i2=L_can.Obj.F_Foreground;
+                   int L_i2=((C_Canvas)L_can.Obj).F_Foreground;
                    try
                    {
-                       L_can.Obj.write.F_Foreground=L_can.Obj.F_Background;
-                       L_can.Obj.Do.M_Rect( L_m_it.Obj.F_Draw_bounds );
-                       L_can.Obj.write.F_Foreground=C_Canvas.M_System_color( 5 );
+                       ((C_Canvas)L_can.Obj.write).F_Foreground=((C_Canvas)L_can.Obj).F_Background;
+                       ((C_Canvas)L_can.Obj).Do.M_Rect( ((C_Info_menu)L_m_it.Obj).F_Draw_bounds );
+                       ((C_Canvas)L_can.Obj.write).F_Foreground=C_Canvas.M_System_color( 5 );
                        // Only the first item draws the top border. Each later item's top edge is
                        // the bottom line of the item above it.
                        if( L_i == 0 )
                        {
-                           AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text, L_pos.Obj.f_Y ).Obj );
-                           L_can.Obj.Do.M_Line( L_pos, L_p1 );
+                           AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text, ((C_Geometry.St_point)L_pos.Obj).f_Y ).Obj );
+                           ((C_Canvas)L_can.Obj).Do.M_Line( L_pos, L_p1 );
                        }
-                       AL4_object.Object_assign_hard( ref  L_p2, C_Geometry.M_Pt( L_pos.Obj.f_X, L_pos.Obj.f_Y + L_m_height ).Obj );
-                       L_can.Obj.Do.M_Line( L_pos, L_p2 );
-                       AL4_object.Object_assign_hard( ref  L_p3, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text, L_pos.Obj.f_Y ).Obj );
-                       AL4_object.Object_assign_hard( ref  L_p4, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text, L_pos.Obj.f_Y + L_m_height ).Obj );
-                       L_can.Obj.Do.M_Line( L_p3, L_p4 );
+                       AL4_object.Object_assign_hard( ref  L_p2, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X, ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height ).Obj );
+                       ((C_Canvas)L_can.Obj).Do.M_Line( L_pos, L_p2 );
+                       AL4_object.Object_assign_hard( ref  L_p3, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text, ((C_Geometry.St_point)L_pos.Obj).f_Y ).Obj );
+                       AL4_object.Object_assign_hard( ref  L_p4, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text, ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height ).Obj );
+                       ((C_Canvas)L_can.Obj).Do.M_Line( L_p3, L_p4 );
                        // The bottom line of the last item keeps the border color. Between items it
                        // uses the lighter color, which acts as a divider.
                        if( L_i != X_Level.Count - 1 )
                        {
-                           L_can.Obj.write.F_Foreground=C_Canvas.M_System_color( 7 );
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=C_Canvas.M_System_color( 7 );
                        }
-                       AL4_object.Object_assign_hard( ref  L_l0, C_Geometry.M_Pt( L_pos.Obj.f_X + 1, L_pos.Obj.f_Y + L_m_height - 1 ).Obj );
-                       AL4_object.Object_assign_hard( ref  L_l1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 1, L_pos.Obj.f_Y + L_m_height - 1 ).Obj );
-                       L_can.Obj.Do.M_Line( L_l0, L_l1 );
+                       AL4_object.Object_assign_hard( ref  L_l0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 1, ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 1 ).Obj );
+                       AL4_object.Object_assign_hard( ref  L_l1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 1, ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 1 ).Obj );
+                       ((C_Canvas)L_can.Obj).Do.M_Line( L_l0, L_l1 );
                    }
                      finally {
-                       L_can.Obj.write.F_Foreground=L_i2;
+                       ((C_Canvas)L_can.Obj.write).F_Foreground=L_i2;
                    }
                    if( L_is_separator )
                    {
-                       int L_i3=L_can.Obj.F_Foreground;
+                       int L_i3=((C_Canvas)L_can.Obj).F_Foreground;
                        try
                        {
-                           L_can.Obj.write.F_Foreground=C_Canvas.M_System_color( 6 );
-                           AL4_object.Object_assign_hard( ref  L_t0, C_Geometry.M_Pt( L_pos.Obj.f_X + 2, L_pos.Obj.f_Y +
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=C_Canvas.M_System_color( 6 );
+                           AL4_object.Object_assign_hard( ref  L_t0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2, ((C_Geometry.St_point)L_pos.Obj).f_Y +
                                                     AL4_system.Safe_div( L_m_height, 2 ) - 1 ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_t1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2, L_pos.Obj.f_Y +
+                           AL4_object.Object_assign_hard( ref  L_t1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2, ((C_Geometry.St_point)L_pos.Obj).f_Y +
                                                     AL4_system.Safe_div( L_m_height, 2 ) - 1 ).Obj );
-                           L_can.Obj.Do.M_Line( L_t0, L_t1 );
-                           L_can.Obj.write.F_Foreground=C_Canvas.M_System_color( 7 );
-                           AL4_object.Object_assign_hard( ref  L_t0, C_Geometry.M_Pt( L_pos.Obj.f_X + 2, L_pos.Obj.f_Y +
+                           ((C_Canvas)L_can.Obj).Do.M_Line( L_t0, L_t1 );
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=C_Canvas.M_System_color( 7 );
+                           AL4_object.Object_assign_hard( ref  L_t0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2, ((C_Geometry.St_point)L_pos.Obj).f_Y +
                                                     AL4_system.Safe_div( L_m_height, 2 ) - 1 + C_Canvas.M_Pixels_to_points( 1 ) ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_t1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2, L_pos.Obj.f_Y +
+                           AL4_object.Object_assign_hard( ref  L_t1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2, ((C_Geometry.St_point)L_pos.Obj).f_Y +
                                                     AL4_system.Safe_div( L_m_height, 2 ) - 1 + C_Canvas.M_Pixels_to_points( 1 ) ).Obj );
-                           L_can.Obj.Do.M_Line( L_t0, L_t1 );
+                           ((C_Canvas)L_can.Obj).Do.M_Line( L_t0, L_t1 );
                        }
                          finally {
-                           L_can.Obj.write.F_Foreground=L_i3;
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=L_i3;
                        }
                    }
                    else
                    {
-                       if( !( C_Menu_edit.M_unquoted( L_m_it.Obj.F_Text ).Contains( "&" ) ) )
+                       if( !( C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Text ).Contains( "&" ) ) )
                        {
                            AL4_object.Object_assign_hard( ref  L_h0, C_Geometry.M_Offset_pt( L_pos, 0, 2 ).Obj );
-                           L_can.Obj.Do.M_Text( L_h0, C_Menu_edit.M_unquoted( L_m_it.Obj.F_Text ) );
+                           ((C_Canvas)L_can.Obj).Do.M_Text( L_h0, C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Text ) );
                        }
                        else
                        {
                            AL4_object.Object_assign_hard( ref  L_h0, C_Geometry.M_Offset_pt( L_pos, 0, 2 ).Obj );
-                           THIS.Do.M_draw_menu_text( L_h0, C_Menu_edit.M_unquoted( L_m_it.Obj.F_Text ) );
+                           THIS.Do.M_draw_menu_text( L_h0, C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Text ) );
                        }
                        // The hotkey is right-aligned in the column, starting L_max_hotkeys+2
                        // before the right edge.
-                       if( "" != L_m_it.Obj.F_Hotkey )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Hotkey )
                        {
                            AL4_object.Object_assign_hard( ref  L_h0, C_Geometry.M_Offset_pt( L_pos, L_max_text - L_max_hotkeys - 2, 2 ).Obj );
-                           L_can.Obj.Do.M_Text( L_h0, C_Menu_edit.M_unquoted( L_m_it.Obj.F_Hotkey ) );
+                           ((C_Canvas)L_can.Obj).Do.M_Text( L_h0, C_Menu_edit.M_unquoted( ((C_Info_menu)L_m_it.Obj).F_Hotkey ) );
                        }
                        // An item with children gets a filled triangle at its right edge. The
                        // triangle is half the item's height wide.
-                       if( L_m_it.Obj.F_Child_.Count > 0 )
+                       if( ((C_Info_menu)L_m_it.Obj).F_Child_.Count > 0 )
                        {
                            L_triangle.Delete_range( 0, int.MaxValue );
                            L_triangle.Clear();
-                           AL4_object.Object_assign_hard( ref  L_pt0, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - AL4_system.Safe_div( L_m_height, 2) + 3,
-                                                                    L_pos.Obj.f_Y + 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_pt0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - AL4_system.Safe_div( L_m_height, 2) + 3,
+                                                                    ((C_Geometry.St_point)L_pos.Obj).f_Y + 2 ).Obj );
                            L_triangle.Add( L_pt0 );
-                           AL4_object.Object_assign_hard( ref  L_pt1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - AL4_system.Safe_div( L_m_height, 2) + 3,
-                                                                    L_pos.Obj.f_Y + L_m_height - 3 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_pt1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - AL4_system.Safe_div( L_m_height, 2) + 3,
+                                                                    ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 3 ).Obj );
                            L_triangle.Add( L_pt1 );
-                           AL4_object.Object_assign_hard( ref  L_pt2, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 1,
-                                      L_pos.Obj.f_Y + AL4_system.Safe_div( L_m_height, 2 ) ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_pt2, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 1,
+                                      ((C_Geometry.St_point)L_pos.Obj).f_Y + AL4_system.Safe_div( L_m_height, 2 ) ).Obj );
                            L_triangle.Add( L_pt2 );
-                           L_can.Obj.Do.M_Poly( FixAObj.new_FixAObj( loc_temps, L_triangle, 0, L_triangle.Count - 1 ), true );
+                           ((C_Canvas)L_can.Obj).Do.M_Poly( FixAObj.new_FixAObj( loc_temps, L_triangle, 0, L_triangle.Count - 1 ), true );
                        }
                    }
-                   if( L_m_it.Obj == this.THIS.hard_link.Obj.F_curr.Obj )
+                   if( L_m_it.Obj == ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj )
                    {
-                       int L_i3=L_can.Obj.F_Foreground;
+                       int L_i3=((C_Canvas)L_can.Obj).F_Foreground;
                        try
                        {
-                           L_can.Obj.write.F_Foreground=unchecked( (int)0xFF0000FF );
-                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( L_pos.Obj.f_X + 2,  L_pos.Obj.f_Y + 2 ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2,
-                           L_pos.Obj.f_Y + 2 ).Obj );
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=unchecked( (int)0xFF0000FF );
+                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2,  ((C_Geometry.St_point)L_pos.Obj).f_Y + 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2,
+                           ((C_Geometry.St_point)L_pos.Obj).f_Y + 2 ).Obj );
                            C_Designer.M_Dotted_line( L_can, L_f0, L_f1 );
-                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( L_pos.Obj.f_X + 2, L_pos.Obj.f_Y + 2 ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( L_pos.Obj.f_X + 2,
-                           L_pos.Obj.f_Y + L_m_height - 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2, ((C_Geometry.St_point)L_pos.Obj).f_Y + 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2,
+                           ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 2 ).Obj );
                            C_Designer.M_Dotted_line( L_can, L_f0, L_f1 );
-                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2, L_pos.Obj.f_Y + 2 ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2,
-                           L_pos.Obj.f_Y + L_m_height - 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2, ((C_Geometry.St_point)L_pos.Obj).f_Y + 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2,
+                           ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 2 ).Obj );
                            C_Designer.M_Dotted_line( L_can, L_f0, L_f1 );
-                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( L_pos.Obj.f_X + 2, L_pos.Obj.f_Y + L_m_height - 2 ).Obj );
-                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text - 2,
-                           L_pos.Obj.f_Y + L_m_height - 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + 2, ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 2 ).Obj );
+                           AL4_object.Object_assign_hard( ref  L_f1, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text - 2,
+                           ((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height - 2 ).Obj );
                            C_Designer.M_Dotted_line( L_can, L_f0, L_f1 );
                        }
                        finally {
-                           L_can.Obj.write.F_Foreground=L_i3;
+                           ((C_Canvas)L_can.Obj.write).F_Foreground=L_i3;
                        }
                    }
                    // A submenu is drawn to the right of its parent when the parent is current and
                    // has children, or when the current item lies anywhere inside it. This opens
                    // the path down to the selection.
-                   if( L_m_it.Obj == this.THIS.hard_link.Obj.F_curr.Obj && L_m_it.Obj.F_Child_.Count > 0 || THIS.Do.M_current_in( L_m_it.Obj.F_Child_ ) )
+                   if( L_m_it.Obj == ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj && ((C_Info_menu)L_m_it.Obj).F_Child_.Count > 0 || THIS.Do.M_current_in( ((C_Info_menu)L_m_it.Obj).F_Child_ ) )
                    {
-                       AL4_object.Object_assign_hard( ref  L_d0, C_Geometry.M_Pt( L_pos.Obj.f_X + L_max_text + 1, L_pos.Obj.f_Y ).Obj );
-                       THIS.Do.M_paint_level( L_d0, L_m_it.Obj.F_Child_ );
+                       AL4_object.Object_assign_hard( ref  L_d0, C_Geometry.M_Pt( ((C_Geometry.St_point)L_pos.Obj).f_X + L_max_text + 1, ((C_Geometry.St_point)L_pos.Obj).f_Y ).Obj );
+                       THIS.Do.M_paint_level( L_d0, ((C_Info_menu)L_m_it.Obj).F_Child_ );
                    }
-                   L_pos.Obj.write.f_Y=L_pos.Obj.f_Y + L_m_height;
+                   ((C_Geometry.St_point)L_pos.Obj.write).f_Y=((C_Geometry.St_point)L_pos.Obj).f_Y + L_m_height;
                }
                  finally {
-                   L_can.Obj.write.F_Background=L_i1;
+                   ((C_Canvas)L_can.Obj.write).F_Background=L_i1;
                }
            }
        }
@@ -875,8 +875,8 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         int  L_i=0; double  L_x0=0; Ref_obj L_can = C_Canvas.NoneObj_C_Canvas.hard_link; bool  L_underline=false; int  L_j=0; Ref_obj L_size = C_Geometry.St_rect.New(); Ref_obj L_pos = C_Geometry.St_point.New(); Ref_obj L_p1 = C_Geometry.St_point.New(); 
        try {
            L_i=0;
-           L_x0=X_Dest.Obj.f_X;
-           AL4_object.Object_assign_hard( ref  L_can, this.THIS.hard_link.Obj.F_Menu_show.Obj.F_Canvas.Obj );
+           L_x0=((C_Geometry.St_point)X_Dest.Obj).f_X;
+           AL4_object.Object_assign_hard( ref  L_can, ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).F_Canvas.Obj );
            L_underline=false;
           int j=0;
           int j_max = X_Text.Length;
@@ -884,16 +884,16 @@ public class Methods_C_Menu_edit: Methods_C_Form {
 };
                if( "&".Equals( AL4_system.Single_symbol( X_Text, L_j ) ) && !( "&".Equals( AL4_system.Single_symbol( X_Text, L_j + 1 ) ) ) && !( "&".Equals( AL4_system.Single_symbol( X_Text, L_j - 1 ) ) ) || L_j >= X_Text.Length )
                {
-                   AL4_object.Object_assign_hard( ref  L_size, L_can.Obj.Do.M_Measure( AL4_system.Substring( X_Text, L_i, L_j - 1 ) ).Obj );
-                   AL4_object.Object_assign_hard( ref  L_pos, C_Geometry.M_Pt( L_x0, X_Dest.Obj.f_Y ).Obj );
-                   L_can.Obj.Do.M_Text( L_pos, AL4_system.Substring( X_Text, L_i, L_j - 1 ) );
+                   AL4_object.Object_assign_hard( ref  L_size, ((C_Canvas)L_can.Obj).Do.M_Measure( AL4_system.Substring( X_Text, L_i, L_j - 1 ) ).Obj );
+                   AL4_object.Object_assign_hard( ref  L_pos, C_Geometry.M_Pt( L_x0, ((C_Geometry.St_point)X_Dest.Obj).f_Y ).Obj );
+                   ((C_Canvas)L_can.Obj).Do.M_Text( L_pos, AL4_system.Substring( X_Text, L_i, L_j - 1 ) );
                    if( L_underline )
                    {
-                       AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( L_x0 + C_Canvas.M_Pixels_to_points( 1 ), X_Dest.Obj.f_Y ).Obj );
-                       L_can.Obj.Do.M_Text( L_p1, AL4_system.Single_symbol( X_Text, L_i ) );
+                       AL4_object.Object_assign_hard( ref  L_p1, C_Geometry.M_Pt( L_x0 + C_Canvas.M_Pixels_to_points( 1 ), ((C_Geometry.St_point)X_Dest.Obj).f_Y ).Obj );
+                       ((C_Canvas)L_can.Obj).Do.M_Text( L_p1, AL4_system.Single_symbol( X_Text, L_i ) );
                        L_x0=L_x0 + C_Canvas.M_Pixels_to_points( 1 );
                    }
-                   L_x0=L_x0 + L_size.Obj.f_Width;
+                   L_x0=L_x0 + ((C_Geometry.St_rect)L_size.Obj).f_Width;
                    L_i=L_j + 1;
                    L_underline=true;
                }
@@ -922,14 +922,14 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_item, X_List.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( this.THIS.hard_link.Obj.F_curr.Obj == L_item.Obj )
+               if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj == L_item.Obj )
                {
                    L_retval=true;
                    return L_retval;
                }
-               if( L_item.Obj.F_Child_.Count > 0 )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Count > 0 )
                {
-                   L_retval=THIS.Do.M_current_in( L_item.Obj.F_Child_ );
+                   L_retval=THIS.Do.M_current_in( ((C_Info_menu)L_item.Obj).F_Child_ );
                    if( L_retval )
                    {
                        return L_retval;
@@ -958,23 +958,23 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         AL4_system.Recursion_counter++;
         Ref_obj L_size = C_Geometry.St_rect.New(); Ref_obj L_mice = C_Geometry.St_point.New(); Ref_obj L_saved_current = C_Info_menu.NoneObj_C_Info_menu.hard_link; Ref_obj L_hit = C_Geometry.St_point.New(); Ref_obj L_pt = C_Geometry.St_point.New(); 
        try {
-           AL4_object.Object_assign_hard( ref  L_size, this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Bounds().Obj );
+           AL4_object.Object_assign_hard( ref  L_size, ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Bounds().Obj );
            AL4_object.Object_assign_hard( ref  L_mice, THIS.Do.M_mouse().Obj );
            if( !( C_Geometry.M_Contains( L_size, L_mice ) ) )
            {
                return;
            }
-           AL4_object.Object_assign_hard( ref  L_saved_current, this.THIS.hard_link.Obj.F_curr.Obj );
-           AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, C_Info_menu.NoneObj_C_Info_menu.hard_link.Obj );
+           AL4_object.Object_assign_hard( ref  L_saved_current, ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj );
+           AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, C_Info_menu.NoneObj_C_Info_menu.hard_link.Obj );
            AL4_object.Object_assign_hard( ref  L_hit, THIS.Do.M_mouse().Obj );
-           AL4_object.Object_assign_hard( ref  L_pt, C_Geometry.M_Offset_pt( L_hit, -L_size.Obj.f_Loc.Obj.f_X, -L_size.Obj.f_Loc.Obj.f_Y ).Obj );
-           THIS.Do.M_select_current_by_mouse( THIS.hard_link.Obj.F_Top_level, L_pt );
-           if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) )
+           AL4_object.Object_assign_hard( ref  L_pt, C_Geometry.M_Offset_pt( L_hit, -((C_Geometry.St_point)((C_Geometry.St_rect)L_size.Obj).f_Loc.Obj).f_X, -((C_Geometry.St_point)((C_Geometry.St_rect)L_size.Obj).f_Loc.Obj).f_Y ).Obj );
+           THIS.Do.M_select_current_by_mouse( ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level, L_pt );
+           if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
            {
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_saved_current.Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_saved_current.Obj );
            }
            THIS.Do.M_show_options();
-           this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+           ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
        }
        catch(TooDeepRecursionException loc_exc) {    AL4_system.Any_exception( loc_exc );
            if( AL4_system.Recursion_counter > 1 ) {    throw;    }
@@ -1007,15 +1007,15 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_item, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( C_Geometry.M_Contains( L_item.Obj.F_Draw_bounds, X_Mice ) )
+               if( C_Geometry.M_Contains( ((C_Info_menu)L_item.Obj).F_Draw_bounds, X_Mice ) )
                {
-                   AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_item.Obj );
+                   AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_item.Obj );
                    return;
                }
-               if( L_item.Obj.F_Child_.Count > 0 )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Count > 0 )
                {
-                   THIS.Do.M_select_current_by_mouse( L_item.Obj.F_Child_, X_Mice );
-                   if( !( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) ) )
+                   THIS.Do.M_select_current_by_mouse( ((C_Info_menu)L_item.Obj).F_Child_, X_Mice );
+                   if( !( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) ) )
                    {
                        return;
                    }
@@ -1066,27 +1066,27 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         AL4_system.Recursion_counter++;
         string  L_sought=""; int  L_pos_sought=0; string  L_text=""; string  L_edit=""; 
        try {
-           if( "" == this.THIS.hard_link.Obj.F_curr.Obj.F_Alias )
+           if( "" == ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Alias )
            {
                return;
            }
-           L_sought=THIS.hard_link.Obj.F_curr.Obj.F_Alias;
+           L_sought=((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj).F_Alias;
            if( !( "\"".Equals( AL4_system.Single_symbol( L_sought, 0 ) ) ) )
            {
                L_sought="\"" + L_sought + "\"";
            }
            L_pos_sought=-1;
         int i=0;
-          int i_max = THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.Count;i_max=i_max-1;
+          int i_max = ((C_Ide_source)((C_Menu_edit)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Count;i_max=i_max-1;
       for(int L_Y = i;L_Y<=i_max;L_Y++){
-             L_text=this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(L_Y);
+             L_text=((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_Y);
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
                if( L_text.Contains( L_sought ) && L_pos_sought < 0 )
                {
                    L_pos_sought=L_Y;
                }
-               if( L_text.Contains( L_sought ) && L_pos_sought >= 0 && L_Y > this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Y_pos )
+               if( L_text.Contains( L_sought ) && L_pos_sought >= 0 && L_Y > ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Y_pos )
                {
                    L_pos_sought=L_Y;
                    break;
@@ -1096,15 +1096,15 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            {
                return;
            }
-           L_edit=this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(L_pos_sought);
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_pos=L_pos_sought;
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_start=L_pos_sought;
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_end=L_pos_sought;
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_start=AL4_system.Find_str( L_edit, L_sought );
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_end=THIS.hard_link.Obj.F_Ide_source_.Obj.F_X_start + L_sought.Length - 1;
-           this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Set_current_line( L_pos_sought );
-         this.THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Move_caret_to_view();
-             this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+           L_edit=((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_pos_sought);
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_pos=L_pos_sought;
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_start=L_pos_sought;
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_end=L_pos_sought;
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_start=AL4_system.Find_str( L_edit, L_sought );
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_end=((C_Ide_source)((C_Menu_edit)THIS.hard_link.Obj).F_Ide_source_.Obj).F_X_start + L_sought.Length - 1;
+           ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Set_current_line( L_pos_sought );
+         ((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view();
+             ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Invalidate_all();
        }
        catch(TooDeepRecursionException loc_exc) {    AL4_system.Any_exception( loc_exc );
            if( AL4_system.Recursion_counter > 1 ) {    throw;    }
@@ -1126,7 +1126,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         AL4_system.Recursion_counter++;
         THIS.hard_link.Count += 2;
        try {
-           if( this.THIS.hard_link.Obj.F_showing_options )
+           if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_showing_options )
            {
                return;
            }
@@ -1161,30 +1161,30 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            // they are stored. The conditions and the Custom body are code expressions and are
            // stored as typed.
            case 0:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Alias=C_Designer.M_Quoted( this.THIS.hard_link.Obj.F_Alias_item1.Obj.Do.M_Text() );
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Alias=C_Designer.M_Quoted( ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Alias_item1.Obj).Do.M_Text() );
                break;
            case 1:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Text=C_Designer.M_Quoted( this.THIS.hard_link.Obj.F_Edit_text.Obj.Do.M_Text() );
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Text=C_Designer.M_Quoted( ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Edit_text.Obj).Do.M_Text() );
                break;
            case 2:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Hotkey=C_Designer.M_Quoted( this.THIS.hard_link.Obj.F_Hotkeys_item1.Obj.Do.M_Text() );
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Hotkey=C_Designer.M_Quoted( ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Hotkeys_item1.Obj).Do.M_Text() );
                break;
            case 3:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Checked=this.THIS.hard_link.Obj.F_Condition_checked1.Obj.Do.M_Text();
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Checked=((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_checked1.Obj).Do.M_Text();
                break;
            case 4:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Disabled=this.THIS.hard_link.Obj.F_Condition_disabled1.Obj.Do.M_Text();
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Disabled=((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_disabled1.Obj).Do.M_Text();
                break;
            case 5:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Hidden=this.THIS.hard_link.Obj.F_Condition_hidden1.Obj.Do.M_Text();
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Hidden=((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_hidden1.Obj).Do.M_Text();
                break;
            case 6:
-               THIS.hard_link.Obj.F_curr.Obj.write.F_Custom=this.THIS.hard_link.Obj.F_Custom_seq.Obj.Do.M_Text();
+               ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj.write).F_Custom=((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Custom_seq.Obj).Do.M_Text();
                break;
            default:
                return;
            }
-           this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+           ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
            THIS.Do.M_update_code();
        }
        catch(TooDeepRecursionException loc_exc) {    AL4_system.Any_exception( loc_exc );
@@ -1203,19 +1203,19 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     /// </summary>
     public virtual  void M_show_options(){
         bool  L_saved_state=false;
-        L_saved_state=THIS.hard_link.Obj.F_showing_options;
+        L_saved_state=((C_Menu_edit)THIS.hard_link.Obj).F_showing_options;
        try {
-           THIS.hard_link.Obj.write.F_showing_options=true;
-           this.THIS.hard_link.Obj.F_Alias_item1.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Alias );
-           this.THIS.hard_link.Obj.F_Edit_text.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Text );
-           this.THIS.hard_link.Obj.F_Hotkeys_item1.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Hotkey );
-           this.THIS.hard_link.Obj.F_Condition_checked1.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Checked );
-           this.THIS.hard_link.Obj.F_Condition_disabled1.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Disabled );
-           this.THIS.hard_link.Obj.F_Condition_hidden1.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Hidden );
-           this.THIS.hard_link.Obj.F_Custom_seq.Obj.Do.M_Set_text( this.THIS.hard_link.Obj.F_curr.Obj.F_Custom );
+           ((C_Menu_edit)THIS.hard_link.Obj.write).F_showing_options=true;
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Alias_item1.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Alias );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Edit_text.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Text );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Hotkeys_item1.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Hotkey );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_checked1.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Checked );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_disabled1.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Disabled );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Condition_hidden1.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Hidden );
+           ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_Custom_seq.Obj).Do.M_Set_text( ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Custom );
        }
        finally {
-           THIS.hard_link.Obj.write.F_showing_options=L_saved_state;
+           ((C_Menu_edit)THIS.hard_link.Obj.write).F_showing_options=L_saved_state;
        }
     }
     /// <summary>
@@ -1232,22 +1232,22 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            // L_src holds the source as it is now. Its line count and last line length later give
            // the end of the range that gets replaced, so it has to describe the old text, not the
            // newly generated text.
-           THIS.Do.M_get_text( this.THIS.hard_link.Obj.F_source_line, L_src );
-           if( !( C_Menu_edit.M_same_text( L_src, THIS.hard_link.Obj.F_source_text ) ) )
+           THIS.Do.M_get_text( ((C_Menu_edit)this.THIS.hard_link.Obj).F_source_line, L_src );
+           if( !( C_Menu_edit.M_same_text( L_src, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text ) ) )
            {
                // The search starts at line 1 and stops where fewer lines remain than the menu has.
                // Only lines whose text equals the menu's first line are read in full, which keeps
                // the scan cheap.
                int i=1;
-          int i_max = this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.Count - THIS.hard_link.Obj.F_source_text.Count;i_max++;
+          int i_max = ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Count - ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count;i_max++;
       for(L_Y = i;L_Y<i_max;L_Y++){if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-                   if( this.THIS.hard_link.Obj.F_source_text.get_str(0).Equals( this.THIS.hard_link.Obj.F_Ide_source_.Obj.F_Text.get_str(L_Y) ) )
+                   if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_source_text.get_str(0).Equals( ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_Y) ) )
                    {
                        THIS.Do.M_get_text( L_Y, L_src );
-                       if( C_Menu_edit.M_same_text( L_src, THIS.hard_link.Obj.F_source_text ) )
+                       if( C_Menu_edit.M_same_text( L_src, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text ) )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_line=L_Y;
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_line=L_Y;
                            L_ok=true;
                            break;
                        }
@@ -1262,40 +1262,40 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            // The new text keeps whatever stands before "popup_menu" on the first line. For
            // example, "  L_x = popup_menu(..." is rebuilt as "  L_x = popup_menu(" followed by the
            // generated items.
-           L_after_popup=THIS.hard_link.Obj.F_source_text.get_str(0);
+           L_after_popup=((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(0);
            L_after_popup=AL4_system.Substring( L_after_popup, 0, AL4_system.Find_str( L_after_popup, "popup_menu" ) - 1 ) + "popup_menu(";
-           this.THIS.hard_link.Obj.F_source_text.Clear();
-           this.THIS.hard_link.Obj.write.F_source_text.Add( L_after_popup );
-           THIS.Do.M_generate_popup_menu( THIS.hard_link.Obj.F_Top_level );
-           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + ")" );
-           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) ?? "");
+           ((C_Menu_edit)this.THIS.hard_link.Obj).F_source_text.Clear();
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( L_after_popup );
+           THIS.Do.M_generate_popup_menu( ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level );
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + ")" );
+           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) ?? "");
            // Long generated lines are split before insertion, so the inserted line count can
            // differ from F_source_text's count before this call.
-           C_Designer.M_Split_long_lines( THIS.hard_link.Obj.F_source_text );
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_pos=THIS.hard_link.Obj.F_source_line;
-         this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_pos=0;
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_start=THIS.hard_link.Obj.F_source_line;
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_start=0;
+           C_Designer.M_Split_long_lines( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text );
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_pos=((C_Menu_edit)THIS.hard_link.Obj).F_source_line;
+         ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_pos=0;
+             ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_start=((C_Menu_edit)THIS.hard_link.Obj).F_source_line;
+             ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_start=0;
              // The selection covers the old menu text exactly, from column 0 of its first line to
              // the last character of its last line. X_end is inclusive, so it is the length minus
              // 1.
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_end=THIS.hard_link.Obj.F_source_line + L_src.Count - 1;
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_end=L_src.get_str( L_src.Count - 1 ).Length - 1;
+             ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_end=((C_Menu_edit)THIS.hard_link.Obj).F_source_line + L_src.Count - 1;
+             ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_end=L_src.get_str( L_src.Count - 1 ).Length - 1;
              // The deletion and the insertion are grouped so that one undo restores the previous
              // menu text in a single step. The group must be closed after M_Insert_lines, or later
              // edits would merge into it.
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.Do.M_Undo().Obj.Do.M_Group( true );
-             this.THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Delete_selection( this.THIS.hard_link.Obj.F_Ide_source_, true );
-             this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_Y_pos=THIS.hard_link.Obj.F_source_line;
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.write.F_X_pos=0;
-             this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Set_current_line( THIS.hard_link.Obj.F_source_line );
-           this.THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Insert_lines( THIS.hard_link.Obj.F_Ide_source_, THIS.hard_link.Obj.F_source_text );
-           this.THIS.hard_link.Obj.F_Ide_source_.Obj.Do.M_Undo().Obj.Do.M_Group( false );
+             ((C_Undo_stack)((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group( true );
+             ((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Delete_selection( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_, true );
+             ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_Y_pos=((C_Menu_edit)THIS.hard_link.Obj).F_source_line;
+           ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj.write).F_X_pos=0;
+             ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Set_current_line( ((C_Menu_edit)THIS.hard_link.Obj).F_source_line );
+           ((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Insert_lines( ((C_Menu_edit)THIS.hard_link.Obj).F_Ide_source_, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text );
+           ((C_Undo_stack)((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group( false );
            // The text is reread from the editor so that F_source_text matches what was actually
            // inserted after line splitting. The next M_update_code compares against it.
-           THIS.Do.M_get_text( THIS.hard_link.Obj.F_source_line, THIS.hard_link.Obj.F_source_text );
-           this.THIS.hard_link.Obj.F_Ide_.Obj.Do.M_Move_caret_to_view();
-             this.THIS.hard_link.Obj.F_Ide_.Obj.F_Edit.Obj.Do.M_Invalidate_all();
+           THIS.Do.M_get_text( ((C_Menu_edit)THIS.hard_link.Obj).F_source_line, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text );
+           ((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view();
+             ((C_Paint_lines)((C_Ide_al4)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Invalidate_all();
        }
        catch(System.OutOfMemoryException loc_exc) {    AL4_system.Any_exception( loc_exc );
            if( AL4_system.Recursion_counter > 1 ) {    throw;    }
@@ -1325,73 +1325,73 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_m_it, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( "" != L_m_it.Obj.F_Custom )
+               if( "" != ((C_Info_menu)L_m_it.Obj).F_Custom )
                {
-                   this.THIS.hard_link.Obj.write.F_source_text.Add( "" );
-                   this.THIS.hard_link.Obj.write.F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Custom(" + L_m_it.Obj.F_Custom + ")" );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "" );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Custom(" + ((C_Info_menu)L_m_it.Obj).F_Custom + ")" );
                }
-               else if( "" != L_m_it.Obj.F_Text || "" != L_m_it.Obj.F_Alias )
+               else if( "" != ((C_Info_menu)L_m_it.Obj).F_Text || "" != ((C_Info_menu)L_m_it.Obj).F_Alias )
                {
                    // A text of - or "-" makes a separator, the same rule used when painting.
-                   if( AL4_system.ArrayContains( new string[]{ "-", "\"" + "-" + "\"" }, L_m_it.Obj.F_Text ) )
+                   if( AL4_system.ArrayContains( new string[]{ "-", "\"" + "-" + "\"" }, ((C_Info_menu)L_m_it.Obj).F_Text ) )
                    {
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( "" );
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Separator" );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "" );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Separator" );
                    }
                    else
                    {
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( "" );
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Item(" );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "" );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Item(" );
                        // An empty alias is written as "" so that the Item keeps exactly two
                        // arguments, as M_recognize_level requires.
-                       if( "" != L_m_it.Obj.F_Alias )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Alias )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + '\t' 
-                            + L_m_it.Obj.F_Alias + "," );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + '\t' 
+                            + ((C_Info_menu)L_m_it.Obj).F_Alias + "," );
                        }
                        else
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + "\"" 
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + "\"" 
                             + "\"" + ",");
                        }
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t\t\t" + L_m_it.Obj.F_Text );
-                       this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + ")" );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t\t\t" + ((C_Info_menu)L_m_it.Obj).F_Text );
+                       ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ")" );
                        // Each modifier is appended to the line holding the previous ")" and its
                        // argument goes on its own line. Modifiers are written in a fixed order,
                        // Disabled, Checked, Hidden, Hotkey, whatever order they had in the source.
-                       if( "" != L_m_it.Obj.F_Disabled )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Disabled )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + ".Disabled(" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + L_m_it.Obj.F_Disabled );
-                         this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + ")" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + ".Disabled(" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ((C_Info_menu)L_m_it.Obj).F_Disabled );
+                         ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ")" );
                        }
-                       if( "" != L_m_it.Obj.F_Checked )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Checked )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + ".Checked(" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + L_m_it.Obj.F_Checked );
-                         this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + ")" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + ".Checked(" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ((C_Info_menu)L_m_it.Obj).F_Checked );
+                         ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ")" );
                        }
-                       if( "" != L_m_it.Obj.F_Hidden )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Hidden )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + ".Hidden(" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + L_m_it.Obj.F_Hidden );
-                         this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + ")" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + ".Hidden(" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ((C_Info_menu)L_m_it.Obj).F_Hidden );
+                         ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ")" );
                        }
-                       if( "" != L_m_it.Obj.F_Hotkey )
+                       if( "" != ((C_Info_menu)L_m_it.Obj).F_Hotkey )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.set_str( THIS.hard_link.Obj.F_source_text.Count - 1, THIS.hard_link.Obj.F_source_text.get_str(THIS.hard_link.Obj.F_source_text.Count - 1) + ".Hotkey(" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + L_m_it.Obj.F_Hotkey );
-                         this.THIS.hard_link.Obj.write.F_source_text.Add( "\t\t" + ")" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.set_str( ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1, ((C_Menu_edit)THIS.hard_link.Obj).F_source_text.get_str(((C_Menu_edit)THIS.hard_link.Obj).F_source_text.Count - 1) + ".Hotkey(" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ((C_Info_menu)L_m_it.Obj).F_Hotkey );
+                         ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "\t\t" + ")" );
                        }
                        // Children go between Begin and End lines. M_recognize_level reads them
                        // back into F_Child_.
-                       if( L_m_it.Obj.F_Child_.Count > 0 )
+                       if( ((C_Info_menu)L_m_it.Obj).F_Child_.Count > 0 )
                        {
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Begin" );
-                           THIS.Do.M_generate_popup_menu( L_m_it.Obj.F_Child_ );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( "" );
-                           this.THIS.hard_link.Obj.write.F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "End" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "Begin" );
+                           THIS.Do.M_generate_popup_menu( ((C_Info_menu)L_m_it.Obj).F_Child_ );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( "" );
+                           ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_source_text.Add( '\t' + "\"" + "\"" + '\t' + "End" );
                        }
                    }
                }
@@ -1485,144 +1485,144 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                // A new item is inserted just after the current item, at the current item's level.
                // With no current item it is appended to the top level.
                AL4_object.Object_assign_hard( ref  L_new_item, C_Info_menu.New().Obj );
-               this.THIS.hard_link.Obj.F_All_menu_items.Add( L_new_item );
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) )
+               ((C_Menu_edit)this.THIS.hard_link.Obj).F_All_menu_items.Add( L_new_item );
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
-                   this.THIS.hard_link.Obj.write.F_Top_level.Add( L_new_item );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Top_level.Add( L_new_item );
                }
                else
                {
-                   THIS.Do.M_insert_after_curr( L_new_item, THIS.hard_link.Obj.F_Top_level );
+                   THIS.Do.M_insert_after_curr( L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level );
                }
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            case 1:
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) )
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
                    return;
                }
                // The deleted item, with its whole subtree, goes onto F_deleted. The neighbour
                // returned by M_delete_curr becomes current, and that can be none.
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, THIS.Do.M_delete_curr( this.THIS.hard_link.Obj.F_Top_level ).Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, THIS.Do.M_delete_curr( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level ).Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            case 2:
-               if( this.THIS.hard_link.Obj.F_deleted.Count == 0 )
+               if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_deleted.Count == 0 )
                {
                    return;
                }
                // Restore takes the most recently deleted item, so repeated restores undo deletions
                // in reverse order.
-               AL4_object.Object_assign_hard( ref  L_new_item, THIS.hard_link.Obj.F_deleted.get_obj(this.THIS.hard_link.Obj.F_deleted.Count - 1).Obj );
-               this.THIS.hard_link.Obj.F_deleted.Delete( this.THIS.hard_link.Obj.F_deleted.Count - 1 );
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) )
+               AL4_object.Object_assign_hard( ref  L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_deleted.get_obj(((C_Menu_edit)this.THIS.hard_link.Obj).F_deleted.Count - 1).Obj );
+               ((C_Menu_edit)this.THIS.hard_link.Obj).F_deleted.Delete( ((C_Menu_edit)this.THIS.hard_link.Obj).F_deleted.Count - 1 );
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
-                   this.THIS.hard_link.Obj.write.F_Top_level.Add( L_new_item );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_Top_level.Add( L_new_item );
                }
                else
                {
-                   THIS.Do.M_insert_after_curr( L_new_item, THIS.hard_link.Obj.F_Top_level );
+                   THIS.Do.M_insert_after_curr( L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level );
                }
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            case 3:
                // A submenu can only be created under an item that has no children yet. Its first
                // child is created and made current.
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || this.THIS.hard_link.Obj.F_curr.Obj.F_Child_.Count > 0 )
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj).F_Child_.Count > 0 )
                {
                    return;
                }
                AL4_object.Object_assign_hard( ref  L_new_item, C_Info_menu.New().Obj );
-               this.THIS.hard_link.Obj.F_All_menu_items.Add( L_new_item );
-               this.THIS.hard_link.Obj.F_curr.Obj.write.F_Child_.Add( L_new_item );
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+               ((C_Menu_edit)this.THIS.hard_link.Obj).F_All_menu_items.Add( L_new_item );
+               ((C_Info_menu)((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj.write).F_Child_.Add( L_new_item );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            case 4:
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || THIS.Do.M_is_the_last( this.THIS.hard_link.Obj.F_curr ) )
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || THIS.Do.M_is_the_last( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
                    return;
                }
                // At the top level the item is swapped with its next sibling, and the code is
                // rewritten inside the branch. The early return skips the shared M_update_code, so
                // the source is rewritten only once.
-               if( this.THIS.hard_link.Obj.F_Top_level.Contains( this.THIS.hard_link.Obj.F_curr ) )
+               if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Contains( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
-                   L_pos=this.THIS.hard_link.Obj.F_Top_level.IndexOf( this.THIS.hard_link.Obj.F_curr );
-                   if( L_pos >= this.THIS.hard_link.Obj.F_Top_level.Count - 1 )
+                   L_pos=((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.IndexOf( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
+                   if( L_pos >= ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Count - 1 )
                    {
                        return;
                    }
-                   this.THIS.hard_link.Obj.F_Top_level.Delete( L_pos );
-                   this.THIS.hard_link.Obj.F_Top_level.Insert( L_pos + 1, this.THIS.hard_link.Obj.F_curr );
-                   AL4_object.Object_assign_hard( ref  L_new_item, THIS.hard_link.Obj.F_curr.Obj );
-                   AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Delete( L_pos );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Insert( L_pos + 1, ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
+                   AL4_object.Object_assign_hard( ref  L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj );
+                   AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                    THIS.Do.M_show_options();
-                   this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+                   ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                    THIS.Do.M_update_code();
                    return;
                }
                // For nested items the parent is found by searching the tree. If none is found,
                // nothing moves.
-               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( THIS.hard_link.Obj.F_Top_level ).Obj );
+               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level ).Obj );
                if( AL4_system.Is_none( L_parent ) )
                {
                    return;
                }
-               L_pos=L_parent.Obj.F_Child_.IndexOf( THIS.hard_link.Obj.F_curr );
-               if( L_pos >= L_parent.Obj.F_Child_.Count - 1 )
+               L_pos=((C_Info_menu)L_parent.Obj).F_Child_.IndexOf( ((C_Menu_edit)THIS.hard_link.Obj).F_curr );
+               if( L_pos >= ((C_Info_menu)L_parent.Obj).F_Child_.Count - 1 )
                {
                    return;
                }
-               L_parent.Obj.F_Child_.Delete( L_pos );
-               L_parent.Obj.F_Child_.Insert( L_pos + 1, this.THIS.hard_link.Obj.F_curr );
-               AL4_object.Object_assign_hard( ref  L_new_item, THIS.hard_link.Obj.F_curr.Obj );
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+               ((C_Info_menu)L_parent.Obj).F_Child_.Delete( L_pos );
+               ((C_Info_menu)L_parent.Obj).F_Child_.Insert( L_pos + 1, ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
+               AL4_object.Object_assign_hard( ref  L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            case 5:
-               if( AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || this.THIS.hard_link.Obj.F_curr.Obj ==
-                  this.THIS.hard_link.Obj.F_Top_level.get_obj(0).Obj  )
+               if( AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj ==
+                  ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.get_obj(0).Obj  )
                {
                    return;
                }
-               if( this.THIS.hard_link.Obj.F_Top_level.Contains( this.THIS.hard_link.Obj.F_curr ) )
+               if( ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Contains( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) )
                {
-                   L_pos=this.THIS.hard_link.Obj.F_Top_level.IndexOf( this.THIS.hard_link.Obj.F_curr );
+                   L_pos=((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.IndexOf( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
                    if( L_pos == 0 )
                    {
                        return;
                    }
-                   this.THIS.hard_link.Obj.F_Top_level.Delete( L_pos );
-                   this.THIS.hard_link.Obj.F_Top_level.Insert( L_pos - 1, this.THIS.hard_link.Obj.F_curr );
-                   AL4_object.Object_assign_hard( ref  L_new_item, THIS.hard_link.Obj.F_curr.Obj );
-                   AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Delete( L_pos );
+                   ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.Insert( L_pos - 1, ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
+                   AL4_object.Object_assign_hard( ref  L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj );
+                   AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                    THIS.Do.M_show_options();
-                   this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+                   ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                    THIS.Do.M_update_code();
                    return;
                }
                // Moving up uses the same swap as moving down, with the previous sibling. The check
                // above already returned for the first top-level item.
-               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( THIS.hard_link.Obj.F_Top_level ).Obj );
-               L_pos=L_parent.Obj.F_Child_.IndexOf( THIS.hard_link.Obj.F_curr );
+               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level ).Obj );
+               L_pos=((C_Info_menu)L_parent.Obj).F_Child_.IndexOf( ((C_Menu_edit)THIS.hard_link.Obj).F_curr );
                if( L_pos == 0 )
                {
                    return;
                }
-               L_parent.Obj.F_Child_.Delete( L_pos );
-               L_parent.Obj.F_Child_.Insert( L_pos - 1, this.THIS.hard_link.Obj.F_curr );
-               AL4_object.Object_assign_hard( ref  L_new_item, THIS.hard_link.Obj.F_curr.Obj );
-               AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_curr, L_new_item.Obj );
+               ((C_Info_menu)L_parent.Obj).F_Child_.Delete( L_pos );
+               ((C_Info_menu)L_parent.Obj).F_Child_.Insert( L_pos - 1, ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr );
+               AL4_object.Object_assign_hard( ref  L_new_item, ((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj );
+               AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_curr, L_new_item.Obj );
                THIS.Do.M_show_options();
-               this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+               ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
                break;
            default:
                return;
@@ -1661,16 +1661,16 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_item, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( L_item.Obj.F_Child_.Count == 0 )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Count == 0 )
                {
                    continue;
                }
-               if( L_item.Obj.F_Child_.Contains( THIS.hard_link.Obj.F_curr ) )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Contains( ((C_Menu_edit)THIS.hard_link.Obj).F_curr ) )
                {
                    AL4_object.Object_assign_hard( ref  L_parent, L_item.Obj );
                    return L_parent;
                }
-               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( L_item.Obj.F_Child_ ).Obj );
+               AL4_object.Object_assign_hard( ref  L_parent, THIS.Do.M_get_parent( ((C_Info_menu)L_item.Obj).F_Child_ ).Obj );
                if( !( AL4_system.Is_none( L_parent ) ) )
                {
                    return L_parent;
@@ -1704,15 +1704,15 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_item, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( L_item.Obj == this.THIS.hard_link.Obj.F_curr.Obj )
+               if( L_item.Obj == ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj )
                {
                    X_Level.Insert( L_i + 1, X_New );
                    L_inserted=true;
                    return L_inserted;
                }
-               if( L_item.Obj.F_Child_.Count > 0 )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Count > 0 )
                {
-                   L_inserted=THIS.Do.M_insert_after_curr( X_New, L_item.Obj.F_Child_ );
+                   L_inserted=THIS.Do.M_insert_after_curr( X_New, ((C_Info_menu)L_item.Obj).F_Child_ );
                    if( L_inserted )
                    {
                        return L_inserted;
@@ -1753,11 +1753,11 @@ public class Methods_C_Menu_edit: Methods_C_Form {
              AL4_object.Object_assign_hard( ref  L_item, X_Level.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
-               if( L_item.Obj == this.THIS.hard_link.Obj.F_curr.Obj )
+               if( L_item.Obj == ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr.Obj )
                {
                    // The item is pushed onto F_deleted before it is removed from the level, so
                    // Restore can bring it back with its children.
-                   THIS.hard_link.Obj.write.F_deleted.Add( THIS.hard_link.Obj.F_curr );
+                   ((C_Menu_edit)THIS.hard_link.Obj.write).F_deleted.Add( ((C_Menu_edit)THIS.hard_link.Obj).F_curr );
                    X_Level.Delete( L_i );
                    if( L_i < X_Level.Count )
                    {
@@ -1774,9 +1774,9 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                        return L_deleted;
                    }
                }
-               if( L_item.Obj.F_Child_.Count > 0 )
+               if( ((C_Info_menu)L_item.Obj).F_Child_.Count > 0 )
                {
-                   AL4_object.Object_assign_hard( ref  L_deleted, THIS.Do.M_delete_curr( L_item.Obj.F_Child_ ).Obj );
+                   AL4_object.Object_assign_hard( ref  L_deleted, THIS.Do.M_delete_curr( ((C_Info_menu)L_item.Obj).F_Child_ ).Obj );
                    if( !( AL4_system.Is_none( L_deleted ) ) )
                    {
                        return L_deleted;
@@ -1810,18 +1810,18 @@ public class Methods_C_Menu_edit: Methods_C_Form {
         AL4_system.Recursion_counter++;
         string  L_text=""; byte X_cancel = 0;
        try {
-           if( THIS.hard_link.Obj.F_Key.Obj.f_Ctrl || THIS.hard_link.Obj.F_Key.Obj.f_Alt )
+           if( ((C_Form.St_key_info)((C_Menu_edit)THIS.hard_link.Obj).F_Key.Obj).f_Ctrl || ((C_Form.St_key_info)((C_Menu_edit)THIS.hard_link.Obj).F_Key.Obj).f_Alt )
            {
                return X_cancel;
            }
-           if( !( AL4_system.Is_none( AL4_system.As_obj(  THIS.Do.M_sender(), C_Edit.NoneObj_C_Edit.hard_link ) ) ) && THIS.hard_link.Obj.F_Key.Obj.f_Special == 115 )
+           if( !( AL4_system.Is_none( AL4_system.As_obj(  THIS.Do.M_sender(), C_Edit.NoneObj_C_Edit.hard_link ) ) ) && ((C_Form.St_key_info)((C_Menu_edit)THIS.hard_link.Obj).F_Key.Obj).f_Special == 115 )
            {
                L_text=C_Clipboard.M_Text_from_clipboard();
                if( "".Equals( L_text ) )
                {
                    return X_cancel;
                }
-               AL4_system.As_obj( THIS.Do.M_sender(), C_Edit.NoneObj_C_Edit.hard_link ).Obj.Do.M_Set_text( L_text );
+               ((C_Edit)AL4_system.As_obj( THIS.Do.M_sender(), C_Edit.NoneObj_C_Edit.hard_link ).Obj).Do.M_Set_text( L_text );
            }
            return X_cancel;
        }
@@ -1892,22 +1892,22 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            switch( L_control_id )
            {
            case 0:
-               L_result=AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || !( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            case 1:
-               L_result=!( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=!( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            case 2:
-               L_result=this.THIS.hard_link.Obj.F_deleted.Count == 0 || !( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=((C_Menu_edit)this.THIS.hard_link.Obj).F_deleted.Count == 0 || !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            case 3:
-               L_result=AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || THIS.hard_link.Obj.F_curr.Obj.F_Child_.Count > 0 || !( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || ((C_Info_menu)((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj).F_Child_.Count > 0 || !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            case 4:
-               L_result=AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || THIS.hard_link.Obj.F_curr.Obj == this.THIS.hard_link.Obj.F_Top_level.get_obj(0).Obj || !( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || ((C_Menu_edit)THIS.hard_link.Obj).F_curr.Obj == ((C_Menu_edit)this.THIS.hard_link.Obj).F_Top_level.get_obj(0).Obj || !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            case 5:
-               L_result=AL4_system.Is_none( this.THIS.hard_link.Obj.F_curr ) || THIS.Do.M_is_the_last( THIS.hard_link.Obj.F_curr ) || !( THIS.hard_link.Obj.F_Ok_recognized );
+               L_result=AL4_system.Is_none( ((C_Menu_edit)this.THIS.hard_link.Obj).F_curr ) || THIS.Do.M_is_the_last( ((C_Menu_edit)THIS.hard_link.Obj).F_curr ) || !( ((C_Menu_edit)THIS.hard_link.Obj).F_Ok_recognized );
                break;
            }
            return L_result;
@@ -1922,7 +1922,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     }
     public virtual  bool M_is_the_last( Ref_obj X_Item ){
         bool  L_result=false;
-        L_result=C_Menu_edit.M_last_in_levels( X_Item, THIS.hard_link.Obj.F_Top_level );
+        L_result=C_Menu_edit.M_last_in_levels( X_Item, ((C_Menu_edit)THIS.hard_link.Obj).F_Top_level );
         return L_result;
     }
     /// <summary>
@@ -1946,17 +1946,17 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                return;
            }
           int i=0;
-          int i_max = this.THIS.hard_link.Obj.F_Child.Count;i_max=i_max-1;
+          int i_max = ((C_Menu_edit)this.THIS.hard_link.Obj).F_Child.Count;i_max=i_max-1;
       for(int L_i = i;L_i<=i_max;L_i++){
-             AL4_object.Object_assign_hard( ref  L_item, this.THIS.hard_link.Obj.F_Child.get_obj(L_i).Obj );
+             AL4_object.Object_assign_hard( ref  L_item, ((C_Menu_edit)this.THIS.hard_link.Obj).F_Child.get_obj(L_i).Obj );
              if( (--AL4_system.global_activity_counter) < 0 ){AL4_system.check_long_operation();
 };
                if( L_item.Obj != THIS.Do.M_sender().Obj && !( AL4_system.Is_none( AL4_system.As_obj( L_item, C_Edit.NoneObj_C_Edit.hard_link ) ) ) && 
-                 C_String_functions.M_Upper( THIS.Do.M_sender().Obj.F_Alias ).Equals( L_item.Obj.F_Alias ))
+                 C_String_functions.M_Upper( ((C_Control)THIS.Do.M_sender().Obj).F_Alias ).Equals( ((C_Control)L_item.Obj).F_Alias ))
                {
                    // The chosen edit is kept in F_context so that M_menu_item knows which field to
                    // change.
-                   AL4_object.Object_assign_hard( ref  this.THIS.hard_link.Obj.write.F_context, AL4_system.As_obj( L_item, C_Edit.NoneObj_C_Edit.hard_link ).Obj );
+                   AL4_object.Object_assign_hard( ref  ((C_Menu_edit)this.THIS.hard_link.Obj.write).F_context, AL4_system.As_obj( L_item, C_Edit.NoneObj_C_Edit.hard_link ).Obj );
                    THIS.Do.M_popup_menu( C_Menu.M_Hotkey( C_Menu.M_Item( "PASTE", AL4_system.Localize_str[15 + C_Menu_edit.First_localize_item] ), "F4" ) + (
                                   C_Menu.M_Hotkey( C_Menu.M_Item( "UPPER", AL4_system.Localize_str[16 + C_Menu_edit.First_localize_item] ), "Ctrl-U" ) + (
                                   C_Menu.M_Hotkey( C_Menu.M_Item( "LOWER", AL4_system.Localize_str[17 + C_Menu_edit.First_localize_item] ), "Ctrl-L" ) ) ) );
@@ -1994,13 +1994,13 @@ public class Methods_C_Menu_edit: Methods_C_Form {
            switch( L_control_id )
            {
            case 0:
-               this.THIS.hard_link.Obj.F_context.Obj.Do.M_Set_text( C_Clipboard.M_Text_from_clipboard() );
+               ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_context.Obj).Do.M_Set_text( C_Clipboard.M_Text_from_clipboard() );
                break;
            case 1:
-               this.THIS.hard_link.Obj.F_context.Obj.Do.M_Set_text( C_String_functions.M_Upper( THIS.hard_link.Obj.F_context.Obj.Do.M_Text() ) );
+               ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_context.Obj).Do.M_Set_text( C_String_functions.M_Upper( ((C_Edit)((C_Menu_edit)THIS.hard_link.Obj).F_context.Obj).Do.M_Text() ) );
                break;
            case 2:
-               this.THIS.hard_link.Obj.F_context.Obj.Do.M_Set_text( C_String_functions.M_Lower( THIS.hard_link.Obj.F_context.Obj.Do.M_Text() ) );
+               ((C_Edit)((C_Menu_edit)this.THIS.hard_link.Obj).F_context.Obj).Do.M_Set_text( C_String_functions.M_Lower( ((C_Edit)((C_Menu_edit)THIS.hard_link.Obj).F_context.Obj).Do.M_Text() ) );
                break;
            }
        }
@@ -2018,7 +2018,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
     /// 75.
     /// </summary>
     public virtual  void M_Apply_zoom( double X_Zoom ){
-        this.THIS.hard_link.Obj.F_Menu_show.Obj.Do.M_Invalidate_all();
+        ((C_Paintbox)((C_Menu_edit)this.THIS.hard_link.Obj).F_Menu_show.Obj).Do.M_Invalidate_all();
         THIS.Do.M_Set_current_column( "COL_PROP" );
         THIS.Do.M_Set_column_font( "Arial", 9*X_Zoom, "" );
         THIS.Do.M_Set_column_width( AL4_system.RealAsInt(200*X_Zoom) );
@@ -2127,7 +2127,7 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                L_text="";
                break;
            }
-           this.THIS.hard_link.Obj.F_Hint.Obj.Do.M_Set_text( L_text );
+           ((C_Memo)((C_Menu_edit)this.THIS.hard_link.Obj).F_Hint.Obj).Do.M_Set_text( L_text );
        }
        catch(TooDeepRecursionException loc_exc) {    AL4_system.Any_exception( loc_exc );
            if( AL4_system.Recursion_counter > 1 ) {    throw;    }

@@ -21,17 +21,17 @@ namespace AL4_project {
                return R_index;
             }
             
-            if ( (THIS.hard_link.Obj).F_all_font_faces.Count == 0) (THIS.hard_link.Obj.write).F_all_font_faces.Add("");
+            if ( ((C_Report)THIS.hard_link.Obj).F_all_font_faces.Count == 0) ((C_Report)THIS.hard_link.Obj.write).F_all_font_faces.Add("");
             
-            R_index = (THIS.hard_link.Obj).F_all_font_faces.IndexOf( X_Font_face);
+            R_index = ((C_Report)THIS.hard_link.Obj).F_all_font_faces.IndexOf( X_Font_face);
             // Only matches above 0 are returned. A found name is never the reserved empty entry,
             // because empty names return earlier.
             if ( R_index > 0) {
                return R_index;
             }
             
-            R_index = (THIS.hard_link.Obj).F_all_font_faces.Count;
-            (THIS.hard_link.Obj.write).F_all_font_faces.Add( X_Font_face);
+            R_index = ((C_Report)THIS.hard_link.Obj).F_all_font_faces.Count;
+            ((C_Report)THIS.hard_link.Obj.write).F_all_font_faces.Add( X_Font_face);
             
             return R_index;
          } catch( System.OutOfMemoryException _l_err) {
@@ -44,30 +44,30 @@ namespace AL4_project {
       public virtual void M_Band( string X_Band_name) {
          
          try {
-            (THIS.hard_link.Obj.write).F_cell_border = 1;
-            (THIS.hard_link.Obj.write).F_external_border = 1;
-            (THIS.hard_link.Obj.write).F_Band_names.Add( X_Band_name);
+            ((C_Report)THIS.hard_link.Obj.write).F_cell_border = 1;
+            ((C_Report)THIS.hard_link.Obj.write).F_external_border = 1;
+            ((C_Report)THIS.hard_link.Obj.write).F_Band_names.Add( X_Band_name);
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
       }
       public virtual void M_Band_borders( double X_Value, double X_External_border) {
          
-         (THIS.hard_link.Obj.write).F_cell_border = X_Value;
-         (THIS.hard_link.Obj.write).F_external_border = X_External_border;
+         ((C_Report)THIS.hard_link.Obj.write).F_cell_border = X_Value;
+         ((C_Report)THIS.hard_link.Obj.write).F_external_border = X_External_border;
       }
       public virtual void M_Border_sides( string X_Sides) {
          
          int Xint = 0;
          try {
-            (THIS.hard_link.Obj.write).F_sides = "";
+            ((C_Report)THIS.hard_link.Obj.write).F_sides = "";
             {int _for_low=0, _for_up=X_Sides.Length-1+1;Xint=_for_low-1;
                while (++Xint < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
                   // Only the letters L, R, T, B, D and Z are kept, each once and in their order of
                   // first appearance. For example, "LLxT" becomes "LT".
-                  if ( "LRTBDZ".Contains( AL4.AL4_system.Single_symbol( X_Sides, Xint)) && !(THIS.hard_link.Obj).F_sides.Contains( AL4.AL4_system.Single_symbol( X_Sides, Xint))) {
-                     (THIS.hard_link.Obj.write).F_sides += AL4.AL4_system.Single_symbol( X_Sides, Xint);
+                  if ( "LRTBDZ".Contains( AL4.AL4_system.Single_symbol( X_Sides, Xint)) && !((C_Report)THIS.hard_link.Obj).F_sides.Contains( AL4.AL4_system.Single_symbol( X_Sides, Xint))) {
+                     ((C_Report)THIS.hard_link.Obj.write).F_sides += AL4.AL4_system.Single_symbol( X_Sides, Xint);
                   }
                }
             }
@@ -77,35 +77,35 @@ namespace AL4_project {
       }
       public virtual void M_Margins( AL4.Ref_obj X_M) {
          
-         AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_margins, ((C_Report.St_margins)X_M.Obj).Clone().Obj);
+         AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_margins, ((C_Report.St_margins)X_M.Obj).Clone().Obj);
       }
       public virtual void M_Wrapping( byte X_Wrap, bool X_Scale_down, bool X_Scale_up) {
          
-         (THIS.hard_link.Obj.write).F_wrapping = X_Wrap;
-         (THIS.hard_link.Obj.write).F_scale_down = X_Scale_down;
-         (THIS.hard_link.Obj.write).F_scale_up = X_Scale_up;
+         ((C_Report)THIS.hard_link.Obj.write).F_wrapping = X_Wrap;
+         ((C_Report)THIS.hard_link.Obj.write).F_scale_down = X_Scale_down;
+         ((C_Report)THIS.hard_link.Obj.write).F_scale_up = X_Scale_up;
       }
       public virtual void M_Align( byte X_Align, byte X_Vertical_align) {
          
-         (THIS.hard_link.Obj.write).F_aligning = X_Align;
-         (THIS.hard_link.Obj.write).F_vertical_align = X_Vertical_align;
+         ((C_Report)THIS.hard_link.Obj.write).F_aligning = X_Align;
+         ((C_Report)THIS.hard_link.Obj.write).F_vertical_align = X_Vertical_align;
       }
       public virtual void M_Font( string X_Font_face, double X_Font_size, string X_Font_style) {
          
-         (THIS.hard_link.Obj.write).F_font_face = X_Font_face;
+         ((C_Report)THIS.hard_link.Obj.write).F_font_face = X_Font_face;
          // Sizes outside the open range 1 to 255 are ignored, and the previous size is kept.
-         if ( X_Font_size > 1 && X_Font_size < 255) (THIS.hard_link.Obj.write).F_font_size = X_Font_size;
+         if ( X_Font_size > 1 && X_Font_size < 255) ((C_Report)THIS.hard_link.Obj.write).F_font_size = X_Font_size;
          
-         (THIS.hard_link.Obj.write).F_font_style = 0;
-         if ( X_Font_style.Contains("B")) (THIS.hard_link.Obj.write).F_font_style = (THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Bold);
-         if ( X_Font_style.Contains("I")) (THIS.hard_link.Obj.write).F_font_style = (THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Italic);
-         if ( X_Font_style.Contains("U")) (THIS.hard_link.Obj.write).F_font_style = (THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Underline);
-         if ( X_Font_style.Contains("S")) (THIS.hard_link.Obj.write).F_font_style = (THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Strikeout);
+         ((C_Report)THIS.hard_link.Obj.write).F_font_style = 0;
+         if ( X_Font_style.Contains("B")) ((C_Report)THIS.hard_link.Obj.write).F_font_style = ((C_Report)THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Bold);
+         if ( X_Font_style.Contains("I")) ((C_Report)THIS.hard_link.Obj.write).F_font_style = ((C_Report)THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Italic);
+         if ( X_Font_style.Contains("U")) ((C_Report)THIS.hard_link.Obj.write).F_font_style = ((C_Report)THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Underline);
+         if ( X_Font_style.Contains("S")) ((C_Report)THIS.hard_link.Obj.write).F_font_style = ((C_Report)THIS.hard_link.Obj).F_font_style|((byte)C_Font.C_Font_style.Strikeout);
       }
       public virtual void M_Colors( int X_Foreground, int X_Background) {
          
-         (THIS.hard_link.Obj.write).F_foreground = X_Foreground;
-         (THIS.hard_link.Obj.write).F_background = X_Background;
+         ((C_Report)THIS.hard_link.Obj.write).F_foreground = X_Foreground;
+         ((C_Report)THIS.hard_link.Obj.write).F_background = X_Background;
       }
       /// <summary>
       /// Adds a cell to the last declared band. It takes a snapshot of the current border, wrap,
@@ -117,26 +117,26 @@ namespace AL4_project {
          AL4.Ref_obj L_cell = C_Report.St_cell.New() ;
          try {
             AL4.AL4_object.Object_assign_hard( ref L_cell, C_Report.St_cell.New().Obj);
-            ((C_Report.St_cell)L_cell.Obj.write).f_Band = (THIS.hard_link.Obj).F_Band_names.Count-1;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Band = ((C_Report)THIS.hard_link.Obj).F_Band_names.Count-1;
             ((C_Report.St_cell)L_cell.Obj.write).f_Name = X_Name;
             AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_cell)L_cell.Obj.write).f_Bounds, ((C_Geometry.St_rect)X_Rect.Obj).Clone().Obj);
             AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_cell)L_cell.Obj.write).f_Bounds0, ((C_Geometry.St_rect)X_Rect.Obj).Clone().Obj);
-            ((C_Report.St_cell)L_cell.Obj.write).f_Border = (THIS.hard_link.Obj).F_cell_border;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Border_ex = (THIS.hard_link.Obj).F_external_border;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Borders = (THIS.hard_link.Obj).F_sides;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Wrap = (THIS.hard_link.Obj).F_wrapping;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Scale_down = (THIS.hard_link.Obj).F_scale_down;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Scale_up = (THIS.hard_link.Obj).F_scale_up;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Align = (THIS.hard_link.Obj).F_aligning;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Vertical_align = (THIS.hard_link.Obj).F_vertical_align;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Font_face_index = THIS.Do.M_use_font_face( (THIS.hard_link.Obj).F_font_face);
-            ((C_Report.St_cell)L_cell.Obj.write).f_Font_size = (THIS.hard_link.Obj).F_font_size;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Font_style = (THIS.hard_link.Obj).F_font_style;
-            AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_cell)L_cell.Obj.write).f_Margins, ((C_Report.St_margins)(THIS.hard_link.Obj).F_margins.Obj).Clone().Obj);
-            ((C_Report.St_cell)L_cell.Obj.write).f_Background = (THIS.hard_link.Obj).F_background;
-            ((C_Report.St_cell)L_cell.Obj.write).f_Foreground = (THIS.hard_link.Obj).F_foreground;
-            (THIS.hard_link.Obj.write).F_Cells.Add( L_cell);
-            (THIS.hard_link.Obj.write).F_Values.Add( X_Value);
+            ((C_Report.St_cell)L_cell.Obj.write).f_Border = ((C_Report)THIS.hard_link.Obj).F_cell_border;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Border_ex = ((C_Report)THIS.hard_link.Obj).F_external_border;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Borders = ((C_Report)THIS.hard_link.Obj).F_sides;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Wrap = ((C_Report)THIS.hard_link.Obj).F_wrapping;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Scale_down = ((C_Report)THIS.hard_link.Obj).F_scale_down;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Scale_up = ((C_Report)THIS.hard_link.Obj).F_scale_up;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Align = ((C_Report)THIS.hard_link.Obj).F_aligning;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Vertical_align = ((C_Report)THIS.hard_link.Obj).F_vertical_align;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Font_face_index = THIS.Do.M_use_font_face( ((C_Report)THIS.hard_link.Obj).F_font_face);
+            ((C_Report.St_cell)L_cell.Obj.write).f_Font_size = ((C_Report)THIS.hard_link.Obj).F_font_size;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Font_style = ((C_Report)THIS.hard_link.Obj).F_font_style;
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_cell)L_cell.Obj.write).f_Margins, ((C_Report.St_margins)((C_Report)THIS.hard_link.Obj).F_margins.Obj).Clone().Obj);
+            ((C_Report.St_cell)L_cell.Obj.write).f_Background = ((C_Report)THIS.hard_link.Obj).F_background;
+            ((C_Report.St_cell)L_cell.Obj.write).f_Foreground = ((C_Report)THIS.hard_link.Obj).F_foreground;
+            ((C_Report)THIS.hard_link.Obj.write).F_Cells.Add( L_cell);
+            ((C_Report)THIS.hard_link.Obj.write).F_Values.Add( X_Value);
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
@@ -150,12 +150,12 @@ namespace AL4_project {
       /// </summary>
       public virtual void M_Show_pages_count() {
          
-         ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_Cells.Count-1).Obj.write).f_Show_pages_count = true;
+         ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_Cells.Count-1).Obj.write).f_Show_pages_count = true;
       }
       public virtual int M_Total_pages() {
          
          int R_total_pages = 0;
-         R_total_pages = (THIS.hard_link.Obj).F_last_page+1;
+         R_total_pages = ((C_Report)THIS.hard_link.Obj).F_last_page+1;
          return R_total_pages;
       }
       /// <summary>
@@ -164,27 +164,27 @@ namespace AL4_project {
       public virtual void M_Set_current( int X_New_current) {
          
          if ( X_New_current < 0) {
-            (THIS.hard_link.Obj.write).F_Current = 0;
+            ((C_Report)THIS.hard_link.Obj.write).F_Current = 0;
             return;
          }
-         if ( X_New_current >= (THIS.hard_link.Obj).F_Band_names.Count) {
-            (THIS.hard_link.Obj.write).F_Current = (THIS.hard_link.Obj).F_Band_names.Count-1;
-            if ( (THIS.hard_link.Obj).F_Current < 0) (THIS.hard_link.Obj.write).F_Current = 0;
+         if ( X_New_current >= ((C_Report)THIS.hard_link.Obj).F_Band_names.Count) {
+            ((C_Report)THIS.hard_link.Obj.write).F_Current = ((C_Report)THIS.hard_link.Obj).F_Band_names.Count-1;
+            if ( ((C_Report)THIS.hard_link.Obj).F_Current < 0) ((C_Report)THIS.hard_link.Obj.write).F_Current = 0;
             return;
          }
          
-         (THIS.hard_link.Obj.write).F_Current = X_New_current;
+         ((C_Report)THIS.hard_link.Obj.write).F_Current = X_New_current;
       }
       public virtual string M_Band_name() {
          
          string R_name_band = "";
-         R_name_band = (THIS.hard_link.Obj).F_Band_names.get_str((THIS.hard_link.Obj).F_Current);
+         R_name_band = ((C_Report)THIS.hard_link.Obj).F_Band_names.get_str(((C_Report)THIS.hard_link.Obj).F_Current);
          return R_name_band;
       }
       public virtual void M_Select( string X_Name_band) {
          
-         (THIS.hard_link.Obj.write).F_Current = (THIS.hard_link.Obj).F_Band_names.IndexOf( X_Name_band);
-         (THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = (THIS.hard_link.Obj).F_Current >= 0;
+         ((C_Report)THIS.hard_link.Obj.write).F_Current = ((C_Report)THIS.hard_link.Obj).F_Band_names.IndexOf( X_Name_band);
+         ((C_Report)THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = ((C_Report)THIS.hard_link.Obj).F_Current >= 0;
       }
       /// <summary>
       /// Sets the value of the named cell in the current band. It relies on cells being stored
@@ -196,22 +196,22 @@ namespace AL4_project {
          int Xi = 0;
          AL4.Ref_obj L_cell = C_Report.St_cell.New() ;
          try {
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band != (THIS.hard_link.Obj).F_Current) {
-                     if ( ((C_Report.St_cell)L_cell.Obj).f_Band > (THIS.hard_link.Obj).F_Current) break;
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band != ((C_Report)THIS.hard_link.Obj).F_Current) {
+                     if ( ((C_Report.St_cell)L_cell.Obj).f_Band > ((C_Report)THIS.hard_link.Obj).F_Current) break;
                      continue;
                   }
                   if ( X_Cell_name.Equals( ((C_Report.St_cell)L_cell.Obj).f_Name)) {
-                     (THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = true;
-                     (THIS.hard_link.Obj.write).F_Values.set_str( Xi, X_Value);
+                     ((C_Report)THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = true;
+                     ((C_Report)THIS.hard_link.Obj.write).F_Values.set_str( Xi, X_Value);
                      return;
                   }
                }
             }
-            (THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = false;
+            ((C_Report)THIS.hard_link.Obj.write).F_OK_if_last_change_was_successful = false;
          }
          finally
          {
@@ -232,14 +232,14 @@ namespace AL4_project {
          // finally block is its counterpart.
          THIS.hard_link.Count += 2;
          try {
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == (THIS.hard_link.Obj).F_Current) {
-                     int L_sindex_cell = (THIS.hard_link.Obj).F_index_cell;
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
+                     int L_sindex_cell = ((C_Report)THIS.hard_link.Obj).F_index_cell;
                      try {
-                        (THIS.hard_link.Obj.write).F_index_cell = Xi;
+                        ((C_Report)THIS.hard_link.Obj.write).F_index_cell = Xi;
                         AL4.AL4_object.Object_assign_hard( ref L_rect, THIS.Do.M_rect_desired().Obj);
                         if ( ((C_Geometry.St_rect)L_rect.Obj).f_Width > ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Width || ((C_Geometry.St_rect)L_rect.Obj).f_Height > ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Height) {
                            return R_fit;
@@ -247,7 +247,7 @@ namespace AL4_project {
                      }
                      finally
                      {
-                        (THIS.hard_link.Obj.write).F_index_cell = L_sindex_cell;
+                        ((C_Report)THIS.hard_link.Obj.write).F_index_cell = L_sindex_cell;
                      }
                   }
                }
@@ -272,11 +272,11 @@ namespace AL4_project {
          int Xi = 0;
          AL4.Ref_obj L_cell = C_Report.St_cell.New() ;
          try {
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == (THIS.hard_link.Obj).F_Current) {
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
                      ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc.Obj.write).f_Y = AL4.AL4_system.Safe_div( ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds0.Obj).f_Loc.Obj).f_Y*X_Percents, 100);
                      ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj.write).f_Height = AL4.AL4_system.Safe_div( ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds0.Obj).f_Height*X_Percents, 100);
                   }
@@ -321,7 +321,7 @@ namespace AL4_project {
       }
       public virtual void M_Destination( AL4.Ref_obj X_Value) {
          
-         AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Canvas, X_Value.Obj);
+         AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Canvas, X_Value.Obj);
       }
       public virtual void M_Print_down() {
          
@@ -379,15 +379,15 @@ namespace AL4_project {
          bool R_fit = false;
          THIS.hard_link.Count += 2;
          try {
-            L_r = ((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_X;
-            L_b = ((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_Y;
+            L_r = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_X;
+            L_b = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y;
             L_max_r = L_r;
             L_max_b = L_b;
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == (THIS.hard_link.Obj).F_Current) {
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
                      AL4.AL4_object.Object_assign_hard( ref L_rect, C_Geometry.M_Offset_rect(((C_Report.St_cell)L_cell.Obj).f_Bounds, L_r, L_b).Obj);
                      if ( L_max_r < C_Geometry.M_Right(L_rect)) L_max_r = C_Geometry.M_Right(L_rect);
                      if ( L_max_b < C_Geometry.M_Bottom(L_rect)) L_max_b = C_Geometry.M_Bottom(L_rect);
@@ -417,82 +417,82 @@ namespace AL4_project {
                   THIS.Do.M_End_page();
                   // Keeps the band's height while moving it to the new page top. With L_b 700,
                   // L_max_b 760 and a new top of 28.34, L_max_b becomes 88.34.
-                  L_max_b = L_max_b-L_b+((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_Y;
-                  L_b = ((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_Y;
-                  L_r = ((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_X;
+                  L_max_b = L_max_b-L_b+((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y;
+                  L_b = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y;
+                  L_r = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_X;
                } else if ( X_Move != 0)
                {
                   return R_fit;
                }
             }
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == (THIS.hard_link.Obj).F_Current) {
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
                      AL4.AL4_object.Object_assign_hard( ref L_origin, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc, L_r, L_b).Obj);
                      AL4.AL4_object.Object_assign_hard( ref L_origin_r, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds), C_Geometry.M_Bottom(((C_Report.St_cell)L_cell.Obj).f_Bounds)).Obj);
                      AL4.AL4_object.Object_assign_hard( ref L_loc_r, C_Geometry.M_Offset_pt(L_origin_r, L_r, L_b).Obj);
                      AL4.AL4_object.Object_assign_hard( ref L_command, C_Report.St_command.New().Obj);
                      ((C_Report.St_command)L_command.Obj.write).f_Kind = (byte)C_Report.C_Report_commands.Fill;
-                     ((C_Report.St_command)L_command.Obj.write).f_Page = (THIS.hard_link.Obj).F_page;
+                     ((C_Report.St_command)L_command.Obj.write).f_Page = ((C_Report)THIS.hard_link.Obj).F_page;
                      AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_command)L_command.Obj.write).f_Point1, ((C_Geometry.St_point)L_origin.Obj).Clone().Obj);
                      AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_command)L_command.Obj.write).f_Point2, ((C_Geometry.St_point)L_loc_r.Obj).Clone().Obj);
                      ((C_Report.St_command)L_command.Obj.write).f_Color = ((C_Report.St_cell)L_cell.Obj).f_Background;
                      ((C_Report.St_command)L_command.Obj.write).f_Transparent = ((C_Report.St_cell)L_cell.Obj).f_Transparent;
-                     (THIS.hard_link.Obj.write).F_all_commands.Add( L_command);
-                     (THIS.hard_link.Obj.write).F_all_text.Add( "");
+                     ((C_Report)THIS.hard_link.Obj.write).F_all_commands.Add( L_command);
+                     ((C_Report)THIS.hard_link.Obj.write).F_all_text.Add( "");
                      // F_line_ex is set for the duration of one border so M_line_command picks the
                      // external width when this edge lies on the band's outer boundary. Here that
                      // means the cell's left edge touches the band's left offset.
                      if ( ((C_Report.St_cell)L_cell.Obj).f_Borders.Contains("L")) {
-                        bool L_sline_ex = (THIS.hard_link.Obj).F_line_ex;
+                        bool L_sline_ex = ((C_Report)THIS.hard_link.Obj).F_line_ex;
                         try {
-                           (THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_origin.Obj).f_X <= L_r;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_origin.Obj).f_X <= L_r;
                            AL4.AL4_object.Object_assign_hard( ref L_r_bt, C_Geometry.M_Pt(((C_Geometry.St_point)L_origin.Obj).f_X, ((C_Geometry.St_point)L_loc_r.Obj).f_Y).Obj);
                            THIS.Do.M_line_command( L_origin, L_r_bt, L_cell);
                         }
                         finally
                         {
-                           (THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
                         }
                      }
                      if ( ((C_Report.St_cell)L_cell.Obj).f_Borders.Contains("T")) {
-                        bool L_sline_ex = (THIS.hard_link.Obj).F_line_ex;
+                        bool L_sline_ex = ((C_Report)THIS.hard_link.Obj).F_line_ex;
                         try {
-                           (THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_origin.Obj).f_Y <= L_b;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_origin.Obj).f_Y <= L_b;
                            AL4.AL4_object.Object_assign_hard( ref L_tl, C_Geometry.M_Pt(((C_Geometry.St_point)L_loc_r.Obj).f_X, ((C_Geometry.St_point)L_origin.Obj).f_Y).Obj);
                            THIS.Do.M_line_command( L_origin, L_tl, L_cell);
                         }
                         finally
                         {
-                           (THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
                         }
                      }
                      if ( ((C_Report.St_cell)L_cell.Obj).f_Borders.Contains("R")) {
-                        bool L_sline_ex = (THIS.hard_link.Obj).F_line_ex;
+                        bool L_sline_ex = ((C_Report)THIS.hard_link.Obj).F_line_ex;
                         try {
-                           (THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_loc_r.Obj).f_X >= L_max_r;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_loc_r.Obj).f_X >= L_max_r;
                            AL4.AL4_object.Object_assign_hard( ref L_r_b, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_r, C_Geometry.M_Top(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_b).Obj);
                            AL4.AL4_object.Object_assign_hard( ref L_rt, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_r, C_Geometry.M_Bottom(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_b).Obj);
                            THIS.Do.M_line_command( L_r_b, L_rt, L_cell);
                         }
                         finally
                         {
-                           (THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
                         }
                      }
                      if ( ((C_Report.St_cell)L_cell.Obj).f_Borders.Contains("B")) {
-                        bool L_sline_ex = (THIS.hard_link.Obj).F_line_ex;
+                        bool L_sline_ex = ((C_Report)THIS.hard_link.Obj).F_line_ex;
                         try {
-                           (THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_loc_r.Obj).f_Y >= L_max_b;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = ((C_Geometry.St_point)L_loc_r.Obj).f_Y >= L_max_b;
                            AL4.AL4_object.Object_assign_hard( ref L_l_b, C_Geometry.M_Pt(C_Geometry.M_Left(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_r, C_Geometry.M_Bottom(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_b).Obj);
                            AL4.AL4_object.Object_assign_hard( ref L_rb, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_r, C_Geometry.M_Bottom(((C_Report.St_cell)L_cell.Obj).f_Bounds)+L_b).Obj);
                            THIS.Do.M_line_command( L_l_b, L_rb, L_cell);
                         }
                         finally
                         {
-                           (THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
+                           ((C_Report)THIS.hard_link.Obj.write).F_line_ex = L_sline_ex;
                         }
                      }
                      // D draws one diagonal from top-left to bottom-right, and Z draws the other
@@ -522,8 +522,8 @@ namespace AL4_project {
             switch( X_Move) {
                // Case 1 matches C_Relative_move.Down and case 2 matches Right. They are given as
                // literals and must stay in step with that enumeration.
-               case 1:  AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt( L_r, L_max_b).Obj) ;  break;
-               case 2:  AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt( L_max_r, L_b).Obj) ;  break;
+               case 1:  AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt( L_r, L_max_b).Obj) ;  break;
+               case 2:  AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt( L_max_r, L_b).Obj) ;  break;
                case 0:   break;
             }
             R_fit = true;
@@ -565,16 +565,16 @@ namespace AL4_project {
          AL4.Ref_obj L_command = C_Report.St_command.New() ;
          try {
             L_width_outline = ((C_Report.St_cell)X_C.Obj).f_Border;
-            if ( (THIS.hard_link.Obj).F_line_ex) L_width_outline = ((C_Report.St_cell)X_C.Obj).f_Border_ex;
+            if ( ((C_Report)THIS.hard_link.Obj).F_line_ex) L_width_outline = ((C_Report.St_cell)X_C.Obj).f_Border_ex;
             AL4.AL4_object.Object_assign_hard( ref L_command, C_Report.St_command.New().Obj);
             ((C_Report.St_command)L_command.Obj.write).f_Kind = ((byte)C_Report.C_Report_commands.Stroke);
-            ((C_Report.St_command)L_command.Obj.write).f_Page = (THIS.hard_link.Obj).F_page;
+            ((C_Report.St_command)L_command.Obj.write).f_Page = ((C_Report)THIS.hard_link.Obj).F_page;
             AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_command)L_command.Obj.write).f_Point1, ((C_Geometry.St_point)X_P1.Obj).Clone().Obj);
             AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_command)L_command.Obj.write).f_Point2, ((C_Geometry.St_point)X_P2.Obj).Clone().Obj);
             ((C_Report.St_command)L_command.Obj.write).f_Color = ((C_Report.St_cell)X_C.Obj).f_Foreground;
             ((C_Report.St_command)L_command.Obj.write).f_Line_width = L_width_outline;
-            (THIS.hard_link.Obj.write).F_all_commands.Add( L_command);
-            (THIS.hard_link.Obj.write).F_all_text.Add( "");
+            ((C_Report)THIS.hard_link.Obj.write).F_all_commands.Add( L_command);
+            ((C_Report)THIS.hard_link.Obj.write).F_all_text.Add( "");
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
@@ -612,12 +612,12 @@ namespace AL4_project {
          AL4.Ref_obj R_r = C_Geometry.St_rect.New() ;
          THIS.hard_link.Count += 2;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
             AL4.AL4_object.Object_assign_hard( ref R_r, ((C_Geometry.St_rect)X_Dest.Obj).Clone().Obj);
             ((C_Geometry.St_rect)R_r.Obj.write).f_Width = 0;
             ((C_Geometry.St_rect)R_r.Obj.write).f_Height = 0;
             
-            L_value = (THIS.hard_link.Obj).F_Values.get_str((THIS.hard_link.Obj).F_index_cell);
+            L_value = ((C_Report)THIS.hard_link.Obj).F_Values.get_str(((C_Report)THIS.hard_link.Obj).F_index_cell);
             L_buffer_segs.Delete_range(0, int.MaxValue);
             // Each line break in the value starts a separate line. Trailing blanks are cut before
             // measuring so they do not count toward the width.
@@ -631,9 +631,9 @@ namespace AL4_project {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
                   L_seg = C_String_functions.M_TrimR(L_seg);
                   L_buffer_segs.set_str(Xi, L_seg);
-                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg).Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg).Obj);
                   if ( ((C_Geometry.St_rect)L_r.Obj).f_Width <= ((C_Geometry.St_rect)X_Dest.Obj).f_Width) {
-                     if ( (THIS.hard_link.Obj).F_make_commands) {
+                     if ( ((C_Report)THIS.hard_link.Obj).F_make_commands) {
                         AL4.AL4_object.Object_assign_hard( ref L_rs, C_Geometry.St_rect.New().Obj);
                         AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_rs.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)X_Dest.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(R_r)).Obj);
                         ((C_Geometry.St_rect)L_rs.Obj.write).f_Width = ((C_Geometry.St_rect)L_r.Obj).f_Width;
@@ -644,7 +644,7 @@ namespace AL4_project {
                      ((C_Geometry.St_rect)R_r.Obj.write).f_Height = ((C_Geometry.St_rect)R_r.Obj).f_Height+((C_Geometry.St_rect)L_r.Obj).f_Height;
                      
                   } else if ( ((C_Report.St_cell)L_cell.Obj).f_Wrap == 0) {
-                     if ( (THIS.hard_link.Obj).F_make_commands) {
+                     if ( ((C_Report)THIS.hard_link.Obj).F_make_commands) {
                         AL4.AL4_object.Object_assign_hard( ref L_rr, C_Geometry.St_rect.New().Obj);
                         AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_rr.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)X_Dest.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(R_r)).Obj);
                         ((C_Geometry.St_rect)L_rr.Obj.write).f_Width = ((C_Geometry.St_rect)L_r.Obj).f_Width;
@@ -689,8 +689,8 @@ namespace AL4_project {
                            // The trim removes spaces left at the start or end of a line by the
                            // break.
                            L_seg2 = C_String_functions.M_Trim(THIS.Do.M_get_maximal_portion( L_seg_nxt, L_wsyl_nbr, ((C_Geometry.St_rect)X_Dest.Obj).f_Width));
-                           AL4.AL4_object.Object_assign_hard( ref L_r_0, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg2).Obj);
-                           if ( (THIS.hard_link.Obj).F_make_commands) {
+                           AL4.AL4_object.Object_assign_hard( ref L_r_0, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg2).Obj);
+                           if ( ((C_Report)THIS.hard_link.Obj).F_make_commands) {
                               AL4.AL4_object.Object_assign_hard( ref L_rs_1, C_Geometry.St_rect.New().Obj);
                               AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_rs_1.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)X_Dest.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(R_r)).Obj);
                               ((C_Geometry.St_rect)L_rs_1.Obj.write).f_Width = ((C_Geometry.St_rect)L_r_0.Obj).f_Width;
@@ -750,7 +750,7 @@ namespace AL4_project {
                // The trial string includes the hyphen this piece would need if the line ended
                // after it, so the measurement is that of the real line.
                if ( X_Word_br.get_bool(Xi_2)) L_seg += "-";
-               AL4.AL4_object.Object_assign_hard( ref L_r_0, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg).Obj);
+               AL4.AL4_object.Object_assign_hard( ref L_r_0, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_seg).Obj);
                if ( ((C_Geometry.St_rect)L_r_0.Obj).f_Width >= X_Width_max) {
                   // The line ends after the previous piece, so the hyphen belongs to that piece.
                   if ( X_Word_br.get_bool(Xi_2-1)) R_seg += "-";
@@ -805,11 +805,11 @@ namespace AL4_project {
          bool R_out_by_syllabels = false;
          THIS.hard_link.Count += 2;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
             L_Size0 = ((C_Report.St_cell)L_cell.Obj).f_Font_size;
             L_scale_0 = ((C_Report.St_cell)L_cell.Obj).f_Scale_down;
             L_scale_1 = ((C_Report.St_cell)L_cell.Obj).f_Scale_up;
-            AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, ((C_Geometry.St_rect)X_Dest.Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, ((C_Geometry.St_rect)X_Dest.Obj).Clone().Obj);
             {int _for_low=0, _for_up=100+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
@@ -821,13 +821,13 @@ namespace AL4_project {
                         L_afsize = 2;
                         L_min_size = true;
                      }
-                     ((C_Font)((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
+                     ((C_Font)((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
                      // Size 2 is tried once and then accepted even if it overflows.
                      if ( L_min_size) break;
                   } else
                    if ( L_scale_1 && Xi > 0) {
                      L_afsize = L_Size0+Xi;
-                     ((C_Font)((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
+                     ((C_Font)((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
                   } else
                   {
                      // Without scaling, only the single try at the cell's own size is made.
@@ -835,39 +835,39 @@ namespace AL4_project {
                         return R_out_by_syllabels;
                      }
                      L_afsize = L_Size0;
-                     ((C_Font)((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
+                     ((C_Font)((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
                   }
                   // Syllable mode first tries whole words and splits only when they overflow,
                   // unless F_Syllabels_second asks otherwise.
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Wrap != ((byte)C_Report.C_Wrapping.Syllabels) || (THIS.hard_link.Obj).F_Syllabels_second) {
-                     AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, false).Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Wrap != ((byte)C_Report.C_Wrapping.Syllabels) || ((C_Report)THIS.hard_link.Obj).F_Syllabels_second) {
+                     AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, false).Obj);
                      R_out_by_syllabels = false;
-                     if ( (((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Width > ((C_Geometry.St_rect)X_Dest.Obj).f_Width || ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Height > ((C_Geometry.St_rect)X_Dest.Obj).f_Height) && ((C_Report.St_cell)L_cell.Obj).f_Wrap == ((byte)C_Report.C_Wrapping.Syllabels)) {
+                     if ( (((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Width > ((C_Geometry.St_rect)X_Dest.Obj).f_Width || ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height > ((C_Geometry.St_rect)X_Dest.Obj).f_Height) && ((C_Report.St_cell)L_cell.Obj).f_Wrap == ((byte)C_Report.C_Wrapping.Syllabels)) {
                         R_out_by_syllabels = true;
-                        AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, true).Obj);
+                        AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, true).Obj);
                      }
                   } else
                   {
                      R_out_by_syllabels = true;
-                     AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, true).Obj);
+                     AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, THIS.Do.M_calculate_out( X_Dest, true).Obj);
                   }
                   // Growing stops at the first size that overflows. The size is stepped back by
                   // one to the last size that fit. If scaling down is also enabled, the loop
                   // carries on shrinking instead.
                   if ( L_scale_1) {
-                     if ( ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Width > ((C_Geometry.St_rect)X_Dest.Obj).f_Width || ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Height > ((C_Geometry.St_rect)X_Dest.Obj).f_Height) {
-                        (THIS.hard_link.Obj.write).F_scale_up = false;
-                        if ( (THIS.hard_link.Obj).F_scale_down || Xi <= 0) {
+                     if ( ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Width > ((C_Geometry.St_rect)X_Dest.Obj).f_Width || ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height > ((C_Geometry.St_rect)X_Dest.Obj).f_Height) {
+                        ((C_Report)THIS.hard_link.Obj.write).F_scale_up = false;
+                        if ( ((C_Report)THIS.hard_link.Obj).F_scale_down || Xi <= 0) {
                            continue;
                         }
                         L_afsize -= 1;
-                        ((C_Font)((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
+                        ((C_Font)((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj.write).F_Size = L_afsize;
                         return R_out_by_syllabels;
                      }
                   }
                   // When shrinking, the first size that fits is the answer.
                   if ( L_scale_0) {
-                     if ( ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Width <= ((C_Geometry.St_rect)X_Dest.Obj).f_Width && ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Height <= ((C_Geometry.St_rect)X_Dest.Obj).f_Height) {
+                     if ( ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Width <= ((C_Geometry.St_rect)X_Dest.Obj).f_Width && ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height <= ((C_Geometry.St_rect)X_Dest.Obj).f_Height) {
                         return R_out_by_syllabels;
                      }
                   }
@@ -902,32 +902,32 @@ namespace AL4_project {
          AL4.Ref_obj L_adjust = C_Geometry.St_rect.New() ;
          THIS.hard_link.Count += 2;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(X_Index).Obj).Clone().Obj);
-            int L_current_index = (THIS.hard_link.Obj).F_index_cell;
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(X_Index).Obj).Clone().Obj);
+            int L_current_index = ((C_Report)THIS.hard_link.Obj).F_index_cell;
             try {
-               (THIS.hard_link.Obj.write).F_index_cell = X_Index;
-               AL4.AL4_object.Object_assign_hard( ref L_prev_template, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
+               ((C_Report)THIS.hard_link.Obj.write).F_index_cell = X_Index;
+               AL4.AL4_object.Object_assign_hard( ref L_prev_template, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
                // Index 0 of the face list is the empty face. A cell with no face, size or style of
                // its own keeps the canvas font.
                if ( ((C_Report.St_cell)L_cell.Obj).f_Font_face_index > 0 || ((C_Report.St_cell)L_cell.Obj).f_Font_size > 0 || ((C_Report.St_cell)L_cell.Obj).f_Font_style != 0) {
-                  AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font((THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_cell)L_cell.Obj).f_Font_face_index), ((C_Report.St_cell)L_cell.Obj).f_Font_size).Obj);
+                  AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font(((C_Report)THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_cell)L_cell.Obj).f_Font_face_index), ((C_Report.St_cell)L_cell.Obj).f_Font_size).Obj);
                   ((C_Font)L_font_mod.Obj).Do.M_Set_style( 0, !((1&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                   ((C_Font)L_font_mod.Obj).Do.M_Set_style( 1, !((2&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                   ((C_Font)L_font_mod.Obj).Do.M_Set_style( 2, !((4&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                   ((C_Font)L_font_mod.Obj).Do.M_Set_style( 3, !((8&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
-                  ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
+                  ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
                }
-               L_value = (THIS.hard_link.Obj).F_Values.get_str((THIS.hard_link.Obj).F_index_cell);
+               L_value = ((C_Report)THIS.hard_link.Obj).F_Values.get_str(((C_Report)THIS.hard_link.Obj).F_index_cell);
                AL4.AL4_object.Object_assign_hard( ref L_r, C_Geometry.M_Offset_rect(X_Dest, ((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left, ((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Top).Obj);
                ((C_Geometry.St_rect)L_r.Obj.write).f_Width = ((C_Geometry.St_rect)L_r.Obj).f_Width-(((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Right+((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left);
                ((C_Geometry.St_rect)L_r.Obj.write).f_Height = ((C_Geometry.St_rect)L_r.Obj).f_Height-(((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Bottom+((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Top);
                // This path measures once and records one command, because plain text with no
                // wrapping or scaling needs no line layout.
                if ( ((C_Report.St_cell)L_cell.Obj).f_Wrap == 0 && !((C_Report.St_cell)L_cell.Obj).f_Scale_down && !((C_Report.St_cell)L_cell.Obj).f_Scale_up) {
-                  AL4.AL4_object.Object_assign_hard( ref L_r_m, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure((THIS.hard_link.Obj).F_Values.get_str(X_Index)).Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_r_m, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(((C_Report)THIS.hard_link.Obj).F_Values.get_str(X_Index)).Obj);
                   AL4.AL4_object.Object_assign_hard( ref L_command, C_Report.St_command.New().Obj);
                   ((C_Report.St_command)L_command.Obj.write).f_Kind = ((byte)C_Report.C_Report_commands.Text);
-                  ((C_Report.St_command)L_command.Obj.write).f_Page = (THIS.hard_link.Obj).F_page;
+                  ((C_Report.St_command)L_command.Obj.write).f_Page = ((C_Report)THIS.hard_link.Obj).F_page;
                   ((C_Report.St_command)L_command.Obj.write).f_Font_face_index = ((C_Report.St_cell)L_cell.Obj).f_Font_face_index;
                   ((C_Report.St_command)L_command.Obj.write).f_Font_size = ((C_Report.St_cell)L_cell.Obj).f_Font_size;
                   ((C_Report.St_command)L_command.Obj.write).f_Font_style = ((C_Report.St_cell)L_cell.Obj).f_Font_style;
@@ -953,8 +953,8 @@ namespace AL4_project {
                   }
                   // Pager commands are drawn with the page count instead of their text.
                   if ( ((C_Report.St_cell)L_cell.Obj).f_Show_pages_count) ((C_Report.St_command)L_command.Obj.write).f_Kind = ((byte)C_Report.C_Report_commands.Pager);
-                  (THIS.hard_link.Obj.write).F_all_commands.Add( AL4.Structure_any.Dismiss_structure(ref L_command) );
-                  (THIS.hard_link.Obj.write).F_all_text.Add( L_value);
+                  ((C_Report)THIS.hard_link.Obj.write).F_all_commands.Add( AL4.Structure_any.Dismiss_structure(ref L_command) );
+                  ((C_Report)THIS.hard_link.Obj.write).F_all_text.Add( L_value);
                } else
                {
                   // The wrap or scale path first measures with commands off and then moves F_out_r
@@ -962,12 +962,12 @@ namespace AL4_project {
                   // F_make_commands forced on, into a rectangle moved to F_out_r's corner.
                   L_do_adjust = THIS.Do.M_adjust_output( L_r);
                   switch( ((C_Report.St_cell)L_cell.Obj).f_Vertical_align) {
-                     case 2 /* Middle */: AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect((THIS.hard_link.Obj).F_out_r, 0, AL4.AL4_system.Safe_div(((C_Geometry.St_rect)L_r.Obj).f_Height-((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Height,2)).Obj);  break;
-                     case 1 /* Bottom */: AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect((THIS.hard_link.Obj).F_out_r, 0, ((C_Geometry.St_rect)L_r.Obj).f_Height-((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Height).Obj);  break;
+                     case 2 /* Middle */: AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect(((C_Report)THIS.hard_link.Obj).F_out_r, 0, AL4.AL4_system.Safe_div(((C_Geometry.St_rect)L_r.Obj).f_Height-((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height,2)).Obj);  break;
+                     case 1 /* Bottom */: AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect(((C_Report)THIS.hard_link.Obj).F_out_r, 0, ((C_Geometry.St_rect)L_r.Obj).f_Height-((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Height).Obj);  break;
                      case 0 /* Top */: break;
                   }
                   switch( ((C_Report.St_cell)L_cell.Obj).f_Align) {
-                     case 2 /* Center */: AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect((THIS.hard_link.Obj).F_out_r, AL4.AL4_system.Safe_div(((C_Geometry.St_rect)L_r.Obj).f_Width-((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).f_Width,2), 0).Obj);  break;
+                     case 2 /* Center */: AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_out_r, C_Geometry.M_Offset_rect(((C_Report)THIS.hard_link.Obj).F_out_r, AL4.AL4_system.Safe_div(((C_Geometry.St_rect)L_r.Obj).f_Width-((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).f_Width,2), 0).Obj);  break;
                      case 0 /* Left */: break;
                      // Right and justified alignment are left to M_make_single_command, which
                      // handles them line by line.
@@ -975,22 +975,22 @@ namespace AL4_project {
                      case 3 /* Justify */: break;
                   }
                   if ( ((C_Report.St_cell)L_cell.Obj).f_Show_pages_count) ((C_Report.St_command)L_command.Obj.write).f_Kind = ((byte)C_Report.C_Report_commands.Pager);
-                  bool sdo_make_commands = (THIS.hard_link.Obj).F_make_commands;
+                  bool sdo_make_commands = ((C_Report)THIS.hard_link.Obj).F_make_commands;
                   try {
-                     (THIS.hard_link.Obj.write).F_make_commands = true;
-                     AL4.AL4_object.Object_assign_hard( ref L_adjust, C_Geometry.M_Offset_rect(L_r, -C_Geometry.M_Left(L_r)+C_Geometry.M_Left((THIS.hard_link.Obj).F_out_r), -C_Geometry.M_Top(L_r)+C_Geometry.M_Top((THIS.hard_link.Obj).F_out_r)).Obj);
+                     ((C_Report)THIS.hard_link.Obj.write).F_make_commands = true;
+                     AL4.AL4_object.Object_assign_hard( ref L_adjust, C_Geometry.M_Offset_rect(L_r, -C_Geometry.M_Left(L_r)+C_Geometry.M_Left(((C_Report)THIS.hard_link.Obj).F_out_r), -C_Geometry.M_Top(L_r)+C_Geometry.M_Top(((C_Report)THIS.hard_link.Obj).F_out_r)).Obj);
                      AL4.AL4_object.Object_assign_hard( ref L_r_a, THIS.Do.M_calculate_out( L_adjust, L_do_adjust).Obj);
                   }
                   finally
                   {
-                     (THIS.hard_link.Obj.write).F_make_commands = sdo_make_commands;
+                     ((C_Report)THIS.hard_link.Obj.write).F_make_commands = sdo_make_commands;
                   }
                }
-               ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_prev_template);
+               ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_prev_template);
             }
             finally
             {
-               (THIS.hard_link.Obj.write).F_index_cell = L_current_index;
+               ((C_Report)THIS.hard_link.Obj.write).F_index_cell = L_current_index;
             }
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
@@ -1020,20 +1020,20 @@ namespace AL4_project {
          AL4.Ref_obj R_rr = C_Geometry.St_rect.New() ;
          THIS.hard_link.Count += 2;
          try {
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
                   if ( X_Name.Equals( ((C_Report.St_cell)L_cell.Obj).f_Name)) {
-                     int L_old_index = (THIS.hard_link.Obj).F_index_cell;
+                     int L_old_index = ((C_Report)THIS.hard_link.Obj).F_index_cell;
                      try {
-                        (THIS.hard_link.Obj.write).F_index_cell = Xi;
+                        ((C_Report)THIS.hard_link.Obj.write).F_index_cell = Xi;
                         AL4.AL4_object.Object_assign_hard( ref R_rr, THIS.Do.M_rect_desired().Obj);
                         return R_rr;
                      }
                      finally
                      {
-                        (THIS.hard_link.Obj.write).F_index_cell = L_old_index;
+                        ((C_Report)THIS.hard_link.Obj.write).F_index_cell = L_old_index;
                      }
                   }
                }
@@ -1061,7 +1061,7 @@ namespace AL4_project {
          AL4.Ref_obj L_rr = C_Geometry.St_rect.New() ;
          THIS.hard_link.Count += 2;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
             byte soldAlign = ((C_Report.St_cell)L_cell.Obj).f_Align ;
             try {
                ((C_Report.St_cell)L_cell.Obj.write).f_Align = 0;
@@ -1074,14 +1074,14 @@ namespace AL4_project {
                      bool sold_scale_up = ((C_Report.St_cell)L_cell.Obj).f_Scale_up ;
                      try {
                         ((C_Report.St_cell)L_cell.Obj.write).f_Scale_up = false;
-                        AL4.AL4_object.Object_assign_hard( ref L_prev_template, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
+                        AL4.AL4_object.Object_assign_hard( ref L_prev_template, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
                         if ( ((C_Report.St_cell)L_cell.Obj).f_Font_face_index > 0 || ((C_Report.St_cell)L_cell.Obj).f_Font_size > 0 || ((C_Report.St_cell)L_cell.Obj).f_Font_style != 0) {
-                           AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font((THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_cell)L_cell.Obj).f_Font_face_index), ((C_Report.St_cell)L_cell.Obj).f_Font_size).Obj);
+                           AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font(((C_Report)THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_cell)L_cell.Obj).f_Font_face_index), ((C_Report.St_cell)L_cell.Obj).f_Font_size).Obj);
                            ((C_Font)L_font_mod.Obj).Do.M_Set_style( 0, !((1&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                            ((C_Font)L_font_mod.Obj).Do.M_Set_style( 1, !((2&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                            ((C_Font)L_font_mod.Obj).Do.M_Set_style( 2, !((4&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
                            ((C_Font)L_font_mod.Obj).Do.M_Set_style( 3, !((8&((C_Report.St_cell)L_cell.Obj).f_Font_style) == 0));
-                           ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
+                           ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
                         }
                         AL4.AL4_object.Object_assign_hard( ref L_r, C_Geometry.M_Offset_rect(((C_Report.St_cell)L_cell.Obj).f_Bounds, ((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left, ((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Top).Obj);
                         ((C_Geometry.St_rect)L_r.Obj.write).f_Width = ((C_Geometry.St_rect)L_r.Obj).f_Width-(((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Right+((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left);
@@ -1089,11 +1089,11 @@ namespace AL4_project {
                         // Only the F_out_r that this call leaves behind is used. The canvas font
                         // is restored just below.
                         THIS.Do.M_adjust_output(L_r);
-                        AL4.AL4_object.Object_assign_hard( ref L_rr, ((C_Geometry.St_rect)(THIS.hard_link.Obj).F_out_r.Obj).Clone().Obj);
+                        AL4.AL4_object.Object_assign_hard( ref L_rr, ((C_Geometry.St_rect)((C_Report)THIS.hard_link.Obj).F_out_r.Obj).Clone().Obj);
                         ((C_Geometry.St_rect)L_rr.Obj.write).f_Width = ((C_Geometry.St_rect)L_rr.Obj).f_Width+(((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left+((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Right);
                         ((C_Geometry.St_rect)L_rr.Obj.write).f_Height = ((C_Geometry.St_rect)L_rr.Obj).f_Height+(((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Top+((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Bottom);
                         AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_rr.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)L_rr.Obj).f_Loc, -((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left, -((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Top).Obj);
-                        ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_prev_template);
+                        ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_prev_template);
                      }
                      finally
                      {
@@ -1139,16 +1139,16 @@ namespace AL4_project {
          double L_Y = 0;
          try {
             L_first = true;
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
                   if ( ((C_Report.St_cell)L_cell.Obj).f_Band == X_B) {
                      if ( L_first) {
                         L_first = false;
                         if ( X_Store) {
-                           (THIS.hard_link.Obj.write).F_height_to_restore_band.Add( ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Height);
-                           (THIS.hard_link.Obj.write).F_band_to_restore_height.Add( X_B);
+                           ((C_Report)THIS.hard_link.Obj.write).F_height_to_restore_band.Add( ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Height);
+                           ((C_Report)THIS.hard_link.Obj.write).F_band_to_restore_height.Add( X_B);
                         }
                         L_Y = ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc.Obj).f_Y;
                      }
@@ -1156,7 +1156,7 @@ namespace AL4_project {
                      // that sit in the same row.
                      if ( C_Mathematics.M_Almost_eq(C_Geometry.M_Top(((C_Report.St_cell)L_cell.Obj).f_Bounds), L_Y)) {
                         ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj.write).f_Height = X_H;
-                        (THIS.hard_link.Obj.write).F_Cells.set_obj( Xi, ((C_Report.St_cell)L_cell.Obj).Clone());
+                        ((C_Report)THIS.hard_link.Obj.write).F_Cells.set_obj( Xi, ((C_Report.St_cell)L_cell.Obj).Clone());
                      }
                   }
                }
@@ -1171,7 +1171,7 @@ namespace AL4_project {
       }
       public virtual void M_Set_band_height( double X_H) {
          
-         THIS.Do.M_do_set_band_height( (THIS.hard_link.Obj).F_Current, X_H, true);
+         THIS.Do.M_do_set_band_height( ((C_Report)THIS.hard_link.Obj).F_Current, X_H, true);
       }
       /// <summary>
       /// Pops the most recent stored height and reapplies it without storing it again. Restores
@@ -1184,10 +1184,10 @@ namespace AL4_project {
          double L_height_0 = 0;
          THIS.hard_link.Count += 2;
          try {
-            L_band = (THIS.hard_link.Obj).F_band_to_restore_height.get_int((THIS.hard_link.Obj).F_band_to_restore_height.Count-1);
-            L_height_0 = (THIS.hard_link.Obj).F_height_to_restore_band.get_real((THIS.hard_link.Obj).F_height_to_restore_band.Count-1);
-            (THIS.hard_link.Obj).F_band_to_restore_height.Delete( (THIS.hard_link.Obj).F_band_to_restore_height.Count-1);
-            (THIS.hard_link.Obj).F_height_to_restore_band.Delete( (THIS.hard_link.Obj).F_height_to_restore_band.Count-1);
+            L_band = ((C_Report)THIS.hard_link.Obj).F_band_to_restore_height.get_int(((C_Report)THIS.hard_link.Obj).F_band_to_restore_height.Count-1);
+            L_height_0 = ((C_Report)THIS.hard_link.Obj).F_height_to_restore_band.get_real(((C_Report)THIS.hard_link.Obj).F_height_to_restore_band.Count-1);
+            ((C_Report)THIS.hard_link.Obj).F_band_to_restore_height.Delete( ((C_Report)THIS.hard_link.Obj).F_band_to_restore_height.Count-1);
+            ((C_Report)THIS.hard_link.Obj).F_height_to_restore_band.Delete( ((C_Report)THIS.hard_link.Obj).F_height_to_restore_band.Count-1);
             THIS.Do.M_do_set_band_height( L_band, L_height_0, false);
          }
          finally
@@ -1207,11 +1207,11 @@ namespace AL4_project {
          AL4.Ref_obj R_r = C_Geometry.St_rect.New() ;
          try {
             L_first = true;
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_Cells.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
-                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == (THIS.hard_link.Obj).F_Current) {
+                  AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(Xi).Obj).Clone().Obj);
+                  if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
                      if ( L_first) {
                         AL4.AL4_object.Object_assign_hard( ref R_r, ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).Clone().Obj);
                         L_first = false;
@@ -1252,7 +1252,7 @@ namespace AL4_project {
          double L_do_add = 0;
          AL4.Ref_obj L_rd = C_Geometry.St_rect.New() ;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
             if ( ((C_Report.St_cell)L_cell.Obj).f_Align != 3) {
                THIS.Do.M_make_single_command_1_word( X_Dest, X_Text, ((C_Report.St_cell)L_cell.Obj).f_Align == 1);
                return;
@@ -1281,7 +1281,7 @@ namespace AL4_project {
                }
             }
             if ( L_l.Count == 1) {
-               AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(X_Text).Obj);
+               AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(X_Text).Obj);
                // A single short word, under half the width, or a single character is not spread.
                // Otherwise the characters themselves are spaced out across the line.
                if ( ((C_Geometry.St_rect)L_r.Obj).f_Width < AL4.AL4_system.Safe_div(((C_Geometry.St_rect)X_Dest.Obj).f_Width,2) || X_Text.Length == 1) {
@@ -1303,7 +1303,7 @@ namespace AL4_project {
             {int _for_low=0, _for_up=L_l.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_l.get_str(Xi)).Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_l.get_str(Xi)).Obj);
                   L_sum += ((C_Geometry.St_rect)L_r.Obj).f_Width;
                }
             }
@@ -1316,7 +1316,7 @@ namespace AL4_project {
             {int _for_low=0, _for_up=L_l.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_l.get_str(Xi)).Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(L_l.get_str(Xi)).Obj);
                   ((C_Geometry.St_rect)L_rd.Obj.write).f_Width = ((C_Geometry.St_rect)L_r.Obj).f_Width;
                   THIS.Do.M_make_single_command_1_word( L_rd, L_l.get_str(Xi), false);
                   ((C_Geometry.St_point)((C_Geometry.St_rect)L_rd.Obj).f_Loc.Obj.write).f_X = ((C_Geometry.St_point)((C_Geometry.St_rect)L_rd.Obj).f_Loc.Obj).f_X+(L_do_add+((C_Geometry.St_rect)L_r.Obj).f_Width);
@@ -1345,12 +1345,12 @@ namespace AL4_project {
          double L_rw = 0;
          AL4.Ref_obj L_r = C_Geometry.St_rect.New() ;
          try {
-            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)(THIS.hard_link.Obj).F_Cells.get_obj((THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_cell, ((C_Report.St_cell)((C_Report)THIS.hard_link.Obj).F_Cells.get_obj(((C_Report)THIS.hard_link.Obj).F_index_cell).Obj).Clone().Obj);
             AL4.AL4_object.Object_assign_hard( ref L_command, C_Report.St_command.New().Obj);
             ((C_Report.St_command)L_command.Obj.write).f_Kind = ((byte)C_Report.C_Report_commands.Text);
-            ((C_Report.St_command)L_command.Obj.write).f_Page = (THIS.hard_link.Obj).F_page;
+            ((C_Report.St_command)L_command.Obj.write).f_Page = ((C_Report)THIS.hard_link.Obj).F_page;
             ((C_Report.St_command)L_command.Obj.write).f_Font_face_index = ((C_Report.St_cell)L_cell.Obj).f_Font_face_index;
-            ((C_Report.St_command)L_command.Obj.write).f_Font_size = ((C_Font)((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj).F_Size;
+            ((C_Report.St_command)L_command.Obj.write).f_Font_size = ((C_Font)((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj).F_Size;
             ((C_Report.St_command)L_command.Obj.write).f_Font_style = ((C_Report.St_cell)L_cell.Obj).f_Font_style;
             ((C_Report.St_command)L_command.Obj.write).f_Color = ((C_Report.St_cell)L_cell.Obj).f_Foreground;
             ((C_Report.St_command)L_command.Obj.write).f_Show_pages_count = ((C_Report.St_cell)L_cell.Obj).f_Show_pages_count;
@@ -1358,11 +1358,11 @@ namespace AL4_project {
             AL4.AL4_object.Object_assign_hard( ref ((C_Report.St_command)L_command.Obj.write).f_Point2, C_Geometry.M_Pt(C_Geometry.M_Right( X_Dest), C_Geometry.M_Bottom( X_Dest)).Obj);
             if ( X_Right) {
                L_rw = ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Width-((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Left-((C_Report.St_margins)((C_Report.St_cell)L_cell.Obj).f_Margins.Obj).f_Right;
-               AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(X_Text).Obj);
+               AL4.AL4_object.Object_assign_hard( ref L_r, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Measure(X_Text).Obj);
                ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj.write).f_X = ((C_Geometry.St_point)((C_Geometry.St_rect)X_Dest.Obj).f_Loc.Obj).f_X+L_rw-((C_Geometry.St_rect)L_r.Obj).f_Width;
             }
-            (THIS.hard_link.Obj.write).F_all_commands.Add( AL4.Structure_any.Dismiss_structure(ref L_command) );
-            (THIS.hard_link.Obj.write).F_all_text.Add( X_Text);
+            ((C_Report)THIS.hard_link.Obj.write).F_all_commands.Add( AL4.Structure_any.Dismiss_structure(ref L_command) );
+            ((C_Report)THIS.hard_link.Obj.write).F_all_text.Add( X_Text);
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
@@ -1381,66 +1381,66 @@ namespace AL4_project {
       public virtual double M_Page_width() {
          
          double R_page_width = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_page_width = (THIS.hard_link.Obj).F_page_height;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_page_width = ((C_Report)THIS.hard_link.Obj).F_page_height;
          } else
          {
-            R_page_width = (THIS.hard_link.Obj).F_page_width;
+            R_page_width = ((C_Report)THIS.hard_link.Obj).F_page_width;
          }
          return R_page_width;
       }
       public virtual double M_Page_height() {
          
          double R_page_height = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_page_height = (THIS.hard_link.Obj).F_page_width;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_page_height = ((C_Report)THIS.hard_link.Obj).F_page_width;
          } else
          {
-            R_page_height = (THIS.hard_link.Obj).F_page_height;
+            R_page_height = ((C_Report)THIS.hard_link.Obj).F_page_height;
          }
          return R_page_height;
       }
       public virtual double M_Page_margin_left() {
          
          double R_margin = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_top;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_top;
          } else
          {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_left;
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_left;
          }
          return R_margin;
       }
       public virtual double M_Page_margin_right() {
          
          double R_margin = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_bottom;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_bottom;
          } else
          {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_right;
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_right;
          }
          return R_margin;
       }
       public virtual double M_Page_margin_top() {
          
          double R_margin = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_left;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_left;
          } else
          {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_top;
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_top;
          }
          return R_margin;
       }
       public virtual double M_Page_margin_bottom() {
          
          double R_margin = 0;
-         if ( (THIS.hard_link.Obj).F_Landscape) {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_right;
+         if ( ((C_Report)THIS.hard_link.Obj).F_Landscape) {
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_right;
          } else
          {
-            R_margin = (THIS.hard_link.Obj).F_page_margin_bottom;
+            R_margin = ((C_Report)THIS.hard_link.Obj).F_page_margin_bottom;
          }
          return R_margin;
       }
@@ -1458,41 +1458,41 @@ namespace AL4_project {
          double L_omargin_y = 0;
          AL4.Ref_obj L_params = C_Report.St_page_attr.New() ;
          try {
-            L_owidth = (THIS.hard_link.Obj).F_page_width;
-            L_oheight = (THIS.hard_link.Obj).F_page_height;
-            L_olandscape = (THIS.hard_link.Obj).F_Landscape;
+            L_owidth = ((C_Report)THIS.hard_link.Obj).F_page_width;
+            L_oheight = ((C_Report)THIS.hard_link.Obj).F_page_height;
+            L_olandscape = ((C_Report)THIS.hard_link.Obj).F_Landscape;
             L_omargin_x = THIS.Do.M_Page_margin_left();
             L_omargin_y = THIS.Do.M_Page_margin_top();
             switch( X_Page_format) {
                case 0 /* Ax_P */: 
-                  (THIS.hard_link.Obj.write).F_page_width = 597.6;
-                  (THIS.hard_link.Obj.write).F_page_height = 842.4;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_width = 597.6;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_height = 842.4;
                   break;
                case 1 /* Ax_L */: 
-                  (THIS.hard_link.Obj.write).F_page_width = 842.4;
-                  (THIS.hard_link.Obj.write).F_page_height = 1188;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_width = 842.4;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_height = 1188;
                   break;
                case 2 /* Bx_P */: 
-                  (THIS.hard_link.Obj.write).F_page_width = 417.59999999999997;
-                  (THIS.hard_link.Obj.write).F_page_height = 597.6;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_width = 417.59999999999997;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_height = 597.6;
                   break;
                case 3 /* Custom_size */: 
-                  (THIS.hard_link.Obj.write).F_page_width = ((C_Geometry.St_point)X_Size.Obj).f_X;
-                  (THIS.hard_link.Obj.write).F_page_height = ((C_Geometry.St_point)X_Size.Obj).f_Y;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_width = ((C_Geometry.St_point)X_Size.Obj).f_X;
+                  ((C_Report)THIS.hard_link.Obj.write).F_page_height = ((C_Geometry.St_point)X_Size.Obj).f_Y;
                   break;
             }
-            (THIS.hard_link.Obj.write).F_Landscape = X_Is_landscape;
+            ((C_Report)THIS.hard_link.Obj.write).F_Landscape = X_Is_landscape;
             // A new page is started only when the format or orientation changed and something has
             // already been placed on the current page. Otherwise the position is just reset to the
             // new top-left margin.
-            if ( (!C_Mathematics.M_Almost_eq(L_owidth, (THIS.hard_link.Obj).F_page_width) || !C_Mathematics.M_Almost_eq(L_oheight, (THIS.hard_link.Obj).F_page_height) || L_olandscape != (THIS.hard_link.Obj).F_Landscape) && (((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_X > L_omargin_x || ((C_Geometry.St_point)(THIS.hard_link.Obj).F_Position.Obj).f_Y > L_omargin_y)) THIS.Do.M_End_page();
+            if ( (!C_Mathematics.M_Almost_eq(L_owidth, ((C_Report)THIS.hard_link.Obj).F_page_width) || !C_Mathematics.M_Almost_eq(L_oheight, ((C_Report)THIS.hard_link.Obj).F_page_height) || L_olandscape != ((C_Report)THIS.hard_link.Obj).F_Landscape) && (((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_X > L_omargin_x || ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y > L_omargin_y)) THIS.Do.M_End_page();
             else
-            AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj) ;
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj) ;
             AL4.AL4_object.Object_assign_hard( ref L_params, C_Report.St_page_attr.New().Obj);
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_width = (THIS.hard_link.Obj).F_page_width;
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_height = (THIS.hard_link.Obj).F_page_height;
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Landscape = (THIS.hard_link.Obj).F_Landscape;
-            (THIS.hard_link.Obj.write).F_page_attr.set_obj( (THIS.hard_link.Obj).F_page_attr.Count-1, L_params);
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_width = ((C_Report)THIS.hard_link.Obj).F_page_width;
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_height = ((C_Report)THIS.hard_link.Obj).F_page_height;
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Landscape = ((C_Report)THIS.hard_link.Obj).F_Landscape;
+            ((C_Report)THIS.hard_link.Obj.write).F_page_attr.set_obj( ((C_Report)THIS.hard_link.Obj).F_page_attr.Count-1, L_params);
          }
          finally
          {
@@ -1501,21 +1501,21 @@ namespace AL4_project {
       }
       public virtual void M_Set_margins( AL4.Ref_obj X_Value) {
          
-         (THIS.hard_link.Obj.write).F_page_margin_left = ((C_Report.St_margins)X_Value.Obj).f_Left;
-         (THIS.hard_link.Obj.write).F_page_margin_right = ((C_Report.St_margins)X_Value.Obj).f_Right;
-         (THIS.hard_link.Obj.write).F_page_margin_top = ((C_Report.St_margins)X_Value.Obj).f_Top;
-         (THIS.hard_link.Obj.write).F_page_margin_bottom = ((C_Report.St_margins)X_Value.Obj).f_Bottom;
+         ((C_Report)THIS.hard_link.Obj.write).F_page_margin_left = ((C_Report.St_margins)X_Value.Obj).f_Left;
+         ((C_Report)THIS.hard_link.Obj.write).F_page_margin_right = ((C_Report.St_margins)X_Value.Obj).f_Right;
+         ((C_Report)THIS.hard_link.Obj.write).F_page_margin_top = ((C_Report.St_margins)X_Value.Obj).f_Top;
+         ((C_Report)THIS.hard_link.Obj.write).F_page_margin_bottom = ((C_Report.St_margins)X_Value.Obj).f_Bottom;
       }
       public virtual int M_Count() {
          
          int R_tc = 0;
-         R_tc = (THIS.hard_link.Obj).F_page_attr.Count;
+         R_tc = ((C_Report)THIS.hard_link.Obj).F_page_attr.Count;
          return R_tc;
       }
       public virtual int M_Page_number() {
          
          int R_pn = 0;
-         R_pn = (THIS.hard_link.Obj).F_page+1;
+         R_pn = ((C_Report)THIS.hard_link.Obj).F_page+1;
          return R_pn;
       }
       /// <summary>
@@ -1526,10 +1526,10 @@ namespace AL4_project {
          
          try {
             THIS.Do.M_page_ended();
-            (THIS.hard_link.Obj.write).F_page += 1;
-            (THIS.hard_link.Obj.write).F_last_page = (THIS.hard_link.Obj).F_page;
-            AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
-            (THIS.hard_link.Obj.write).F_page_attr.Add( ((C_Report.St_page_attr)(THIS.hard_link.Obj).F_page_attr.get_obj((THIS.hard_link.Obj).F_page_attr.Count-1).Obj).Clone());
+            ((C_Report)THIS.hard_link.Obj.write).F_page += 1;
+            ((C_Report)THIS.hard_link.Obj.write).F_last_page = ((C_Report)THIS.hard_link.Obj).F_page;
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
+            ((C_Report)THIS.hard_link.Obj.write).F_page_attr.Add( ((C_Report.St_page_attr)((C_Report)THIS.hard_link.Obj).F_page_attr.get_obj(((C_Report)THIS.hard_link.Obj).F_page_attr.Count-1).Obj).Clone());
             THIS.Do.M_page_started();
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
@@ -1545,31 +1545,31 @@ namespace AL4_project {
          AL4.Ref_obj L_origin = C_Geometry.St_point.New() ;
          AL4.Ref_obj L_params = C_Report.St_page_attr.New() ;
          try {
-            (THIS.hard_link.Obj).F_page_attr.Clear();
-            (THIS.hard_link.Obj.write).F_page = 0;
-            (THIS.hard_link.Obj.write).F_last_page = 0;
-            (THIS.hard_link.Obj).F_all_commands.Clear();
-            (THIS.hard_link.Obj).F_all_text.Clear();
-            (THIS.hard_link.Obj.write).F_page_margin_left = 56.6;
-            (THIS.hard_link.Obj.write).F_page_margin_right = 28.34;
-            (THIS.hard_link.Obj.write).F_page_margin_top = 28.34;
-            (THIS.hard_link.Obj.write).F_page_margin_bottom = 28.34;
-            (THIS.hard_link.Obj.write).F_Landscape = false;
+            ((C_Report)THIS.hard_link.Obj).F_page_attr.Clear();
+            ((C_Report)THIS.hard_link.Obj.write).F_page = 0;
+            ((C_Report)THIS.hard_link.Obj.write).F_last_page = 0;
+            ((C_Report)THIS.hard_link.Obj).F_all_commands.Clear();
+            ((C_Report)THIS.hard_link.Obj).F_all_text.Clear();
+            ((C_Report)THIS.hard_link.Obj.write).F_page_margin_left = 56.6;
+            ((C_Report)THIS.hard_link.Obj.write).F_page_margin_right = 28.34;
+            ((C_Report)THIS.hard_link.Obj.write).F_page_margin_top = 28.34;
+            ((C_Report)THIS.hard_link.Obj.write).F_page_margin_bottom = 28.34;
+            ((C_Report)THIS.hard_link.Obj.write).F_Landscape = false;
             AL4.AL4_object.Object_assign_hard( ref L_origin, C_Geometry.M_Pt(0, 0).Obj);
             // M_Set_page overwrites the last entry of F_page_attr, which was just cleared. The
             // entry for page 0 is added afterwards.
             THIS.Do.M_Set_page( ((byte)C_Report.C_Page_format.Ax_P), L_origin, false);
-            AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
             AL4.AL4_object.Object_assign_hard( ref L_params, C_Report.St_page_attr.New().Obj);
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_width = (THIS.hard_link.Obj).F_page_width;
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_height = (THIS.hard_link.Obj).F_page_height;
-            ((C_Report.St_page_attr)L_params.Obj.write).f_Landscape = (THIS.hard_link.Obj).F_Landscape;
-            (THIS.hard_link.Obj.write).F_page_attr.Add( L_params);
-            AL4.AL4_object.Object_assign_hard( ref (THIS.hard_link.Obj.write).F_margins, C_Report.St_margins.New().Obj);
-            ((C_Report.St_margins)(THIS.hard_link.Obj).F_margins.Obj.write).f_Left = 4;
-            ((C_Report.St_margins)(THIS.hard_link.Obj).F_margins.Obj.write).f_Right = 4;
-            ((C_Report.St_margins)(THIS.hard_link.Obj).F_margins.Obj.write).f_Top = 0;
-            ((C_Report.St_margins)(THIS.hard_link.Obj).F_margins.Obj.write).f_Bottom = 0;
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_width = ((C_Report)THIS.hard_link.Obj).F_page_width;
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Page_height = ((C_Report)THIS.hard_link.Obj).F_page_height;
+            ((C_Report.St_page_attr)L_params.Obj.write).f_Landscape = ((C_Report)THIS.hard_link.Obj).F_Landscape;
+            ((C_Report)THIS.hard_link.Obj.write).F_page_attr.Add( L_params);
+            AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_margins, C_Report.St_margins.New().Obj);
+            ((C_Report.St_margins)((C_Report)THIS.hard_link.Obj).F_margins.Obj.write).f_Left = 4;
+            ((C_Report.St_margins)((C_Report)THIS.hard_link.Obj).F_margins.Obj.write).f_Right = 4;
+            ((C_Report.St_margins)((C_Report)THIS.hard_link.Obj).F_margins.Obj.write).f_Top = 0;
+            ((C_Report.St_margins)((C_Report)THIS.hard_link.Obj).F_margins.Obj.write).f_Bottom = 0;
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
@@ -1597,15 +1597,15 @@ namespace AL4_project {
          try {
             // Landscape pages are laid out in turned coordinates, so the canvas is rotated before
             // drawing.
-            if ( ((C_Report.St_page_attr)(THIS.hard_link.Obj).F_page_attr.get_obj(X_Index).Obj).f_Landscape) {
-               ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rotate(90);
+            if ( ((C_Report.St_page_attr)((C_Report)THIS.hard_link.Obj).F_page_attr.get_obj(X_Index).Obj).f_Landscape) {
+               ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rotate(90);
             }
-            AL4.AL4_object.Object_assign_hard( ref L_old_font, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
+            AL4.AL4_object.Object_assign_hard( ref L_old_font, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Font.Obj);
             AL4.AL4_object.Object_assign_hard( ref L_r, C_Geometry.St_rect.New().Obj);
-            {int _for_low=0, _for_up=(THIS.hard_link.Obj).F_all_commands.Count-1+1;Xi=_for_low-1;
+            {int _for_low=0, _for_up=((C_Report)THIS.hard_link.Obj).F_all_commands.Count-1+1;Xi=_for_low-1;
                while (++Xi < _for_up) {
                   if ( AL4.AL4_system.global_activity_counter-- < 0) AL4.AL4_system.check_long_operation();
-                  AL4.AL4_object.Object_assign_hard( ref L_command, ((C_Report.St_command)(THIS.hard_link.Obj).F_all_commands.get_obj(Xi).Obj).Clone().Obj);
+                  AL4.AL4_object.Object_assign_hard( ref L_command, ((C_Report.St_command)((C_Report)THIS.hard_link.Obj).F_all_commands.get_obj(Xi).Obj).Clone().Obj);
                   if ( ((C_Report.St_command)L_command.Obj).f_Page == X_Index) {
                      switch( ((C_Report.St_command)L_command.Obj).f_Kind) {
                         case 0 /* Fill */: 
@@ -1613,35 +1613,35 @@ namespace AL4_project {
                            AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_r.Obj.write).f_Loc, ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).Clone().Obj);
                            ((C_Geometry.St_rect)L_r.Obj.write).f_Width = ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_X-((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_X;
                            ((C_Geometry.St_rect)L_r.Obj.write).f_Height = ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_Y-((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_Y;
-                           byte sold_pen_style = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Pen_style ;
+                           byte sold_pen_style = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Pen_style ;
                            try {
-                              ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_style = ((byte)C_Canvas.C_Pen_style.Solid);
-                              int sold_background = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Background ;
+                              ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_style = ((byte)C_Canvas.C_Pen_style.Solid);
+                              int sold_background = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Background ;
                               try {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Report.St_command)L_command.Obj).f_Color;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Report.St_command)L_command.Obj).f_Color;
                                  // Colour 0 counts as no fill, just as transparency does.
                                  if ( !((C_Report.St_command)L_command.Obj).f_Transparent && ((C_Report.St_command)L_command.Obj).f_Color != 0) {
-                                    ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r);
+                                    ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r);
                                  }
                               }
                               finally
                               {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = sold_background;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = sold_background;
                               }
                            }
                            finally
                            {
-                              ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_style = sold_pen_style;
+                              ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_style = sold_pen_style;
                            }
                            break;
                         case 1 /* Stroke */: 
                            L_wline = AL4.AL4_system.Safe_div(((C_Report.St_command)L_command.Obj).f_Line_width,2);
-                           int sold_foreground = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground ;
+                           int sold_foreground = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground ;
                            try {
-                              ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = ((C_Report.St_command)L_command.Obj).f_Color;
-                              int sold_Background1 = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Background ;
+                              ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = ((C_Report.St_command)L_command.Obj).f_Color;
+                              int sold_Background1 = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Background ;
                               try {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Report.St_command)L_command.Obj).f_Color;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = ((C_Report.St_command)L_command.Obj).f_Color;
                                  // Vertical and horizontal strokes are drawn as filled rectangles
                                  // with half the line width, placed on the outer side of the
                                  // point. Only slanted strokes use a pen. For example, a width of
@@ -1651,35 +1651,35 @@ namespace AL4_project {
                                     AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_r_0.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_X-L_wline, C_Sorting.M_Minimum_of_two_real_values( ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_Y, ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_Y)).Obj);
                                     ((C_Geometry.St_rect)L_r_0.Obj.write).f_Width = L_wline;
                                     ((C_Geometry.St_rect)L_r_0.Obj.write).f_Height = C_Mathematics.M_Absolute_number(((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_Y-((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_Y);
-                                    ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r_0);
+                                    ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r_0);
                                  } else
                                   if ( C_Mathematics.M_Almost_eq(((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_Y, ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_Y)) {
                                     AL4.AL4_object.Object_assign_hard( ref L_r_1, C_Geometry.St_rect.New().Obj);
                                     AL4.AL4_object.Object_assign_hard( ref ((C_Geometry.St_rect)L_r_1.Obj.write).f_Loc, C_Geometry.M_Pt(C_Sorting.M_Minimum_of_two_real_values(((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_X, ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_X), ((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_Y-L_wline).Obj);
                                     ((C_Geometry.St_rect)L_r_1.Obj.write).f_Width = C_Mathematics.M_Absolute_number(((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point2.Obj).f_X-((C_Geometry.St_point)((C_Report.St_command)L_command.Obj).f_Point1.Obj).f_X);
                                     ((C_Geometry.St_rect)L_r_1.Obj.write).f_Height = L_wline;
-                                    ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r_1);
+                                    ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Rect( L_r_1);
                                  } else
                                  {
-                                    double sold_Pen_width0 = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Pen_width ;
+                                    double sold_Pen_width0 = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Pen_width ;
                                     try {
-                                       ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = C_Canvas.M_Pixels_to_points(((C_Report.St_command)L_command.Obj).f_Line_width);
-                                       ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Line( ((C_Report.St_command)L_command.Obj).f_Point1, ((C_Report.St_command)L_command.Obj).f_Point2);
+                                       ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = C_Canvas.M_Pixels_to_points(((C_Report.St_command)L_command.Obj).f_Line_width);
+                                       ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Line( ((C_Report.St_command)L_command.Obj).f_Point1, ((C_Report.St_command)L_command.Obj).f_Point2);
                                     }
                                     finally
                                     {
-                                       ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = sold_Pen_width0;
+                                       ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Pen_width = sold_Pen_width0;
                                     }
                                  }
                               }
                               finally
                               {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = sold_Background1;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Background = sold_Background1;
                               }
                            }
                            finally
                            {
-                              ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = sold_foreground;
+                              ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = sold_foreground;
                            }
                            break;
                         case 2 /* Text */: 
@@ -1691,14 +1691,14 @@ namespace AL4_project {
                               if ( (((C_Report.St_command)L_command.Obj).f_Font_style&2) != 0) L_style += "I";
                               if ( (((C_Report.St_command)L_command.Obj).f_Font_style&4) != 0) L_style += "U";
                               if ( (((C_Report.St_command)L_command.Obj).f_Font_style&8) != 0) L_style += "S";
-                              int sold_Foreground0 = ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground ;
+                              int sold_Foreground0 = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground ;
                               try {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = ((C_Report.St_command)L_command.Obj).f_Color;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = ((C_Report.St_command)L_command.Obj).f_Color;
                                  // A fresh font is built for each text command from the face
                                  // index, size and style bits. A size of 1 or below falls back to
                                  // 10.
-                                 AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font((THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_command)L_command.Obj).f_Font_face_index), 10).Obj);
-                                 AL4.AL4_object.Object_assign_weak( ref ((C_Font)L_font_mod.Obj.write).F_Canvas_, (THIS.hard_link.Obj).F_Canvas.Obj);
+                                 AL4.AL4_object.Object_assign_hard_noincref( ref L_font_mod, C_Font.M_New_font(((C_Report)THIS.hard_link.Obj).F_all_font_faces.get_str(((C_Report.St_command)L_command.Obj).f_Font_face_index), 10).Obj);
+                                 AL4.AL4_object.Object_assign_weak( ref ((C_Font)L_font_mod.Obj.write).F_Canvas_, ((C_Report)THIS.hard_link.Obj).F_Canvas.Obj);
                                  if ( ((C_Report.St_command)L_command.Obj).f_Font_size > 1) {
                                     ((C_Font)L_font_mod.Obj.write).F_Size = ((C_Report.St_command)L_command.Obj).f_Font_size;
                                  } else
@@ -1708,30 +1708,30 @@ namespace AL4_project {
                                  if ( !"".Equals( L_style)) {
                                     ((C_Font)L_font_mod.Obj).Do.M_Set_styles( L_style);
                                  }
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_font_mod);
                                  AL4.Ref_obj s_old_clip = C_Geometry.St_rect.NoneObj_St_rect.hard_link ;
-                                 AL4.AL4_object.Object_assign_hard( ref s_old_clip, ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).F_Clip.Obj);
+                                 AL4.AL4_object.Object_assign_hard( ref s_old_clip, ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Clip.Obj);
                                  try {
                                     // L_r holds the most recent fill rectangle on this page, so
                                     // text is clipped to the cell whose fill came just before it.
                                     if ( ((C_Geometry.St_rect)L_r.Obj).f_Width > 0 && ((C_Geometry.St_rect)L_r.Obj).f_Height > 0) {
-                                       AL4.AL4_object.Object_assign_hard( ref ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, ((C_Geometry.St_rect)L_r.Obj).Clone().Obj);
+                                       AL4.AL4_object.Object_assign_hard( ref ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, ((C_Geometry.St_rect)L_r.Obj).Clone().Obj);
                                     }
                                     if ( ((C_Report.St_command)L_command.Obj).f_Show_pages_count) {
-                                       ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Text( ((C_Report.St_command)L_command.Obj).f_Point1, AL4.AL4_system.Str(THIS.Do.M_Count()));
+                                       ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Text( ((C_Report.St_command)L_command.Obj).f_Point1, AL4.AL4_system.Str(THIS.Do.M_Count()));
                                     } else
                                     {
-                                       ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Text( ((C_Report.St_command)L_command.Obj).f_Point1, (THIS.hard_link.Obj).F_all_text.get_str(Xi));
+                                       ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Text( ((C_Report.St_command)L_command.Obj).f_Point1, ((C_Report)THIS.hard_link.Obj).F_all_text.get_str(Xi));
                                     }
                                  }
                                  finally
                                  {
-                                    AL4.AL4_object.Object_assign_hard( ref ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, s_old_clip.Obj);
+                                    AL4.AL4_object.Object_assign_hard( ref ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Clip, s_old_clip.Obj);
                                  }
                               }
                               finally
                               {
-                                 ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = sold_Foreground0;
+                                 ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = sold_Foreground0;
                               }
                            }
                            break;
@@ -1739,7 +1739,7 @@ namespace AL4_project {
                   }
                }
             }
-            ((C_Canvas)(THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_old_font);
+            ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Set_font( L_old_font);
          } catch( System.OutOfMemoryException _l_err) {
             AL4.AL4_system.Any_exception( _l_err); if ( AL4.AL4_system.Recursion_counter > 1) throw;
          }
@@ -1759,7 +1759,7 @@ namespace AL4_project {
       public virtual bool M_Generated() {
          
          bool R_tf = false;
-         R_tf = (THIS.hard_link.Obj).F_all_commands.Count > 0;
+         R_tf = ((C_Report)THIS.hard_link.Obj).F_all_commands.Count > 0;
          return R_tf;
       }
       public virtual void M_page_started() {

@@ -46,10 +46,10 @@ namespace AL4_project
             {
                 {
 // ---- PU_INLINE_FOR_C: BEGIN
-int PU_INLINE_FOR_0 = THIS.hard_link.Obj.F_Text.Count;
+int PU_INLINE_FOR_0 = ((C_Indexed_classes)THIS.hard_link.Obj).F_Text.Count;
 // Records each line whose first character is "/" as a class start, in ascending order.
 for (int I = 0; I < PU_INLINE_FOR_0; I = I + 1) {
- s = THIS.hard_link.Obj.F_Text.get_str(I);
+ s = ((C_Indexed_classes)THIS.hard_link.Obj).F_Text.get_str(I);
 
  {
   // Counts work down and checks now and then whether a long operation should be interrupted.
@@ -59,7 +59,7 @@ for (int I = 0; I < PU_INLINE_FOR_0; I = I + 1) {
   }
   if ("/".Equals(AL4.AL4_system.Single_symbol(s, 0)))
   {
-   THIS.hard_link.Obj.write.F_class_start.Add(I);
+   ((C_Indexed_classes)THIS.hard_link.Obj.write).F_class_start.Add(I);
   }
  }
 }
@@ -137,9 +137,9 @@ for (int J = 0; J < PU_INLINE_FOR_3; J = J + 1) {
                 }
                 {
 // ---- PU_INLINE_FOR_C: BEGIN
-int PU_INLINE_FOR_4 = THIS.hard_link.Obj.F_class_start.Count;
+int PU_INLINE_FOR_4 = ((C_Indexed_classes)THIS.hard_link.Obj).F_class_start.Count;
 for (int K = 0; K < PU_INLINE_FOR_4; K = K + 1) {
- lv_I_src = THIS.hard_link.Obj.F_class_start.get_int(K);
+ lv_I_src = ((C_Indexed_classes)THIS.hard_link.Obj).F_class_start.get_int(K);
 
  {
   if (--AL4.AL4_system.global_activity_counter < 0)
@@ -148,7 +148,7 @@ for (int K = 0; K < PU_INLINE_FOR_4; K = K + 1) {
   }
   // The alias header sits on the line just after the "/" line.
   lv_I_src = lv_I_src + 1;
-  lv_S_src = THIS.hard_link.Obj.F_Text.get_str(lv_I_src);
+  lv_S_src = ((C_Indexed_classes)THIS.hard_link.Obj).F_Text.get_str(lv_I_src);
   // Takes the text between the first "{" and the first "}" on the header line.
   lv_S_src = AL4.AL4_system.Substring(lv_S_src, AL4.AL4_system.Find_str(lv_S_src, "{") + 1, AL4.AL4_system.Find_str(lv_S_src, "}") - 1);
   lv_Strs_src.Delete_range(0, int.MaxValue);
@@ -172,12 +172,12 @@ for (int L = 0; L < PU_INLINE_FOR_5; L = L + 1) {
   // On a match the aliases are stored again in a trimmed, canonical "{a|b}" form.
   if (C_Indexed_classes.M_same_name(lv_Strs_src, lv_Strs))
   {
-   THIS.hard_link.Obj.write.F_Current_class = "{" + C_String_functions.M_Merge(lv_Strs_src, "|") + "}";
+   ((C_Indexed_classes)THIS.hard_link.Obj.write).F_Current_class = "{" + C_String_functions.M_Merge(lv_Strs_src, "|") + "}";
    // The start goes back to the "/" line itself.
-   THIS.hard_link.Obj.write.F_Source_start = lv_I_src - 1;
+   ((C_Indexed_classes)THIS.hard_link.Obj.write).F_Source_start = lv_I_src - 1;
    // Ends at the next class start. For the last class K + 1 is beyond the list, so get_int is
    // called with an index one past the end.
-   THIS.hard_link.Obj.write.F_source_end = THIS.hard_link.Obj.F_class_start.get_int(K + 1);
+   ((C_Indexed_classes)THIS.hard_link.Obj.write).F_source_end = ((C_Indexed_classes)THIS.hard_link.Obj).F_class_start.get_int(K + 1);
    M_Want_class = true;
    return M_Want_class;
   }
@@ -212,7 +212,7 @@ for (int L = 0; L < PU_INLINE_FOR_5; L = L + 1) {
             try
             {
                 // Returns the class chosen by the last successful M_Want_class, in "{a|b}" form.
-                M_Class_name = THIS.hard_link.Obj.F_Current_class;
+                M_Class_name = ((C_Indexed_classes)THIS.hard_link.Obj).F_Current_class;
 
                 return M_Class_name;
             }
