@@ -63,7 +63,7 @@ namespace AL4_project
             int iend = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i = 0; i < iend; i++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               THIS.Do.M_calculate_column_size(C_columns, true);
               if (!((C_Info_control)C_columns.Obj).F_Custom_size)
@@ -71,7 +71,7 @@ namespace AL4_project
                 ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Width = C_Sorting.M_Maximum_of_two_values(((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width, 60);
                 ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Height = C_Sorting.M_Maximum_of_two_values(((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Height, 20);
               }
-              ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(0, 0).Obj);
+              AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(0, 0).Obj);
               ((C_Info_control)C_columns.Obj.write).F_Add_w = 0;
               ((C_Info_control)C_columns.Obj.write).F_Add_h = 0;
               switch (((C_Info_control)C_columns.Obj).F_Layout)
@@ -99,11 +99,11 @@ namespace AL4_project
           {
             // Only top-level, non-splitter columns become the previous neighbour, so nested
             // columns and splitters placed between two columns are skipped when sizing a splitter.
-            C_previous_column.Object_assign_hard(C_Info_control.NoneObj_C_Info_control.hard_link.Obj);
+            AL4_object.Object_assign_hard(ref C_previous_column, C_Info_control.NoneObj_C_Info_control.hard_link.Obj);
             int iend_1 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_1 = 0; i_1 < iend_1; i_1++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_1).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_1).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -112,7 +112,7 @@ namespace AL4_project
                   // A splitter takes the next child in F_Child_ as its neighbour, so a splitter
                   // must not be the last child; it is then sized to the larger of the columns on
                   // either side.
-                  C_Column.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_1 + 1).Obj);
+                  AL4_object.Object_assign_hard(ref C_Column, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_1 + 1).Obj);
                   // Layouts 3 and 4 stack vertically, so their splitter spans the wider neighbour;
                   // every other splitter spans the taller one.
                   if (AL4_system.ArrayContains(new byte[] {3,4}, ((C_Info_control)C_columns.Obj).F_Layout))
@@ -126,7 +126,7 @@ namespace AL4_project
                 }
                 else
                 {
-                  C_previous_column.Object_assign_hard(C_columns.Obj);
+                  AL4_object.Object_assign_hard(ref C_previous_column, C_columns.Obj);
                 }
               }
             }
@@ -135,7 +135,7 @@ namespace AL4_project
             int iend_2 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_2 = 0; i_2 < iend_2; i_2++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_2).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_2).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -143,7 +143,7 @@ namespace AL4_project
                   int iend_3 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
                   for (int j = 0; j < iend_3; j++)
                   {
-                    C_Child_column.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(j).Obj);
+                    AL4_object.Object_assign_hard(ref C_Child_column, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(j).Obj);
                     if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
                     if (((C_Info_control)C_Child_column.Obj).F_Nesting_in_.Obj == C_columns.Obj)
                     {
@@ -195,7 +195,7 @@ namespace AL4_project
           int iend_4 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
           for (int i_3 = 0; i_3 < iend_4; i_3++)
           {
-            C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_3).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_3).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
             {
@@ -275,7 +275,7 @@ namespace AL4_project
           int iend_5 = Directed_fill.Count;
           for (int i_4 = 0; i_4 < iend_5; i_4++)
           {
-            C_columns.Object_assign_hard(Directed_fill.get_obj(i_4).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, Directed_fill.get_obj(i_4).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
             {
@@ -291,13 +291,13 @@ namespace AL4_project
           int iend_6 = Directed_left.Count;
           for (int i_5 = 0; i_5 < iend_6; i_5++)
           {
-            C_columns.Object_assign_hard(Directed_left.get_obj(i_5).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, Directed_left.get_obj(i_5).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
             {
               // Left columns go from x = 1 towards the right, and the lowest bottom, including
               // nested height, is kept so that title columns can go below it.
-              ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(V_V_x_pos_left, V_V_x_pos_fill).Obj);
+              AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(V_V_x_pos_left, V_V_x_pos_fill).Obj);
               V_V_x_pos_left = V_V_x_pos_left + ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width + 2;
               V_Y_pos_fill_bottom = C_Sorting.M_Maximum_of_two_values(V_Y_pos_fill_bottom, C_Geometry.M_Bottom(((C_Info_control)C_columns.Obj).F_Draw_bounds) + ((C_Info_control)C_columns.Obj).F_Add_h);
               V_V_x_pos_right = V_V_x_pos_left;
@@ -308,7 +308,7 @@ namespace AL4_project
           int iend_7 = Directed_right.Count;
           for (int i_6 = 0; i_6 < iend_7; i_6++)
           {
-            C_columns.Object_assign_hard(Directed_right.get_obj(i_6).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, Directed_right.get_obj(i_6).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
             {
@@ -316,7 +316,7 @@ namespace AL4_project
               // right columns overlap by 2 points rather than leaving a gap; widths 50 then 40
               // from 200 give x = 152 and then 114.
               V_V_x_pos_right = V_V_x_pos_right - (((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width - 2);
-              ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(V_V_x_pos_right, V_V_x_pos_fill).Obj);
+              AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(V_V_x_pos_right, V_V_x_pos_fill).Obj);
             }
           }
           {
@@ -326,9 +326,9 @@ namespace AL4_project
             // middle columns are placed later, beside the drawn ones.
             while (i_7 < iend_8)
             {
-              C_columns.Object_assign_hard(Directed_middle.get_obj(i_7).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, Directed_middle.get_obj(i_7).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
-              ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(V_V_x_pos_left, V_V_x_pos_fill).Obj);
+              AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(V_V_x_pos_left, V_V_x_pos_fill).Obj);
               // A middle column with no fixed size takes the shared middle area less the room its
               // nested children need.
               if (((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Bounds.Obj).f_Width <= 0)
@@ -351,7 +351,7 @@ namespace AL4_project
           // the body and earlier ones go below it.
           for (int i_8 = AL4_system.imin(Directed_title.Count-1, Directed_title.Count-1); i_8 > -1; i_8-= 1)
           {
-            C_columns.Object_assign_hard(Directed_title.get_obj(i_8).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, Directed_title.get_obj(i_8).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
             {
@@ -363,7 +363,7 @@ namespace AL4_project
             int iend_9 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_9 = 0; i_9 < iend_9; i_9++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_9).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_9).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -399,7 +399,7 @@ namespace AL4_project
             int iend_10 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_10 = 0; i_10 < iend_10; i_10++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_10).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_10).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (!AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -407,7 +407,7 @@ namespace AL4_project
                 {
                   // A nested fill child goes at the parent's top-left, takes the parent's width,
                   // and pushes the parent's own origin down by the child's height.
-                  ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Width;
                   ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj.write).f_Loc.Obj.write).f_Y = ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Height;
                 }
@@ -415,7 +415,7 @@ namespace AL4_project
                 {
                   // A nested left child goes at the parent's origin, takes its height, and pushes
                   // the parent's origin right by the child's width.
-                  ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Height = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Height;
                   ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj.write).f_Loc.Obj.write).f_X = ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width;
                 }
@@ -429,7 +429,7 @@ namespace AL4_project
             int iend_11 = AL4_system.imin(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count-1, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count-1);
             for (int i_11 = iend_11; i_11 > -1; i_11-= 1)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_11).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_11).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (!AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -442,7 +442,7 @@ namespace AL4_project
                 else if (((C_Info_control)C_columns.Obj).F_Layout == 4)
                 {
                   ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj.write).F_Add_h = ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_h - ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Height;
-                  ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(C_Geometry.M_Left(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds), C_Geometry.M_Bottom(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds) + ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_h).Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(C_Geometry.M_Left(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds), C_Geometry.M_Bottom(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds) + ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_h).Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Width;
                 }
                 else if (((C_Info_control)C_columns.Obj).F_Layout == 1)
@@ -452,26 +452,26 @@ namespace AL4_project
                 else if (((C_Info_control)C_columns.Obj).F_Layout == 2)
                 {
                   ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj.write).F_Add_w = ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_w - ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width;
-                  ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(C_Geometry.M_Right(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds) + ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_w, C_Geometry.M_Top(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds)).Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(C_Geometry.M_Right(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds) + ((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Add_w, C_Geometry.M_Top(((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds)).Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Height = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Height;
                 }
               }
             }
           }
-          C_Canvas__b__1.Object_assign_hard(((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).F_Canvas.Obj);
+          AL4_object.Object_assign_hard(ref C_Canvas__b__1, ((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).F_Canvas.Obj);
           // The transform is reset and then shifted by the visible area's origin, so everything
           // after this draws in content coordinates whatever the scroll position.
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Reset_transform();
-          C_Rectangle__b__2.Object_assign_hard(((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).Do.M_Visible_area().Obj);
+          AL4_object.Object_assign_hard(ref C_Rectangle__b__2, ((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).Do.M_Visible_area().Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Offset(-((C_Geometry.St_point)((C_Geometry.St_rect)C_Rectangle__b__2.Obj).f_Loc.Obj).f_X, -((C_Geometry.St_point)((C_Geometry.St_rect)C_Rectangle__b__2.Obj).f_Loc.Obj).f_Y);
-          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Units = (int)AL4.Unit_type.Points;
+          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Units = 0;
           ((C_Font)((C_Canvas)C_Canvas__b__1.Obj).F_Font.Obj.write).F_Face = "Tahoma";
           ((C_Font)((C_Canvas)C_Canvas__b__1.Obj).F_Font.Obj.write).F_Size = 8;
           ((C_Font)((C_Canvas)C_Canvas__b__1.Obj).F_Font.Obj).Do.M_Set_styles("");
           // This measures the title in points with 8-point Tahoma and centres it in the 16-point
           // caption.
-          C_Rectangle2__b__3.Object_assign_hard(((C_Canvas)C_Canvas__b__1.Obj).Do.M_Measure(C_Designer.M_Unquoted(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Title)).Obj);
-          C_Content_Position__b__4.Object_assign_hard(C_Geometry.M_Pt(2, AL4_system.Safe_div_int(V_column_title_height, 2) - AL4_system.Safe_div(((C_Geometry.St_rect)C_Rectangle2__b__3.Obj).f_Height, 2)).Obj);
+          AL4_object.Object_assign_hard(ref C_Rectangle2__b__3, ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Measure(C_Designer.M_Unquoted(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Title)).Obj);
+          AL4_object.Object_assign_hard(ref C_Content_Position__b__4, C_Geometry.M_Pt(2, AL4_system.Safe_div_int(V_column_title_height, 2) - AL4_system.Safe_div(((C_Geometry.St_rect)C_Rectangle2__b__3.Obj).f_Height, 2)).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Text(C_Content_Position__b__4, C_Designer.M_Unquoted(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Title));
           V_max_child_height = 0;
           V_max_child_width = 0;
@@ -480,7 +480,7 @@ namespace AL4_project
             int iend_12 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_12 = 0; i_12 < iend_12; i_12++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_12).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_12).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -511,7 +511,7 @@ namespace AL4_project
             int iend_13 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_13 = 0; i_13 < iend_13; i_13++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_13).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_13).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (AL4_system.Is_none(((C_Info_control)C_columns.Obj).F_Nesting_in_))
               {
@@ -528,7 +528,7 @@ namespace AL4_project
           int iend_14 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
           for (int i_14 = 0; i_14 < iend_14; i_14++)
           {
-            C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_14).Obj);
+            AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_14).Obj);
             if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
             // Nested columns are drawn too, but among middle columns only the first one is drawn
             // in this pass.
@@ -570,7 +570,7 @@ namespace AL4_project
             int iend_15 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
             for (int i_15 = 0; i_15 < iend_15; i_15++)
             {
-              C_columns.Object_assign_hard(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_15).Obj);
+              AL4_object.Object_assign_hard(ref C_columns, ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i_15).Obj);
               if (--AL4_system.global_activity_counter < 0) {AL4_system.check_long_operation();}
               if (((C_Info_control)C_columns.Obj).F_Layout == 0)
               {
@@ -580,7 +580,7 @@ namespace AL4_project
                 }
                 else
                 {
-                  ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(V_V_x_pos_left, V_y_pos).Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, C_Geometry.M_Pt(V_V_x_pos_left, V_y_pos).Obj);
                   bool oldset_q_2 = ((C_Designer)THIS.hard_link.Obj).F_fixed_column_size;
                   try
                   {
@@ -597,29 +597,29 @@ namespace AL4_project
           // The frame is drawn in pixels, so the points extents are converted once here.
           V_l_pt__b__5 = C_Canvas.M_Points_to_pixels(V_max_child_width);
           V_height_row__b__6 = C_Canvas.M_Points_to_pixels(V_max_child_height);
-          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Units = (int)AL4.Unit_type.Pixels;
+          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Units = 1;
           ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(6);
           // The top and left edges use one system colour and the bottom and right use others, with
           // an inner line 1 pixel inside, which gives the frame its beveled look.
-          C_Start__b__7.Object_assign_hard(C_Geometry.M_Pt(0, 0).Obj);
-          C_End_point__b__8.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5, 0).Obj);
+          AL4_object.Object_assign_hard(ref C_Start__b__7, C_Geometry.M_Pt(0, 0).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point__b__8, C_Geometry.M_Pt(V_l_pt__b__5, 0).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start__b__7, C_End_point__b__8);
-          C_Start2__b__9.Object_assign_hard(C_Geometry.M_Pt(0, 0).Obj);
-          C_End_point2__b__10.Object_assign_hard(C_Geometry.M_Pt(0, V_height_row__b__6).Obj);
+          AL4_object.Object_assign_hard(ref C_Start2__b__9, C_Geometry.M_Pt(0, 0).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point2__b__10, C_Geometry.M_Pt(0, V_height_row__b__6).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start2__b__9, C_End_point2__b__10);
           ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-          C_Start3__b__11.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 3, 1).Obj);
-          C_End_point3__b__12.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 3, V_height_row__b__6 + 3).Obj);
+          AL4_object.Object_assign_hard(ref C_Start3__b__11, C_Geometry.M_Pt(V_l_pt__b__5 + 3, 1).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point3__b__12, C_Geometry.M_Pt(V_l_pt__b__5 + 3, V_height_row__b__6 + 3).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start3__b__11, C_End_point3__b__12);
-          C_Start4__b__13.Object_assign_hard(C_Geometry.M_Pt(0, V_height_row__b__6 + 3).Obj);
-          C_End_point4__b__14.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 3, V_height_row__b__6 + 3).Obj);
+          AL4_object.Object_assign_hard(ref C_Start4__b__13, C_Geometry.M_Pt(0, V_height_row__b__6 + 3).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point4__b__14, C_Geometry.M_Pt(V_l_pt__b__5 + 3, V_height_row__b__6 + 3).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start4__b__13, C_End_point4__b__14);
           ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-          C_Start5__b__15.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 2, 1).Obj);
-          C_End_point5__b__16.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 2, V_height_row__b__6 + 1).Obj);
+          AL4_object.Object_assign_hard(ref C_Start5__b__15, C_Geometry.M_Pt(V_l_pt__b__5 + 2, 1).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point5__b__16, C_Geometry.M_Pt(V_l_pt__b__5 + 2, V_height_row__b__6 + 1).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start5__b__15, C_End_point5__b__16);
-          C_Start6__b__17.Object_assign_hard(C_Geometry.M_Pt(1, V_height_row__b__6 + 2).Obj);
-          C_End_point6__b__18.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5 + 2, V_height_row__b__6 + 1).Obj);
+          AL4_object.Object_assign_hard(ref C_Start6__b__17, C_Geometry.M_Pt(1, V_height_row__b__6 + 2).Obj);
+          AL4_object.Object_assign_hard(ref C_End_point6__b__18, C_Geometry.M_Pt(V_l_pt__b__5 + 2, V_height_row__b__6 + 1).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start6__b__17, C_End_point6__b__18);
           ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(21);
           int oldvalue_color = ((C_Canvas)C_Canvas__b__1.Obj).F_Background;
@@ -636,36 +636,36 @@ namespace AL4_project
                 ((C_Canvas)C_Canvas__b__1.Obj.write).F_Background = C_Canvas.M_System_color(12);
                 ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(15);
               }
-              C_Rectangle3__b__19.Object_assign_hard(C_Geometry.St_rect.New().Obj);
-              ((C_Geometry.St_rect)C_Rectangle3__b__19.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(1, 1).Obj);
+              AL4_object.Object_assign_hard(ref C_Rectangle3__b__19, C_Geometry.St_rect.New().Obj);
+              AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)C_Rectangle3__b__19.Obj.write).f_Loc, C_Geometry.M_Pt(1, 1).Obj);
               ((C_Geometry.St_rect)C_Rectangle3__b__19.Obj.write).f_Width = V_l_pt__b__5;
               ((C_Geometry.St_rect)C_Rectangle3__b__19.Obj.write).f_Height = C_Canvas.M_Points_to_pixels(V_column_title_height) - 1;
               ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Rect(C_Rectangle3__b__19);
               ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-              C_Start7__b__20.Object_assign_hard(C_Geometry.M_Pt(1, 1 + C_Canvas.M_Points_to_pixels(V_column_title_height)).Obj);
-              C_End_point7__b__21.Object_assign_hard(C_Geometry.M_Pt(V_l_pt__b__5, 1 + C_Canvas.M_Points_to_pixels(V_column_title_height)).Obj);
+              AL4_object.Object_assign_hard(ref C_Start7__b__20, C_Geometry.M_Pt(1, 1 + C_Canvas.M_Points_to_pixels(V_column_title_height)).Obj);
+              AL4_object.Object_assign_hard(ref C_End_point7__b__21, C_Geometry.M_Pt(V_l_pt__b__5, 1 + C_Canvas.M_Points_to_pixels(V_column_title_height)).Obj);
               ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start7__b__20, C_End_point7__b__21);
               // An empty title skips the caption text, and no clip change happens then.
               if (!"".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Title))
               {
                 C_Title__b__22 = C_Designer.M_Unquoted(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Title);
                 Ref_obj oldvalue_m = C_Geometry.St_rect.NoneObj_St_rect.hard_link;
-                oldvalue_m.Object_assign_hard(((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj);
+                AL4_object.Object_assign_hard(ref oldvalue_m, ((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj);
                 try
                 {
                   // The clip is cut to the caption bar so that a long title cannot draw over the
                   // columns; the old clip comes back in finally.
-                  ((C_Canvas)C_Canvas__b__1.Obj.write).F_Clip.Object_assign_hard(C_Geometry.St_rect.New().Obj);
-                  ((C_Geometry.St_rect)((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj.write).f_Loc.Object_assign_hard(C_Geometry.M_Pt(0, 0).Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Canvas)C_Canvas__b__1.Obj.write).F_Clip, C_Geometry.St_rect.New().Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj.write).f_Loc, C_Geometry.M_Pt(0, 0).Obj);
                   ((C_Geometry.St_rect)((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj.write).f_Width = V_l_pt__b__5 + 2;
                   ((C_Geometry.St_rect)((C_Canvas)C_Canvas__b__1.Obj).F_Clip.Obj.write).f_Height = C_Canvas.M_Points_to_pixels(V_column_title_height - 1);
-                  C_Rectangle4__b__23.Object_assign_hard(((C_Canvas)C_Canvas__b__1.Obj).Do.M_Measure(C_Title__b__22).Obj);
+                  AL4_object.Object_assign_hard(ref C_Rectangle4__b__23, ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Measure(C_Title__b__22).Obj);
                   // Title y is (caption height - text height) / 2 in pixels, which centres the
                   // text vertically.
-                  C_Start8__b__24.Object_assign_hard(C_Geometry.M_Pt(C_Canvas.M_Points_to_pixels(2), AL4_system.Safe_div(C_Canvas.M_Points_to_pixels(V_column_title_height) - ((C_Geometry.St_rect)C_Rectangle4__b__23.Obj).f_Height, 2)).Obj);
+                  AL4_object.Object_assign_hard(ref C_Start8__b__24, C_Geometry.M_Pt(C_Canvas.M_Points_to_pixels(2), AL4_system.Safe_div(C_Canvas.M_Points_to_pixels(V_column_title_height) - ((C_Geometry.St_rect)C_Rectangle4__b__23.Obj).f_Height, 2)).Obj);
                   ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Text(C_Start8__b__24, C_Title__b__22);
                 }
-                finally {((C_Canvas)C_Canvas__b__1.Obj.write).F_Clip.Object_assign_hard(oldvalue_m.Obj);}
+                finally {AL4_object.Object_assign_hard(ref ((C_Canvas)C_Canvas__b__1.Obj.write).F_Clip, oldvalue_m.Obj);}
               }
             }
             finally {((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = oldvalue_color_2;}

@@ -1023,7 +1023,7 @@ namespace AL4_project {
     /// false when none matches.
     /// </summary>
     public virtual /*virtual*/  bool M_provide_markups_other_lang (string X_S, string X_Selected_id) {
-      Ref_obj<C_Other_languages> Language_in_this_file = C_Other_languages.NoneObj_C_Other_languages.hard_link;
+      Ref_obj Language_in_this_file = C_Other_languages.NoneObj_C_Other_languages.hard_link;
       string Supported_lang = "";
       int Str_len = 0;
       int J = 0;
@@ -1241,7 +1241,7 @@ namespace AL4_project {
     /// length when none is found.
     /// </summary>
     public virtual /*virtual*/  int M_find_end_of_long_comment (string X_S, int X_From) {
-      Ref_obj<C_Other_languages> Language_in_this_file = C_Other_languages.NoneObj_C_Other_languages.hard_link;
+      Ref_obj Language_in_this_file = C_Other_languages.NoneObj_C_Other_languages.hard_link;
       string Supported_lang = "";
       int Result = 0;
       try {
