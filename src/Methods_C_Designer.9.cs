@@ -24,20 +24,20 @@ public new virtual void M_append_events( int X_at, string X_ev, ArrayObjHard X_a
 	THIS.hard_link.Count += 2;
 	try {
 		xs_processed_controls.Delete_range(0,int.MaxValue); // set empty
-		for (i = X_at; i < THIS.F_Ide_source_.Get_wrapped().F_Text.Count; i++) // LOOP
+		for (i = X_at; i < ((C_Ide_source)THIS.F_Ide_source_.Obj).F_Text.Count; i++) // LOOP
 		{
 			// Decrements the shared activity counter each pass and calls check_long_operation when
 			// it falls below zero, so long scans get periodic checks.
 			if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-			s1 = C_String_functions.M_Trim(THIS.F_Ide_source_.Get_wrapped().F_Text.get_str(i));
+			s1 = C_String_functions.M_Trim(((C_Ide_source)THIS.F_Ide_source_.Obj).F_Text.get_str(i));
 			// A header starts with '['; text after it up to the matching ']' is a comma-separated
 			// list of names.
 			if ("[".Equals(AL4_system.Single_symbol(s1,0))) // IF
 			{
 				// get all names, which can be splitted by ','
-				for (int x_ind = AL4_system.imax(i + 1,0); x_ind < THIS.F_Ide_source_.Get_wrapped().F_Text.Count; x_ind++) // LOOP
+				for (int x_ind = AL4_system.imax(i + 1,0); x_ind < ((C_Ide_source)THIS.F_Ide_source_.Obj).F_Text.Count; x_ind++) // LOOP
 				{
-					s2 = THIS.F_Ide_source_.Get_wrapped().F_Text.get_str(x_ind);
+					s2 = ((C_Ide_source)THIS.F_Ide_source_.Obj).F_Text.get_str(x_ind);
 					if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
 					s2 = C_String_functions.M_Trim(s2);
 					// The test reads s1, not s2: joining stops once the text gathered so far no
@@ -67,7 +67,7 @@ public new virtual void M_append_events( int X_at, string X_ev, ArrayObjHard X_a
 					// fails both symbol checks.
 					if (string.Concat(((char)(34))).Equals(AL4_system.Single_symbol(x_current_name,0)) && string.Concat(((char)(34))).Equals(AL4_system.Single_symbol(x_current_name,x_current_name.Length - 1))) // IF
 					{
-						xt_write().F_all_ev.Add(x_current_name);
+						((C_Designer)THIS.hard_link.Obj.write).F_all_ev.Add(x_current_name);
 					} //endif
 				} //endloop
 				// A header ending in ';' or '.' closes the event list, so the scan stops there.
@@ -157,13 +157,13 @@ public new virtual void M_append_events( int X_at, string X_ev, ArrayObjHard X_a
 		} //endif
 		// The selection is cleared and the caret set to column 0 of line X_at, so the insert goes
 		// in before that line.
-		THIS.F_Ide_source_.Get_wrapped().Do.M_Reset_selection();
-		THIS.F_Ide_source_.Get_wrapped().write().F_Y_pos = X_at;
-		THIS.F_Ide_source_.Get_wrapped().write().F_X_pos = 0;
+		((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Reset_selection();
+		((C_Ide_source)THIS.F_Ide_source_.Obj.write).F_Y_pos = X_at;
+		((C_Ide_source)THIS.F_Ide_source_.Obj.write).F_X_pos = 0;
 		// insert new lines
-		THIS.F_Ide_source_.Get_wrapped().Do.M_Undo().Get_wrapped().Do.M_Group( true );
-		THIS.F_Ide_.Get_wrapped().Do.M_Insert_lines( THIS.F_Ide_source_, xt_new_lines );
-		THIS.F_Ide_source_.Get_wrapped().Do.M_Undo().Get_wrapped().Do.M_Group( false );
+		((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group( true );
+		((C_Ide_al4)THIS.F_Ide_.Obj).Do.M_Insert_lines( THIS.F_Ide_source_, xt_new_lines );
+		((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group( false );
 	} catch (System.OutOfMemoryException scan_9) {
 		AL4_system.Any_exception(scan_9);
 		// Past the outermost level the exception goes on to the caller; at the top level it is
@@ -195,26 +195,26 @@ public override byte M_key_down()
 	byte result = 0;
 	THIS.hard_link.Count += 2;
 	try {
-		if (THIS.F_Key.Get_wrapped().f_Alt) // IF
+		if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Alt) // IF
 		{
-			if (THIS.F_Key.Get_wrapped().f_Ctrl) // IF
+			if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Ctrl) // IF
 			{
-				if (THIS.F_Key.Get_wrapped().f_Special == 187) // IF
+				if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Special == 187) // IF
 				{
 					// Each step changes zoom by 0.05. Zooming out is allowed only while zoom is
 					// above 0.2, so it stops near 0.2; zooming in has no upper bound here.
-					xt_write().F_Zoom = THIS.F_Zoom + 0.05;
+					((C_Designer)THIS.hard_link.Obj.write).F_Zoom = THIS.F_Zoom + 0.05;
 					THIS.Do.M_apply_zoom(  );
 				}
-				else if (THIS.F_Key.Get_wrapped().f_Special == 189 && THIS.F_Zoom > 0.2) // IF
+				else if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Special == 189 && THIS.F_Zoom > 0.2) // IF
 				{
-					xt_write().F_Zoom = THIS.F_Zoom - 0.05;
+					((C_Designer)THIS.hard_link.Obj.write).F_Zoom = THIS.F_Zoom - 0.05;
 					THIS.Do.M_apply_zoom(  );
 				} //endif
 				return result;
 			} //endif
 			// Any other Alt key returns without reaching the Ctrl, Shift or plain key handling.
-			switch (THIS.F_Key.Get_wrapped().f_Special) {
+			switch (((C_Form.St_key_info)THIS.F_Key.Obj).f_Special) {
 				case 37:
 					THIS.Do.M_goto_previous(  );
 				break;
@@ -228,20 +228,20 @@ public override byte M_key_down()
 					return result;
 			}; // endswitch
 		} //endif
-		if (THIS.F_Key.Get_wrapped().f_Ctrl) // IF
+		if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Ctrl) // IF
 		{
 			int scan_1 = -1;
 			// Appending '\0' gives an empty f_Char a first character to switch on. The cases below
 			// then require f_Char to be exactly "L" or "U".
-			char scan_10 = string.Concat(THIS.F_Key.Get_wrapped().f_Char, '\0')[0];
+			char scan_10 = string.Concat(((C_Form.St_key_info)THIS.F_Key.Obj).f_Char, '\0')[0];
 			switch (scan_10) {
 				case 'L':
-					if ("L".Equals(THIS.F_Key.Get_wrapped().f_Char)) {
+					if ("L".Equals(((C_Form.St_key_info)THIS.F_Key.Obj).f_Char)) {
 						scan_1 = 1;
 					}
 				break;
 				case 'U':
-					if ("U".Equals(THIS.F_Key.Get_wrapped().f_Char)) {
+					if ("U".Equals(((C_Form.St_key_info)THIS.F_Key.Obj).f_Char)) {
 						scan_1 = 0;
 					}
 				break;
@@ -252,15 +252,15 @@ public override byte M_key_down()
 					// the key does nothing.
 					if (!(AL4_system.Is_none(AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link)))) // IF
 					{
-						s = C_String_functions.M_Upper(AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Get_wrapped().Do.M_Text(  ));
-						AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Get_wrapped().Do.M_Set_text( s );
+						s = C_String_functions.M_Upper(((C_Edit)AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Obj).Do.M_Text(  ));
+						((C_Edit)AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Obj).Do.M_Set_text( s );
 					} //endif
 				break;
 				case 1:
 					if (!(AL4_system.Is_none(AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link)))) // IF
 					{
-						s = C_String_functions.M_Lower(AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Get_wrapped().Do.M_Text(  ));
-						AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Get_wrapped().Do.M_Set_text( s );
+						s = C_String_functions.M_Lower(((C_Edit)AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Obj).Do.M_Text(  ));
+						((C_Edit)AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Obj).Do.M_Set_text( s );
 					} //endif
 				break;
 			} //endswitch
@@ -269,9 +269,9 @@ public override byte M_key_down()
 		} //endif
 		// Shift with an arrow key falls through to the plain key switch after moving, and those
 		// codes match no case there; any other Shift key returns at once.
-		if (THIS.F_Key.Get_wrapped().f_Shift) // IF
+		if (((C_Form.St_key_info)THIS.F_Key.Obj).f_Shift) // IF
 		{
-			switch (THIS.F_Key.Get_wrapped().f_Special) {
+			switch (((C_Form.St_key_info)THIS.F_Key.Obj).f_Special) {
 				case 38:
 					THIS.Do.M_move_up(  );
 				break;
@@ -282,10 +282,10 @@ public override byte M_key_down()
 					return result;
 			}; // endswitch
 		} //endif
-		switch (THIS.F_Key.Get_wrapped().f_Special) {
+		switch (((C_Form.St_key_info)THIS.F_Key.Obj).f_Special) {
 			case 27:
-				xt_write().F_dragging = false;
-				xt_write().F_selecting = false;
+				((C_Designer)THIS.hard_link.Obj.write).F_dragging = false;
+				((C_Designer)THIS.hard_link.Obj.write).F_selecting = false;
 				THIS.Do.M_select_parent_of_current(  );
 			break;
 			case 115:
@@ -297,7 +297,7 @@ public override byte M_key_down()
 					{
 						return result;
 					} //endif
-					AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Get_wrapped().Do.M_Set_text( s );
+					((C_Edit)AL4_system.As_obj(THIS.Do.M_sender(),C_Edit.NoneObj_C_Edit.hard_link).Obj).Do.M_Set_text( s );
 				} //endif
 			break;
 		}; // endswitch
@@ -326,13 +326,13 @@ public new virtual void M_goto_previous()
 	bool x_found = false;
 	try {
 		AL4_object.Object_assign_hard( ref xi_scan, C_Info_control.NoneObj_C_Info_control.hard_link.Obj );
-		for (int scan_1 = THIS.F_Form_info.Get_wrapped().F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
+		for (int scan_1 = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
 		{
-			AL4_object.Object_assign_hard( ref xi_t, THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(scan_0).Obj );
+			AL4_object.Object_assign_hard( ref xi_t, ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(scan_0).Obj );
 			if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
 			// Stopping at the current column leaves xi_scan on the last child of the column before
 			// it.
-			if (xi_t.Obj == THIS.F_current.Get_wrapped()) // IF
+			if (xi_t.Obj == THIS.F_current.Obj) // IF
 			{
 				break;
 			} //endif
@@ -341,7 +341,7 @@ public new virtual void M_goto_previous()
 			{
 				AL4_object.Object_assign_hard( ref xi_u, ((C_Info_control)xi_t.Obj).F_Child_.get_obj(scan_2).Obj );
 				if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-				if (xi_u.Obj == THIS.F_current.Get_wrapped()) // IF
+				if (xi_u.Obj == THIS.F_current.Obj) // IF
 				{
 					x_found = true;
 					break;
@@ -355,13 +355,13 @@ public new virtual void M_goto_previous()
 		} //endloop
 		if (AL4_system.Is_none(xi_scan)) // IF
 		{
-			AL4_object.Object_assign_hard( ref xt_write().F_current, THIS.F_Form_info.Get_wrapped() );
+			AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, THIS.F_Form_info.Obj );
 		}
 		else { // ELSE
-			AL4_object.Object_assign_hard( ref xt_write().F_current, xi_scan.Obj );
+			AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, xi_scan.Obj );
 		} //endif
 		THIS.Do.M_select_by_current(  );
-		THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+		((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 	} finally {
 		xi_scan.Ref_dec_hard();
 		xi_t.Ref_dec_hard();
@@ -380,28 +380,28 @@ public new virtual void M_goto_next()
 	bool x_found = false;
 	try {
 		// When the form itself is current, the first column becomes next.
-		s = THIS.F_Form_info.Get_wrapped() == THIS.F_current.Get_wrapped();
-		for (int scan_1 = THIS.F_Form_info.Get_wrapped().F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
+		s = THIS.F_Form_info.Obj == THIS.F_current.Obj;
+		for (int scan_1 = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
 		{
-			AL4_object.Object_assign_hard( ref xi_t, THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(scan_0).Obj );
+			AL4_object.Object_assign_hard( ref xi_t, ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(scan_0).Obj );
 			if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
 			if (s) // IF
 			{
-				AL4_object.Object_assign_hard( ref xt_write().F_current, xi_t.Obj );
+				AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, xi_t.Obj );
 				break;
 			} //endif
-			s = xi_t.Obj == THIS.F_current.Get_wrapped();
+			s = xi_t.Obj == THIS.F_current.Obj;
 			for (int scan_3 = ((C_Info_control)xi_t.Obj).F_Child_.Count, scan_2 = 0; scan_2 < scan_3; scan_2++) // LOOP
 			{
 				AL4_object.Object_assign_hard( ref xi_u, ((C_Info_control)xi_t.Obj).F_Child_.get_obj(scan_2).Obj );
 				if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
 				if (s) // IF
 				{
-					AL4_object.Object_assign_hard( ref xt_write().F_current, xi_u.Obj );
+					AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, xi_u.Obj );
 					x_found = true;
 					break;
 				} //endif
-				s = xi_u.Obj == THIS.F_current.Get_wrapped();
+				s = xi_u.Obj == THIS.F_current.Obj;
 			} //endloop
 			if (x_found) // IF
 			{
@@ -409,7 +409,7 @@ public new virtual void M_goto_next()
 			} //endif
 		} //endloop
 		THIS.Do.M_select_by_current(  );
-		THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+		((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 	} finally {
 		xi_t.Ref_dec_hard();
 		xi_u.Ref_dec_hard();
@@ -426,20 +426,20 @@ public new virtual void M_select_parent_of_current()
 	try {
 		if (AL4_system.Is_none(THIS.F_current)) // IF
 		{
-			AL4_object.Object_assign_hard( ref xt_write().F_current, THIS.F_Form_info.Get_wrapped() );
+			AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, THIS.F_Form_info.Obj );
 		} //endif
-		if (THIS.F_current.Get_wrapped() == THIS.F_Form_info.Get_wrapped()) // IF
+		if (THIS.F_current.Obj == THIS.F_Form_info.Obj) // IF
 		{
 			THIS.Do.M_select_by_current(  );
 		}
 		else { // ELSE
-			for (int scan_1 = THIS.F_Form_info.Get_wrapped().F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
+			for (int scan_1 = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
 			{
-				AL4_object.Object_assign_hard( ref xi_t, THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(scan_0).Obj );
+				AL4_object.Object_assign_hard( ref xi_t, ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(scan_0).Obj );
 				if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-				if (xi_t.Obj == THIS.F_current.Get_wrapped()) // IF
+				if (xi_t.Obj == THIS.F_current.Obj) // IF
 				{
-					AL4_object.Object_assign_hard( ref xt_write().F_current, THIS.F_Form_info.Get_wrapped() );
+					AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, THIS.F_Form_info.Obj );
 					THIS.Do.M_select_by_current(  );
 					break;
 				} //endif
@@ -447,9 +447,9 @@ public new virtual void M_select_parent_of_current()
 				{
 					AL4_object.Object_assign_hard( ref xi_u, ((C_Info_control)xi_t.Obj).F_Child_.get_obj(scan_2).Obj );
 					if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-					if (xi_u.Obj == THIS.F_current.Get_wrapped()) // IF
+					if (xi_u.Obj == THIS.F_current.Obj) // IF
 					{
-						AL4_object.Object_assign_hard( ref xt_write().F_current, xi_t.Obj );
+						AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, xi_t.Obj );
 						THIS.Do.M_select_by_current(  );
 						return ;
 					} //endif
@@ -475,11 +475,11 @@ public new virtual void M_move_up()
 		{
 			return ;
 		} //endif
-		for (int scan_1 = THIS.F_Form_info.Get_wrapped().F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
+		for (int scan_1 = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
 		{
-			AL4_object.Object_assign_hard( ref xi_X, THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(scan_0).Obj );
+			AL4_object.Object_assign_hard( ref xi_X, ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(scan_0).Obj );
 			if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-			if (xi_X.Obj == THIS.F_current.Get_wrapped()) // IF
+			if (xi_X.Obj == THIS.F_current.Obj) // IF
 			{
 				// The first column cannot move further up.
 				if (scan_0 == 0) // IF
@@ -490,12 +490,12 @@ public new virtual void M_move_up()
 				try {
 					// The column is removed first, so index scan_0-1 still points at the place
 					// just before its old position.
-					THIS.F_Form_info.Get_wrapped().F_Child_.Remove(xi_X);
-					THIS.F_Form_info.Get_wrapped().F_Child_.Insert(scan_0 - 1, xi_X);
+					((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Remove(xi_X);
+					((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Insert(scan_0 - 1, xi_X);
 					THIS.Do.M_fill_selector(  );
 					THIS.Do.M_select_by_current(  );
 					THIS.Do.M_update_construct(  );
-					THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+					((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 				} finally {
 					THIS.Do.M_resume_layout(  );
 				} //endtry
@@ -505,7 +505,7 @@ public new virtual void M_move_up()
 			{
 				AL4_object.Object_assign_hard( ref xi_u, ((C_Info_control)xi_X.Obj).F_Child_.get_obj(scan_2).Obj );
 				if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-				if (xi_u.Obj == THIS.F_current.Get_wrapped()) // IF
+				if (xi_u.Obj == THIS.F_current.Obj) // IF
 				{
 					THIS.Do.M_Suspend_layout(  );
 					try {
@@ -541,19 +541,19 @@ public new virtual void M_move_control_up( Ref_obj X_Col, int X_Index )
 		AL4_object.Object_assign_hard( ref xi_X, ((C_Info_control)X_Col.Obj).F_Child_.get_obj(X_Index).Obj );
 		if (X_Index == 0) // IF
 		{
-			i = THIS.F_Form_info.Get_wrapped().F_Child_.IndexOf(X_Col);
+			i = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.IndexOf(X_Col);
 			if (i <= 0) // IF
 			{
 				return ;
 			} //endif
 			((C_Info_control)X_Col.Obj).F_Child_.Delete(X_Index);
-			((C_Info_control)THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(i - 1).Obj).write().F_Child_.Add(xi_X);
+			((C_Info_control)((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(i - 1).Obj.write).F_Child_.Add(xi_X);
 			// Current now follows the moved child, which has changed columns.
-			AL4_object.Object_assign_hard( ref xt_write().F_current, xi_X.Obj );
+			AL4_object.Object_assign_hard( ref ((C_Designer)THIS.hard_link.Obj.write).F_current, xi_X.Obj );
 			THIS.Do.M_fill_selector(  );
 			THIS.Do.M_select_by_current(  );
 			THIS.Do.M_update_construct(  );
-			THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+			((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 			return ;
 		} //endif
 		((C_Info_control)X_Col.Obj).F_Child_.Delete(X_Index);
@@ -561,7 +561,7 @@ public new virtual void M_move_control_up( Ref_obj X_Col, int X_Index )
 		THIS.Do.M_fill_selector(  );
 		THIS.Do.M_select_by_current(  );
 		THIS.Do.M_update_construct(  );
-		THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+		((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 	} catch (System.OutOfMemoryException scan_0) {
 		AL4_system.Any_exception(scan_0);
 		if (AL4_system.Recursion_counter > 1) throw ;
@@ -588,31 +588,31 @@ public new virtual void M_move_down()
 		} //endif
 		THIS.Do.M_Suspend_layout(  );
 		try {
-			for (int scan_1 = THIS.F_Form_info.Get_wrapped().F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
+			for (int scan_1 = ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count, scan_0 = 0; scan_0 < scan_1; scan_0++) // LOOP
 			{
-				AL4_object.Object_assign_hard( ref xi_X, THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(scan_0).Obj );
+				AL4_object.Object_assign_hard( ref xi_X, ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(scan_0).Obj );
 				if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-				if (xi_X.Obj == THIS.F_current.Get_wrapped()) // IF
+				if (xi_X.Obj == THIS.F_current.Obj) // IF
 				{
-					if (xi_X.Obj == THIS.F_Form_info.Get_wrapped().F_Child_.get_obj(THIS.F_Form_info.Get_wrapped().F_Child_.Count - 1).Obj) // IF
+					if (xi_X.Obj == ((C_Info_control)THIS.F_Form_info.Obj).F_Child_.get_obj(((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Count - 1).Obj) // IF
 					{
 						break;
 					} //endif
-					THIS.F_Form_info.Get_wrapped().F_Child_.Remove(xi_X);
+					((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Remove(xi_X);
 					// After Remove, index scan_0+1 puts the column one place further along than
 					// before.
-					THIS.F_Form_info.Get_wrapped().F_Child_.Insert(scan_0 + 1, xi_X);
+					((C_Info_control)THIS.F_Form_info.Obj).F_Child_.Insert(scan_0 + 1, xi_X);
 					THIS.Do.M_fill_selector(  );
 					THIS.Do.M_select_by_current(  );
 					THIS.Do.M_update_construct(  );
-					THIS.F_Form_show.Get_wrapped().Do.M_Invalidate_all(  );
+					((C_Paintbox)THIS.F_Form_show.Obj).Do.M_Invalidate_all(  );
 					break;
 				} //endif
 				for (int scan_3 = ((C_Info_control)xi_X.Obj).F_Child_.Count, scan_2 = 0; scan_2 < scan_3; scan_2++) // LOOP
 				{
 					AL4_object.Object_assign_hard( ref xi_u, ((C_Info_control)xi_X.Obj).F_Child_.get_obj(scan_2).Obj );
 					if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
-					if (xi_u.Obj == THIS.F_current.Get_wrapped()) // IF
+					if (xi_u.Obj == THIS.F_current.Obj) // IF
 					{
 						THIS.Do.M_move_control_down(xi_X, scan_2);
 						x_found = true;
