@@ -407,7 +407,7 @@ namespace AL4_project
                 {
                   // A nested fill child goes at the parent's top-left, takes the parent's width,
                   // and pushes the parent's own origin down by the child's height.
-                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).Clone().Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Width;
                   ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj.write).f_Loc.Obj.write).f_Y = ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Height;
                 }
@@ -415,7 +415,7 @@ namespace AL4_project
                 {
                   // A nested left child goes at the parent's origin, takes its height, and pushes
                   // the parent's origin right by the child's width.
-                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Clone().Obj);
+                  AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Loc, ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).Clone().Obj);
                   ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj.write).f_Height = ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Height;
                   ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj.write).f_Loc.Obj.write).f_X = ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)C_columns.Obj).F_Nesting_in_.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((C_Info_control)C_columns.Obj).F_Draw_bounds.Obj).f_Width;
                 }
