@@ -35,7 +35,7 @@ namespace AL4_project
                         // and kept for later calls, so each is constructed at most once.
                         if (AL4_system.Is_none(THIS.F_Report_editor))
                         {
-                            AL4_object.Object_assign_hard(ref THIS.write.F_Report_editor, C_Report_editor.New().Obj);
+                            AL4_object.Object_assign_hard(ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_Report_editor, C_Report_editor.New().Obj);
                             // Screen and IDE links are assigned weak before CONSTRUCT runs, so the
                             // child can reach both during construction without holding the IDE
                             // alive.
@@ -52,12 +52,12 @@ namespace AL4_project
                     }
                     return;
                 }
-                THIS.write.F_Show_designer = X_Show;
+                ((C_Ide_al4)THIS.hard_link.Obj.write).F_Show_designer = X_Show;
                 if (THIS.F_Show_designer)
                 {
                     if (AL4_system.Is_none(THIS.F_Designer))
                     {
-                        AL4_object.Object_assign_hard(ref THIS.write.F_Designer, C_Designer.New().Obj);
+                        AL4_object.Object_assign_hard(ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_Designer, C_Designer.New().Obj);
                         AL4_object.Object_assign_weak(ref ((C_Designer)THIS.F_Designer.Obj.write).F_Screen_, THIS.F_Screen_.Obj);
                         AL4_object.Object_assign_weak(ref ((C_Designer)THIS.F_Designer.Obj.write).F_Ide_, THIS);
                         ((C_Designer)THIS.F_Designer.Obj).Do.CONSTRUCT();
@@ -78,7 +78,7 @@ namespace AL4_project
         {
             if (AL4_system.Is_none(THIS.F_VDiag))
             {
-                AL4_object.Object_assign_hard(ref THIS.write.F_VDiag, C_View_diagram.New().Obj);
+                AL4_object.Object_assign_hard(ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_VDiag, C_View_diagram.New().Obj);
                 AL4_object.Object_assign_weak(ref ((C_View_diagram)THIS.F_VDiag.Obj.write).F_Screen_, THIS.F_Screen_.Obj);
                 AL4_object.Object_assign_weak(ref ((C_View_diagram)THIS.F_VDiag.Obj.write).F_Ide_, THIS);
                 ((C_View_diagram)THIS.F_VDiag.Obj).Do.CONSTRUCT();

@@ -50,15 +50,15 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
       {
         AL4.AL4_object.Object_assign_hard( ref __va_1 ,(  C_File_path.M_File_detail( THIS.Do.M_Path()  ).Obj) );
         ((C_Ide_source)THIS.hard_link.Obj.write).F_File_size = ((C_File_path.St_file_detail)__va_1.Obj).f_Size;
-        AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj).write.F_Date_time) ,(  C_Date_time.St_date_time.New().Obj) );
+        AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj.write).F_Date_time) ,(  C_Date_time.St_date_time.New().Obj) );
         ((C_Date_time.St_date_time)((C_Ide_source)THIS.hard_link.Obj).F_Date_time.Obj.write).f_DT = ((C_File_path.St_file_detail)__va_1.Obj).f_Modified;
         C_Load_source.M_Fast_load_text( ((C_Ide_source)THIS.hard_link.Obj).F_Text ,  THIS.Do.M_Path() , ((C_Ide_source)THIS.hard_link.Obj).F_Encoding_when_loaded );
       }
-      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj).write.F_Undo_stack) ,(  C_Undo_stack.New().Obj) );
+      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj.write).F_Undo_stack) ,(  C_Undo_stack.New().Obj) );
       // Each stack holds only a weak link back to this source, so the source and its stacks do not
       // keep each other alive.
       AL4.AL4_object.Object_assign_weak( ref ( ((C_Undo_stack)((C_Ide_source)THIS.hard_link.Obj).F_Undo_stack.Obj.write).F_Source_ ) , ( THIS.hard_link.Obj) );
-      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj).write.F_Redo_stack) ,(  C_Undo_stack.New().Obj) );
+      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj.write).F_Redo_stack) ,(  C_Undo_stack.New().Obj) );
       AL4.AL4_object.Object_assign_weak( ref ( ((C_Undo_stack)((C_Ide_source)THIS.hard_link.Obj).F_Redo_stack.Obj.write).F_Source_ ) , ( THIS.hard_link.Obj) );
     }finally
    {__va_1.Ref_dec_hard();}
@@ -105,7 +105,7 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
       C_Load_source.M_Fast_load_text( ((C_Ide_source)THIS.hard_link.Obj).F_Text ,  THIS.Do.M_Path() , ((C_Ide_source)THIS.hard_link.Obj).F_Encoding_when_loaded );
       AL4.AL4_object.Object_assign_hard( ref __va_4 ,(  C_File_path.M_File_detail( THIS.Do.M_Path()  ).Obj) );
       ((C_Ide_source)THIS.hard_link.Obj.write).F_File_size = ((C_File_path.St_file_detail)__va_4.Obj).f_Size;
-      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj).write.F_Date_time) ,(  C_Date_time.St_date_time.New().Obj) );
+      AL4.AL4_object.Object_assign_hard( ref (((C_Ide_source)THIS.hard_link.Obj.write).F_Date_time) ,(  C_Date_time.St_date_time.New().Obj) );
       ((C_Date_time.St_date_time)((C_Ide_source)THIS.hard_link.Obj).F_Date_time.Obj.write).f_DT = ((C_File_path.St_file_detail)__va_4.Obj).f_Modified;
       ((C_Paint_lines)((C_Ide_al4)((C_Ide_source)THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Invalidate_all();
       ((C_Paint_tabs)((C_Ide_al4)((C_Ide_source)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).Do.M_Select( (((C_Paint_tabs)((C_Ide_al4)((C_Ide_source)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current) );
