@@ -20,7 +20,7 @@ THIS.hard_link.Count+=2;
 try {
 /*L_l2:13 */ THIS.F_Y_start=THIS.F_Y_pos; // <1>
 /*L_l3:14 */ THIS.F_X_start=THIS.F_X_pos; // <1>
-/*L_l4:15 */ THIS.F_Ide_.thin().Do.M_Insert_text(X_Ins); // <1:@NullReferenceException/><2>
+/*L_l4:15 */ ((C_Ide_al4)THIS.F_Ide_.Obj).Do.M_Insert_text(X_Ins); // <1:@NullReferenceException/><2>
 /*L_l5:16 */ THIS.F_Y_end=THIS.F_Y_pos; // <1>
 /*L_l6:17 */ THIS.F_X_end=THIS.F_X_pos-1; // <1>
 }
@@ -38,7 +38,7 @@ var THIS=this.THIS; // <4>
 // Category: io
 THIS.hard_link.Count+=2;
 try {
-/*L_l3:30 */ THIS.Do.M_Suggesting().thin().Do.M_Selected(X_Word); // <1: AssertionFailedException|NullReferenceException/><2>
+/*L_l3:30 */ ((C_Suggester)THIS.Do.M_Suggesting().Obj).Do.M_Selected(X_Word); // <1: AssertionFailedException|NullReferenceException/><2>
 }
 finally {
  THIS.hard_link.Ref_dec_hard();
@@ -57,7 +57,7 @@ var THIS=this.THIS; // <1>
 // Category: compare, get
 THIS.hard_link.Count+=2;
 try {
-/*L_l4:35 */ THIS.Do.M_Suggesting().thin().Do.M_Add_to_dic(THIS.F_Text.get_str(X_Y)); // <1:AssertionFailedException|NullReferenceException/><2>
+/*L_l4:35 */ ((C_Suggester)THIS.Do.M_Suggesting().Obj).Do.M_Add_to_dic(THIS.F_Text.get_str(X_Y)); // <1:AssertionFailedException|NullReferenceException/><2>
 /*L_l5:36 */ if (X_Y<=THIS.F_line_class_name) { // <1>
 /*L_l6:37 */ THIS.F_line_class_name=-1; // <1>
 }
