@@ -1362,7 +1362,7 @@ for (i1 = 0; i1 <= THIS.F_lines.get_str(THIS.F_lcur).Length-1; i1 += 1) {
 if ((--AL4_system.global_activity_counter) < 0) AL4_system.check_long_operation();
 if ("ABCDEFGHIJKLMNOPQRSTUVWXYZ".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1))){
 result = AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1);
-((C_Draw_diagram)THIS.This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i1+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
+((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i1+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
 return result;
 }
 };
@@ -1395,7 +1395,7 @@ if ((--AL4_system.global_activity_counter) < 0) AL4_system.check_long_operation(
 if ("0123456789".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), j)))
 result = result*10 + C_String_functions.M_Ord(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), j))-C_String_functions.M_Ord("0");
 else{
-((C_Draw_diagram)THIS.This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), j, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
+((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), j, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
 return result;
 }
 };
@@ -1436,14 +1436,14 @@ break;
 if ("\"".Equals(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1)) && "\"".Equals(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1+1)))
 i1 = i1+1;
 else if ("\"".Equals(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1))){
-((C_Draw_diagram)THIS.This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i1+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
+((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i1+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
 return result;
 }
 result = result+AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i1);
 i1 = i1+1;
 };
 result = result + '\r' + '\n';
-((C_Draw_diagram)THIS.This_obj).F_lcur = THIS.F_lcur+1;
+((C_Draw_diagram)This_obj).F_lcur = THIS.F_lcur+1;
 i1 = 0;
 };
 return result;
@@ -1473,7 +1473,7 @@ if (!" \t".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), 
 {
 if (X_Letter.Equals(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i))){
 result = true;
-((C_Draw_diagram)THIS.This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
+((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i+1, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
 }
 return result;
 }
@@ -1497,7 +1497,7 @@ if (!" \t".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), 
 // line is left as it is.
 if (AL4_system.CompareSubstrWithStr(THIS.F_lines.get_str(THIS.F_lcur), i, i+X_Word.Length-1, X_Word) == 0){
 result = true;
-((C_Draw_diagram)THIS.This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i+X_Word.Length, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
+((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), i+X_Word.Length, THIS.F_lines.get_str(THIS.F_lcur).Length-1));
 }
 return result;
 }

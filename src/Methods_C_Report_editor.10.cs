@@ -79,7 +79,7 @@ namespace AL4_project
                             // two bands swap places and band numbers stay contiguous.
                             if ((((C_Report.St_cell)work_cell.Obj).f_Band) == (active_band + 1)) {
                                 ((C_Report.St_cell)work_cell.Obj.write).f_Band = active_band;
-                                (((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone()));
+                                ((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone());
                             }
                             // Once the lower band has been renumbered, the moved cells go just
                             // before the first cell of the band after it; if there is none,
@@ -109,11 +109,11 @@ namespace AL4_project
                             // selection.
                             THIS.F_All_cells.Insert(var_insert, work_cell);
                             THIS.F_All_values.Insert(var_insert, band_values.get_str(i));
-                            (((C_Report_editor)THIS.write).F_selected.Add(var_insert));
+                            ((C_Report_editor)THIS.write).F_selected.Add(var_insert);
                             ++var_insert;
                         }
                     }
-                    (((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all());
+                    ((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all();
                     // The selector list and the current item are rebuilt because the band
                     // numbering has changed.
                     THIS.Do.M_fill_selector();
@@ -166,7 +166,7 @@ namespace AL4_project
                                 selected_cells.Add(((AL4.Structure_any)(work_cell.Obj)).Clone());
                                 selected_values.Add(THIS.F_All_values.get_str(i));
                                 ((C_Report.St_cell)work_cell.Obj.write).f_Band = 999999;
-                                (((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone()));
+                                ((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone());
                             }
                         }
                     }
@@ -223,11 +223,11 @@ namespace AL4_project
                             ((C_Report.St_cell)work_cell.Obj.write).f_Band = var_band;
                             THIS.F_All_cells.Insert(var_insert, work_cell);
                             THIS.F_All_values.Insert(var_insert, selected_values.get_str(i));
-                            (((C_Report_editor)THIS.write).F_selected.Add(var_insert));
+                            ((C_Report_editor)THIS.write).F_selected.Add(var_insert);
                             ++var_insert;
                         }
                     }
-                    (((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all());
+                    ((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all();
                     THIS.Do.M_update_construct();
                 }
                 catch (OutOfMemoryException exception)
@@ -272,7 +272,7 @@ namespace AL4_project
                                 selected_cells.Add(((AL4.Structure_any)(work_cell.Obj)).Clone());
                                 selected_values.Add(THIS.F_All_values.get_str(i));
                                 ((C_Report.St_cell)work_cell.Obj.write).f_Band = 999999;
-                                (((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone()));
+                                ((C_Report_editor)THIS.write).F_All_cells.set_obj(i, ((AL4.Structure_any)(work_cell.Obj)).Clone());
                             }
                         }
                     }
@@ -326,11 +326,11 @@ namespace AL4_project
                             ((C_Report.St_cell)work_cell.Obj.write).f_Band = var_band;
                             THIS.F_All_cells.Insert(var_insert, work_cell);
                             THIS.F_All_values.Insert(var_insert, selected_values.get_str(i));
-                            (((C_Report_editor)THIS.write).F_selected.Add(var_insert));
+                            ((C_Report_editor)THIS.write).F_selected.Add(var_insert);
                             ++var_insert;
                         }
                     }
-                    (((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all());
+                    ((C_Paintbox)(THIS.F_Report_show.Obj)).Do.M_Invalidate_all();
                     THIS.Do.M_update_construct();
                 }
                 catch (OutOfMemoryException exception)
@@ -423,9 +423,9 @@ namespace AL4_project
         public virtual void M_update_construct() {
             THIS.hard_link.Count += 2;
             try {
-                (((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group(true));
+                ((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group(true);
                 THIS.Do.M_do_update();
-                (((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group(false));
+                ((C_Undo_stack)((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Group(false);
             }
             finally
             {
