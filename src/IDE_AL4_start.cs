@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AL4;
+
+namespace AL4_project
+{
+	// The start of the IDE: the command line, the label tables and the classes,
+	// then the screen and the IDE's main window, run until the window closes.
+	public static class IDE_AL4_start
+	{
+		[STAThread]
+		public static void Main(string[] args)
+		{
+			System_functions.parameters = new List<string> { Application.ExecutablePath };
+			System_functions.parameters.AddRange(args);
+			AL4_system.Exception_report = e => MessageBox.Show(e.Message, "IDE_AL4", MessageBoxButtons.OK, MessageBoxIcon.Error);
+			Init_classes();
+			Ref_obj screen = Start_screen();
+			Ref_obj ide = Start_ide(screen);
+			try {
+				((C_Screen)screen.Obj).Do.M_Run(ide);
+			} finally {
+				ide.Ref_dec_hard();
+				screen.Ref_dec_hard();
+			}
+		}
+
+		// Fills the label tables and calls every init_class_*, base classes first.
+		public static void Init_classes()
+		{
+			Localize_defaults.M_Fill_label_tables();
+			var inits = typeof(IDE_AL4_start).Assembly.GetTypes()
+				.SelectMany(t => t.GetMethods(BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly))
+				.Where(m => m.Name.StartsWith("init_class_") && m.GetParameters().Length == 0)
+				.OrderBy(m => Depth(m.DeclaringType));
+			foreach (MethodInfo m in inits) m.Invoke(null, null);
+		}
+		static int Depth(Type t) { int d = 0; for (; t != null; t = t.BaseType) d++; return d; }
+
+		// The screen: one instance takes every start, unless /open asks for a separate one.
+		public static Ref_obj Start_screen()
+		{
+			Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link;
+			AL4_object.Object_assign_hard(ref screen, C_Optional_single_instance.New().Obj);
+			((C_Single_instance)screen.Obj.write).F_Unique = "IDE_AL4";
+			((C_Screen)screen.Obj).Do.CONSTRUCT();
+			return screen;
+		}
+
+		// The IDE's main window on the screen; its CONSTRUCT reads the command line.
+		public static Ref_obj Start_ide(Ref_obj screen)
+		{
+			Ref_obj ide = C_Ide_al4.NoneObj_C_Ide_al4.hard_link;
+			AL4_object.Object_assign_hard(ref ide, C_Ide_al4.New().Obj);
+			AL4_object.Object_assign_weak(ref ((C_Form)ide.Obj.write).F_Screen_, screen.Obj);
+			((C_Ide_al4)ide.Obj).Do.CONSTRUCT();
+			return ide;
+		}
+	}
+}
