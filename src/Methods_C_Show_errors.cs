@@ -775,7 +775,7 @@ namespace AL4_project {
                 ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Invalidate_all(  );
                 ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Set_current_line( ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place );
                 ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).F_Selection.Clear();
-                ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj.write).F_Selection.Add(((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place);
+                ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj.write).F_Selection.Add((int)((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place);
                 C_Log_html.M_Log( "selected line " + AL4.AL4_system.Str( ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place ) + '\r' + '\n' );
                 if (((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place < ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Top_line()) {
                   ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Set_top_line( ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place );

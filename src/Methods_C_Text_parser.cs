@@ -241,7 +241,8 @@ namespace AL4_project
             }
         }
         /// <summary>
-        /// Blanks the comment lines and cuts "//" comments (outside double quotes) off the others,
+        /// Blanks the comment lines and cuts "//" comments (outside double quotes, by
+        /// C_Find_text.M_Remove_ending_comments) and trailing blanks off the others,
         /// so line numbers stay. Long comments follow the rule of the editor's colouring
         /// (Methods_C_Ide_source.M_do_provide_long_comments): a first line starting with "(*/"
         /// selects /* */ comments, one starting with "/*)" selects (* *) comments; the first line
@@ -301,7 +302,7 @@ namespace AL4_project
                 }
                 else
                 {
-                    src.set_str(i, C_Designer.M_remove_ending_comments(src.get_str(i)));
+                    src.set_str(i, C_String_functions.M_TrimR(C_Find_text.M_Remove_ending_comments(src.get_str(i))));
                 }
                 if (!"".Equals(C_String_functions.M_Trim(src.get_str(i))))
                 {
