@@ -43,8 +43,8 @@ namespace AL4_project
         {
             switch (index)
             {
-                case 64: switch (What) { case 0: return 72; case 1: return 1; case 3: return 1; case 4: return F_Column.Count; } break;
-                case 65: switch (What) { case 0: return 73; case 3: return 1; } break;
+                case 64: switch (What) { case 0: return 71; case 1: return 1; case 3: return 1; case 4: return F_Column.Count; } break;
+                case 65: switch (What) { case 0: return 72; case 3: return 1; } break;
                 case 66: switch (What) { case 0: return 3; case 1: return 1; case 3: return 1; case 4: return F_Selection.Count; } break;
                 case 67: switch (What) { case 0: return 1; case 3: return 1; } break;
                 case 68: switch (What) { case 0: return 5; case 1: return 1; case 2: return 1; case 3: return 1; case 4: return DATA.Count; } break;

@@ -37,7 +37,7 @@ namespace AL4_project
         {
             switch (index)
             {
-                case 55: switch (What) { case 0: return 2; case 3: return 1; } break;
+                case 55: switch (What) { case 0: return 186; case 3: return 1; } break;
                 case 56: switch (What) { case 0: return 5; case 1: return 1; case 2: return 1; case 3: return 1; case 4: return DATA.Count; } break;
                 default: return base.RTTI_object_info_field(index, What);
             }
