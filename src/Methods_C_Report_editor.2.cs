@@ -3,13 +3,11 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Media;
 using AL4;
-using AL2;
-using AL3;
 using System.Drawing.Drawing2D;
 
 namespace AL4_project
 {
-    public class Methods_C_Report_editor : Methods_C_Form
+    public partial class Methods_C_Report_editor : Methods_C_Form
     {
         /// <summary>
         /// Builds the report designer window in three columns: a menu and tool row, a cell property
