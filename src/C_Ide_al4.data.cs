@@ -108,6 +108,7 @@ namespace AL4_project
         public string F_tooltip_text;
         public double F_tooltip_pos;
         public DynAStr F_history_paste;
+        public bool F_resizing_fun_param;
         public Ref_obj F_Dialog_font;
         public Ref_obj F_Find_dialog;
         public Ref_obj F_Goto_dialog;
@@ -130,6 +131,7 @@ namespace AL4_project
         public bool F_Show_designer;
         public Ref_obj F_Designer;
         public Ref_obj F_Report_editor;
+        public bool F_show_diagrams;
         public Ref_obj F_VDiag;
         public bool F_Ignore_cs;
         public Ref_obj F_Errors_warnings;
@@ -153,7 +155,8 @@ namespace AL4_project
         /// <summary>
         /// Rows 0 to 47 are the C_Form fields, 48 to 170 this form's own, 171 its DATA; the count
         /// matches the info switch in C_Ide_al4.cs. F_Ignore_cs and F_Errors_warnings, used only by
-        /// the debugger, have no row there.
+        /// the debugger, have no row there. Rows 108, 125 and 156 (a real, an int, an int) belong to
+        /// no field the code reads, so no field is declared for them and their name is "".
         /// </summary>
         public override int RTTI_object_field_count()
         {
@@ -261,7 +264,7 @@ namespace AL4_project
                 case 142: return "tooltip_text";
                 case 143: return "tooltip_pos";
                 case 144: return "history_paste";
-                case 145: return "";
+                case 145: return "resizing_fun_param";
                 case 146: return "Dialog_font";
                 case 147: return "Find_dialog";
                 case 148: return "Goto_dialog";
@@ -285,7 +288,7 @@ namespace AL4_project
                 case 166: return "Show_designer";
                 case 167: return "Designer";
                 case 168: return "Report_editor";
-                case 169: return "";
+                case 169: return "show_diagrams";
                 case 170: return "VDiag";
                 case 171: return "DATA";
             }
@@ -343,6 +346,8 @@ namespace AL4_project
             Result.F_Open_proj = C_Dialog_file.NoneObj_C_Dialog_file.hard_link;
             Result.F_Save = C_Dialog_file.NoneObj_C_Dialog_file.hard_link;
             Result.F_Dark_theme = false;
+            // Until M_restore_state reads a saved state these are the view settings of a first start;
+            // 12 points is the size "V_FONT_12" resets to, 3 the wheel speed M_restore_state falls back to.
             Result.F_Line_numbers = true;
             Result.F_Zebra_lines = false;
             Result.F_Large_headers = false;
@@ -390,6 +395,7 @@ namespace AL4_project
             Result.F_mouse_in_bookmark = -1;
             Result.F_numbers_font = C_Font.NoneObj_C_Font.hard_link;
             Result.F_text_font = C_Font.NoneObj_C_Font.hard_link;
+            // The tint (green) mixed into the background of long-comment lines with Alter_background.
             Result.F_BACKGROUND_ALTER = -16711936;
             Result.F_caret_pos = C_Geometry.St_point.New();
             Result.F_FC_dialog = C_File_changed_dialog.NoneObj_C_File_changed_dialog.hard_link;
@@ -410,6 +416,7 @@ namespace AL4_project
             Result.F_tooltip_text = "";
             Result.F_tooltip_pos = 0.0;
             Result.F_history_paste = new DynAStr();
+            Result.F_resizing_fun_param = false;
             Result.F_Dialog_font = C_Select_font.NoneObj_C_Select_font.hard_link;
             Result.F_Find_dialog = C_Find_text.NoneObj_C_Find_text.hard_link;
             Result.F_Goto_dialog = C_Goto_line.NoneObj_C_Goto_line.hard_link;
@@ -432,6 +439,7 @@ namespace AL4_project
             Result.F_Show_designer = false;
             Result.F_Designer = C_Designer.NoneObj_C_Designer.hard_link;
             Result.F_Report_editor = C_Report_editor.NoneObj_C_Report_editor.hard_link;
+            Result.F_show_diagrams = false;
             Result.F_VDiag = C_View_diagram.NoneObj_C_View_diagram.hard_link;
             Result.F_Ignore_cs = false;
             Result.F_Errors_warnings = C_Show_errors.NoneObj_C_Show_errors.hard_link;

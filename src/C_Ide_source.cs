@@ -108,9 +108,9 @@ namespace AL4_project
         public int F_line_class_name;
         public int F_Source_start;
         public int F_source_end;
-        public int F_Line_in_class;
-        public int F_Line_secondary;
-        public int F_Pos_in_line;
+        public long F_Line_in_class;
+        public long F_Line_secondary;
+        public long F_Pos_in_line;
         public static new FixAStr DATA;
 
         static C_Ide_source()
