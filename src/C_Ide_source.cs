@@ -21,6 +21,7 @@ namespace AL4_project
         public byte F_Encoding_when_loaded;
         public double F_File_size;
         public Ref_obj F_Language_in_comments;
+        public bool F_Not_supported_other_lang;
         public Ref_obj F_Date_time;
         public bool F_Saving_now;
         public Ref_obj F_translator;
@@ -389,6 +390,7 @@ namespace AL4_project
             Result.F_Encoding_when_loaded = 0;
             Result.F_File_size = 0.0;
             Result.F_Language_in_comments = C_Other_languages.NoneObj_C_Other_languages.hard_link;
+            Result.F_Not_supported_other_lang = false;
             Result.F_Date_time = C_Date_time.St_date_time.New();
             Result.F_Saving_now = false;
             Result.F_translator = C_Translation.NoneObj_C_Translation.hard_link;

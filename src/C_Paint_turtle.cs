@@ -1905,11 +1905,11 @@ AL4.AL4_object.Object_assign_weak(ref ((AL4_project.C_Paint_turtle)Result.Obj.wr
 ((AL4_project.C_Paint_turtle)Result.Obj.write).F_like_button = true;
 ((AL4_project.C_Control)Result.Obj).Do.CONSTRUCT();
 ((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_content_size(24, 24);
-((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_background(AL4_project.C_Canvas.M_System_color(AL4_project.E_system_colors.E_SC_3dface));
-((AL4_project.C_Paint_turtle)Result.Obj.write).F_Ink = AL4_project.C_Canvas.M_System_color(AL4_project.E_system_colors.E_SC_3ddkshadow);
+((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_background(AL4_project.C_Canvas.M_System_color(4));
+((AL4_project.C_Paint_turtle)Result.Obj.write).F_Ink = AL4_project.C_Canvas.M_System_color(7);
 ((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_size(18, 18);
-((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_cursor(AL4_project.E_cursor.E_HAND);
-((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_border(AL4_project.E_border.E_RAISED);
+((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_cursor(4);
+((AL4_project.C_Paint_turtle)Result.Obj).Do.M_Set_border(2);
 ((AL4_project.C_Paint_turtle)Result.Obj.write).F_Pan_content = false;
 return Result;
 }

@@ -451,7 +451,7 @@ namespace AL4_project
             "COLOR_CUSTOM=(other, typed as hex)",
             "SELECTOR_BAND=Band",
             "SELECTOR_CELL=Cell",
-            "Unused_50=(unused)",
+            "REPORT_EDITOR=Report editor",
             "GRID=Grid",
             "DEL_SEL=Delete selected",
             "UNDO_DEL=Undo delete",

@@ -1,3 +1,4 @@
+using System;
 using AL4;
 
 namespace AL4_project {

@@ -221,7 +221,8 @@ namespace AL4
 				if (n == null || n.GetType() != t) continue;
 				nones.Add(n);
 				int code = n.RTTI_object_type() - 1;
-				if (code >= Simple_types.Length && !classes.ContainsKey(code)) classes[code] = t;
+				bool own = t.GetMethod("RTTI_object_type", BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null) != null;
+				if (own && code >= Simple_types.Length && !classes.ContainsKey(code)) classes[code] = t;
 			}
 			// Enumerations: the byte fields whose code is no type, named by the
 			// Names_E_<name> table of the class that best fits the field's name.
