@@ -37,6 +37,17 @@ namespace AL4_project
 				.Where(m => m.Name.StartsWith("init_class_") && m.GetParameters().Length == 0)
 				.OrderBy(m => Depth(m.DeclaringType));
 			foreach (MethodInfo m in inits) m.Invoke(null, null);
+			// The NONE and dummy objects are made without fields; once every class has
+			// its NONE object, their fields are set to the NONE objects of their classes.
+			foreach (Type t in typeof(IDE_AL4_start).Assembly.GetTypes()) {
+				MethodInfo init = t.GetMethod("Do_init_fields", BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly, null, new[] { t }, null);
+				if (init == null) continue;
+				foreach (string name in new[] { "NoneObj_", "DummyObj_" }) {
+					FieldInfo f = t.GetField(name + t.Name, BindingFlags.Public | BindingFlags.Static | BindingFlags.DeclaredOnly);
+					object o = f == null ? null : f.GetValue(null);
+					if (o != null) init.Invoke(null, new[] { o });
+				}
+			}
 		}
 		static int Depth(Type t) { int d = 0; for (; t != null; t = t.BaseType) d++; return d; }
 
