@@ -459,6 +459,7 @@ namespace AL4
 			Scrolled_paintbox P = (Scrolled_paintbox)AL4Form.All_descriptors[X_S];
 			IntPtr            h = P.PBox.Handle;
 			if(w_caret<1) w_caret = 1;
+			if(AL4Form.No_user32) { AL4Form.Do_provide_managed_caret(P, off_x, off_y, w_caret, h_caret); return; }
 			CreateCaret(h, System.IntPtr.Zero, w_caret, h_caret);
 
 
@@ -489,6 +490,7 @@ namespace AL4
 		public static void Do_destroy_window_caret(int X_S) {
 			Scrolled_paintbox P = (Scrolled_paintbox)AL4Form.All_descriptors[X_S];
 			IntPtr            h = P.PBox.Handle;
+			if(AL4Form.No_user32) { AL4Form.Do_destroy_managed_caret(P); return; }
 			HideCaret(h);
 		}
         
