@@ -1,6 +1,5 @@
 using AL4;
 using static AL4.AL4_object;
-using static AL4.AL4_array;
 
 namespace AL4_project
 {
@@ -8,11 +7,9 @@ namespace AL4_project
 /// The teardown for the designer window. It releases every toolbar button, insert tool, property
 /// editor and working list that the designer holds, and then runs the base form's teardown.
 /// </summary>
-public class Methods_C_Designer : Methods_C_Form
+public partial class Methods_C_Designer : Methods_C_Form
 {
 
-// Reference: C_Designer
-public C_Designer THIS { get; }
 
 // Destructor.
 public override void DESTRUCT()
