@@ -341,6 +341,10 @@ namespace AL4
 			}
 			c.Visible = !h;
 		}
+		public static void Do_Invalidate_picture(int h) {
+			Control c = descriptor(h) as Control;
+			if(c!=null) c.Invalidate(true);
+		}
 		// The interval comes in 1/100 s.
 		public static void Do_begin_animation(int ctl, int count, int interval) {
 			new Animation_timer(ctl, count, interval*10);

@@ -567,7 +567,10 @@ namespace AL4
 		public static bool Do_Is_form_active(int h) {
 			if(h==0) return false;
 			AL4Form f = descriptor(h) as AL4Form;
-			return f!=null && Form.ActiveForm==f;
+			if(f==null) return false;
+			// On an X display without a window manager no form ever becomes ActiveForm; there the
+			// form that holds the keyboard focus is the active one.
+			return Form.ActiveForm==f || (Form.ActiveForm==null && f.ContainsFocus);
 		}
 		public static void Do_Make_form_active(int h) {
 			AL4Form f = descriptor(h) as AL4Form;
