@@ -65,7 +65,10 @@ namespace AL4
 					if(int.TryParse(text, out port) && port>0) {
 						using(TcpClient c = new TcpClient()) {
 							c.Connect(IPAddress.Loopback, port);
-							byte[] data = Encoding.UTF8.GetBytes(cmd_line);
+							// The command line C_Single_instance joins with spaces is this process's
+							// parameter list: it goes as the list, so a path with spaces stays whole
+							string payload = (cmd_line==string.Join(" ", Parameters)) ? "\0"+string.Join("\0", Parameters) : cmd_line;
+							byte[] data = Encoding.UTF8.GetBytes(payload);
 							using(NetworkStream ns = c.GetStream()) ns.Write(data, 0, data.Length);
 						}
 						return true;
@@ -121,7 +124,7 @@ namespace AL4
 		static void command_received(string cmd_line) {
 			AL4Form main = main_window();
 			if(main==null || main.destroyed) return;
-			Parameters = split_command_line(cmd_line);
+			Parameters = (cmd_line.Length>0 && cmd_line[0]=='\0') ? cmd_line.Substring(1).Split('\0') : split_command_line(cmd_line);
 			if(main.WindowState==FormWindowState.Minimized) main.WindowState = FormWindowState.Normal;
 			main.Activate();
 			Run_event(main, 26, null, (Action<C_Form>)(f => f.Do.M_command()));
