@@ -478,6 +478,9 @@ namespace AL4
 			f.FormClosing += f.Form_closing;
 			f.FormClosed  += f.Form_closed;
 			f.MouseWheel  += Control_mouse_wheel;
+			f.KeyDown     += Control_key_down;   // a form with no focusable control gets the keys itself
+			f.KeyUp       += Control_key_up;
+			f.KeyPress    += Control_key_press;
 			return AllocDescriptor(f);
 		}
 
