@@ -412,7 +412,7 @@ namespace AL4
 			try {
 				if(ep!=null) bx.Bmp.Save(path, jpeg_codec(), ep); else bx.Bmp.Save(path, fmt);
 				return true;
-			} catch(Exception e) when (e is ExternalException || e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
+			} catch(Exception) {   // GDI+ reports a path it cannot write as a plain Exception under Mono
 				return false;
 			}
 		}

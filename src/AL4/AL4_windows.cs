@@ -18,6 +18,8 @@ namespace AL4
 
 		public static int Get_foreground() {
 			Form f = Form.ActiveForm;
+			if(f==null)   // no window manager: the form with the keyboard focus
+				foreach(Form o in Application.OpenForms) if(o.ContainsFocus) { f = o; break; }
 			return f==null ? 0 : handle(f);
 		}
 		public static string Get_text(int h)  { Control c = own(h); return c==null ? "" : c.Text; }
