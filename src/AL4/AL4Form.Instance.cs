@@ -13,14 +13,10 @@ namespace AL4
 	// Single-instance registration of AL4Form. A named Mutex does not reach other processes under
 	// Mono, so the first instance holds a lock on a file named after the program's unique name and
 	// listens on a loopback TCP port written in that file; a later instance sends its command line
-	// to that port and ends. The running instance takes it as its parameters and runs the main
-	// form's M_command (event COMMAND).
+	// to that port and ends. The running instance takes it as its parameters (System_functions,
+	// which C_System_functions.M_Parameter reads) and runs the main form's M_command (event COMMAND).
 	public partial class AL4Form
 	{
-		// The program's command line, parameter 0 being the program; C_System_functions.M_Parameter
-		// and M_Count_param read it. A command line handed on by a later instance replaces it.
-		public static string[] Parameters = Environment.GetCommandLineArgs();
-
 		const long        lock_position = 1024;   // locked byte, apart from the port text (Windows locks are mandatory)
 		static FileStream instance_lock;
 		static TcpListener instance_listener;
@@ -67,7 +63,9 @@ namespace AL4
 							c.Connect(IPAddress.Loopback, port);
 							// The command line C_Single_instance joins with spaces is this process's
 							// parameter list: it goes as the list, so a path with spaces stays whole
-							string payload = (cmd_line==string.Join(" ", Parameters)) ? "\0"+string.Join("\0", Parameters) : cmd_line;
+							List<string> own = new List<string>();
+							for(int i = 0; i<C_System_functions.M_Count_param(); i++) own.Add(C_System_functions.M_Parameter(i));
+							string payload = (cmd_line==string.Join(" ", own)) ? "\0"+string.Join("\0", own) : cmd_line;
 							byte[] data = Encoding.UTF8.GetBytes(payload);
 							using(NetworkStream ns = c.GetStream()) ns.Write(data, 0, data.Length);
 						}
@@ -124,7 +122,8 @@ namespace AL4
 		static void command_received(string cmd_line) {
 			AL4Form main = main_window();
 			if(main==null || main.destroyed) return;
-			Parameters = (cmd_line.Length>0 && cmd_line[0]=='\0') ? cmd_line.Substring(1).Split('\0') : split_command_line(cmd_line);
+			// The parameters C_System_functions.M_Parameter and M_Count_param read
+			System_functions.parameters = new List<string>((cmd_line.Length>0 && cmd_line[0]=='\0') ? cmd_line.Substring(1).Split('\0') : split_command_line(cmd_line));
 			if(main.WindowState==FormWindowState.Minimized) main.WindowState = FormWindowState.Normal;
 			main.Activate();
 			Run_event(main, 26, null, (Action<C_Form>)(f => f.Do.M_command()));
