@@ -410,7 +410,7 @@ namespace AL4
 			// Panels of earlier menus are closed by now; they go once the running event is over
 			List<MenuPanel> old = new List<MenuPanel>();
 			foreach(Control c in f.Controls) if(c is MenuPanel) old.Add((MenuPanel)c);
-			if(old.Count>0) f.BeginInvoke((Action)(() => { foreach(MenuPanel p in old) { if(p.MenuObject!=null) p.MenuObject.Dispose(); p.Dispose(); } }));
+			if(old.Count>0 && f.IsHandleCreated) f.BeginInvoke((Action)(() => { foreach(MenuPanel p in old) { if(p.MenuObject!=null) p.MenuObject.Dispose(); p.Dispose(); } }));
 
 			MenuPanel mp = new MenuPanel();
 			mp.Visible       = false;
