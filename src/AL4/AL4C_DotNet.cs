@@ -740,7 +740,7 @@ namespace AL4
 			if(Diff_time < 20) return;
 
 			C_Form            Form     = (AL4_project.C_Form)((AL4_project.C_Screen)X_Scr.Obj).F_Form_operation_.Obj;
-			C_Long_operation  OP       = (AL4_project.C_Long_operation)((AL4_project.C_Screen)Form.F_Screen_.Obj).F_long_operation_internal.Obj;
+			C_Long_operation  OP       = (AL4_project.C_Long_operation)((AL4_project.C_Screen)X_Scr.Obj).F_long_operation_internal.Obj;   // the form's screen is this screen; the NONE form has none
 
 			// After 2 seconds of a stoppable operation, the long-operation form is shown if its
 			// window does not exist or is hidden and may be shown.
