@@ -25,7 +25,9 @@ namespace AL4
 		public static bool register_instance(string unique, string cmd_line) {
 			string dir = Environment.GetEnvironmentVariable("XDG_RUNTIME_DIR");
 			if(string.IsNullOrEmpty(dir) || !Directory.Exists(dir)) dir = Path.GetTempPath();
-			string path = Path.Combine(dir, unique+".instance");
+			// One instance for each user and display (an X session, as Windows has one per session)
+			string display = (Environment.GetEnvironmentVariable("DISPLAY") ?? "").Replace(':', '_').Replace('/', '_');
+			string path = Path.Combine(dir, unique+"-"+Environment.UserName+display+".instance");
 			FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 			try {
 				fs.Lock(lock_position, 1);
