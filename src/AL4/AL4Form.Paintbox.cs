@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using AL4_project;
 
@@ -61,7 +62,16 @@ namespace AL4
 			} finally { form_link.Ref_dec_hard(); }
 			C_Bitmap buffer = ((C_Paintbox)p.Obj).F_buffer.Obj as C_Bitmap;
 			BitmapEx bx = (buffer==null) ? null : bitmap(buffer.F_Handle);
-			if(bx!=null && bx.Bmp!=null) e.Graphics.DrawImage(bx.Bmp, new Rectangle(0, 0, bx.Bmp.Width, bx.Bmp.Height));
+			if(bx==null || bx.Bmp==null) return;
+			Rectangle r = new Rectangle(0, 0, bx.Bmp.Width, bx.Bmp.Height);
+			PixelFormat pf = bx.Bmp.PixelFormat;
+			if(pf==PixelFormat.Format32bppArgb || pf==PixelFormat.Format32bppRgb || pf==PixelFormat.Format32bppPArgb) {
+				e.Graphics.DrawImage(bx.Bmp, r);
+				return;
+			}
+			// libgdiplus (Mono) draws nothing from a 24-bit picture onto a window, and nothing
+			// more in that paint; the buffer (24-bit on Linux, C_Bitmap.M_New_bitmap) goes as 32-bit
+			using(Bitmap b = bx.Bmp.Clone(r, PixelFormat.Format32bppArgb)) e.Graphics.DrawImage(b, r);
 		}
 
 		//-----------------------------------------------------------------------------
