@@ -71,7 +71,10 @@ namespace AL4
 			}
 			// libgdiplus (Mono) draws nothing from a 24-bit picture onto a window, and nothing
 			// more in that paint; the buffer (24-bit on Linux, C_Bitmap.M_New_bitmap) goes as 32-bit
-			using(Bitmap b = bx.Bmp.Clone(r, PixelFormat.Format32bppArgb)) e.Graphics.DrawImage(b, r);
+			using(Bitmap b = new Bitmap(r.Width, r.Height, PixelFormat.Format32bppArgb)) {
+				using(Graphics g = Graphics.FromImage(b)) g.DrawImage(bx.Bmp, r);
+				e.Graphics.DrawImage(b, r);
+			}
 		}
 
 		//-----------------------------------------------------------------------------
