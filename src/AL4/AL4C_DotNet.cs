@@ -459,6 +459,7 @@ namespace AL4
 			Scrolled_paintbox P = (Scrolled_paintbox)AL4Form.All_descriptors[X_S];
 			IntPtr            h = P.PBox.Handle;
 			if(w_caret<1) w_caret = 1;
+			if(AL4Form.No_user32) { AL4Form.Do_provide_managed_caret(P, off_x, off_y, w_caret, h_caret); return; }
 			CreateCaret(h, System.IntPtr.Zero, w_caret, h_caret);
 
 
@@ -489,6 +490,7 @@ namespace AL4
 		public static void Do_destroy_window_caret(int X_S) {
 			Scrolled_paintbox P = (Scrolled_paintbox)AL4Form.All_descriptors[X_S];
 			IntPtr            h = P.PBox.Handle;
+			if(AL4Form.No_user32) { AL4Form.Do_destroy_managed_caret(P); return; }
 			HideCaret(h);
 		}
         
@@ -738,7 +740,7 @@ namespace AL4
 			if(Diff_time < 20) return;
 
 			C_Form            Form     = (AL4_project.C_Form)((AL4_project.C_Screen)X_Scr.Obj).F_Form_operation_.Obj;
-			C_Long_operation  OP       = (AL4_project.C_Long_operation)((AL4_project.C_Screen)Form.F_Screen_.Obj).F_long_operation_internal.Obj;
+			C_Long_operation  OP       = (AL4_project.C_Long_operation)((AL4_project.C_Screen)X_Scr.Obj).F_long_operation_internal.Obj;   // the form's screen is this screen; the NONE form has none
 
 			// After 2 seconds of a stoppable operation, the long-operation form is shown if its
 			// window does not exist or is hidden and may be shown.
