@@ -1,0 +1,177 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AL4;
+using AL4_project;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace IDE_AL4.Tests
+{
+	// Runs the program's code on one thread, as the program does, and answers the
+	// modal windows it opens: message boxes get Answer and their text is kept in
+	// Messages; other modal forms go to On_modal, or are closed.
+	public static class Ui
+	{
+		static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+		static readonly HashSet<Form> seen = new HashSet<Form>();
+		public static readonly List<string> Messages = new List<string>();
+		public static DialogResult Answer = DialogResult.Yes;
+		public static Action<AL4Form> On_modal;
+
+		static Ui()
+		{
+			Thread t = new Thread(() => {
+				System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 };
+				timer.Tick += (s, e) => Answer_modal();
+				timer.Start();
+				foreach (Action a in queue.GetConsumingEnumerable()) a();
+			});
+			t.IsBackground = true;
+			t.SetApartmentState(ApartmentState.STA);
+			t.Start();
+		}
+
+		static void Answer_modal()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+				if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
+				seen.Add(f);
+				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; h((AL4Form)f); continue; }
+				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
+				if (text != null) f.DialogResult = Answer; else f.Close();
+			}
+		}
+
+		public static void Run(Action a)
+		{
+			Exception error = null;
+			using (ManualResetEventSlim done = new ManualResetEventSlim()) {
+				queue.Add(() => { try { a(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+				done.Wait();
+			}
+			if (error != null) throw new Exception("on the UI thread", error);
+		}
+		public static T Run<T>(Func<T> f) { T r = default(T); Run(() => { r = f(); }); return r; }
+
+		// Lets the window system deliver what is pending (paints, timers).
+		public static void Pump(int ms = 100)
+		{
+			DateTime end = DateTime.Now.AddMilliseconds(ms);
+			while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+		}
+	}
+
+	// The IDE as the start makes it: classes initialised once, a screen, the main
+	// window built by its CONSTRUCT from the command line given.
+	public sealed class Ide : IDisposable
+	{
+		static bool initialised;
+		public static readonly string Home = Path.Combine(Path.GetTempPath(), "ide_al4_tests_" + System.Diagnostics.Process.GetCurrentProcess().Id);
+		public Ref_obj Screen, Form;
+		public C_Ide_al4 Obj { get { return (C_Ide_al4)Form.Obj; } }
+		public Methods_C_Ide_al4 Do { get { return Obj.Do; } }
+
+		public static void Init()
+		{
+			if (initialised) return;
+			initialised = true;
+			Directory.CreateDirectory(Home);
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, "config"));
+			Environment.SetEnvironmentVariable("AL4", Path.Combine(Home, "al4"));
+			AL4_system.Exception_report = e => { throw new Exception("Any_exception", e); };
+			IDE_AL4_start.Init_classes();
+		}
+
+		// A new IDE window; args as on the command line.
+		public Ide(params string[] args)
+		{
+			Ui.Run(() => {
+				Init();
+				System_functions.parameters = new List<string> { typeof(IDE_AL4_start).Assembly.Location };
+				System_functions.parameters.AddRange(args);
+				Screen = C_Screen.NoneObj_C_Screen.hard_link;
+				AL4_object.Object_assign_hard(ref Screen, C_Screen.New().Obj);
+				((C_Screen)Screen.Obj).Do.CONSTRUCT();
+				Form = IDE_AL4_start.Start_ide(Screen);
+				((C_Screen)Screen.Obj).Do.M_Set_main_form(Form);
+				((C_Form)Form.Obj).Do.M_Show();
+				Ui.Pump();
+			});
+		}
+
+		public C_Ide_source Source { get { return (C_Ide_source)Do.M_Current_source().Obj; } }
+		public List<string> Lines { get { C_Ide_source s = Source; return Enumerable.Range(0, s.F_Text.Count).Select(i => s.F_Text.get_str(i)).ToList(); } }
+
+		// A chosen menu item, as the popup menu delivers it.
+		public void Menu(string alias)
+		{
+			Ui.Run(() => {
+				C_Form f = Obj;
+				f.Do.M_operation_started(20, Form);
+				try {
+					f.F_menu_alias = alias;
+					try { f.Do.M_menu_item(); } finally { f.F_menu_alias = ""; }
+				} catch (Stop) { }
+				f.Do.M_operation_ended(20);
+				Ui.Pump(50);
+			});
+		}
+
+		// The editor's window, which gets the keys.
+		public Control Editor { get { return ((Scrolled_paintbox)AL4Form.All_descriptors[((C_Control)Obj.F_Edit.Obj).F_Handle]).PBox; } }
+		static void Raise(Control c, string name, EventArgs e)
+		{
+			typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+		}
+		// A key with its modifiers pressed and released in the editor.
+		public void Key(Keys key)
+		{
+			Ui.Run(() => {
+				Raise(Editor, "OnKeyDown", new KeyEventArgs(key));
+				Raise(Editor, "OnKeyUp", new KeyEventArgs(key));
+				Ui.Pump(30);
+			});
+		}
+		// Text typed into the editor, one key at a time.
+		public void Type(string text)
+		{
+			Ui.Run(() => {
+				foreach (char c in text) {
+					Keys k = char.IsLetterOrDigit(c) && c < 128 ? (Keys)char.ToUpperInvariant(c) : c == ' ' ? Keys.Space : c == '\r' ? Keys.Enter : Keys.None;
+					KeyEventArgs down = new KeyEventArgs(k);
+					Raise(Editor, "OnKeyDown", down);
+					if (!down.Handled) Raise(Editor, "OnKeyPress", new KeyPressEventArgs(c));
+					Raise(Editor, "OnKeyUp", new KeyEventArgs(k));
+				}
+				Ui.Pump(30);
+			});
+		}
+
+		public static string Temp_file(string name, string text)
+		{
+			string dir = Path.Combine(Home, "files");
+			Directory.CreateDirectory(dir);
+			string p = Path.Combine(dir, name);
+			File.WriteAllText(p, text);
+			return p;
+		}
+
+		public void Dispose()
+		{
+			Ui.Run(() => {
+				((C_Form)Form.Obj).Do.M_Close();
+				Form.Ref_dec_hard();
+				Screen.Ref_dec_hard();
+				Ui.Pump(50);
+			});
+		}
+	}
+}
