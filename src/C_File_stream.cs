@@ -518,7 +518,7 @@ namespace AL4_project
             try                                                
             {                                                  // native code 
                 
-                var_0006_M_file_stream_open = (System.IO.FileStream )(new System.IO.FileStream (C_File_path.Native(X_Path), (System.IO.FileMode)var_0008_M_file_stream_open, (System.IO.FileAccess)var_0007_M_file_stream_open))  ;  // native code 
+                var_0006_M_file_stream_open = (System.IO.FileStream )(new System.IO.FileStream (X_Path, (System.IO.FileMode)var_0008_M_file_stream_open, (System.IO.FileAccess)var_0007_M_file_stream_open))  ;  // native code 
             
                 // The file stream is wrapped in a 16384-byte buffer; all later operations go
                 // through this buffer.
