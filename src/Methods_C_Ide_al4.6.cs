@@ -403,6 +403,8 @@ namespace AL4_project
                             break;
                         case "V_IN_LONG_COMMENTS":
                             ((C_Ide_al4)THIS.hard_link.Obj.write).F_Treat_long_comments = !((C_Ide_al4)THIS.hard_link.Obj).F_Treat_long_comments;
+                            // The line markups depend on this flag: they are made again.
+                            THIS.Do.M_clear_all_markups();
                             ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
                             THIS.Do.M_save_state();
                             break;
