@@ -292,6 +292,20 @@ namespace AL4
 			if(handled!=0 && e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
 		}
 
+		// Where a control without mouse events (a button) was clicked: a popup menu its click
+		// opens appears there.
+		static void Control_mouse_place(object sender, MouseEventArgs e) {
+			AL4Form af = Parent_form((Control)sender);
+			if(af==null || af.destroyed) return;
+			fill_mouse(af, (Control)sender, e.Location, e.Button);
+			af.Popup_point = af.Mouse_point;
+		}
+		static void Control_mouse_released(object sender, MouseEventArgs e) {
+			Control_mouse_place(sender, e);
+			AL4Form af = Parent_form((Control)sender);
+			if(af!=null) af.Mouse_button = 0;
+		}
+
 		// Keys, focus and (for controls that report them) the mouse of a control.
 		static void hook_control_events(Control c, bool mouse) {
 			c.KeyDown  += Control_key_down;
@@ -299,7 +313,11 @@ namespace AL4
 			c.KeyPress += Control_key_press;
 			c.Enter    += Control_enter;
 			c.Leave    += Control_leave;
-			if(!mouse) return;
+			if(!mouse) {
+				c.MouseDown += Control_mouse_place;
+				c.MouseUp   += Control_mouse_released;
+				return;
+			}
 			c.MouseDown        += Control_mouse_down;
 			c.MouseMove        += Control_mouse_move;
 			c.MouseUp          += Control_mouse_up;
