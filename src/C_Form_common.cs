@@ -315,6 +315,5 @@ namespace AL4_project
     {
         public Noneclass_C_Form_common(C_Form_common obj_this) : base(obj_this) { }
         public override void Erase() { }
-        public override void M_Set_size_min(int X_W, int X_H) { }
     }
 }
