@@ -257,7 +257,7 @@ namespace AL4_project
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_n_start;
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
                       // A different tab is opened or selected only when the stopped class is not
                       // already the current source.
                       if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
@@ -276,14 +276,14 @@ namespace AL4_project
                       // abandoned before the stack and variables are refilled.
                       if(L_tab<0)
                       return;
-                      ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+                      ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
                     }
                    else 
                     {
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
                       ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+                      L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
                       ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
                     }
@@ -424,7 +424,7 @@ namespace AL4_project
   /// </summary>
   public virtual void M_Make_stopped_line_visible(string X_Fun,long X_Line,long X_P)
    {
-      long L_4=0;
+      int L_4=0;
       string L_line="";
       string L_after="";
       string L_let="";
@@ -453,7 +453,7 @@ namespace AL4_project
               L_line=AL4.AL4_system.Substring(L_line,0,L_line.IndexOf(" ")-1);
               if(!(X_Fun.Equals(L_line)))
               continue;
-              L_4=L_J+X_Line;
+              L_4=(int)(L_J+X_Line);
               break;
               }//IF
              else 
@@ -490,7 +490,7 @@ namespace AL4_project
                  }//SWITCH
                 if(!(X_Fun.Equals(L_line)))
                  continue;
-                L_4=L_J+X_Line;
+                L_4=(int)(L_J+X_Line);
                 break;
                 }//IF
                else 
@@ -501,7 +501,7 @@ namespace AL4_project
                   L_line=AL4.AL4_system.Substring(L_line,0,L_line.IndexOf(" ")-1);
                   if(X_Fun.Equals(L_line))
                    {
-                    L_4=L_J+X_Line;
+                    L_4=(int)(L_J+X_Line);
                     break;
                    }
                   }//IF
@@ -519,7 +519,7 @@ namespace AL4_project
         ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_start=((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_X_pos;
         ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_X_end=((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).F_X_pos-1;
         ((C_Paint_lines)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Set_current_line(L_4);
-        ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view(true);
+        ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Move_caret_to_view();
         // The view scrolls only when the line lies outside it. A line above the view is shown one
         // line below the top, and a line below the view becomes the bottom line.
         if(((C_Paint_lines)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Top_line()>L_4&&L_4>0)
@@ -1058,7 +1058,7 @@ namespace AL4_project
             ((C_Ide_source.St_coord)L_coord.Obj.write).f_Y_line=((C_Ide_source)L_source.Obj).F_Y_pos;
             ((C_Ide_source)L_source.Obj.write).F_Bookmark.Add(((AL4.Structure_any)L_coord.Obj).Clone());//!o!//
             THIS.Do.M_Do_trace_to_br(L_Br);
-            ((C_Ide_source)L_source.Obj).F_Bookmark.Del_struc(((C_Ide_source)L_source.Obj).F_Bookmark.Count-1);
+            ((C_Ide_source)L_source.Obj).F_Bookmark.Delete(((C_Ide_source)L_source.Obj).F_Bookmark.Count-1);
           }
          else 
           THIS.Do.M_Do_step_in(L_Br);
@@ -1326,7 +1326,7 @@ namespace AL4_project
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_pos;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
              {
               bool L_52=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Ignore_cs;
@@ -1339,14 +1339,14 @@ namespace AL4_project
              }
             if(L_tab<0)
              return;
-            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
        else 
         {
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
@@ -1360,7 +1360,7 @@ namespace AL4_project
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_pos=L_pos;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=((C_Debugger)THIS.hard_link.Obj).F_Functions.get_str((int)L_line_index);
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped=AL4.AL4_system.Substring(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,0,((C_Debugger)THIS.hard_link.Obj).F_Class_stopped.IndexOf(".")-1);
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             if(!(C_Ide_al4.M_Same_class_may_be_start_part(((C_Debugger)THIS.hard_link.Obj).F_Class_stopped,((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj).Do.M_Class_name_short())))
              {
               bool L_53=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Ignore_cs;
@@ -1373,14 +1373,14 @@ namespace AL4_project
              }
             if(L_tab<0)
              return;
-            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Select_tab(L_tab);
+            ((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_select_tab((int)L_tab,false);
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
        else 
         {
             ((C_Debugger)THIS.hard_link.Obj.write).F_Stopped_at_line=-1;
             ((C_Debugger)THIS.hard_link.Obj.write).F_Class_stopped="";
-            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current_tab;
+            L_tab=((C_Paint_tabs)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).F_Header.Obj).F_Current;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_in_class=-1;
             ((C_Ide_source)((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Current_source().Obj.write).F_Line_secondary=-1;
         }
@@ -1605,14 +1605,14 @@ namespace AL4_project
               L_pts.Add(((AL4.Structure_any)L_p6.Obj).Clone());
               }
            AL4.AL4_object.Object_assign_hard(ref L_6,((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj);//?v!//
-             long L_old_background=((C_Canvas)L_6.Obj).F_Background;
+             int L_old_background=((C_Canvas)L_6.Obj).F_Background;
              // The canvas colours are changed only for the triangle and are restored in nested
              // finally blocks, so the rows painted later keep their colours even if drawing
              // throws.
              try
                  {
-                     ((C_Canvas)L_6.Obj.write).F_Background=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4278222848);
-                 long L_old_foreground=((C_Canvas)L_6.Obj).F_Foreground;
+                     ((C_Canvas)L_6.Obj.write).F_Background=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4278222848));
+                 int L_old_foreground=((C_Canvas)L_6.Obj).F_Foreground;
                  try
                    {
                      ((C_Canvas)L_6.Obj.write).F_Foreground=((C_Canvas)L_6.Obj).F_Background;
@@ -1729,9 +1729,9 @@ namespace AL4_project
         // Old-value rows, which are marked with "-->", get one colour. Values that are new or
         // changed since the previous stop get another. Unchanged values keep the default colour.
         if(("-->".Length>0&&((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_(((C_Paint_table.St_drawing_item)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Drawing.Obj).f_Item,1).IndexOf("-->")>=0))
-          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4294901760);
+          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4294901760));
          else if(L_prev_index<0||!(((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).F_Value.get_str((int)L_new_index).Equals(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_prev_index).Obj).f_V)))
-          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(4278190335);
+          ((C_Canvas)((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).F_Canvas.Obj.write).F_Foreground=((C_Ide_al4)((C_Debugger)THIS.hard_link.Obj).F_Ide_.Obj).Do.M_Themed(unchecked((int)4278190335));
         break;
        }//CASE
     }//try
