@@ -1,0 +1,110 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using AL4;
+using AL4_project;
+using Xunit;
+
+namespace IDE_AL4.Tests
+{
+	// The Windows Forms layer: events of native controls reach the AL4 form's methods
+	// with the control as sender, menus deliver their aliases, paintboxes paint.
+	public class GlueTests
+	{
+		class Probe : C_Form
+		{
+			public readonly List<string> Events = new List<string>();
+			public int Paint_colour;
+			Probe() { DO = new Methods_probe(this); }
+			public static Ref_obj Make()
+			{
+				Probe p = new Probe();
+				p.hard_link = new Ref_obj(p, Ref_kind.Hl_normal);
+				p.weak_link = new Ref_obj(p, Ref_kind.Hl_weak);
+				C_Form.Do_init_fields(p);
+				Ref_obj screen = C_Screen.NoneObj_C_Screen.hard_link, r = C_Form.NoneObj_C_Form.hard_link;
+				AL4_object.Object_assign_hard(ref screen, C_Screen.New().Obj);
+				((C_Screen)screen.Obj).Do.CONSTRUCT();
+				AL4_object.Object_assign_hard(ref r, p);
+				AL4_object.Object_assign_weak(ref p.F_Screen_, screen.Obj);
+				p.Do.CONSTRUCT();
+				return r;
+			}
+		}
+		class Methods_probe : Methods_C_Form
+		{
+			Probe P { get { return (Probe)This_obj; } }
+			public Methods_probe(Probe p) : base(p) { }
+			public override void M_click() { P.Events.Add("click " + M_sender_alias()); }
+			public override void M_menu_item() { P.Events.Add("menu " + M_sender_alias()); }
+			public override void M_value_change() { P.Events.Add("change " + M_sender_alias()); }
+			public override void M_paint()
+			{
+				C_Canvas canvas = (C_Canvas)((C_Paintbox)M_sender().Obj).F_Canvas.Obj;
+				((C_Canvas)canvas.write).F_Background = P.Paint_colour;
+				canvas.Do.M_Erase();
+			}
+		}
+
+		static T Native<T>(Ref_obj control) where T : Control { return (T)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle]; }
+
+		[Fact]
+		public void Native_events_reach_the_form_with_their_control_as_sender()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Ref_obj form = Probe.Make();
+				Probe p = (Probe)form.Obj;
+				p.Do.M_Show();
+				Ref_obj button = C_Button.M_New_button(form, "OK", "Ok");
+				Ref_obj edit = C_Edit.M_New_edit(form, "NAME");
+				Native<Button>(button).PerformClick();
+				Native<TextBox>(edit).Text = "abc";
+				Assert.Equal(new[] { "click OK", "change NAME" }, p.Events);
+				p.Do.M_Close();
+			});
+		}
+
+		[Fact]
+		public void A_popup_menu_delivers_the_chosen_alias()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Ref_obj form = Probe.Make();
+				Probe p = (Probe)form.Obj;
+				p.Do.M_Show();
+				p.Do.M_popup_menu("A1:First\r\n-\r\nSUB\r\n(\r\nA2,checked:Second\tCtrl-2\r\nA3,disable:Third\r\n)");
+				MenuPanel mp = AL4Form.All_descriptors.OfType<AL4Form>().Single(f => f.AL4Object == form).Controls.OfType<MenuPanel>().Last();
+				Assert.Equal(new[] { "A1", "", "A2", "A3" }, mp.AliasesList);
+				ToolStripMenuItem second = (ToolStripMenuItem)mp.AllItemsList[2];
+				Assert.True(second.Checked);
+				Assert.False(mp.AllItemsList[3].Enabled);
+				second.PerformClick();
+				Assert.Equal(new[] { "menu A2" }, p.Events);
+				p.Do.M_Close();
+			});
+		}
+
+		[Fact]
+		public void A_paintbox_shows_what_the_form_paints()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Ref_obj form = Probe.Make();
+				Probe p = (Probe)form.Obj;
+				p.Paint_colour = C_Canvas.M_RGB(200, 30, 60);
+				p.Do.M_Show();
+				Ref_obj box = C_Paintbox.M_New_paintbox(form, "BOX", "");
+				((C_Control)box.Obj).Do.M_Set_size(40, 30);
+				Control pb = ((Scrolled_paintbox)AL4Form.All_descriptors[((C_Control)box.Obj).F_Handle]).PBox;
+				using (Bitmap shot = new Bitmap(pb.Width, pb.Height)) {
+					pb.DrawToBitmap(shot, new Rectangle(0, 0, pb.Width, pb.Height));
+					Color c = shot.GetPixel(5, 5);
+					Assert.Equal(new[] { 200, 30, 60 }, new[] { (int)c.R, c.G, c.B });
+				}
+				p.Do.M_Close();
+			});
+		}
+	}
+}
