@@ -15,14 +15,17 @@ namespace AL4_project
         static readonly DateTime Epoch = new DateTime(1899, 12, 30);
 
         /// <summary>
-        /// The calendar moment of f_DT, kept inside the range DateTime can hold.
+        /// The calendar moment of f_DT to the millisecond, kept inside the range DateTime can
+        /// hold. The ticks are counted in whole numbers: as a double they lose the last
+        /// millisecond.
         /// </summary>
         static DateTime To_date_time(double X_DT)
         {
-            double ticks = Math.Round(X_DT * TimeSpan.TicksPerMillisecond) + Epoch.Ticks;
-            if (ticks < DateTime.MinValue.Ticks) ticks = DateTime.MinValue.Ticks;
-            if (ticks > DateTime.MaxValue.Ticks) ticks = DateTime.MaxValue.Ticks;
-            return new DateTime((long)ticks);
+            double ms = Math.Round(X_DT);
+            double ticks = ms * TimeSpan.TicksPerMillisecond + Epoch.Ticks;
+            if (ticks < DateTime.MinValue.Ticks) return DateTime.MinValue;
+            if (ticks > DateTime.MaxValue.Ticks) return DateTime.MaxValue;
+            return new DateTime((long)ms * TimeSpan.TicksPerMillisecond + Epoch.Ticks);
         }
 
         static double From_date_time(DateTime X_D)

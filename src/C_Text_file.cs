@@ -14,7 +14,7 @@ namespace AL4_project
     /// Lines may end with CR LF, LF or CR; a last line ending adds no empty line.
     /// Writing: every line ends with CR LF (LF for M_Unix_text_save); UTF-16 and UTF-32 files
     /// start with a byte order mark, UTF-8 and ANSI files do not; DEFAULT writes in the system
-    /// code page.
+    /// code page (in the ANSI one where that is ASCII).
     /// </summary>
     public class C_Text_file : AL4_object
     {
@@ -190,13 +190,13 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// The ANSI code page of the system; where the system code page is UTF-8 (Linux, macOS),
-        /// Windows-1252, or Latin-1 when that is not installed.
+        /// The ANSI code page of the system; where the system code page is UTF-8 (Linux, macOS)
+        /// or ASCII (Mono without a locale), Windows-1252, or Latin-1 when that is not installed.
         /// </summary>
         public static Encoding Ansi()
         {
             Encoding def = Encoding.Default;
-            if (def.CodePage != 65001) return def;
+            if (def.CodePage != 65001 && def.CodePage != 20127) return def;
             try { return Encoding.GetEncoding(1252); }
             catch (Exception) { return Encoding.GetEncoding(28591); }
         }
@@ -213,7 +213,7 @@ namespace AL4_project
                 case 6: return new UTF32Encoding(false, false);
                 case 7: return new UTF32Encoding(true, false);
             }
-            return Encoding.Default;
+            return Encoding.Default.CodePage == 20127 ? Ansi() : Encoding.Default;
         }
 
         static bool Starts(byte[] X_B, params byte[] X_Mark)
