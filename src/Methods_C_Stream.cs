@@ -98,13 +98,9 @@ namespace AL4_project
             {
                 return;
             }
-            // The content test reads at most the line buffer size times 16 bytes, then goes back.
-            int sample = AL4_system.imax(((C_Stream)THIS.hard_link.Obj).F_size_line_buf, 1) * 16;
-            double rest = THIS.Do.M_Size() - start;
-            if (rest < sample)
-            {
-                sample = AL4_system.imax(AL4_system.RealAsInt(rest), 0);
-            }
+            // The content test reads the rest of the stream, then goes back: text found 7-bit is
+            // read as ASCII, so 8-bit text after a shorter sample would be lost.
+            int sample = AL4_system.imax(AL4_system.RealAsInt(THIS.Do.M_Size() - start), 0);
             FixAByte data = new FixAByte(sample);
             int n = THIS.Do.M_Read_bytes(data);
             THIS.Do.M_Set_pos(start, 0);

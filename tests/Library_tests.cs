@@ -138,7 +138,7 @@ namespace IDE_AL4.Tests
 		{
 			Run(() => {
 				string dir = Dir("streams");
-				string[] lines = { "caf\u00e9 \u20ac", "", "x y" };
+				string[] lines = { "caf\u00e9 \u20ac", "", new string('x', 300) };
 				foreach (byte e in new byte[] { 2, 3, 4, 6, 7 }) {
 					Ref_obj w = C_File_stream.M_Write_file_stream(dir + e, false);
 					C_File_stream fs = (C_File_stream)w.Obj;
@@ -155,9 +155,13 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new[] { "a", "b" }, Read(dir + "ascii", 1));
 				File.WriteAllBytes(dir + "latin", new byte[] { (byte)'c', (byte)'a', (byte)'f', 0xE9, (byte)'\n' });
 				Assert.Equal(new[] { "caf\u00e9" }, Read(dir + "latin", 0));
+				// The editor's loader; 8-bit text may come late in a long file.
 				DynAStr editor = new DynAStr();
 				C_Load_source.M_Fast_load_text(editor, dir + "latin", 0);
 				Assert.Equal(new[] { "caf\u00e9" }, All(editor));
+				File.WriteAllText(dir + "long", new string('a', 70000) + "\n\u00e9\n", new UTF8Encoding(false));
+				C_Load_source.M_Fast_load_text(editor, dir + "long", 0);
+				Assert.Equal("\u00e9", editor.get_str(2));
 			});
 		}
 
