@@ -112,7 +112,7 @@ namespace IDE_AL4.Tests
 					Assert.Equal(lines, All(back));
 					Assert.Equal(e, f.F_Encoding);
 				}
-				Assert.Equal((byte)'c', File.ReadAllBytes(dir + 2)[0]);
+				Assert.Equal((byte)'c', File.ReadAllBytes(dir + 2)[0]); // no mark for UTF-8
 				// Invalid UTF-8 without a mark reads as ANSI.
 				File.WriteAllBytes(dir + "latin", new byte[] { (byte)'c', (byte)'a', (byte)'f', 0xE9, (byte)'\r', (byte)'a', (byte)'\n', (byte)'b' });
 				C_Text_file latin = (C_Text_file)C_Text_file.New().Obj;
@@ -139,7 +139,8 @@ namespace IDE_AL4.Tests
 			Run(() => {
 				string dir = Dir("streams");
 				string[] lines = { "caf\u00e9 \u20ac", "", new string('x', 300) };
-				foreach (byte e in new byte[] { 2, 3, 4, 6, 7 }) {
+				DynAStr editor = new DynAStr();
+				foreach (byte e in new byte[] { 0, 2, 3, 4, 6, 7 }) {
 					Ref_obj w = C_File_stream.M_Write_file_stream(dir + e, false);
 					C_File_stream fs = (C_File_stream)w.Obj;
 					fs.Do.M_Set_encoding(e);
@@ -147,7 +148,11 @@ namespace IDE_AL4.Tests
 					foreach (string l in lines) fs.Do.M_Write_line(l);
 					fs.Do.M_Close();
 					w.Ref_dec_hard();
-					Assert.Equal(lines, Read(dir + e, e));
+					if (e > 0) Assert.Equal(lines, Read(dir + e, e));
+					// The editor's loader reads what its saving (DEFAULT unless UTF-8 is chosen) wrote.
+					editor.Clear();
+					C_Load_source.M_Fast_load_text(editor, dir + e, 0);
+					Assert.Equal(lines, All(editor));
 				}
 				File.WriteAllText(dir + "utf8", "a\r\n\u00e9\r\n", new UTF8Encoding(false));
 				Assert.Equal(new[] { "a", "\u00e9" }, Read(dir + "utf8", 2));
@@ -155,8 +160,8 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new[] { "a", "b" }, Read(dir + "ascii", 1));
 				File.WriteAllBytes(dir + "latin", new byte[] { (byte)'c', (byte)'a', (byte)'f', 0xE9, (byte)'\n' });
 				Assert.Equal(new[] { "caf\u00e9" }, Read(dir + "latin", 0));
-				// The editor's loader; 8-bit text may come late in a long file.
-				DynAStr editor = new DynAStr();
+				// 8-bit text may come late in a long file.
+				editor.Clear();
 				C_Load_source.M_Fast_load_text(editor, dir + "latin", 0);
 				Assert.Equal(new[] { "caf\u00e9" }, All(editor));
 				File.WriteAllText(dir + "long", new string('a', 70000) + "\n\u00e9\n", new UTF8Encoding(false));
