@@ -21,6 +21,7 @@ namespace AL4
 			if(calls_paint) pb.Paint += Paintbox_paint;
 			pb.MouseDown += sp.Control_MouseDown;
 			hook_control_events(pb, true);
+			pb.Click += (s, e) => Run_event(sp, 0, null, (Action<C_Form>)(f => C_AL4_form.M_Control_click((Ref_obj)sp.Tag)));
 			pb.LostFocus += (s, e) => Do_destroy_managed_caret(sp);
 			return h;
 		}
