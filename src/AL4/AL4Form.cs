@@ -543,7 +543,12 @@ namespace AL4
 			AL4Form p = descriptor(parent) as AL4Form;
 			d.Hidden = false;
 			if(d.Visible) d.Hide();   // a form already shown cannot become modal
+			List<Form> enabled = new List<Form>();
+			foreach(Form f in Application.OpenForms) if(f!=d && f.Enabled) enabled.Add(f);
 			if(p!=null && !p.IsDisposed) d.ShowDialog(p); else d.ShowDialog();
+			// Mono leaves the other windows disabled when the dialog ends by being hidden (About,
+			// a declined closing); they are enabled again, as Windows does.
+			foreach(Form f in enabled) if(!f.IsDisposed) f.Enabled = true;
 		}
 		public static string Do_Get_form_caption(int h) {
 			AL4Form f = descriptor(h) as AL4Form;
