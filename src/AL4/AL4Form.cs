@@ -330,6 +330,7 @@ namespace AL4
 		//-----------------------------------------------------------------------------
 
 		void Form_shown(object sender, EventArgs e) {
+			Adjust_columns_docking();   // a form never resized after its columns were made is laid out once shown
 			Run_event(this, 9, null, (Action<C_Form>)(f => f.Do.M_shown()));
 		}
 		void Form_activated(object sender, EventArgs e) {
