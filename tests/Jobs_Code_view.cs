@@ -210,7 +210,8 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J25: the View > Show toggles and Class names on tabs
+		// J25, J26, J34: the View toggles that are kept (Show, Class names on tabs, Smooth font,
+		// Hints on mouse, the alternative colours of other languages)
 		[Fact]
 		public void View_toggles_switch_their_option_and_the_next_start_keeps_it()
 		{
@@ -220,7 +221,8 @@ namespace IDE_AL4.Tests
 				{ "V_SYMBOLS", f => f.F_Shaped_special }, { "V_SUPERB", f => f.F_Super_bold }, { "V_BOLD_ASSIGN", f => f.F_Bold_assign },
 				{ "V_HLIGHTNONLATIN", f => f.F_Highlight_nonlatin }, { "V_LINES", f => f.F_Show_lines }, { "V_BRANCH", f => f.F_Lines_branches },
 				{ "V_COLOR_BLOCKS", f => f.F_Color_nesting }, { "V_WORDS_POS", f => f.F_Mark_highlighted_pos }, { "V_BRACKETS", f => f.F_Highlight_brackets },
-				{ "V_CLASSNAME", f => f.F_Show_class } };
+				{ "V_CLASSNAME", f => f.F_Show_class }, { "V_FONT_SMOOTH", f => f.F_Smooth_font }, { "V_HINTS_MOUSE", f => f.F_Hints_mouse },
+				{ "V_ALTER_COLORS", f => f.F_Alter_colors }, { "V_ALTER_BKGND", f => f.F_Alter_background } };
 			string path = Write(Dir("j25v"), "shape.al4", Shape);
 			Dictionary<string, bool> before;
 			using (Ide ide = new Ide(path)) {
