@@ -251,8 +251,8 @@ namespace AL4_project
 
                         // insert symbol in overwrite mode
                         if (((C_Ide_al4)THIS.hard_link.Obj).F_Overwrite_mode)
-                            line = AL4_system.Substring(line, 0, ((C_Ide_source)ed.Obj).F_X_pos)
-                                   + AL4_system.Substring(line, ((C_Ide_source)ed.Obj).F_X_pos + 2, line.Length - 1);
+                            line = AL4_system.Substring(line, 0, ((C_Ide_source)ed.Obj).F_X_pos - 1)
+                                   + AL4_system.Substring(line, ((C_Ide_source)ed.Obj).F_X_pos + 1, line.Length - 1);
                         
                         // matching pair of brackets
                         temp = ((C_Form.St_key_info)((C_Ide_al4)THIS.hard_link.Obj).F_Key.Obj).f_Char;

@@ -770,6 +770,12 @@ namespace AL4_project
 					case 116 :
 						THIS.Do.M_copy_text();
 						break;
+					case 45 :
+						// Insert switches overwrite mode, when E_OVER lets it be used.
+						if (((C_Ide_al4)THIS.hard_link.Obj).F_Use_overwrite) {
+							((C_Ide_al4)THIS.hard_link.Obj.write).F_Overwrite_mode = !((C_Ide_al4)THIS.hard_link.Obj).F_Overwrite_mode;
+						}
+						break;
 					case 121 :
 						THIS.Do.M_Set_active(((C_Ide_al4)THIS.hard_link.Obj).F_File_menu);
 						break;

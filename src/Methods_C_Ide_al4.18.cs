@@ -481,8 +481,8 @@ public partial class Methods_C_Ide_al4 : Methods_C_Form
 	/// <summary>Puts text from X_Ins into the current position</summary>
 	public virtual void M_Insert_text(string X_Ins)
 		{ 
-		// Splits X_Ins on CR, LF, CRLF or NUL into lines. The scan runs one past the end so the
-		// final piece is also emitted. Example: "a\r\nb" gives "a" and "b".
+		// Splits X_Ins on CR, LF, CRLF or NUL into lines. The scan runs one past the end, where
+		// Single_symbol gives "", so the final piece is also emitted. Example: "a\r\nb" gives "a" and "b".
 		DynAStr lines = new DynAStr();
 		int i1 = 0;
 		int i2_ = 0;
@@ -505,7 +505,7 @@ public partial class Methods_C_Ide_al4 : Methods_C_Form
 			}
 			// The i2_ > i1 test skips the LF of a CRLF pair, since i1 was already advanced past
 			// it.
-			if (ArrayContains(new [] { "\r", "\n", "\0" }, Single_symbol(X_Ins, i2_)) && i2_ > i1)
+			if (ArrayContains(new [] { "\r", "\n", "\0", "" }, Single_symbol(X_Ins, i2_)) && i2_ > i1)
 			{
 				str = Substring(X_Ins, i1 + 1, i2_ - 1);
 
@@ -712,12 +712,12 @@ public partial class Methods_C_Ide_al4 : Methods_C_Form
 
 		if (((C_Ide_source)source.Obj).F_Y_start >= ((C_Ide_source)source.Obj).F_Y_pos)
 		{
-			((C_Ide_source)source.Obj.write).F_Y_start = ((C_Ide_source)source.Obj).F_Y_start - 1;
+			((C_Ide_source)source.Obj.write).F_Y_start = ((C_Ide_source)source.Obj).F_Y_start + 1;
 
 		}
 		if (((C_Ide_source)source.Obj).F_Y_end >= ((C_Ide_source)source.Obj).F_Y_pos)
 		{
-			((C_Ide_source)source.Obj.write).F_Y_end = ((C_Ide_source)source.Obj).F_Y_end - 1;
+			((C_Ide_source)source.Obj.write).F_Y_end = ((C_Ide_source)source.Obj).F_Y_end + 1;
 
 		}
 		((C_Ide_source)source.Obj.write).F_Y_pos = ((C_Ide_source)source.Obj).F_Y_pos + 1;

@@ -312,6 +312,7 @@ namespace AL4
 		//-----------------------------------------------------------------------------
 
 		void Form_shown(object sender, EventArgs e) {
+			Adjust_columns_docking();   // a form shown at the size it was made with has had no Resize to lay out its columns
 			Run_event(this, 9, null, (Action<C_Form>)(f => f.Do.M_shown()));
 		}
 		void Form_activated(object sender, EventArgs e) {
