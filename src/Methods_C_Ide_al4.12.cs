@@ -461,6 +461,7 @@ namespace AL4_project
             AL4_system.Recursion_counter++;
             Ref_obj ed = C_Ide_source.NoneObj_C_Ide_source.hard_link;
             int deep = 0;
+            int redo_deep = 0;
             byte result = 0;
 
             THIS.hard_link.Count += 2;
@@ -468,11 +469,14 @@ namespace AL4_project
             {
                 AL4_object.Object_assign_hard(ref ed, THIS.Do.M_Current_source().Obj);
                 // Undo depth is sampled before handling the key; any growth means an edit
-                // happened, so redo history becomes invalid and the change is reported.
+                // happened, so redo history becomes invalid and the change is reported. A redo
+                // (Shift-Ctrl-Z) also grows it, by taking steps off the redo stack; that keeps the rest.
                 deep = ((C_Undo_stack)((C_Ide_source)ed.Obj).F_Undo_stack.Obj).Do.M_Deep();
+                redo_deep = ((C_Undo_stack)((C_Ide_source)ed.Obj).F_Redo_stack.Obj).Do.M_Deep();
                 result = THIS.Do.M_run_key_down();
 
-                if (((C_Undo_stack)((C_Ide_source)ed.Obj).F_Undo_stack.Obj).Do.M_Deep() > deep)  // redo stack cleanup
+                if (((C_Undo_stack)((C_Ide_source)ed.Obj).F_Undo_stack.Obj).Do.M_Deep() > deep
+                    && ((C_Undo_stack)((C_Ide_source)ed.Obj).F_Redo_stack.Obj).Do.M_Deep() >= redo_deep)  // redo stack cleanup
                 {
                     ((C_Undo_stack)((C_Ide_source)ed.Obj).F_Redo_stack.Obj).Do.M_Clear();
                     THIS.Do.M_Any_change();
