@@ -38,6 +38,15 @@ namespace IDE_AL4.Tests
 			Ui.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window_of(button), new object[] { EventArgs.Empty }));
 		}
 		static void Enter_text(Ref_obj field, string text) { Ui.Run(() => Window_of(field).Text = text); }
+		// A left click in the editor on a line (of the first screen), x pixels from its left side.
+		static void Click_editor(Ide ide, int x, int line)
+		{
+			Ui.Run(() => {
+				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, (int)(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * (line + 0.5)), 0);
+				foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
+					typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { e });
+			});
+		}
 
 		[Fact]
 		public void Typing_inserts_characters_lines_and_deletes_them()
@@ -342,6 +351,34 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void J16_search_in_all_files_and_replace_in_the_current_function()
+		{
+			string other = Ide.Temp_file("find_other.al4", "/*\r\nCLASS Other, UNTESTED:\r\n\r\nFUNCTION F :\r\n\tzeta = 1 .\r\nEND\r\n*/\r\n");
+			using (Ide ide = Open("find3.al4", "FUNCTION Main :", "\tabc = 1 .", "FUNCTION G :", "\tabc = 2 ."))
+			{
+				Ui.Run(() => ide.Do.M_Open_by_path(other, "", false));
+				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				Caret(ide, 0, 0);
+				ide.Key(Keys.Control | Keys.F);
+				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
+				Enter_text(find.F_Search, "zeta");
+				Ui.Run(() => ((C_Checkbox)find.F_Search_in_all.Obj).Do.M_Set_check(true));
+				ide.Key(Keys.F3);
+				Assert.EndsWith("find_other.al4", ide.Source.F_File_path);
+				Assert.Equal(4, ide.Source.F_Y_pos);
+
+				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				Caret(ide, 4, 1);
+				ide.Key(Keys.Control | Keys.R);
+				Enter_text(find.F_Search, "abc");
+				Enter_text(find.F_Memo, "q");
+				Ui.Run(() => ((C_Checkbox)find.F_In_current_fun.Obj).Do.M_Set_check(true));
+				Click(find.F_Replace_all);
+				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tabc = 2 ." }, ide.Lines.Skip(4).Take(3));
+			}
+		}
+
+		[Fact]
 		public void J17_go_to_line_absolute_relative_and_out_of_range()
 		{
 			using (Ide ide = Open("goto.al4", "FUNCTION Main :", "\tx = 1 ."))
@@ -399,6 +436,11 @@ namespace IDE_AL4.Tests
 				ide.Key(Keys.Control | Keys.D3);          // removed: told so, the caret stays
 				Assert.Equal(0, ide.Source.F_Y_pos);
 				Assert.Equal(new[] { AL4_system.Localize_str[157 + C_Ide_al4.First_localize_item] }, Ui.Messages);
+
+				Click_editor(ide, 5, 3);                  // a click in the line numbers marks the line, a second unmarks it
+				Assert.True(Ui.Run(() => ide.Source.Do.M_Is_line_bookmarked(3)));
+				Click_editor(ide, 5, 3);
+				Assert.False(Ui.Run(() => ide.Source.Do.M_Is_line_bookmarked(3)));
 			}
 		}
 
