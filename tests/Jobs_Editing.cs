@@ -356,8 +356,9 @@ namespace IDE_AL4.Tests
 			string other = Ide.Temp_file("find_other.al4", "/*\r\nCLASS Other, UNTESTED:\r\n\r\nFUNCTION F :\r\n\tzeta = 1 .\r\nEND\r\n*/\r\n");
 			using (Ide ide = Open("find3.al4", "FUNCTION Main :", "\tabc = 1 .", "FUNCTION G :", "\tabc = 2 ."))
 			{
+				C_Ide_source main = ide.Source;
 				Ui.Run(() => ide.Do.M_Open_by_path(other, "", false));
-				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				Ui.Run(() => ide.Do.M_Select_by_source(main.hard_link));
 				Caret(ide, 0, 0);
 				ide.Key(Keys.Control | Keys.F);
 				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
@@ -367,7 +368,7 @@ namespace IDE_AL4.Tests
 				Assert.EndsWith("find_other.al4", ide.Source.F_File_path);
 				Assert.Equal(4, ide.Source.F_Y_pos);
 
-				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				Ui.Run(() => ide.Do.M_Select_by_source(main.hard_link));
 				Caret(ide, 4, 1);
 				ide.Key(Keys.Control | Keys.R);
 				Enter_text(find.F_Search, "abc");
