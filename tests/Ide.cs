@@ -24,6 +24,8 @@ namespace IDE_AL4.Tests
 		public static readonly List<string> Messages = new List<string>();
 		public static DialogResult Answer = DialogResult.Yes;
 		public static Action<AL4Form> On_modal;
+		// Other modal forms (the window system's file and folder dialogs) go to On_dialog.
+		public static Action<Form> On_dialog;
 
 		static Ui()
 		{
@@ -40,11 +42,14 @@ namespace IDE_AL4.Tests
 
 		static void Answer_modal()
 		{
+			// A form shown again (a file dialog is kept and reused) is answered again.
+			seen.RemoveWhere(x => !x.Visible);
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
 				if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
 				seen.Add(f);
 				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; h((AL4Form)f); continue; }
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				if (!(f is AL4Form) && text == null && On_dialog != null) { Action<Form> h = On_dialog; On_dialog = null; h(f); continue; }
 				Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
 				if (text != null) f.DialogResult = Answer; else f.Close();
 			}
@@ -60,6 +65,17 @@ namespace IDE_AL4.Tests
 			if (error != null) throw new Exception("on the UI thread", error);
 		}
 		public static T Run<T>(Func<T> f) { T r = default(T); Run(() => { r = f(); }); return r; }
+
+		// The next file dialog gets the file name typed and its Open/Save button pressed.
+		public static void Choose_file(string path)
+		{
+			On_dialog = f => {
+				ComboBox name = Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+				name.Text = path;
+				((Button)f.AcceptButton).PerformClick();
+			};
+		}
+		static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
 
 		// Lets the window system deliver what is pending (paints, timers).
 		public static void Pump(int ms = 100)
