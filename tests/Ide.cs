@@ -75,6 +75,12 @@ namespace IDE_AL4.Tests
 				((Button)f.AcceptButton).PerformClick();
 			};
 		}
+		// A click on the control of an AL4 form whose AL4 object has the alias (a dialog's button).
+		public static void Click(Form f, string alias)
+		{
+			Control b = Controls(f).First(c => c.Tag is Ref_obj && ((Ref_obj)c.Tag).Obj is C_Control && ((C_Control)((Ref_obj)c.Tag).Obj).F_Alias == alias);
+			((Button)b).PerformClick();
+		}
 		static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
 
 		// Lets the window system deliver what is pending (paints, timers).

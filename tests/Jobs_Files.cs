@@ -11,13 +11,19 @@ namespace IDE_AL4.Tests
 	// Group A: files and session (jobs.md section 2: J1-J11, J36, J37).
 	public class Jobs_Files
 	{
+		// An IDE that starts with no saved session, so no tabs of an earlier test are reopened.
+		static Ide Fresh(params string[] args)
+		{
+			File.Delete(Path.Combine(Ide.Home, "config", "IDE.AL4.ini"));
+			return new Ide(args);
+		}
 		static C_Paint_tabs Tabs(Ide ide) { return (C_Paint_tabs)ide.Obj.F_Header.Obj; }
 		static string Tab(Ide ide) { return Ui.Run(() => Tabs(ide).F_Tabs.get_str(Tabs(ide).F_Current)); }
 
 		[Fact]
 		public void J1_new_empty_source_opens_an_unsaved_tab()
 		{
-			using (Ide ide = new Ide()) {
+			using (Ide ide = Fresh()) {
 				ide.Menu("F_NEW_EMPTY");
 				Assert.Equal("Untitled.al4", Tab(ide));
 				Assert.Equal("", ide.Source.F_File_path);
@@ -40,7 +46,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("open_a.al4", "{A} CLASS\r\nEND\r\n");
 			string b = Ide.Temp_file("open_b.al4", "{B} CLASS\r\nEND\r\n");
-			using (Ide ide = new Ide()) {
+			using (Ide ide = Fresh()) {
 				Ui.Choose_file(a);
 				ide.Menu("F_OPEN");
 				Assert.Equal("open_a.al4", Tab(ide));
@@ -55,6 +61,88 @@ namespace IDE_AL4.Tests
 				ide.Menu("F_OPEN");
 				Assert.Equal("open_a.al4", Tab(ide));
 				Assert.Equal(new[] { "This file is already open." }, Ui.Messages);
+			}
+		}
+	
+		[Fact]
+		public void J7_save_save_as_and_save_all()
+		{
+			string a = Ide.Temp_file("save_a.al4", "{A} CLASS\r\nEND\r\n");
+			string b = Ide.Temp_file("save_b.al4", "{B} CLASS\r\nEND\r\n");
+			string c = Path.Combine(Path.GetDirectoryName(a), "save_c.al4");
+			File.Delete(c);
+			using (Ide ide = Fresh(a, b)) {
+				ide.Type("x");
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Equal("x{B} CLASS\r\nEND\r\n", File.ReadAllText(b));
+				Assert.False(Ui.Run(() => ide.Source.Do.M_Is_changed()));
+				ide.Menu("F_NEW_EMPTY");
+				ide.Type("y");
+				Ui.Choose_file(c);
+				ide.Menu("F_SAVE");
+				Assert.Equal("y\r\n", File.ReadAllText(c));
+				Assert.Equal("save_c.al4", Tab(ide));
+				Assert.Equal(c, ide.Source.F_File_path);
+				ide.Type("z");
+				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				ide.Type("w");
+				ide.Menu("F_SAVE_ALL");
+				Assert.Equal("w{A} CLASS\r\nEND\r\n", File.ReadAllText(a));
+				Assert.Equal("yz\r\n", File.ReadAllText(c));
+			}
+		}
+	
+		[Fact]
+		public void J9_closing_a_changed_tab_asks_to_save()
+		{
+			string a = Ide.Temp_file("close_a.al4", "A\r\n");
+			string b = Ide.Temp_file("close_b.al4", "B\r\n");
+			using (Ide ide = Fresh(a, b)) {
+				ide.Type("x");
+				Ui.On_modal = f => Ui.Click(f, "CANCEL");
+				ide.Menu("F_CLOSE");
+				Assert.Equal("close_b.al4", Tab(ide));
+				Ui.On_modal = f => Ui.Click(f, "SAVE");
+				ide.Key(Keys.Control | Keys.F4);
+				Assert.Equal("xB\r\n", File.ReadAllText(b));
+				Assert.Equal("close_a.al4", Tab(ide));
+				ide.Type("y");
+				Ui.On_modal = f => Ui.Click(f, "NOT_SAVE");
+				ide.Menu("F_CLOSE");
+				Assert.Equal("A\r\n", File.ReadAllText(a));
+				Assert.Equal(1, Ui.Run(() => Tabs(ide).F_Tabs.Count));
+			}
+		}
+	
+		static string Tab_names(Ide ide) { return Ui.Run(() => string.Join(",", Enumerable.Range(0, Tabs(ide).F_Tabs.Count).Select(i => Tabs(ide).F_Tabs.get_str(i)))); }
+		static int Current(Ide ide) { return Ui.Run(() => Tabs(ide).F_Current); }
+
+		[Fact]
+		public void J10_tabs_are_selected_and_moved()
+		{
+			string a = Ide.Temp_file("tab_a.al4", "A\r\n"), b = Ide.Temp_file("tab_b.al4", "B\r\n");
+			using (Ide ide = Fresh(a, b)) {
+				Assert.Equal("(empty),tab_a.al4,tab_b.al4", Tab_names(ide));
+				ide.Key(Keys.Control | Keys.PageDown);
+				Assert.Equal(0, Current(ide));
+				ide.Key(Keys.Control | Keys.PageUp);
+				Assert.Equal(2, Current(ide));
+				ide.Key(Keys.Control | Keys.OemOpenBrackets);
+				Assert.Equal(1, Current(ide));
+				ide.Key(Keys.Control | Keys.OemCloseBrackets);
+				Assert.Equal(2, Current(ide));
+				ide.Key(Keys.Control | Keys.Shift | Keys.OemOpenBrackets);
+				Assert.Equal("(empty),tab_b.al4,tab_a.al4", Tab_names(ide));
+				Assert.Equal("B", ide.Lines[0]);
+				ide.Menu("T_MOVELEFT");
+				Assert.Equal("tab_b.al4,(empty),tab_a.al4", Tab_names(ide));
+				ide.Menu("TAB_2");
+				Assert.Equal("A", ide.Lines[0]);
+				ide.Menu("T_MOVERIGHT");
+				Assert.Equal("tab_b.al4,(empty),tab_a.al4", Tab_names(ide));
+				ide.Key(Keys.Control | Keys.Shift | Keys.OemCloseBrackets);
+				ide.Menu("T_MOVELEFT");
+				Assert.Equal("tab_b.al4,tab_a.al4,(empty)", Tab_names(ide));
 			}
 		}
 	}
