@@ -676,5 +676,7 @@ public override void M_create_control()
   {}
 public override void M_Set_text(String X_Text)
   {}
+public override void M_Set_foreground(int X_C)
+  {}
 }
 }

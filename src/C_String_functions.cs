@@ -158,7 +158,7 @@ public static String M_Trailing_slash(String X_P) {
 // Method path_sep
 public static String M_Path_sep() {
   String Result = "";
-  Result = "\\";
+  Result = System.IO.Path.DirectorySeparatorChar.ToString();
   return Result;
   }
 

@@ -47,9 +47,11 @@ namespace IDE_AL4.Tests
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
 				if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
 				seen.Add(f);
-				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; h((AL4Form)f); continue; }
+				// The handlers run from the form's message queue, not inside this timer tick, so a
+				// dialog they open in turn is answered too.
+				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; f.BeginInvoke(h, f); continue; }
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-				if (!(f is AL4Form) && text == null && On_dialog != null) { Action<Form> h = On_dialog; On_dialog = null; h(f); continue; }
+				if (!(f is AL4Form) && text == null && On_dialog != null) { Action<Form> h = On_dialog; On_dialog = null; f.BeginInvoke(h, f); continue; }
 				Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
 				if (text != null) f.DialogResult = Answer; else f.Close();
 			}
@@ -72,14 +74,19 @@ namespace IDE_AL4.Tests
 			On_dialog = f => {
 				ComboBox name = Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
 				name.Text = path;
-				((Button)f.AcceptButton).PerformClick();
+				Ok(f);
 			};
 		}
-		// A click on the control of an AL4 form whose AL4 object has the alias (a dialog's button).
-		public static void Click(Form f, string alias)
+		// The OK (Open, Save) button of a window system's dialog pressed.
+		public static void Ok(Form f)
 		{
-			Control b = Controls(f).First(c => c.Tag is Ref_obj && ((Ref_obj)c.Tag).Obj is C_Control && ((C_Control)((Ref_obj)c.Tag).Obj).F_Alias == alias);
-			((Button)b).PerformClick();
+			((Button)(f.AcceptButton ?? Controls(f).OfType<Button>().First(b => b.Text == "OK"))).PerformClick();
+		}
+		// A click on the control of an AL4 form whose AL4 object has the alias (a dialog's button).
+		public static void Click(Form f, string alias) { ((Button)Control_of(f, alias)).PerformClick(); }
+		public static Control Control_of(Form f, string alias)
+		{
+			return Controls(f).First(c => c.Tag is Ref_obj && ((Ref_obj)c.Tag).Obj is C_Control && ((C_Control)((Ref_obj)c.Tag).Obj).F_Alias == alias);
 		}
 		static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
 

@@ -145,5 +145,29 @@ namespace IDE_AL4.Tests
 				Assert.Equal("tab_b.al4,tab_a.al4,(empty)", Tab_names(ide));
 			}
 		}
+	
+		[Fact]
+		public void J2_the_class_wizard_writes_the_class_and_opens_it()
+		{
+			string dir = Path.Combine(Ide.Home, "wizard");
+			Directory.CreateDirectory(dir);
+			string near = Path.Combine(dir, "near.al4");
+			File.WriteAllText(near, "");
+			string made = Path.Combine(dir, "Test_class.al4");
+			File.Delete(made);
+			using (Ide ide = Fresh(near)) {
+				Ui.On_modal = w => {
+					Ui.Control_of(w, "C_NAME").Text = "{Test_class}";
+					// The folder dialog opens on the folder of the current source.
+					Ui.On_dialog = d => Ui.Ok(d);
+					Ui.Click(w, "BROWSE");
+					Ui.Click(w, "CREATE_CLASS");
+				};
+				ide.Menu("F_NEW_CLASS");
+				Assert.Contains("CLASS {Test_class}, UNTESTED:", File.ReadAllLines(made));
+				Assert.Equal(made, ide.Source.F_File_path);
+				Assert.Equal("CLASS {Test_class}, UNTESTED:", ide.Lines[2]);
+			}
+		}
 	}
 }
