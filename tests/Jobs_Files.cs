@@ -169,5 +169,31 @@ namespace IDE_AL4.Tests
 				Assert.Equal("CLASS {Test_class}, UNTESTED:", ide.Lines[2]);
 			}
 		}
+	
+		[Fact]
+		public void J3_the_project_wizard_writes_build_scripts()
+		{
+			string dir = Path.Combine(Ide.Home, "project");
+			if (Directory.Exists(dir)) Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			string main = Path.Combine(dir, "Hello.al4");
+			File.WriteAllText(main, "{Hello} CLASS\r\nEND\r\n");
+			using (Ide ide = Fresh()) {
+				Ui.On_modal = w => {
+					Ui.Choose_file(main);
+					Ui.Click(w, "BROWSE");
+					Ui.Click(w, "CREATE_PROJECT");
+				};
+				ide.Menu("F_NEW_PROJECT");
+			}
+			Assert.Contains("%AL4%\\AL4\\CSharp_build\\AL4CSharpCompiler.exe /[C#] /@ " + Path.Combine(dir, "Hello.options"), File.ReadAllLines(Path.Combine(dir, "_C#.cmd")));
+			Assert.Contains("%AL4%\\AL4\\Interpreter_cs\\AL4Int_cs.exe /[C#_int] /@ " + Path.Combine(dir, "Hello.options"), File.ReadAllLines(Path.Combine(dir, "_C#_int.cmd")));
+			Assert.Equal("#!/bin/bash", File.ReadAllLines(Path.Combine(dir, "_call_gcc.sh"))[0]);
+			Assert.True(File.Exists(Path.Combine(dir, "_call_fpc.sh")));
+			Assert.True(File.Exists(Path.Combine(dir, "upload_apk.cmd")));
+			string[] options = File.ReadAllLines(Path.Combine(dir, "Hello.options"));
+			Assert.Equal(9, options.Count(l => l.StartsWith("[")));
+			Assert.Contains("/src .", options);
+		}
 	}
 }
