@@ -195,5 +195,22 @@ namespace IDE_AL4.Tests
 			Assert.Equal(9, options.Count(l => l.StartsWith("[")));
 			Assert.Contains("/src .", options);
 		}
+	
+		[Fact]
+		public void J5_recent_files_lists_closed_files_and_opens_them()
+		{
+			string a = Ide.Temp_file("recent_a.al4", "A\r\n"), b = Ide.Temp_file("recent_b.al4", "B\r\n"), gone = Ide.Temp_file("recent_gone.al4", "");
+			using (Ide ide = Fresh(gone, a, b)) {
+				File.Delete(gone);
+				Assert.Equal("", Ui.Run(() => ide.Do.M_open_recent_file_menu()));
+				ide.Menu("F_CLOSE");
+				// The submenu as the FILE menu gets it: the open one and the missing one are left out.
+				string[] menu = Ui.Run(() => ide.Do.M_open_recent_file_menu()).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+				Assert.Equal(new[] { "F_RECENT:Recent files", "(", "FILE%" + b + ":&1 " + b, ")" }, menu);
+				ide.Menu(menu[2].Substring(0, menu[2].IndexOf(':')));
+				Assert.Equal("recent_b.al4", Tab(ide));
+				Assert.Equal("B", ide.Lines[0]);
+			}
+		}
 	}
 }
