@@ -212,5 +212,27 @@ namespace IDE_AL4.Tests
 				Assert.Equal("B", ide.Lines[0]);
 			}
 		}
+	
+		[Fact]
+		public void J6_open_files_from_the_command_line()
+		{
+			string a = Ide.Temp_file("cmd_a.al4", "1\r\n2\r\n3\r\n4\r\n"), b = Ide.Temp_file("cmd_b.al4", "B\r\n");
+			using (Ide ide = Fresh("/line", "2", "/x", "1", "/open", a)) {
+				Assert.Equal("cmd_a.al4", Tab_names(ide));
+				Assert.Equal(2, ide.Source.F_Y_pos);
+				Assert.Equal(1, ide.Source.F_X_pos);
+				Assert.Equal("\\Secondary.Window", ide.Obj.F_state_suffix);
+			}
+			using (Ide ide = Fresh(a, b)) {
+				Assert.Equal("(empty),cmd_a.al4,cmd_b.al4", Tab_names(ide));
+				// A command line handed on by a second start.
+				Ui.Run(() => {
+					System_functions.parameters = new System.Collections.Generic.List<string> { "IDE_AL4.exe", "/line:3", a };
+					ide.Do.M_command();
+				});
+				Assert.Equal("cmd_a.al4", Tab(ide));
+				Assert.Equal(3, ide.Source.F_Y_pos);
+			}
+		}
 	}
 }
