@@ -234,5 +234,69 @@ namespace IDE_AL4.Tests
 				Assert.Equal(3, ide.Source.F_Y_pos);
 			}
 		}
+	
+		[Fact]
+		public void J11_the_current_file_opens_in_another_ide_window()
+		{
+			string a = Ide.Temp_file("other_window.al4", "1\r\n2\r\n3\r\n");
+			using (Ide ide = Fresh(a)) {
+				Ui.Run(() => { ide.Source.F_Y_pos = 2; });
+				ide.Menu("T_OPENNEWW");
+			}
+			// The second IDE is a process of its own: its window keeps its state apart.
+			System.Diagnostics.Process other = null;
+			for (int i = 0; i < 300 && other == null; i++) {
+				other = System.Diagnostics.Process.GetProcesses().FirstOrDefault(p => Command_line(p.Id).Contains("/line 2 /x 0 /top 0 /open " + a));
+				System.Threading.Thread.Sleep(100);
+			}
+			Assert.NotNull(other);
+			try {
+				string tab = "";
+				for (int i = 0; i < 300 && tab != a; i++) {
+					System.Threading.Thread.Sleep(100);
+					tab = Config("State\\Secondary.Window", "Tab1");
+				}
+				Assert.Equal(a, tab);
+			} finally {
+				other.Kill();
+			}
+		}
+		static string Command_line(int pid)
+		{
+			try { return File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' '); } catch (Exception) { return ""; }
+		}
+	
+		// The IDE window activated, as the window system reports it.
+		static void Activate(Ide ide)
+		{
+			Ui.Run(() => {
+				Form f = (Form)AL4Form.All_descriptors[ide.Obj.F_Handle];
+				typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
+				Ui.Pump(50);
+			});
+		}
+
+		[Fact]
+		public void J36_a_file_changed_or_removed_on_disk_is_noticed_on_activation()
+		{
+			string a = Ide.Temp_file("disk_a.al4", "A\r\n"), b = Ide.Temp_file("disk_b.al4", "B\r\n");
+			File.Delete(Path.Combine(Path.GetDirectoryName(a), "disk_a(1).al4.bak"));
+			using (Ide ide = Fresh(a, b)) {
+				Ui.Run(() => ide.Do.M_select_tab(1, false));
+				ide.Type("x");
+				File.WriteAllText(a, "A2\r\n");
+				File.SetLastWriteTime(a, DateTime.Now.AddSeconds(10));
+				Ui.On_modal = f => Ui.Click(f, "YES");
+				Activate(ide);
+				Assert.Equal("A2", ide.Lines[0]);
+				Assert.Equal("xA\r\n", File.ReadAllText(Path.Combine(Path.GetDirectoryName(a), "disk_a(1).al4.bak")));
+				File.Delete(b);
+				Ui.Messages.Clear();
+				Ui.Answer = DialogResult.No;
+				try { Activate(ide); } finally { Ui.Answer = DialogResult.Yes; }
+				Assert.StartsWith("Following files were removed on disk:\r\n" + b, Ui.Messages.Single());
+				Assert.Equal("(empty),disk_a.al4", Tab_names(ide));
+			}
+		}
 	}
 }
