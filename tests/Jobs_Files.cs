@@ -298,5 +298,30 @@ namespace IDE_AL4.Tests
 				Assert.Equal("(empty),disk_a.al4", Tab_names(ide));
 			}
 		}
+	
+		[Fact]
+		public void J37_the_session_is_restored_in_a_new_run()
+		{
+			string a = Ide.Temp_file("session_a.al4", "A\r\n"), b = Ide.Temp_file("session_b.al4", "1\r\n2\r\n3\r\n4\r\n");
+			double font;
+			using (Ide ide = Fresh(a, b)) {
+				ide.Key(Keys.Down);
+				ide.Key(Keys.Down);
+				ide.Menu("V_ZEBRA");
+				ide.Menu("V_WHEEL5");
+				ide.Menu("V_FONT_INC");
+				font = ide.Obj.F_Font_size;
+				ide.Menu("TAB_1");
+				ide.Menu("F_QUIT");
+			}
+			using (Ide ide = new Ide()) {
+				Assert.Equal("session_a.al4,session_b.al4", Tab_names(ide));
+				Assert.Equal(a, ide.Source.F_File_path);
+				Assert.Equal(2, Ui.Run(() => ((C_Ide_source)Tabs(ide).F_Data_.get_obj(1).Obj).F_Y_pos));
+				Assert.True(ide.Obj.F_Zebra_lines);
+				Assert.Equal(5, ide.Obj.F_Wheel_speed);
+				Assert.Equal(font, ide.Obj.F_Font_size);
+			}
+		}
 	}
 }
