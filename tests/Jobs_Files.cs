@@ -323,5 +323,69 @@ namespace IDE_AL4.Tests
 				Assert.Equal(font, ide.Obj.F_Font_size);
 			}
 		}
+	
+		[Fact]
+		public void J8_files_are_saved_in_utf8_when_chosen()
+		{
+			string a = Ide.Temp_file("utf8.al4", "A\r\n");
+			using (Ide ide = Fresh(a)) {
+				ide.Menu("F_DEFAULT_UTF8");
+				ide.Type("\u00e9");
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Equal(new byte[] { 0xC3, 0xA9, (byte)'A', 13, 10 }, File.ReadAllBytes(a));
+			}
+		}
+	
+		[Fact]
+		public void J7_a_file_changed_on_disk_is_kept_as_a_backup_before_saving()
+		{
+			string a = Ide.Temp_file("outside.al4", "A\r\n");
+			string dir = Path.GetDirectoryName(a);
+			foreach (string f in Directory.GetFiles(dir, "outside_*.bak")) File.Delete(f);
+			using (Ide ide = Fresh(a)) {
+				ide.Type("x");
+				File.WriteAllText(a, "D\r\n");
+				File.SetLastWriteTime(a, DateTime.Now.AddSeconds(10));
+				Ui.Messages.Clear();
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Equal("The file was changed on disk by another program (" + a + "). That version is kept as a numbered .bak copy next to it.", Ui.Messages.Single());
+				Assert.Equal("D\r\n", File.ReadAllText(Path.Combine(dir, "outside_1.al4.bak")));
+				Assert.Equal("xA\r\n", File.ReadAllText(a));
+				// Saved again, the file is the editor's own: no warning, no second copy.
+				ide.Type("y");
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Single(Ui.Messages);
+				Assert.Single(Directory.GetFiles(dir, "outside_*.bak"));
+			}
+		}
+
+		[Fact]
+		public void J9_close_all_left_right_and_quit()
+		{
+			string a = Ide.Temp_file("many_a.al4", "A\r\n"), b = Ide.Temp_file("many_b.al4", "B\r\n"), c = Ide.Temp_file("many_c.al4", "C\r\n");
+			string dir = Path.GetDirectoryName(a);
+			foreach (string f in Directory.GetFiles(dir, "many_*.bak")) File.Delete(f);
+			using (Ide ide = Fresh(a, b, c)) {
+				Ui.Run(() => ide.Do.M_select_tab(2, false));
+				ide.Menu("T_CLOSE_R");
+				Assert.Equal("(empty),many_a.al4,many_b.al4", Tab_names(ide));
+				ide.Menu("T_CLOSE_L");
+				Assert.Equal("many_b.al4", Tab_names(ide));
+				ide.Type("x");
+				Ui.Answer = DialogResult.No;
+				try { ide.Menu("F_CLOSE_ALL"); } finally { Ui.Answer = DialogResult.Yes; }
+				Assert.Equal("many_b.al4", Tab_names(ide));
+				ide.Menu("F_CLOSE_ALL");
+				Assert.Equal("xB\r\n", File.ReadAllText(b));
+				Assert.Equal("Untitled.al4", Tab_names(ide));
+			}
+			// Quitting saves a changed text, the disk file kept as a backup first.
+			using (Ide ide = Fresh(a)) {
+				ide.Type("y");
+				ide.Menu("F_QUIT");
+			}
+			Assert.Equal("yA\r\n", File.ReadAllText(a));
+			Assert.Equal("A\r\n", File.ReadAllText(Path.Combine(dir, "many_a_1.bak")));
+		}
 	}
 }
