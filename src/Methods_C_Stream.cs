@@ -98,13 +98,9 @@ namespace AL4_project
             {
                 return;
             }
-            // The content test reads at most the line buffer size times 16 bytes, then goes back.
-            int sample = AL4_system.imax(((C_Stream)THIS.hard_link.Obj).F_size_line_buf, 1) * 16;
-            double rest = THIS.Do.M_Size() - start;
-            if (rest < sample)
-            {
-                sample = AL4_system.imax(AL4_system.RealAsInt(rest), 0);
-            }
+            // The content test reads the rest of the stream, then goes back: text found 7-bit is
+            // read as ASCII, so 8-bit text after a shorter sample would be lost.
+            int sample = AL4_system.imax(AL4_system.RealAsInt(THIS.Do.M_Size() - start), 0);
             FixAByte data = new FixAByte(sample);
             int n = THIS.Do.M_Read_bytes(data);
             THIS.Do.M_Set_pos(start, 0);
@@ -172,7 +168,8 @@ namespace AL4_project
         /// <summary>
         /// Reads up to the next LF (in code units of the current encoding), decodes the line and
         /// leaves the position after the LF. A CR before the LF is dropped. At the end of the
-        /// stream the rest is returned, and "" once nothing is left.
+        /// stream the rest is returned, and "" once nothing is left. DEFAULT is read in the ANSI
+        /// code page (C_Text_file.Ansi), as 8-bit text that is not UTF-8 is.
         /// </summary>
         public virtual string M_Get_line()
         {
@@ -208,7 +205,7 @@ namespace AL4_project
                 if (chunk < ((C_Stream)THIS.hard_link.Obj).F_size_line_buf) chunk *= 2;
             }
             THIS.Do.M_Set_pos(start + used, 0);
-            Result = C_Stream.M_dotnet_encoding(enc).GetString(line.ToArray());
+            Result = (enc == 0 ? C_Text_file.Ansi() : C_Stream.M_dotnet_encoding(enc)).GetString(line.ToArray());
             if (Result.EndsWith("\r"))
             {
                 Result = Result.Substring(0, Result.Length - 1);
