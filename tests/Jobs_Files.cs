@@ -178,14 +178,19 @@ namespace IDE_AL4.Tests
 			Directory.CreateDirectory(dir);
 			string main = Path.Combine(dir, "Hello.al4");
 			File.WriteAllText(main, "{Hello} CLASS\r\nEND\r\n");
+			bool reachable = false;
 			using (Ide ide = Fresh()) {
 				Ui.On_modal = w => {
+					// The rows above leave the targets and the Create button inside the dialog.
+					Control create = Ui.Control_of(w, "CREATE_PROJECT");
+					reachable = w.ClientRectangle.Contains(w.RectangleToClient(create.RectangleToScreen(create.ClientRectangle)));
 					Ui.Choose_file(main);
 					Ui.Click(w, "BROWSE");
 					Ui.Click(w, "CREATE_PROJECT");
 				};
 				ide.Menu("F_NEW_PROJECT");
 			}
+			Assert.True(reachable);
 			Assert.Contains("%AL4%\\AL4\\CSharp_build\\AL4CSharpCompiler.exe /[C#] /@ " + Path.Combine(dir, "Hello.options"), File.ReadAllLines(Path.Combine(dir, "_C#.cmd")));
 			Assert.Contains("%AL4%\\AL4\\Interpreter_cs\\AL4Int_cs.exe /[C#_int] /@ " + Path.Combine(dir, "Hello.options"), File.ReadAllLines(Path.Combine(dir, "_C#_int.cmd")));
 			Assert.Equal("#!/bin/bash", File.ReadAllLines(Path.Combine(dir, "_call_gcc.sh"))[0]);

@@ -24,6 +24,9 @@ namespace AL4
 				c.Fixed_width = c.Width;
 			}
 			c.Label_width = Points(label_w);
+			// A top or bottom column holds one row of controls until the form sets its height: a
+			// button's height and a margin of 2 above and below it (a Panel alone would be 100 high)
+			if(layout==3 || layout==4) c.Height = Points(27);
 			c.Nested_in   = nested_in;
 			c.Parent      = f;
 			c.BringToFront();   // a column created later (a nested one) lies over the earlier ones
