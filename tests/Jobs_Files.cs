@@ -99,8 +99,14 @@ namespace IDE_AL4.Tests
 			string b = Ide.Temp_file("close_b.al4", "B\r\n");
 			using (Ide ide = Fresh(a, b)) {
 				ide.Type("x");
-				Ui.On_modal = f => Ui.Click(f, "CANCEL");
+				bool apart = false;
+				Ui.On_modal = f => {
+					// The dialog lays its controls out in a column: the buttons under the message.
+					apart = Ui.Control_of(f, "SAVE").Top >= Ui.Control_of(f, "MESSAGE").Bottom;
+					Ui.Click(f, "CANCEL");
+				};
 				ide.Menu("F_CLOSE");
+				Assert.True(apart);
 				Assert.Equal("close_b.al4", Tab(ide));
 				Ui.On_modal = f => Ui.Click(f, "SAVE");
 				ide.Key(Keys.Control | Keys.F4);
@@ -259,7 +265,8 @@ namespace IDE_AL4.Tests
 				string tab = "";
 				for (int i = 0; i < 300 && tab != a; i++) {
 					System.Threading.Thread.Sleep(100);
-					tab = Config("State\\Secondary.Window", "Tab1");
+					// The other process may be writing the file just then.
+					try { tab = Config("State\\Secondary.Window", "Tab1"); } catch (Exception) { }
 				}
 				Assert.Equal(a, tab);
 			} finally {

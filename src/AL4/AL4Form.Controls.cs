@@ -82,6 +82,11 @@ namespace AL4
 			AL4Form f = (AL4Form)descriptor(form);
 			c.Tag = ctl;
 			AL4Column col = f.Current_column;
+			// The first control of a form that made no column goes into the form's initial one
+			if(col==null && f.AL4Object!=null) {
+				((C_Form)f.AL4Object.Obj).Do.M_initial_column();
+				col = f.Current_column;
+			}
 			if(col!=null) {
 				c.Parent = col;
 				col.Child_controls.Add(c);
