@@ -70,11 +70,13 @@ namespace AL4
 			return All_bitmaps[b];
 		}
 
-		// AL4 units and device pixels are the same at 96 DPI, the resolution Windows Forms gives a
-		// program that does not declare itself DPI aware.
-		public static double Pixels(double device_px) { return device_px; }
-		public static int    Points(double al4)       { return (int)Math.Round(al4); }
-		public static float  Points_float(double al4) { return (float)al4; }
+		// AL4 units are points, 72 to the inch (C_Canvas.M_Units_convert); the screen has Dpi
+		// device pixels to the inch.
+		static readonly double Dpi = Screen_dpi();
+		static double Screen_dpi() { using(Graphics g = Graphics.FromHwnd(IntPtr.Zero)) return g.DpiX; }
+		public static double Pixels(double device_px) { return device_px * 72 / Dpi; }
+		public static int    Points(double al4)       { return (int)Math.Round(al4 * Dpi / 72); }
+		public static float  Points_float(double al4) { return (float)(al4 * Dpi / 72); }
 
 		public static AL4Form Parent_form(Control c) {
 			for(Control p = c; p!=null; p = p.Parent) if(p is AL4Form) return (AL4Form)p;
