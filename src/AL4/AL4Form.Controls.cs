@@ -24,6 +24,9 @@ namespace AL4
 				c.Fixed_width = c.Width;
 			}
 			c.Label_width = Points(label_w);
+			// A top or bottom column holds one row of controls until the form sets its height: a
+			// button's height and a margin of 2 above and below it (a Panel alone would be 100 high)
+			if(layout==3 || layout==4) c.Height = Points(27);
 			c.Nested_in   = nested_in;
 			c.Parent      = f;
 			c.BringToFront();   // a column created later (a nested one) lies over the earlier ones
@@ -79,6 +82,11 @@ namespace AL4
 			AL4Form f = (AL4Form)descriptor(form);
 			c.Tag = ctl;
 			AL4Column col = f.Current_column;
+			// The first control of a form that made no column goes into the form's initial one
+			if(col==null && f.AL4Object!=null) {
+				((C_Form)f.AL4Object.Obj).Do.M_initial_column();
+				col = f.Current_column;
+			}
 			if(col!=null) {
 				c.Parent = col;
 				col.Child_controls.Add(c);
