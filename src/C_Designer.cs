@@ -3299,7 +3299,7 @@ if ((global_activity_counter = global_activity_counter - 1) < 0)
 {check_long_operation();}
 AX_may_merge = false;
 // A previous line ending in ',', '(' or '[' always takes the next line, whatever it starts with.
-if ((",([".Contains(Single_symbol(X_Lines.get_str(AX_i-1), X_Lines.get_str(AX_i-1).Length - 1)) )) {
+if (!"".Equals(X_Lines.get_str(AX_i-1)) && (",([".Contains(Single_symbol(X_Lines.get_str(AX_i-1), X_Lines.get_str(AX_i-1).Length - 1)) )) {
 AX_may_merge = true; }
 else {
 // Otherwise a line stays separate when it is empty, starts with one of "{[<.;", starts with "--",

@@ -125,6 +125,26 @@ namespace IDE_AL4.Tests
 			});
 		}
 
+		// A chosen item of another form's popup menu (a designer, a dialog), as the popup menu delivers it.
+		public static void Menu(Ref_obj form, string alias)
+		{
+			Ui.Run(() => {
+				C_Form f = (C_Form)form.Obj;
+				f.Do.M_operation_started(20, form);
+				try {
+					f.F_menu_alias = alias;
+					try { f.Do.M_menu_item(); } finally { f.F_menu_alias = ""; }
+				} catch (Stop) { }
+				f.Do.M_operation_ended(20);
+				Ui.Pump(50);
+			});
+		}
+		// A click on a control (a button, a checkbox), as the window system delivers it.
+		public static void Click(Ref_obj control)
+		{
+			Ui.Run(() => { Raise((Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle], "OnClick", EventArgs.Empty); Ui.Pump(30); });
+		}
+
 		// The editor's window, which gets the keys.
 		public Control Editor { get { return ((Scrolled_paintbox)AL4Form.All_descriptors[((C_Control)Obj.F_Edit.Obj).F_Handle]).PBox; } }
 		static void Raise(Control c, string name, EventArgs e)
