@@ -142,7 +142,11 @@ namespace IDE_AL4.Tests
 		// A click on a control (a button, a checkbox), as the window system delivers it.
 		public static void Click(Ref_obj control)
 		{
-			Ui.Run(() => { Raise((Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle], "OnClick", EventArgs.Empty); Ui.Pump(30); });
+			Ui.Run(() => {
+				Control c = (Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle];
+				Raise(c is Scrolled_paintbox ? ((Scrolled_paintbox)c).PBox : c, "OnClick", EventArgs.Empty);
+				Ui.Pump(30);
+			});
 		}
 
 		// The editor's window, which gets the keys.

@@ -40,6 +40,11 @@ namespace IDE_AL4.Tests
 
 		static Control Win(Ref_obj c) { return (Control)AL4Form.All_descriptors[((C_Control)c.Obj).F_Handle]; }
 
+		void Dump(Ide ide, string what) {
+			o.WriteLine("==== " + what + " msgs: " + string.Join(" | ", Ui.Messages)); Ui.Messages.Clear();
+			foreach (string l in ide.Lines) o.WriteLine(l);
+		}
+
 		[Fact]
 		public void Explore()
 		{
@@ -65,8 +70,22 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => ((ComboBox)Win(d.F_Selector)).SelectedIndex = 5);
 				Ui.Run(() => o.WriteLine("current " + ((C_Info_control)d.F_current.Obj).F_Alias));
 				Ide.Menu(ide.Obj.F_Designer, "E_MOVE_UP");
-				o.WriteLine("msgs: " + string.Join(" | ", Ui.Messages));
-				foreach (string l in ide.Lines) o.WriteLine(l);
+				Ui.Run(() => ((ComboBox)Win(d.F_Selector)).SelectedIndex = 3);
+				Ui.Run(() => o.WriteLine("current " + ((C_Info_control)d.F_current.Obj).F_Alias + " name field " + Win(d.F_Name).Text));
+				Ui.Run(() => Win(d.F_Name).Text = "Street");
+				Dump(ide, "after name");
+				Ide.Click(d.F_Insert_button);
+				Dump(ide, "after insert");
+				Ide.Menu(ide.Obj.F_Designer, "E_DUPLICATE");
+				Dump(ide, "after dup");
+				Ide.Menu(ide.Obj.F_Designer, "E_DELETE");
+				Dump(ide, "after del");
+				Ide.Menu(ide.Obj.F_Designer, "E_RESTORE");
+				Dump(ide, "after restore");
+				Ide.Menu(ide.Obj.F_Designer, "EX");
+				Ide.Menu(ide.Obj.F_Designer, "EV_CLICK");
+				Dump(ide, "after ex, ev");
+				o.WriteLine(File.ReadAllText(Path.Combine(Path.GetDirectoryName(path), "Ex_address.al4")));
 			}
 		}
 	}
