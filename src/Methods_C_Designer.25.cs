@@ -110,7 +110,7 @@ try {
    X_I = ((C_Info_control) X_C.Obj).F_Child_.IndexOf(X_T);
    // When the current item is itself the column, the new control is placed at the top of that
    // column.
-   if (X_C.Obj == X_T.Obj) {
+   if (X_C.Obj == X_T.Obj && ((C_Info_control) X_T.Obj).F_Kind == 1) {
      ((C_Info_control) X_C.Obj).F_Child_.Insert(0, X_Ni);
    }
    else {
@@ -332,7 +332,7 @@ try {
            AL4_object.Object_assign_hard(ref X_Ci, ((C_Designer) THIS.hard_link.Obj).F_current.Obj);
            AL4_object.Object_assign_hard(ref X_Cit, THIS.Do.M_parent_column(X_Ci).Obj);
            X_I = ((C_Info_control) X_Cit.Obj).F_Child_.IndexOf(X_Ci);
-           if (X_Cit.Obj == X_Ci.Obj) {
+           if (X_Cit.Obj == X_Ci.Obj && ((C_Info_control) X_Ci.Obj).F_Kind == 1) {
              ((C_Info_control) X_Cit.Obj).F_Child_.Insert(0, X_Ni);
            }
            else {

@@ -30,8 +30,8 @@ namespace AL4_project {
       AL4.AL4_object.Object_assign_weak( ref ((C_Dialog)THIS.hard_link.Obj.write).F_parent_form_,X_Parent.Obj);
       // A parent holds at most one current modal dialog; a different dialog still open there is
       // answered with "" first, so its modal wait ends before this one takes the slot.
-      if( !AL4.AL4_system.Is_none(((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_) && ((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_.Obj != THIS.hard_link.Obj) {  ((C_Dialog)AL4.AL4_system.As_obj(((C_Ide_al4)X_Parent.Obj).F_current_modal_dialog_,C_Dialog.NoneObj_C_Dialog.hard_link).Obj).Do.M_ready(  "");}
-      AL4.AL4_object.Object_assign_weak( ref ((C_Ide_al4)X_Parent.Obj.write).F_current_modal_dialog_,THIS.hard_link.Obj);
+      if( !AL4.AL4_system.Is_none(((C_Form)X_Parent.Obj).F_current_modal_dialog_) && ((C_Form)X_Parent.Obj).F_current_modal_dialog_.Obj != THIS.hard_link.Obj) {  ((C_Dialog)AL4.AL4_system.As_obj(((C_Form)X_Parent.Obj).F_current_modal_dialog_,C_Dialog.NoneObj_C_Dialog.hard_link).Obj).Do.M_ready(  "");}
+      AL4.AL4_object.Object_assign_weak( ref ((C_Form)X_Parent.Obj.write).F_current_modal_dialog_,THIS.hard_link.Obj);
 
       // The suspended count is zeroed while the modal form runs and restored in the finally block,
       // even when showing throws.

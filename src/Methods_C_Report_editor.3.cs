@@ -227,7 +227,7 @@ namespace AL4_project {
         // statement for the parser below.
         C_Designer.M_Merge_continued_lines(source);
         C_Designer.M_Remove_spaces(source);
-        // Defaults applied before parsing: all four borders, 4-unit side margins, word wrap, Arial
+        // Defaults applied before parsing: all four borders, 4-unit side margins, no wrap, Arial
         // 10, black foreground. Construction lines override them in source order.
         AL4.AL4_object.Object_assign_hard(ref ((C_Report_editor)THIS.hard_link.Obj.write).F_set, C_Report.St_cell.New().Obj);
         ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Border = 1;
@@ -238,7 +238,7 @@ namespace AL4_project {
         ((C_Report.St_margins)((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj).f_Margins.Obj.write).f_Right = 4;
         ((C_Report.St_margins)((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj).f_Margins.Obj.write).f_Top = 0;
         ((C_Report.St_margins)((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj).f_Margins.Obj.write).f_Bottom = 0;
-        ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Wrap = 1;
+        ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Wrap = 0;
         ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Font_face_index = THIS.Do.M_use_font("Arial");
         ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Font_size = 10;
         ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Background = -1;

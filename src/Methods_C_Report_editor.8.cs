@@ -80,6 +80,7 @@ namespace AL4_project {
 				}
 				AL4.AL4_object.Object_assign_hard (ref v_band, C_Report.St_cell.New().Obj);
 				((C_Report.St_cell) v_band.Obj.write).f_Name = C_Report_editor.M_unique_name ("B", v_used); /* Add_band */
+				((C_Report.St_cell) v_band.Obj.write).f_Band = THIS.Do.M_count_bands ();
 				AL4.AL4_object.Object_assign_hard (ref ((C_Report.St_cell) v_band.Obj.write).f_Bounds, C_Geometry.St_rect.New().Obj);
 				((C_Geometry.St_rect) ((C_Report.St_cell) v_band.Obj).f_Bounds.Obj.write).f_Height = 20.0;
 				((C_Report.St_cell) v_band.Obj.write).f_Border = 1.0;

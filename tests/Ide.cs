@@ -24,6 +24,7 @@ namespace IDE_AL4.Tests
 		public static readonly List<string> Messages = new List<string>();
 		public static DialogResult Answer = DialogResult.Yes;
 		public static Action<AL4Form> On_modal;
+		static Thread ui;
 
 		static Ui()
 		{
@@ -33,6 +34,7 @@ namespace IDE_AL4.Tests
 				timer.Start();
 				foreach (Action a in queue.GetConsumingEnumerable()) a();
 			});
+			ui = t;
 			t.IsBackground = true;
 			t.SetApartmentState(ApartmentState.STA);
 			t.Start();
@@ -52,6 +54,7 @@ namespace IDE_AL4.Tests
 
 		public static void Run(Action a)
 		{
+			if (Thread.CurrentThread == ui) { a(); return; }   // already on the UI thread (inside On_modal)
 			Exception error = null;
 			using (ManualResetEventSlim done = new ManualResetEventSlim()) {
 				queue.Add(() => { try { a(); } catch (Exception e) { error = e; } finally { done.Set(); } });

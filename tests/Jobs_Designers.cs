@@ -45,6 +45,52 @@ namespace IDE_AL4.Tests
 			foreach (string l in ide.Lines) o.WriteLine(l);
 		}
 
+		const string Report_src =
+			"CLASS {Sales|_report}, UNTESTED:\r\n" +
+			"\r\n" +
+			"IMPORT: {Report} .\r\n" +
+			"\r\n" +
+			"BASE CLASS: {Report} .\r\n" +
+			"\r\n" +
+			"CONSTRUCT:\r\n" +
+			"\tbefore_CONSTRUCT\r\n" +
+			"\tBand(\"HEADER\")\r\n" +
+			"\tFont(\"Arial\", 14, \"B\")\r\n" +
+			"\tCell(\"TITLE\", {rect}(Loc=Pt(10, 5), Width=200, Height=20), \"Monthly sales\")\r\n" +
+			"\tBand(\"LINES\")\r\n" +
+			"\tCell(\"AMOUNT\", {rect}(Loc=Pt(10, 0), Width=80, Height=16), \"0.00\")\r\n" +
+			"\tafter_CONSTRUCT .\r\n" +
+			"\r\n" +
+			"END\r\n";
+
+		[Fact]
+		public void Explore_report()
+		{
+			string path = Ide.Temp_file("sales.al4", Report_src);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
+				Ui.Run(() => {
+					o.WriteLine("visible " + r.Do.M_Visible() + " cells " + r.F_All_cells.Count + " current " + r.F_current);
+					for (int i = 0; i < r.F_All_cells.Count; i++) { C_Report.St_cell c = (C_Report.St_cell)r.F_All_cells.get_obj(i).Obj; C_Geometry.St_rect b = (C_Geometry.St_rect)c.f_Bounds.Obj; o.WriteLine(" band " + c.f_Band + " " + c.f_Name + " " + r.F_All_values.get_str(i) + " size " + c.f_Font_size + " w " + b.f_Width); }
+				});
+				Ui.Run(() => { C_Combo sel = (C_Combo)r.F_Selector.Obj; for (int i = 0; i < sel.Do.M_Count(); i++) o.WriteLine(" sel " + i + " " + sel.Do.M_Item(i)); });
+				Ui.Run(() => ((ComboBox)Win(r.F_Selector)).SelectedIndex = 3);
+				Ui.Run(() => o.WriteLine("current " + r.F_current + " value field " + Win(r.F_Edit_value_cell).Text + " width " + Win(r.F_Edit_width_cell).Text));
+				Ui.Run(() => Win(r.F_Edit_value_cell).Text = "123.45");
+				Ui.Run(() => Win(r.F_Edit_width_cell).Text = "90");
+				Dump(ide, "values");
+				Ide.Menu(ide.Obj.F_Report_editor, "ADD_BAND");
+				Dump(ide, "add band");
+				ide.Key(Keys.F12);
+				ide.Key(Keys.F12);
+				Ui.Run(() => {
+					o.WriteLine("visible " + r.Do.M_Visible() + " cells " + r.F_All_cells.Count + " current " + r.F_current);
+					for (int i = 0; i < r.F_All_cells.Count; i++) { C_Report.St_cell c = (C_Report.St_cell)r.F_All_cells.get_obj(i).Obj; C_Geometry.St_rect b = (C_Geometry.St_rect)c.f_Bounds.Obj; o.WriteLine(" band " + c.f_Band + " " + c.f_Name + " " + r.F_All_values.get_str(i) + " size " + c.f_Font_size + " w " + b.f_Width+ " wrap " + c.f_Wrap); }
+				});
+			}
+		}
+
 		[Fact]
 		public void Explore()
 		{
@@ -85,7 +131,17 @@ namespace IDE_AL4.Tests
 				Ide.Menu(ide.Obj.F_Designer, "EX");
 				Ide.Menu(ide.Obj.F_Designer, "EV_CLICK");
 				Dump(ide, "after ex, ev");
-				o.WriteLine(File.ReadAllText(Path.Combine(Path.GetDirectoryName(path), "Ex_address.al4")));
+				Ide.Menu(ide.Obj.F_Designer, "MULTI");
+				Dump(ide, "after multi");
+				Ui.On_modal = f => {
+					C_New_construct_conf n = (C_New_construct_conf)f.AL4Object.Obj;
+					Win(n.F_Edit_name).Text = "wide";
+					Ide.Click(n.F_Button_ok);
+				};
+				Ide.Click(d.F_Button_add_CONSTRUCT);
+				Dump(ide, "after add wide");
+				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
+				Ui.Run(() => o.WriteLine("multi " + d.F_is_multi_construct + " confs " + string.Join(",", Enumerable.Range(0, d.F_Construct_conf.Count).Select(i => d.F_Construct_conf.get_str(i))) + " need_convert " + d.F_need_convert + " cols " + ((C_Info_control)d.F_Form_info.Obj).F_Child_.Count));
 			}
 		}
 	}
