@@ -139,8 +139,8 @@ public partial class Methods_C_Designer:Methods_C_Form
           ((C_Paint_lines)((C_Ide_al4)((C_Designer)this.hard_link.Obj).F_Ide_.Obj).F_Edit.Obj).Do.M_Invalidate_all();
           // When the handler's body starts with the sender dispatch (with or without the space
           // before "?"), missing branches for the collected controls are appended after it.
-          if("CASE sender_alias ?".Equals(C_String_functions.M_Replace(C_String_functions.M_Trim(((C_Ide_source)((C_Designer)this.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(event_pos + 2)), "sender_alias?", "sender_alias ?")))
-          this.THIS.Do.M_append_events(event_pos + 3, what, params_hard);
+          if("CASE sender_alias ?".Equals(C_String_functions.M_Replace(C_String_functions.M_Trim(((C_Ide_source)((C_Designer)this.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(event_pos + 1)), "sender_alias?", "sender_alias ?")))
+          this.THIS.Do.M_append_events(event_pos + 2, what, params_hard);
           return;
         }
         // The new handler goes just before the last "END" line of the source. Trailing // comments

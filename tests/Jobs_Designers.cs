@@ -5,16 +5,15 @@ using System.Windows.Forms;
 using AL4;
 using AL4_project;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace IDE_AL4.Tests
 {
+	// J27 form designer and J28 report editor: the CONSTRUCT of the source is read, edited in the
+	// designer's window and written back into the text.
 	public class Jobs_Designers
 	{
-		readonly ITestOutputHelper o;
-		public Jobs_Designers(ITestOutputHelper o) { this.o = o; }
-
-		const string Old_form =
+		// A {Form} class as the class wizard starts it, with a CONSTRUCT written by hand.
+		const string Address_form =
 			"CLASS {Address|_form}, UNTESTED:\r\n" +
 			"\r\n" +
 			"IMPORT: {Screen}, {Form} .\r\n" +
@@ -38,14 +37,8 @@ namespace IDE_AL4.Tests
 			"\tscreen.Run(main_form) .\r\n" +
 			"END\r\n";
 
-		static Control Win(Ref_obj c) { return (Control)AL4Form.All_descriptors[((C_Control)c.Obj).F_Handle]; }
-
-		void Dump(Ide ide, string what) {
-			o.WriteLine("==== " + what + " msgs: " + string.Join(" | ", Ui.Messages)); Ui.Messages.Clear();
-			foreach (string l in ide.Lines) o.WriteLine(l);
-		}
-
-		const string Report_src =
+		// A {Report} class with two bands.
+		const string Sales_report =
 			"CLASS {Sales|_report}, UNTESTED:\r\n" +
 			"\r\n" +
 			"IMPORT: {Report} .\r\n" +
@@ -63,85 +56,313 @@ namespace IDE_AL4.Tests
 			"\r\n" +
 			"END\r\n";
 
-		[Fact]
-		public void Explore_report()
+		static Control Win(Ref_obj c) { return (Control)AL4Form.All_descriptors[((C_Control)c.Obj).F_Handle]; }
+
+		// F12 on the {Form} source, then Start conversion of its hand-written CONSTRUCT.
+		static C_Designer Designer(Ide ide, bool convert = true)
 		{
-			string path = Ide.Temp_file("sales.al4", Report_src);
+			ide.Key(Keys.F12);
+			C_Designer d = Ui.Run(() => (C_Designer)ide.Obj.F_Designer.Obj);
+			if (convert) Ide.Click(d.F_Start_convert);
+			return d;
+		}
+		// The designer's item selector set to the control with the alias, as the user picks it.
+		static void Select(C_Designer d, string alias)
+		{
+			Ui.Run(() => {
+				C_Combo sel = (C_Combo)d.F_Selector.Obj;
+				((ComboBox)Win(d.F_Selector)).SelectedIndex = Enumerable.Range(0, sel.Do.M_Count()).First(i => sel.Do.M_Item(i).EndsWith("[" + alias + "]"));
+			});
+		}
+		// The lines of the designer's CONSTRUCT, trimmed, without the dashed comment lines.
+		static string[] Construct(Ide ide)
+		{
+			return ide.Lines.SkipWhile(l => !l.StartsWith("CONSTRUCT:")).Skip(1).TakeWhile(l => !l.EndsWith("after_CONSTRUCT ."))
+				.Select(l => l.Trim()).Where(l => l != "" && !l.StartsWith("--")).ToArray();
+		}
+		static string Config_text { get { return File.ReadAllText(Path.Combine(Ide.Home, "config", "IDE.AL4.ini")); } }
+
+		[Fact]
+		public void Form_designer_converts_the_CONSTRUCT_and_writes_edits_back()
+		{
+			string path = Ide.Temp_file("address.al4", Address_form);
 			using (Ide ide = new Ide(path)) {
-				ide.Key(Keys.F12);
-				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
+				C_Designer d = Designer(ide, false);
+				Assert.True(Ui.Run(() => d.F_need_convert));
+				Ide.Click(d.F_Start_convert);
+				Assert.StartsWith("CONSTRUCT://", ide.Lines.First(l => l.StartsWith("CONSTRUCT")));
+				Assert.Contains("METHOD old_CONSTRUCT:", ide.Lines);
+				Assert.DoesNotContain(ide.Lines, l => l.Contains("NOT RECOGNIZED"));
+				Assert.Equal(new[] { "before_CONSTRUCT", "new_column(\"MAIN\", 'TOP', DEFAULT_SIZES)", "NONE = New_label(THIS, \"Name:\")",
+					"Name = New_edit(THIS, \"NAME\")", "new_column(\"BUTTONS\", 'BOTTOM', DEFAULT_SIZES)", "Ok = New_button(THIS, \"OK\", \"OK\")",
+					"Set_position(0, 0, 'KEEP_ON_SCREEN')", "Set_caption(\"Address\")" }, Construct(ide));
+
+				// Read back from the text: the checksum matches, the columns and the title come back.
+				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
 				Ui.Run(() => {
-					o.WriteLine("visible " + r.Do.M_Visible() + " cells " + r.F_All_cells.Count + " current " + r.F_current);
-					for (int i = 0; i < r.F_All_cells.Count; i++) { C_Report.St_cell c = (C_Report.St_cell)r.F_All_cells.get_obj(i).Obj; C_Geometry.St_rect b = (C_Geometry.St_rect)c.f_Bounds.Obj; o.WriteLine(" band " + c.f_Band + " " + c.f_Name + " " + r.F_All_values.get_str(i) + " size " + c.f_Font_size + " w " + b.f_Width); }
+					C_Info_control form = (C_Info_control)d.F_Form_info.Obj;
+					Assert.False(d.F_need_convert);
+					Assert.Equal("\"Address\"", form.F_Title);
+					Assert.Equal(new[] { "MAIN", "BUTTONS" }, Enumerable.Range(0, form.F_Child_.Count).Select(i => ((C_Info_control)form.F_Child_.get_obj(i).Obj).F_Alias));
 				});
-				Ui.Run(() => { C_Combo sel = (C_Combo)r.F_Selector.Obj; for (int i = 0; i < sel.Do.M_Count(); i++) o.WriteLine(" sel " + i + " " + sel.Do.M_Item(i)); });
-				Ui.Run(() => ((ComboBox)Win(r.F_Selector)).SelectedIndex = 3);
-				Ui.Run(() => o.WriteLine("current " + r.F_current + " value field " + Win(r.F_Edit_value_cell).Text + " width " + Win(r.F_Edit_width_cell).Text));
-				Ui.Run(() => Win(r.F_Edit_value_cell).Text = "123.45");
-				Ui.Run(() => Win(r.F_Edit_width_cell).Text = "90");
-				Dump(ide, "values");
-				Ide.Menu(ide.Obj.F_Report_editor, "ADD_BAND");
-				Dump(ide, "add band");
-				ide.Key(Keys.F12);
-				ide.Key(Keys.F12);
+
+				Select(d, "NAME");
+				Ui.Run(() => Win(d.F_Name).Text = "Street");
+				Assert.Contains("Street = New_edit(THIS, \"STREET\")", Construct(ide));
+				Assert.Contains("{Edit} Street", ide.Lines);
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Contains("\tStreet = New_edit(THIS, \"STREET\")", File.ReadAllLines(path));
+			}
+		}
+
+		[Fact]
+		public void A_palette_click_inserts_a_control_into_the_form()
+		{
+			string path = Ide.Temp_file("palette.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				// The form itself is current: the control goes to the end of the last column.
+				Ide.Click(d.F_Insert_button);
+				string[] c = Construct(ide);
+				Assert.Equal("Button_1 = New_button(THIS, \"BUTTON_1\", \"Button_1\")", c.Last(l => !l.StartsWith("Set_")));
+				Assert.DoesNotContain(c, l => l.Contains("new_column(\"BUTTON_1\""));
+				Assert.Contains("{Button} Button_1", ide.Lines);
+				// After a control: right below it, and its class is imported.
+				Select(d, "NAME");
+				Ide.Click(d.F_Insert_checkbox);
+				c = Construct(ide);
+				Assert.Equal("Checkbox_1 = New_checkbox(THIS, \"CHECKBOX_1\", \"\")", c[Array.IndexOf(c, "Name = New_edit(THIS, \"NAME\")") + 1]);
+				Assert.True(ide.Lines.IndexOf("IMPORT: {Checkbox} .") < ide.Lines.IndexOf("BASE CLASS: {Form} ."));
+			}
+		}
+
+		[Fact]
+		public void The_edit_menu_moves_duplicates_deletes_and_restores_controls()
+		{
+			string path = Ide.Temp_file("edit_menu.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Func<string[]> controls = () => Construct(ide).Where(l => l.Contains(" = New_") || l.StartsWith("new_column")).Select(l => l.Split(' ')[0]).ToArray();
+				Select(d, "OK");
+				Ide.Menu(ide.Obj.F_Designer, "E_MOVE_UP");   // first of its column: goes to the end of the column above
+				Assert.Equal(new[] { "new_column(\"MAIN\",", "NONE", "Name", "Ok", "new_column(\"BUTTONS\"," }, controls());
+				Ide.Menu(ide.Obj.F_Designer, "GO_PREV");
+				Assert.Equal("NAME", Ui.Run(() => ((C_Info_control)d.F_current.Obj).F_Alias));
+				Ide.Menu(ide.Obj.F_Designer, "E_DUPLICATE");
+				Assert.Equal(new[] { "new_column(\"MAIN\",", "NONE", "Name", "Edit_1", "Ok", "new_column(\"BUTTONS\"," }, controls());
+				Ide.Menu(ide.Obj.F_Designer, "E_DELETE");
+				Assert.DoesNotContain("Edit_1", controls());
+				Ide.Menu(ide.Obj.F_Designer, "E_RESTORE");
+				Assert.Contains("Edit_1", controls());
+				Assert.Equal(1, controls().Count(n => n == "Edit_1"));
+			}
+		}
+
+		[Fact]
+		public void A_CONSTRUCT_changed_by_hand_is_not_overwritten()
+		{
+			string path = Ide.Temp_file("by_hand.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				int caption = ide.Lines.FindIndex(l => l.Trim() == "Set_caption(\"Address\")");
+				Ui.Run(() => { ide.Source.Do.M_Reset_selection(); ide.Source.F_Y_pos = caption; ide.Source.F_X_pos = ide.Lines[caption].IndexOf("\")"); });
+				ide.Type("es");
+				Ui.Messages.Clear();
+				Select(d, "OK");
+				Ide.Menu(ide.Obj.F_Designer, "E_MOVE_UP");
+				Assert.Contains(Ui.Messages, m => m.Contains("checksum=["));
+				Assert.Contains("\tSet_caption(\"Addresses\")", ide.Lines);
+				Assert.Equal("Ok = New_button(THIS, \"OK\", \"OK\")", Construct(ide).Last(l => l.Contains(" = New_")));
+				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
+				Assert.True(Ui.Run(() => d.F_need_convert));
+			}
+		}
+
+		[Fact]
+		public void EX_writes_the_exchange_class_and_keeps_it_up_to_date()
+		{
+			string path = Ide.Temp_file("exchange.al4", Address_form);
+			string ex = Path.Combine(Path.GetDirectoryName(path), "Ex_exchange.al4");
+			File.Delete(ex);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Menu(ide.Obj.F_Designer, "EX");
+				string[] text = File.ReadAllLines(ex);
+				Assert.Contains("CLASS {Ex_Address|_form}, UNTESTED:", text);
+				Assert.Contains("    STR  Name", text);
+				Assert.Contains("    F.Name.Set_text(St.Name)", text);
+				Select(d, "NAME");
+				Ui.Run(() => Win(d.F_Name).Text = "Street");
+				text = File.ReadAllLines(ex);
+				Assert.Contains("    STR  Street", text);
+				Assert.DoesNotContain("    STR  Name", text);
+			}
+		}
+
+		[Fact]
+		public void Named_layouts_are_written_as_a_version_layout_dispatcher()
+		{
+			string path = Ide.Temp_file("layouts.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Menu(ide.Obj.F_Designer, "MULTI");
+				Assert.Contains(ide.Lines, l => l.StartsWith("METHOD construct_1://"));
+				Assert.Contains("\t[\"1\"]: construct_1", ide.Lines);
+
+				// The named-CONSTRUCT dialog: a name ending in '_' is refused, then "wide" is taken.
+				Ui.Messages.Clear();
+				Ui.On_modal = f => f.BeginInvoke(new Action(() => {   // out of the timer, so the message box it opens gets answered
+					C_New_construct_conf n = (C_New_construct_conf)f.AL4Object.Obj;
+					Win(n.F_Edit_name).Text = "wide_";
+					Ide.Click(n.F_Button_ok);
+					Win(n.F_Edit_name).Text = "wide";
+					Ide.Click(n.F_Button_ok);
+				}));
+				Ide.Click(d.F_Button_add_CONSTRUCT);
+				Assert.Contains(Ui.Messages, m => m.StartsWith("An identifier only is allowed"));
+				Assert.Contains(ide.Lines, l => l.StartsWith("METHOD construct_wide://"));
+				Assert.Equal(new[] { "\tCASE version_layout ?", "\t[\"1\"]: construct_1", "\t[\"wide\"]: construct_wide", "\tELSE construct_1 ;" },
+					ide.Lines.SkipWhile(l => !l.StartsWith("CONSTRUCT://")).Skip(2).Take(4));
+
+				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
 				Ui.Run(() => {
-					o.WriteLine("visible " + r.Do.M_Visible() + " cells " + r.F_All_cells.Count + " current " + r.F_current);
-					for (int i = 0; i < r.F_All_cells.Count; i++) { C_Report.St_cell c = (C_Report.St_cell)r.F_All_cells.get_obj(i).Obj; C_Geometry.St_rect b = (C_Geometry.St_rect)c.f_Bounds.Obj; o.WriteLine(" band " + c.f_Band + " " + c.f_Name + " " + r.F_All_values.get_str(i) + " size " + c.f_Font_size + " w " + b.f_Width+ " wrap " + c.f_Wrap); }
+					Assert.True(d.F_is_multi_construct);
+					Assert.Equal(new[] { "1", "wide" }, Enumerable.Range(0, d.F_Construct_conf.Count).Select(i => d.F_Construct_conf.get_str(i)));
 				});
 			}
 		}
 
 		[Fact]
-		public void Explore()
+		public void The_menu_editor_rewrites_the_popup_menu_it_edits()
 		{
-			string path = Ide.Temp_file("address.al4", Old_form);
+			string src = Address_form.Replace("END\r\n",
+				"OVERRIDE mouse_up :\r\n\tpopup_menu(Item(\"COPY\", \"Copy\").Hotkey(\"Ctrl+C\") Item(\"PASTE\", \"Paste\")) .\r\n\r\n" +
+				"OVERRIDE mouse_double_click :\r\n\tpopup_menu(Item(\"CUT\")) .\r\n\r\nEND\r\n");
+			string path = Ide.Temp_file("menus.al4", src);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide, false);
+				int line = ide.Lines.FindIndex(l => l.Contains("popup_menu(Item(\"COPY\""));
+				Assert.Contains("POPUP_" + line + ":", Ui.Run(() => d.Do.M_menus_of_form()));
+				Ide.Menu(ide.Obj.F_Designer, "POPUP_" + line);
+				C_Menu_edit m = Ui.Run(() => (C_Menu_edit)d.F_Menu_edit_.Obj);
+				Ui.Run(() => {
+					Assert.True(m.F_Ok_recognized);
+					Assert.Equal(2, m.F_Top_level.Count);
+					Assert.Equal("\"Copy\"", Win(m.F_Edit_text).Text);
+				});
+				Ui.Run(() => Win(m.F_Edit_text).Text = "Copy all");
+				Assert.Equal(new[] { "popup_menu(", "\"\"\tItem(\t\"COPY\",", "\"Copy all\"", ").Hotkey(", "\"Ctrl+C\"", ")", "\"\"\tItem(\t\"PASTE\",", "\"Paste\"", ")) ." },
+					ide.Lines.Skip(line).Take(ide.Lines.FindIndex(line, l => l.EndsWith(" .")) - line + 1).Where(l => l != "").Select(l => l.Trim()));
+
+				// An Item with one argument is not understood: the caret is put on its line.
+				int bad = ide.Lines.FindIndex(l => l.Contains("popup_menu(Item(\"CUT\")"));
+				Ide.Menu(ide.Obj.F_Designer, "POPUP_" + bad);
+				Assert.False(Ui.Run(() => m.F_Ok_recognized));
+				Assert.Equal(bad, Ui.Run(() => ide.Source.F_Y_pos));
+			}
+		}
+
+		[Fact]
+		public void The_events_menu_writes_a_handler_with_a_branch_per_control()
+		{
+			string path = Ide.Temp_file("events.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Menu(ide.Obj.F_Designer, "EV_CLICK");
+				Assert.Equal(new[] { "OVERRIDE click :", "    CASE sender_alias ?", "    [\"OK\"]:", "    ; .", "END" },
+					ide.Lines.SkipWhile(l => !l.StartsWith("OVERRIDE click")).Where(l => l != ""));
+				Assert.Contains("EV_CLICK,checked:click", Ui.Run(() => d.Do.M_events_of_form()));
+				// A button added later gets its branch in the handler that is there.
+				Ide.Click(d.F_Insert_button);
+				Ide.Menu(ide.Obj.F_Designer, "EV_CLICK");
+				Assert.Equal(1, ide.Lines.Count(l => l.StartsWith("OVERRIDE click")));
+				Assert.Contains("    [\"BUTTON_1\"]:", ide.Lines);
+			}
+		}
+
+		[Fact]
+		public void The_designer_and_the_menu_editor_keep_their_window_bounds()
+		{
+			string path = Ide.Temp_file("bounds.al4", Address_form.Replace("END\r\n", "OVERRIDE mouse_up :\r\n\tpopup_menu(Item(\"COPY\", \"Copy\")) .\r\nEND\r\n"));
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide, false);
+				Ui.Run(() => Win(d.F_Name).FindForm().Size = new System.Drawing.Size(910, 640));
+				Ide.Menu(ide.Obj.F_Designer, "POPUP_" + ide.Lines.FindIndex(l => l.Contains("popup_menu")));
+				Ui.Run(() => Win(((C_Menu_edit)d.F_Menu_edit_.Obj).F_Edit_text).FindForm().Size = new System.Drawing.Size(530, 410));
+			}
+			string ini = Config_text;
+			Assert.Matches(@"\[FormDesigner\][^\[]*Width=9\d\d", ini);
+			Assert.Matches(@"\[MenuEdit\][^\[]*Width=5\d\d", ini);
+			// A designer opened later gets the width back.
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide, false);
+				Assert.InRange(Ui.Run(() => Win(d.F_Name).FindForm().Width), 890, 930);
+			}
+		}
+
+		[Fact]
+		public void Report_editor_reads_the_report_CONSTRUCT_and_writes_cell_edits_back()
+		{
+			string path = Ide.Temp_file("sales.al4", Sales_report);
 			using (Ide ide = new Ide(path)) {
 				ide.Key(Keys.F12);
-				C_Designer d = Ui.Run(() => (C_Designer)ide.Obj.F_Designer.Obj);
-				o.WriteLine("need_convert " + d.F_need_convert + " children " + ((C_Info_control)d.F_Form_info.Obj).F_Child_.Count);
-				Ui.Run(() => { d.F_menu_alias = "CONVERT"; try { d.Do.M_click(); } finally { d.F_menu_alias = ""; } });
-				o.WriteLine("msgs: " + string.Join(" | ", Ui.Messages));
-				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
 				Ui.Run(() => {
-					C_Info_control f = (C_Info_control)d.F_Form_info.Obj;
-					o.WriteLine("need_convert " + d.F_need_convert + " title " + f.F_Title);
-					for (int i = 0; i < f.F_Child_.Count; i++) {
-						C_Info_control c = (C_Info_control)f.F_Child_.get_obj(i).Obj;
-						o.WriteLine(" col " + c.F_Alias + " " + c.F_Layout);
-						for (int j = 0; j < c.F_Child_.Count; j++) { C_Info_control k = (C_Info_control)c.F_Child_.get_obj(j).Obj; o.WriteLine("   " + k.F_Class + " " + k.F_Name + " [" + k.F_Alias + "] " + k.F_Text); }
-					}
-					C_Combo sel = (C_Combo)d.F_Selector.Obj;
-					for (int i = 0; i < sel.Do.M_Count(); i++) o.WriteLine(" sel " + i + " " + sel.Do.M_Item(i));
+					Assert.True(r.Do.M_Visible());
+					Assert.Equal(new[] { "\"HEADER\"", "\"TITLE\"", "\"LINES\"", "\"AMOUNT\"" }, Enumerable.Range(0, r.F_All_cells.Count).Select(i => ((C_Report.St_cell)r.F_All_cells.get_obj(i).Obj).f_Name));
+					C_Report.St_cell amount = (C_Report.St_cell)r.F_All_cells.get_obj(3).Obj;
+					Assert.Equal(1, amount.f_Band);
+					Assert.Equal(14, amount.f_Font_size);   // the Font line goes on to the cells after it
+					Assert.Equal(0, amount.f_Wrap);         // no Wrapping line: no wrap, as the report does
 				});
-				Ui.Run(() => ((ComboBox)Win(d.F_Selector)).SelectedIndex = 5);
-				Ui.Run(() => o.WriteLine("current " + ((C_Info_control)d.F_current.Obj).F_Alias));
-				Ide.Menu(ide.Obj.F_Designer, "E_MOVE_UP");
-				Ui.Run(() => ((ComboBox)Win(d.F_Selector)).SelectedIndex = 3);
-				Ui.Run(() => o.WriteLine("current " + ((C_Info_control)d.F_current.Obj).F_Alias + " name field " + Win(d.F_Name).Text));
-				Ui.Run(() => Win(d.F_Name).Text = "Street");
-				Dump(ide, "after name");
-				Ide.Click(d.F_Insert_button);
-				Dump(ide, "after insert");
-				Ide.Menu(ide.Obj.F_Designer, "E_DUPLICATE");
-				Dump(ide, "after dup");
-				Ide.Menu(ide.Obj.F_Designer, "E_DELETE");
-				Dump(ide, "after del");
-				Ide.Menu(ide.Obj.F_Designer, "E_RESTORE");
-				Dump(ide, "after restore");
-				Ide.Menu(ide.Obj.F_Designer, "EX");
-				Ide.Menu(ide.Obj.F_Designer, "EV_CLICK");
-				Dump(ide, "after ex, ev");
-				Ide.Menu(ide.Obj.F_Designer, "MULTI");
-				Dump(ide, "after multi");
-				Ui.On_modal = f => {
-					C_New_construct_conf n = (C_New_construct_conf)f.AL4Object.Obj;
-					Win(n.F_Edit_name).Text = "wide";
-					Ide.Click(n.F_Button_ok);
-				};
-				Ide.Click(d.F_Button_add_CONSTRUCT);
-				Dump(ide, "after add wide");
-				Ide.Menu(ide.Obj.F_Designer, "SWITCH_NOW");
-				Ui.Run(() => o.WriteLine("multi " + d.F_is_multi_construct + " confs " + string.Join(",", Enumerable.Range(0, d.F_Construct_conf.Count).Select(i => d.F_Construct_conf.get_str(i))) + " need_convert " + d.F_need_convert + " cols " + ((C_Info_control)d.F_Form_info.Obj).F_Child_.Count));
+				Ui.Run(() => ((ComboBox)Win(r.F_Selector)).SelectedIndex = 3);
+				Ui.Run(() => Win(r.F_Edit_value_cell).Text = "123.45");
+				Ui.Run(() => Win(r.F_Edit_width_cell).Text = "90");
+				string[] c = ide.Lines.SkipWhile(l => !l.Contains("Cell(\"AMOUNT\"")).Take(5).Select(l => l.Trim()).ToArray();
+				Assert.Equal(new[] { "Cell(\"AMOUNT\",", "{rect}(Loc=Pt(10, 0),", "Width=90,", "Height=16),", "\"123.45\")" }, c);
+				Assert.DoesNotContain(ide.Lines, l => l.Contains("Wrapping("));
+				Assert.Equal("\tafter_CONSTRUCT .", ide.Lines[ide.Lines.IndexOf("END") - 2]);
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Contains("\t            Width=90,", File.ReadAllLines(path));
+				ide.Key(Keys.F12);
+				Assert.False(Ui.Run(() => r.Do.M_Visible()));
+			}
+		}
+
+		[Fact]
+		public void The_report_menu_adds_duplicates_moves_deletes_and_restores_cells()
+		{
+			string path = Ide.Temp_file("sales_menu.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				Ref_obj editor = ide.Obj.F_Report_editor;
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)editor.Obj);
+				Func<string[]> names = () => ide.Lines.Where(l => l.Trim().StartsWith("Band(") || l.Trim().StartsWith("Cell(")).Select(l => l.Trim()).ToArray();
+				Ide.Menu(editor, "ADD_BAND");
+				Assert.Contains("\t----------------------------------------'BAND 2'", ide.Lines);
+				Ide.Menu(editor, "ADD_CELL");
+				Ide.Menu(editor, "DUPLICATE");
+				Assert.Equal(new[] { "Band(\"HEADER\")", "Cell(\"TITLE\",", "Band(\"LINES\")", "Cell(\"AMOUNT\",", "Band(\"B1\")", "Cell(\"A1\",", "Cell(\"A2\"," }, names());
+				Ide.Menu(editor, "MOVE_UP");   // the selected copy goes to the band above
+				Assert.Equal(new[] { "Band(\"HEADER\")", "Cell(\"TITLE\",", "Band(\"LINES\")", "Cell(\"AMOUNT\",", "Cell(\"A2\",", "Band(\"B1\")", "Cell(\"A1\"," }, names());
+				Ide.Menu(editor, "DEL_SEL");
+				Assert.DoesNotContain("Cell(\"A2\",", names());
+				Ide.Menu(editor, "UNDO_DEL");
+				Assert.Contains("Cell(\"A2\",", names());
+				Ui.Run(() => Assert.Equal(3, r.Do.M_count_bands()));
+			}
+		}
+
+		[Fact]
+		public void A_report_without_CONSTRUCT_gets_one_and_its_bands_end_before_the_dot()
+		{
+			string path = Ide.Temp_file("empty_report.al4", "CLASS {Stock|_report}, UNTESTED:\r\n\r\nBASE CLASS: {Report} .\r\n\r\nEND\r\n");
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				Assert.Equal(new[] { "CONSTRUCT:", "\tbefore_CONSTRUCT", "\tafter_CONSTRUCT .", "END" }, ide.Lines.Skip(4));
+				Ide.Menu(ide.Obj.F_Report_editor, "ADD_BAND");
+				string[] c = ide.Lines.SkipWhile(l => l != "CONSTRUCT:").TakeWhile(l => l != "END").Where(l => l.Trim() != "").Select(l => l.Trim()).ToArray();
+				Assert.Equal(new[] { "CONSTRUCT:", "before_CONSTRUCT", "after_CONSTRUCT", "----------------------------------------'BAND 0'", "Band(\"B1\")", "." }, c);
 			}
 		}
 	}
