@@ -24,6 +24,8 @@ namespace IDE_AL4.Tests
 		public static readonly List<string> Messages = new List<string>();
 		public static DialogResult Answer = DialogResult.Yes;
 		public static Action<AL4Form> On_modal;
+		// Other modal forms (the window system's file and folder dialogs) go to On_dialog.
+		public static Action<Form> On_dialog;
 		static Thread ui;
 
 		static Ui()
@@ -42,11 +44,16 @@ namespace IDE_AL4.Tests
 
 		static void Answer_modal()
 		{
+			// A form shown again (a file dialog is kept and reused) is answered again.
+			seen.RemoveWhere(x => !x.Visible);
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
 				if (!f.Visible || !f.Modal || seen.Contains(f)) continue;
 				seen.Add(f);
-				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; h((AL4Form)f); continue; }
+				// The handlers run from the form's message queue, not inside this timer tick, so a
+				// dialog they open in turn is answered too.
+				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; f.BeginInvoke(h, f); continue; }
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+				if (!(f is AL4Form) && text == null && On_dialog != null) { Action<Form> h = On_dialog; On_dialog = null; f.BeginInvoke(h, f); continue; }
 				Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
 				if (text != null) f.DialogResult = Answer; else f.Close();
 			}
@@ -63,6 +70,28 @@ namespace IDE_AL4.Tests
 			if (error != null) throw new Exception("on the UI thread", error);
 		}
 		public static T Run<T>(Func<T> f) { T r = default(T); Run(() => { r = f(); }); return r; }
+
+		// The next file dialog gets the file name typed and its Open/Save button pressed.
+		public static void Choose_file(string path)
+		{
+			On_dialog = f => {
+				ComboBox name = Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+				name.Text = path;
+				Ok(f);
+			};
+		}
+		// The OK (Open, Save) button of a window system's dialog pressed.
+		public static void Ok(Form f)
+		{
+			((Button)(f.AcceptButton ?? Controls(f).OfType<Button>().First(b => b.Text == "OK"))).PerformClick();
+		}
+		// A click on the control of an AL4 form whose AL4 object has the alias (a dialog's button).
+		public static void Click(Form f, string alias) { ((Button)Control_of(f, alias)).PerformClick(); }
+		public static Control Control_of(Form f, string alias)
+		{
+			return Controls(f).First(c => c.Tag is Ref_obj && ((Ref_obj)c.Tag).Obj is C_Control && ((C_Control)((Ref_obj)c.Tag).Obj).F_Alias == alias);
+		}
+		static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
 
 		// Lets the window system deliver what is pending (paints, timers).
 		public static void Pump(int ms = 100)

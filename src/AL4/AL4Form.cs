@@ -70,11 +70,13 @@ namespace AL4
 			return All_bitmaps[b];
 		}
 
-		// AL4 units and device pixels are the same at 96 DPI, the resolution Windows Forms gives a
-		// program that does not declare itself DPI aware.
-		public static double Pixels(double device_px) { return device_px; }
-		public static int    Points(double al4)       { return (int)Math.Round(al4); }
-		public static float  Points_float(double al4) { return (float)al4; }
+		// AL4 units are points, 72 to the inch (C_Canvas.M_Units_convert); the screen has Dpi
+		// device pixels to the inch.
+		static readonly double Dpi = Screen_dpi();
+		static double Screen_dpi() { using(Graphics g = Graphics.FromHwnd(IntPtr.Zero)) return g.DpiX; }
+		public static double Pixels(double device_px) { return device_px * 72 / Dpi; }
+		public static int    Points(double al4)       { return (int)Math.Round(al4 * Dpi / 72); }
+		public static float  Points_float(double al4) { return (float)(al4 * Dpi / 72); }
 
 		public static AL4Form Parent_form(Control c) {
 			for(Control p = c; p!=null; p = p.Parent) if(p is AL4Form) return (AL4Form)p;
@@ -292,6 +294,20 @@ namespace AL4
 			if(handled!=0 && e is HandledMouseEventArgs) ((HandledMouseEventArgs)e).Handled = true;
 		}
 
+		// Where a control without mouse events (a button) was clicked: a popup menu its click
+		// opens appears there.
+		static void Control_mouse_place(object sender, MouseEventArgs e) {
+			AL4Form af = Parent_form((Control)sender);
+			if(af==null || af.destroyed) return;
+			fill_mouse(af, (Control)sender, e.Location, e.Button);
+			af.Popup_point = af.Mouse_point;
+		}
+		static void Control_mouse_released(object sender, MouseEventArgs e) {
+			Control_mouse_place(sender, e);
+			AL4Form af = Parent_form((Control)sender);
+			if(af!=null) af.Mouse_button = 0;
+		}
+
 		// Keys, focus and (for controls that report them) the mouse of a control.
 		static void hook_control_events(Control c, bool mouse) {
 			c.KeyDown  += Control_key_down;
@@ -299,7 +315,11 @@ namespace AL4
 			c.KeyPress += Control_key_press;
 			c.Enter    += Control_enter;
 			c.Leave    += Control_leave;
-			if(!mouse) return;
+			if(!mouse) {
+				c.MouseDown += Control_mouse_place;
+				c.MouseUp   += Control_mouse_released;
+				return;
+			}
 			c.MouseDown        += Control_mouse_down;
 			c.MouseMove        += Control_mouse_move;
 			c.MouseUp          += Control_mouse_up;
@@ -312,6 +332,7 @@ namespace AL4
 		//-----------------------------------------------------------------------------
 
 		void Form_shown(object sender, EventArgs e) {
+			Adjust_columns_docking();   // a form shown at the size it was made with has had no Resize to lay out its columns
 			Run_event(this, 9, null, (Action<C_Form>)(f => f.Do.M_shown()));
 		}
 		void Form_activated(object sender, EventArgs e) {
