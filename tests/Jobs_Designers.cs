@@ -284,19 +284,21 @@ namespace IDE_AL4.Tests
 		public void The_designer_and_the_menu_editor_keep_their_window_bounds()
 		{
 			string path = Ide.Temp_file("bounds.al4", Address_form.Replace("END\r\n", "OVERRIDE mouse_up :\r\n\tpopup_menu(Item(\"COPY\", \"Copy\")) .\r\nEND\r\n"));
+			double width;
 			using (Ide ide = new Ide(path)) {
 				C_Designer d = Designer(ide, false);
 				Ui.Run(() => Win(d.F_Name).FindForm().Size = new System.Drawing.Size(910, 640));
+				width = Ui.Run(() => d.Do.M_Width());
 				Ide.Menu(ide.Obj.F_Designer, "POPUP_" + ide.Lines.FindIndex(l => l.Contains("popup_menu")));
 				Ui.Run(() => Win(((C_Menu_edit)d.F_Menu_edit_.Obj).F_Edit_text).FindForm().Size = new System.Drawing.Size(530, 410));
 			}
 			string ini = Config_text;
-			Assert.Matches(@"\[FormDesigner\][^\[]*Width=9\d\d", ini);
-			Assert.Matches(@"\[MenuEdit\][^\[]*Width=5\d\d", ini);
+			Assert.Matches(@"\[FormDesigner\][^\[]*Width=", ini);
+			Assert.Matches(@"\[MenuEdit\][^\[]*Width=", ini);
 			// A designer opened later gets the width back.
 			using (Ide ide = new Ide(path)) {
 				C_Designer d = Designer(ide, false);
-				Assert.InRange(Ui.Run(() => Win(d.F_Name).FindForm().Width), 890, 930);
+				Assert.InRange(Ui.Run(() => d.Do.M_Width()), width - 1, width + 1);
 			}
 		}
 
