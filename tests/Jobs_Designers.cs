@@ -367,5 +367,57 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new[] { "CONSTRUCT:", "before_CONSTRUCT", "after_CONSTRUCT", "----------------------------------------'BAND 0'", "Band(\"B1\")", "." }, c);
 			}
 		}
+			// Dark pixels of the report preview as the window shows it.
+		static int Preview_ink(C_Report_editor r)
+		{
+			return Ui.Run(() => {
+				Control pb = ((Scrolled_paintbox)Win(r.F_Report_show)).PBox;
+				using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pb.Width, pb.Height)) {
+					pb.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, pb.Width, pb.Height));
+					int dark = 0;
+					for (int x = 0; x < bmp.Width; x++) for (int y = 0; y < bmp.Height; y++) { System.Drawing.Color c = bmp.GetPixel(x, y); if (c.R + c.G + c.B < 100) dark++; }
+					return dark;
+				}
+			});
+		}
+
+		[Fact]
+		public void The_report_view_menu_switches_the_preview_and_the_grid()
+		{
+			string path = Ide.Temp_file("sales_view.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				Ref_obj editor = ide.Obj.F_Report_editor;
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)editor.Obj);
+				Ide.Menu(editor, "MODE_ASIS");   // each cell printed by a {Report} of its own
+				int as_is = Preview_ink(r);
+				Ide.Menu(editor, "SCHEMA");      // the raw values at the cells' corners
+				int schema = Preview_ink(r);
+				Assert.True(as_is > 0 && schema > 0 && as_is != schema, as_is + " / " + schema);
+				Ide.Menu(editor, "GRID_8");
+				Assert.Equal(8, Ui.Run(() => r.F_grid));
+				Ide.Menu(editor, "GRID_0");
+				Assert.Equal(1, Ui.Run(() => r.F_grid));
+			}
+		}
+
+		[Fact]
+		public void The_designer_view_menu_zooms_and_hides()
+		{
+			string path = Ide.Temp_file("view.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Menu(ide.Obj.F_Designer, "V_ALIASES");
+				Assert.Equal(2, Ui.Run(() => d.F_view_style));
+				Ide.Menu(ide.Obj.F_Designer, "ZOOM_IN");
+				Assert.Equal(1.05, Ui.Run(() => d.F_Zoom), 3);
+				for (int i = 0; i < 20; i++) Ide.Menu(ide.Obj.F_Designer, "ZOOM_OUT");
+				Assert.InRange(Ui.Run(() => d.F_Zoom), 0.15, 0.21);   // it stops shrinking at 0.2
+				Ide.Menu(ide.Obj.F_Designer, "HIDE");
+				Assert.False(Ui.Run(() => d.Do.M_Visible()));
+				ide.Menu("V_DESIGNER");
+				Assert.True(Ui.Run(() => d.Do.M_Visible()));
+			}
+		}
 	}
 }
