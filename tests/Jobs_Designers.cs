@@ -402,6 +402,26 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void A_fixed_designer_keeps_its_form_when_another_tab_is_chosen()
+		{
+			string a = Ide.Temp_file("fix_a.al4", Address_form);
+			string b = Ide.Temp_file("fix_b.al4", Address_form.Replace("{Address|_form}", "{Person|_form}"));
+			using (Ide ide = new Ide(a, b)) {
+				C_Designer d = Designer(ide, false);
+				Func<string> designed = () => Ui.Run(() => ((C_Ide_source)d.F_Ide_source_.Obj).Do.M_Class_name());
+				Func<string, int> tab = name => Ui.Run(() => { C_Paint_tabs t = (C_Paint_tabs)ide.Obj.F_Header.Obj; return Enumerable.Range(0, t.F_Tabs.Count).First(i => t.F_Tabs.get_str(i) == name); });
+				Assert.Equal("{Person|_form}", designed());
+				Ide.Menu(ide.Obj.F_Designer, "FIX");
+				Ui.Run(() => ide.Do.M_select_tab(tab("fix_a.al4"), true));
+				Assert.Equal("{Person|_form}", designed());
+				Ide.Menu(ide.Obj.F_Designer, "FIX");
+				Ui.Run(() => ide.Do.M_select_tab(tab("fix_b.al4"), true));
+				Ui.Run(() => ide.Do.M_select_tab(tab("fix_a.al4"), true));
+				Assert.Equal("{Address|_form}", designed());
+			}
+		}
+
+		[Fact]
 		public void The_designer_view_menu_zooms_and_hides()
 		{
 			string path = Ide.Temp_file("view.al4", Address_form);
