@@ -306,7 +306,7 @@ public partial class Methods_C_Designer : Methods_C_Form
       return;
     }
     X_constr_index = THIS.Do.M_find_construct("");
-    if (X_constr_index < 0)
+    if (X_constr_index <= 0)
     {
       X_constr_index = THIS.Do.M_find_any_method();
       // This builds a minimal construct skeleton. The checksum is computed over the body lines

@@ -116,6 +116,23 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void A_form_without_CONSTRUCT_gets_one_to_design()
+		{
+			string path = Ide.Temp_file("no_construct.al4", Address_form.Substring(0, Address_form.IndexOf("CONSTRUCT:")) + Address_form.Substring(Address_form.IndexOf("FUNCTION")));
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide, false);
+				int at = ide.Lines.FindIndex(l => l.StartsWith("CONSTRUCT"));
+				Assert.Matches(@"^CONSTRUCT://[0-9A-F]{8} do not modify \(created with Form Designer\)$", ide.Lines[at]);
+				Assert.Equal(new[] { "\tbefore_CONSTRUCT", "\tafter_CONSTRUCT .", "FUNCTION Main|_Address :" }, ide.Lines.Skip(at + 1).Take(3));
+				Ui.Messages.Clear();
+				Ide.Click(d.F_Start_convert);
+				Assert.Empty(Ui.Messages);
+				Ide.Click(d.F_Insert_edit);
+				Assert.Equal(new[] { "before_CONSTRUCT", "new_column(\"\", 'CENTER', DEFAULT_SIZES)", "Edit_1 = New_edit(THIS, \"EDIT_1\")", "Set_position(0, 0, 'KEEP_ON_SCREEN')" }, Construct(ide));
+			}
+		}
+
+		[Fact]
 		public void A_palette_click_inserts_a_control_into_the_form()
 		{
 			string path = Ide.Temp_file("palette.al4", Address_form);
