@@ -20,7 +20,6 @@ namespace AL4
 			FocusPictureBox pb = sp.PBox;
 			if(calls_paint) pb.Paint += Paintbox_paint;
 			pb.MouseDown += sp.Control_MouseDown;
-			pb.Click += (s, e) => Run_event(sp, 0, null, (Action<C_Form>)(f => C_AL4_form.M_Control_click(sp.AL4Object)));
 			hook_control_events(pb, true);
 			pb.Click += (s, e) => Run_event(sp, 0, null, (Action<C_Form>)(f => C_AL4_form.M_Control_click((Ref_obj)sp.Tag)));
 			pb.LostFocus += (s, e) => Do_destroy_managed_caret(sp);
