@@ -26,6 +26,7 @@ namespace IDE_AL4.Tests
 		public static Action<AL4Form> On_modal;
 		// Other modal forms (the window system's file and folder dialogs) go to On_dialog.
 		public static Action<Form> On_dialog;
+		static Thread ui;
 
 		static Ui()
 		{
@@ -35,6 +36,7 @@ namespace IDE_AL4.Tests
 				timer.Start();
 				foreach (Action a in queue.GetConsumingEnumerable()) a();
 			});
+			ui = t;
 			t.IsBackground = true;
 			t.SetApartmentState(ApartmentState.STA);
 			t.Start();
@@ -59,6 +61,7 @@ namespace IDE_AL4.Tests
 
 		public static void Run(Action a)
 		{
+			if (Thread.CurrentThread == ui) { a(); return; }   // already on the UI thread (inside On_modal)
 			Exception error = null;
 			using (ManualResetEventSlim done = new ManualResetEventSlim()) {
 				queue.Add(() => { try { a(); } catch (Exception e) { error = e; } finally { done.Set(); } });
@@ -151,6 +154,30 @@ namespace IDE_AL4.Tests
 				} catch (Stop) { }
 				f.Do.M_operation_ended(20);
 				Ui.Pump(50);
+			});
+		}
+
+		// A chosen item of another form's popup menu (a designer, a dialog), as the popup menu delivers it.
+		public static void Menu(Ref_obj form, string alias)
+		{
+			Ui.Run(() => {
+				C_Form f = (C_Form)form.Obj;
+				f.Do.M_operation_started(20, form);
+				try {
+					f.F_menu_alias = alias;
+					try { f.Do.M_menu_item(); } finally { f.F_menu_alias = ""; }
+				} catch (Stop) { }
+				f.Do.M_operation_ended(20);
+				Ui.Pump(50);
+			});
+		}
+		// A click on a control (a button, a checkbox), as the window system delivers it.
+		public static void Click(Ref_obj control)
+		{
+			Ui.Run(() => {
+				Control c = (Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle];
+				Raise(c is Scrolled_paintbox ? ((Scrolled_paintbox)c).PBox : c, "OnClick", EventArgs.Empty);
+				Ui.Pump(30);
 			});
 		}
 
