@@ -123,10 +123,15 @@ namespace IDE_AL4.Tests
 		}
 
 		// A new IDE window; args as on the command line.
-		public Ide(params string[] args)
+		public Ide(params string[] args) : this(true, args) { }
+		// The IDE started again with the session the last one saved.
+		public static Ide Again(params string[] args) { return new Ide(false, args); }
+		Ide(bool fresh, string[] args)
 		{
 			Ui.Run(() => {
 				Init();
+				// A new IDE starts with no saved session, so no tabs of an earlier test come back.
+				if (fresh) File.Delete(Path.Combine(Home, "config", "IDE.AL4.ini"));
 				System_functions.parameters = new List<string> { typeof(IDE_AL4_start).Assembly.Location };
 				System_functions.parameters.AddRange(args);
 				Screen = C_Screen.NoneObj_C_Screen.hard_link;

@@ -231,7 +231,7 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => Ui.Pump(200));
 				Assert.All(toggles, t => Assert.NotEqual(before[t.Key], t.Value(ide.Obj)));
 			}
-			using (Ide ide = new Ide(path)) {
+			using (Ide ide = Ide.Again(path)) {
 				Assert.All(toggles, t => Assert.NotEqual(before[t.Key], t.Value(ide.Obj)));
 				foreach (string alias in toggles.Keys) ide.Menu(alias);
 				Assert.All(toggles, t => Assert.Equal(before[t.Key], t.Value(ide.Obj)));

@@ -313,7 +313,7 @@ namespace IDE_AL4.Tests
 			Assert.Matches(@"\[FormDesigner\][^\[]*Width=", ini);
 			Assert.Matches(@"\[MenuEdit\][^\[]*Width=", ini);
 			// A designer opened later gets the width back.
-			using (Ide ide = new Ide(path)) {
+			using (Ide ide = Ide.Again(path)) {
 				C_Designer d = Designer(ide, false);
 				Assert.InRange(Ui.Run(() => d.Do.M_Width()), width - 1, width + 1);
 			}

@@ -11,19 +11,13 @@ namespace IDE_AL4.Tests
 	// Group A: files and session (jobs.md section 2: J1-J11, J36, J37).
 	public class Jobs_Files
 	{
-		// An IDE that starts with no saved session, so no tabs of an earlier test are reopened.
-		static Ide Fresh(params string[] args)
-		{
-			File.Delete(Path.Combine(Ide.Home, "config", "IDE.AL4.ini"));
-			return new Ide(args);
-		}
 		static C_Paint_tabs Tabs(Ide ide) { return (C_Paint_tabs)ide.Obj.F_Header.Obj; }
 		static string Tab(Ide ide) { return Ui.Run(() => Tabs(ide).F_Tabs.get_str(Tabs(ide).F_Current)); }
 
 		[Fact]
 		public void J1_new_empty_source_opens_an_unsaved_tab()
 		{
-			using (Ide ide = Fresh()) {
+			using (Ide ide = new Ide()) {
 				ide.Menu("F_NEW_EMPTY");
 				Assert.Equal("Untitled.al4", Tab(ide));
 				Assert.Equal("", ide.Source.F_File_path);
@@ -46,7 +40,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("open_a.al4", "{A} CLASS\r\nEND\r\n");
 			string b = Ide.Temp_file("open_b.al4", "{B} CLASS\r\nEND\r\n");
-			using (Ide ide = Fresh()) {
+			using (Ide ide = new Ide()) {
 				Ui.Choose_file(a);
 				ide.Menu("F_OPEN");
 				Assert.Equal("open_a.al4", Tab(ide));
@@ -71,7 +65,7 @@ namespace IDE_AL4.Tests
 			string b = Ide.Temp_file("save_b.al4", "{B} CLASS\r\nEND\r\n");
 			string c = Path.Combine(Path.GetDirectoryName(a), "save_c.al4");
 			File.Delete(c);
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				ide.Type("x");
 				ide.Key(Keys.Control | Keys.S);
 				Assert.Equal("x{B} CLASS\r\nEND\r\n", File.ReadAllText(b));
@@ -97,7 +91,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("close_a.al4", "A\r\n");
 			string b = Ide.Temp_file("close_b.al4", "B\r\n");
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				ide.Type("x");
 				bool apart = false;
 				Ui.On_modal = f => {
@@ -127,7 +121,7 @@ namespace IDE_AL4.Tests
 		public void J10_tabs_are_selected_and_moved()
 		{
 			string a = Ide.Temp_file("tab_a.al4", "A\r\n"), b = Ide.Temp_file("tab_b.al4", "B\r\n");
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				Assert.Equal("(empty),tab_a.al4,tab_b.al4", Tab_names(ide));
 				ide.Key(Keys.Control | Keys.PageDown);
 				Assert.Equal(0, Current(ide));
@@ -161,7 +155,7 @@ namespace IDE_AL4.Tests
 			File.WriteAllText(near, "");
 			string made = Path.Combine(dir, "Test_class.al4");
 			File.Delete(made);
-			using (Ide ide = Fresh(near)) {
+			using (Ide ide = new Ide(near)) {
 				Ui.On_modal = w => {
 					Ui.Control_of(w, "C_NAME").Text = "{Test_class}";
 					// The folder dialog opens on the folder of the current source.
@@ -185,7 +179,7 @@ namespace IDE_AL4.Tests
 			string main = Path.Combine(dir, "Hello.al4");
 			File.WriteAllText(main, "{Hello} CLASS\r\nEND\r\n");
 			bool reachable = false;
-			using (Ide ide = Fresh()) {
+			using (Ide ide = new Ide()) {
 				Ui.On_modal = w => {
 					// The rows above leave the targets and the Create button inside the dialog.
 					Control create = Ui.Control_of(w, "CREATE_PROJECT");
@@ -211,7 +205,7 @@ namespace IDE_AL4.Tests
 		public void J5_recent_files_lists_closed_files_and_opens_them()
 		{
 			string a = Ide.Temp_file("recent_a.al4", "A\r\n"), b = Ide.Temp_file("recent_b.al4", "B\r\n"), gone = Ide.Temp_file("recent_gone.al4", "");
-			using (Ide ide = Fresh(gone, a, b)) {
+			using (Ide ide = new Ide(gone, a, b)) {
 				File.Delete(gone);
 				Assert.Equal("", Ui.Run(() => ide.Do.M_open_recent_file_menu()));
 				ide.Menu("F_CLOSE");
@@ -228,13 +222,13 @@ namespace IDE_AL4.Tests
 		public void J6_open_files_from_the_command_line()
 		{
 			string a = Ide.Temp_file("cmd_a.al4", "1\r\n2\r\n3\r\n4\r\n"), b = Ide.Temp_file("cmd_b.al4", "B\r\n");
-			using (Ide ide = Fresh("/line", "2", "/x", "1", "/open", a)) {
+			using (Ide ide = new Ide("/line", "2", "/x", "1", "/open", a)) {
 				Assert.Equal("cmd_a.al4", Tab_names(ide));
 				Assert.Equal(2, ide.Source.F_Y_pos);
 				Assert.Equal(1, ide.Source.F_X_pos);
 				Assert.Equal("\\Secondary.Window", ide.Obj.F_state_suffix);
 			}
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				Assert.Equal("(empty),cmd_a.al4,cmd_b.al4", Tab_names(ide));
 				// A command line handed on by a second start.
 				Ui.Run(() => {
@@ -250,7 +244,7 @@ namespace IDE_AL4.Tests
 		public void J11_the_current_file_opens_in_another_ide_window()
 		{
 			string a = Ide.Temp_file("other_window.al4", "1\r\n2\r\n3\r\n");
-			using (Ide ide = Fresh(a)) {
+			using (Ide ide = new Ide(a)) {
 				Ui.Run(() => { ide.Source.F_Y_pos = 2; });
 				ide.Menu("T_OPENNEWW");
 			}
@@ -293,7 +287,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("disk_a.al4", "A\r\n"), b = Ide.Temp_file("disk_b.al4", "B\r\n");
 			File.Delete(Path.Combine(Path.GetDirectoryName(a), "disk_a(1).al4.bak"));
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				Ui.Run(() => ide.Do.M_select_tab(1, false));
 				ide.Type("x");
 				File.WriteAllText(a, "A2\r\n");
@@ -316,7 +310,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("session_a.al4", "A\r\n"), b = Ide.Temp_file("session_b.al4", "1\r\n2\r\n3\r\n4\r\n");
 			double font;
-			using (Ide ide = Fresh(a, b)) {
+			using (Ide ide = new Ide(a, b)) {
 				ide.Key(Keys.Down);
 				ide.Key(Keys.Down);
 				ide.Menu("V_ZEBRA");
@@ -326,7 +320,7 @@ namespace IDE_AL4.Tests
 				ide.Menu("TAB_1");
 				ide.Menu("F_QUIT");
 			}
-			using (Ide ide = new Ide()) {
+			using (Ide ide = Ide.Again()) {
 				Assert.Equal("session_a.al4,session_b.al4", Tab_names(ide));
 				Assert.Equal(a, ide.Source.F_File_path);
 				Assert.Equal(2, Ui.Run(() => ((C_Ide_source)Tabs(ide).F_Data_.get_obj(1).Obj).F_Y_pos));
@@ -340,7 +334,7 @@ namespace IDE_AL4.Tests
 		public void J8_files_are_saved_in_utf8_when_chosen()
 		{
 			string a = Ide.Temp_file("utf8.al4", "A\r\n");
-			using (Ide ide = Fresh(a)) {
+			using (Ide ide = new Ide(a)) {
 				ide.Menu("F_DEFAULT_UTF8");
 				ide.Type("\u00e9");
 				ide.Key(Keys.Control | Keys.S);
@@ -354,7 +348,7 @@ namespace IDE_AL4.Tests
 			string a = Ide.Temp_file("outside.al4", "A\r\n");
 			string dir = Path.GetDirectoryName(a);
 			foreach (string f in Directory.GetFiles(dir, "outside_*.bak")) File.Delete(f);
-			using (Ide ide = Fresh(a)) {
+			using (Ide ide = new Ide(a)) {
 				ide.Type("x");
 				File.WriteAllText(a, "D\r\n");
 				File.SetLastWriteTime(a, DateTime.Now.AddSeconds(10));
@@ -377,7 +371,7 @@ namespace IDE_AL4.Tests
 			string a = Ide.Temp_file("many_a.al4", "A\r\n"), b = Ide.Temp_file("many_b.al4", "B\r\n"), c = Ide.Temp_file("many_c.al4", "C\r\n");
 			string dir = Path.GetDirectoryName(a);
 			foreach (string f in Directory.GetFiles(dir, "many_*.bak")) File.Delete(f);
-			using (Ide ide = Fresh(a, b, c)) {
+			using (Ide ide = new Ide(a, b, c)) {
 				Ui.Run(() => ide.Do.M_select_tab(2, false));
 				ide.Menu("T_CLOSE_R");
 				Assert.Equal("(empty),many_a.al4,many_b.al4", Tab_names(ide));
@@ -392,7 +386,7 @@ namespace IDE_AL4.Tests
 				Assert.Equal("Untitled.al4", Tab_names(ide));
 			}
 			// Quitting saves a changed text, the disk file kept as a backup first.
-			using (Ide ide = Fresh(a)) {
+			using (Ide ide = new Ide(a)) {
 				ide.Type("y");
 				ide.Menu("F_QUIT");
 			}
