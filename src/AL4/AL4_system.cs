@@ -97,7 +97,6 @@ namespace AL4
 		//---------------------------------------------------------------- numbers
 		public static double Safe_div(double a, double b) { return b == 0 ? 0 : a / b; }
 		public static int Safe_div_int(int a, int b) { return b == 0 ? 0 : a / b; }
-		public static long Safe_div_int(long a, long b) { return b == 0 ? 0 : a / b; }
 		public static int Safe_rest(int a, int b) { return b == 0 ? 0 : a % b; }
 		public static int RealAsInt(double d) { return (int)Math.Round(d, MidpointRounding.AwayFromZero); }
 		public static int imax(int a, int b) { return a > b ? a : b; }
