@@ -248,9 +248,10 @@ namespace AL4
 			af.Mouse_point = new PointF((float)Pixels(fp.X), (float)Pixels(fp.Y));
 			int bi = button_index(b);
 			af.Mouse_button = (bi<255) ? bi : 0;
-			((C_Form.St_key_info)((C_Form)af.AL4Object.Obj).F_Key.Obj.write).f_Shift = (Control.ModifierKeys & Keys.Shift)!=0;
-			((C_Form.St_key_info)((C_Form)af.AL4Object.Obj).F_Key.Obj.write).f_Ctrl  = (Control.ModifierKeys & Keys.Control)!=0;
-			((C_Form.St_key_info)((C_Form)af.AL4Object.Obj).F_Key.Obj.write).f_Alt   = (Control.ModifierKeys & Keys.Alt)!=0;
+			C_Form.St_key_info k = (C_Form.St_key_info)((C_Form)af.AL4Object.Obj).F_Key.Obj.write;
+			k.f_Shift = (Control.ModifierKeys & Keys.Shift)!=0;
+			k.f_Ctrl  = (Control.ModifierKeys & Keys.Control)!=0;
+			k.f_Alt   = (Control.ModifierKeys & Keys.Alt)!=0;
 		}
 		static void Control_mouse_down(object sender, MouseEventArgs e) {
 			Control c = event_source(sender);

@@ -150,13 +150,13 @@ namespace AL4
 	//----------------------------------------------------------------- integers
 	public class ArrayInt : ArrayOf<int> {
 		protected ArrayInt() { }
-		protected ArrayInt(int n, bool fixed_size) : base(n) { }
+		protected ArrayInt(int n) : base(n) { }
 		protected ArrayInt(ArrayInt src, int from, int to) : base(src, from, to) { }
 		public int get_int(int i) { return Get(i); }
 		public void set_int(int i, int v) { Set(i, v); }
 	}
 	public class FixAInt : ArrayInt {
-		public FixAInt(int n) : base(n, true) { }
+		public FixAInt(int n) : base(n) { }
 		public FixAInt(ArrayInt src, int from, int to) : base(src, from, to) { }
 		public static FixAInt new_FixAInt(List<ArrayAny> temps, ArrayInt src, int from, int to) { return Temp(temps, new FixAInt(src, from, to)); }
 	}
@@ -165,13 +165,13 @@ namespace AL4
 	//-------------------------------------------------------------------- reals
 	public class ArrayReal : ArrayOf<double> {
 		protected ArrayReal() { }
-		protected ArrayReal(int n, bool fixed_size) : base(n) { }
+		protected ArrayReal(int n) : base(n) { }
 		protected ArrayReal(ArrayReal src, int from, int to) : base(src, from, to) { }
 		public double get_real(int i) { return Get(i); }
 		public void set_real(int i, double v) { Set(i, v); }
 	}
 	public class FixAReal : ArrayReal {
-		public FixAReal(int n) : base(n, true) { }
+		public FixAReal(int n) : base(n) { }
 		public FixAReal(ArrayReal src, int from, int to) : base(src, from, to) { }
 		public static FixAReal new_FixAReal(List<ArrayAny> temps, ArrayReal src, int from, int to) { return Temp(temps, new FixAReal(src, from, to)); }
 	}
@@ -187,7 +187,7 @@ namespace AL4
 	//-------------------------------------------------------------------- bytes
 	public class ArrayByte : ArrayOf<byte> {
 		protected ArrayByte() { }
-		protected ArrayByte(int n, bool fixed_size) : base(n) { }
+		protected ArrayByte(int n) : base(n) { }
 		public byte get_byte(int i) { return Get(i); }
 		public void set_byte(int i, byte v) { Set(i, v); }
 		// Copies count items, starting at item from, into dst.
@@ -195,7 +195,7 @@ namespace AL4
 			for (int i = 0; i < count && i < dst.Length; i++) dst[i] = Get(from + i);
 		}
 	}
-	public class FixAByte : ArrayByte { public FixAByte(int n) : base(n, true) { } }
+	public class FixAByte : ArrayByte { public FixAByte(int n) : base(n) { } }
 	public class DynAByte : ArrayByte {
 		public DynAByte() { }
 		public int Capacity { get { return items.Capacity; } set { if (value > items.Capacity) items.Capacity = value; } }
