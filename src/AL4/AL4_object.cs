@@ -293,6 +293,8 @@ namespace AL4
 	// The method table of an object.
 	public class Methods_AL4_object {
 		public AL4_object This_obj;
+		// Each method table hides it with its own typed THIS (public new C_X THIS).
+		public AL4_object THIS { get { return This_obj; } }
 		public Ref_obj hard_link { get { return This_obj.hard_link; } }
 		public Methods_AL4_object() { }
 		public Methods_AL4_object(AL4_object obj_this) { This_obj = obj_this; }
