@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using AL4;
 
 namespace AL4_project
@@ -8,93 +10,6 @@ namespace AL4_project
     /// </summary>
     public class C_Mathematics : AL4_object
     {
-        public static int First_localize_item = 0;
-        public static C_Mathematics NoneObj_C_Mathematics;
-        public static C_Mathematics DummyObj_C_Mathematics;
-        public static FixAStr DATA = new FixAStr(new string[] { "" });
-
-        public override int RTTI_object_type() { return 121; }
-        public override int RTTI_object_field_count() { return 1; }
-        public override string RTTI_object_field_name(int index)
-        {
-            switch (index) { case 0: return "DATA"; }
-            return "";
-        }
-        public override int RTTI_object_info_field(int index, int What)
-        {
-            switch (index)
-            {
-                case 0:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 1;
-                        case 2: return 1;
-                        case 3: return 1;
-                        case 4: return DATA.Count;
-                    }
-                    break;
-            }
-            return 0;
-        }
-        public override string RTTI_object_get_string(int index, int Index_in_array) { return ""; }
-        public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_int(int index, int Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_real(int index, double Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) { return false; }
-
-        public C_Mathematics Write
-        {
-            get { return (C_Mathematics)write; }
-            set { write = value; }
-        }
-        public static Ref_obj New()
-        {
-            C_Mathematics result = new C_Mathematics();
-            result.hard_link = new Ref_obj(result, 0);
-            result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
-            Do_init_fields(result);
-            return result.hard_link;
-        }
-        public static void Do_init_fields(C_Mathematics Result)
-        {
-        }
-        public static Ref_obj New_nofields()
-        {
-            C_Mathematics result = new C_Mathematics();
-            result.hard_link = new Ref_obj(result, 2);
-            result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
-            return result.hard_link;
-        }
-        public static Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj result = New();
-            result.Obj.Owned_by(owner);
-            return result;
-        }
-        public static void init_class_C_Mathematics()
-        {
-            NoneObj_C_Mathematics = (C_Mathematics)New_nofields().Obj;
-            NoneObj_C_Mathematics.hard_link.Count = -1;
-            NoneObj_C_Mathematics.Is_NONE_object = true;
-            DummyObj_C_Mathematics = (C_Mathematics)New_nofields().Obj;
-            NoneObj_C_Mathematics.write = DummyObj_C_Mathematics;
-            NoneObj_C_Mathematics.DO = new Noneclass_C_Mathematics(NoneObj_C_Mathematics);
-            DummyObj_C_Mathematics.DO = new Noneclass_C_Mathematics(DummyObj_C_Mathematics);
-        }
-        public override AL4_object NONE_base_obj() { return null; }
-        public override Ref_obj NONE_obj_instance() { return NoneObj_C_Mathematics.hard_link; }
-        public Methods_C_Mathematics Do
-        {
-            get { return (Methods_C_Mathematics)DO; }
-        }
-        public C_Mathematics()
-        {
-            DO = new Methods_C_Mathematics(this);
-        }
-
         public static double M_Absolute_number(double X_N)
         {
             return Math.Abs(X_N);
@@ -169,6 +84,8 @@ namespace AL4_project
             return Math.Abs(X_A - X_B) < 1e-6 || M_Almost_eq(X_A, X_B);
         }
 
+        static readonly Regex Number = new Regex(@"^\s*[+-]?([0-9]+([.,][0-9]*)?|[.,][0-9]+)([eE][+-]?[0-9]+)?");
+
         /// <summary>
         /// Reads the number at the start of X_S: leading spaces are skipped, a sign, digits, a
         /// decimal point ("." or ",") and an exponent are taken, and anything after the number is
@@ -176,44 +93,13 @@ namespace AL4_project
         /// </summary>
         public static double M_Real(string X_S)
         {
-            if (X_S == null) return 0;
-            int i = 0;
-            int n = X_S.Length;
-            while (i < n && char.IsWhiteSpace(X_S[i])) i++;
-            int start = i;
-            if (i < n && (X_S[i] == '+' || X_S[i] == '-')) i++;
-            int digits = 0;
-            while (i < n && X_S[i] >= '0' && X_S[i] <= '9') { i++; digits++; }
-            if (i < n && (X_S[i] == '.' || X_S[i] == ','))
-            {
-                int j = i + 1;
-                int frac = 0;
-                while (j < n && X_S[j] >= '0' && X_S[j] <= '9') { j++; frac++; }
-                if (frac > 0 || digits > 0) { i = j; digits += frac; }
-            }
-            if (digits == 0) return 0;
-            if (i < n && (X_S[i] == 'e' || X_S[i] == 'E'))
-            {
-                int j = i + 1;
-                if (j < n && (X_S[j] == '+' || X_S[j] == '-')) j++;
-                int exp = 0;
-                while (j < n && X_S[j] >= '0' && X_S[j] <= '9') { j++; exp++; }
-                if (exp > 0) i = j;
-            }
-            string number = X_S.Substring(start, i - start).Replace(',', '.');
+            Match m = Number.Match(X_S ?? "");
             double result;
-            if (double.TryParse(number, System.Globalization.NumberStyles.Float,
-                System.Globalization.CultureInfo.InvariantCulture, out result))
+            if (m.Success && double.TryParse(m.Value.Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out result))
             {
                 return result;
             }
             return 0;
         }
-    }
-
-    public class Noneclass_C_Mathematics : Methods_C_Mathematics
-    {
-        public Noneclass_C_Mathematics(C_Mathematics obj_this) : base(obj_this) { }
-        public override void Erase() { }
     }
 }

@@ -28,93 +28,6 @@ namespace AL4_project
     /// </summary>
     public class C_System_functions : AL4_object
     {
-        public static int First_localize_item = 0;
-        public static C_System_functions NoneObj_C_System_functions;
-        public static C_System_functions DummyObj_C_System_functions;
-        public static FixAStr DATA = new FixAStr(new string[] { "" });
-
-        public override int RTTI_object_type() { return 122; }
-        public override int RTTI_object_field_count() { return 1; }
-        public override string RTTI_object_field_name(int index)
-        {
-            switch (index) { case 0: return "DATA"; }
-            return "";
-        }
-        public override int RTTI_object_info_field(int index, int What)
-        {
-            switch (index)
-            {
-                case 0:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 1;
-                        case 2: return 1;
-                        case 3: return 1;
-                        case 4: return DATA.Count;
-                    }
-                    break;
-            }
-            return 0;
-        }
-        public override string RTTI_object_get_string(int index, int Index_in_array) { return ""; }
-        public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_int(int index, int Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_real(int index, double Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) { return false; }
-
-        public C_System_functions Write
-        {
-            get { return (C_System_functions)write; }
-            set { write = value; }
-        }
-        public static Ref_obj New()
-        {
-            C_System_functions result = new C_System_functions();
-            result.hard_link = new Ref_obj(result, 0);
-            result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
-            Do_init_fields(result);
-            return result.hard_link;
-        }
-        public static void Do_init_fields(C_System_functions Result)
-        {
-        }
-        public static Ref_obj New_nofields()
-        {
-            C_System_functions result = new C_System_functions();
-            result.hard_link = new Ref_obj(result, 2);
-            result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
-            return result.hard_link;
-        }
-        public static Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj result = New();
-            result.Obj.Owned_by(owner);
-            return result;
-        }
-        public static void init_class_C_System_functions()
-        {
-            NoneObj_C_System_functions = (C_System_functions)New_nofields().Obj;
-            NoneObj_C_System_functions.hard_link.Count = -1;
-            NoneObj_C_System_functions.Is_NONE_object = true;
-            DummyObj_C_System_functions = (C_System_functions)New_nofields().Obj;
-            NoneObj_C_System_functions.write = DummyObj_C_System_functions;
-            NoneObj_C_System_functions.DO = new Noneclass_C_System_functions(NoneObj_C_System_functions);
-            DummyObj_C_System_functions.DO = new Noneclass_C_System_functions(DummyObj_C_System_functions);
-        }
-        public override AL4_object NONE_base_obj() { return null; }
-        public override Ref_obj NONE_obj_instance() { return NoneObj_C_System_functions.hard_link; }
-        public Methods_C_System_functions Do
-        {
-            get { return (Methods_C_System_functions)DO; }
-        }
-        public C_System_functions()
-        {
-            DO = new Methods_C_System_functions(this);
-        }
-
         static List<string> Parameters()
         {
             if (System_functions.parameters == null)
@@ -189,31 +102,11 @@ namespace AL4_project
         /// </summary>
         public static string M_Platform_info()
         {
-            string os;
-            switch (Environment.OSVersion.Platform)
-            {
-                case PlatformID.Win32NT:
-                case PlatformID.Win32Windows:
-                case PlatformID.Win32S:
-                case PlatformID.WinCE:
-                    os = "Windows " + Environment.OSVersion.Version;
-                    break;
-                case PlatformID.MacOSX:
-                    os = "macOS " + Environment.OSVersion.Version;
-                    break;
-                default:
-                    os = Uname() + " " + Environment.OSVersion.Version;
-                    break;
-            }
-            os += Environment.Is64BitProcess ? " x64" : " x86";
-            Type mono = Type.GetType("Mono.Runtime");
-            string runtime = ".NET Framework " + Environment.Version;
-            if (mono != null)
-            {
-                MethodInfo name = mono.GetMethod("GetDisplayName", BindingFlags.NonPublic | BindingFlags.Static);
-                runtime = "Mono " + (name != null ? (string)name.Invoke(null, null) : Environment.Version.ToString());
-            }
-            return os + "; " + runtime;
+            string os = Environment.OSVersion.Platform == PlatformID.Win32NT ? "Windows" : Uname();
+            os += " " + Environment.OSVersion.Version + (Environment.Is64BitProcess ? " x64" : " x86");
+            if (!Under_mono()) return os + "; .NET Framework " + Environment.Version;
+            MethodInfo name = Type.GetType("Mono.Runtime").GetMethod("GetDisplayName", BindingFlags.NonPublic | BindingFlags.Static);
+            return os + "; Mono " + (name != null ? (string)name.Invoke(null, null) : Environment.Version.ToString());
         }
 
         /// <summary>
@@ -348,9 +241,9 @@ namespace AL4_project
         static readonly Dictionary<string, SoundPlayer> Players = new Dictionary<string, SoundPlayer>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// Plays a sound file (.wav) without waiting: X_Mode 0 starts it, X_Mode 3 stops the
-        /// sound started from the same file. X_Loops above 1 plays it that many times, otherwise
-        /// once. A missing file or a system without sound plays nothing.
+        /// Plays a sound file (.wav) once without waiting: X_Mode 0 starts it, X_Mode 3 stops the
+        /// sound started from the same file. A missing file or a system without sound plays
+        /// nothing.
         /// </summary>
         public static void M_Play_audiofile(string X_File, int X_Mode, int X_Loops)
         {
@@ -361,29 +254,13 @@ namespace AL4_project
             if (X_Mode != 0 || !File.Exists(path)) return;
             SoundPlayer player = new SoundPlayer(path);
             lock (Players) Players[path] = player;
-            int times = X_Loops > 1 ? X_Loops : 1;
             Thread t = new Thread(() =>
             {
-                try { for (int i = 0; i < times && Playing(path, player); i++) player.PlaySync(); }
+                try { player.PlaySync(); }
                 catch (Exception) { }
             });
             t.IsBackground = true;
             t.Start();
         }
-
-        static bool Playing(string X_Path, SoundPlayer X_Player)
-        {
-            lock (Players)
-            {
-                SoundPlayer current;
-                return Players.TryGetValue(X_Path, out current) && current == X_Player;
-            }
-        }
-    }
-
-    public class Noneclass_C_System_functions : Methods_C_System_functions
-    {
-        public Noneclass_C_System_functions(C_System_functions obj_this) : base(obj_this) { }
-        public override void Erase() { }
     }
 }
