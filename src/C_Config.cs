@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Text;
 using AL4;
 
 namespace AL4_project
@@ -22,131 +21,20 @@ namespace AL4_project
     /// </summary>
     public class C_Config : AL4_object
     {
-        public static int First_localize_item = 0;
         public static C_Config NoneObj_C_Config;
         public static C_Config DummyObj_C_Config;
-        public string F_App = "";
-        public string F_Section = "";
+        public string F_App;
+        public string F_Section;
         public int F_Scope;
         public bool F_Writable;
         public DynAStr F_Lines;
-        public static FixAStr DATA = new FixAStr(new string[] { "" });
 
-        public override int RTTI_object_type() { return 123; }
-        public override int RTTI_object_field_count() { return 6; }
-        public override string RTTI_object_field_name(int index)
-        {
-            switch (index)
-            {
-                case 0: return "App";
-                case 1: return "Section";
-                case 2: return "Scope";
-                case 3: return "Writable";
-                case 4: return "Lines";
-                case 5: return "DATA";
-            }
-            return "";
-        }
-        public override int RTTI_object_info_field(int index, int What)
-        {
-            switch (index)
-            {
-                case 0:
-                case 1:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 0;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return 0;
-                    }
-                    break;
-                case 2:
-                    switch (What)
-                    {
-                        case 0: return 3;
-                        case 1: return 0;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return 0;
-                    }
-                    break;
-                case 3:
-                    switch (What)
-                    {
-                        case 0: return 1;
-                        case 1: return 0;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return 0;
-                    }
-                    break;
-                case 4:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 1;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return F_Lines.Count;
-                    }
-                    break;
-                case 5:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 1;
-                        case 2: return 1;
-                        case 3: return 1;
-                        case 4: return DATA.Count;
-                    }
-                    break;
-            }
-            return 0;
-        }
-        public override string RTTI_object_get_string(int index, int Index_in_array)
-        {
-            switch (index)
-            {
-                case 0: return F_App;
-                case 1: return F_Section;
-                case 4: return F_Lines.get_str(Index_in_array);
-            }
-            return "";
-        }
-        public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array)
-        {
-            switch (index) { case 3: F_Writable = Value; return true; }
-            return false;
-        }
-        public override bool RTTI_object_set_int(int index, int Value, int Index_in_array)
-        {
-            switch (index) { case 2: F_Scope = Value; return true; }
-            return false;
-        }
-        public override bool RTTI_object_set_real(int index, double Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
-        {
-            switch (index)
-            {
-                case 0: F_App = Value; return true;
-                case 1: F_Section = Value; return true;
-            }
-            return false;
-        }
-
-        public C_Config Write
-        {
-            get { return (C_Config)write; }
-            set { write = value; }
-        }
         public static Ref_obj New()
         {
             C_Config result = new C_Config();
             result.hard_link = new Ref_obj(result, 0);
             result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
+            result.write = result;
             Do_init_fields(result);
             return result.hard_link;
         }
@@ -163,14 +51,8 @@ namespace AL4_project
             C_Config result = new C_Config();
             result.hard_link = new Ref_obj(result, 2);
             result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
+            result.write = result;
             return result.hard_link;
-        }
-        public static Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj result = New();
-            result.Obj.Owned_by(owner);
-            return result;
         }
         public static void init_class_C_Config()
         {
@@ -182,7 +64,6 @@ namespace AL4_project
             NoneObj_C_Config.DO = new Noneclass_C_Config(NoneObj_C_Config);
             DummyObj_C_Config.DO = new Noneclass_C_Config(DummyObj_C_Config);
         }
-        public override AL4_object NONE_base_obj() { return null; }
         public override Ref_obj NONE_obj_instance() { return NoneObj_C_Config.hard_link; }
         public Methods_C_Config Do
         {
@@ -247,18 +128,9 @@ namespace AL4_project
         static void Store(C_Config X_C)
         {
             string path = File_of(X_C.F_App);
-            try
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                StringBuilder sb = new StringBuilder();
-                for (int i = 0; i < X_C.F_Lines.Count; i++)
-                {
-                    sb.Append(X_C.F_Lines.get_str(i));
-                    sb.Append('\n');
-                }
-                File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
-            }
-            catch (Exception exc) { AL4_system.Any_exception(exc); }
+            try { Directory.CreateDirectory(Path.GetDirectoryName(path)); }
+            catch (Exception exc) { AL4_system.Any_exception(exc); return; }
+            C_Text_file.Save(path, 2, X_C.F_Lines, "\n");
         }
 
         static bool Is_header(string X_Line)
@@ -364,7 +236,7 @@ namespace AL4_project
 
         static string Unescape(string X_S)
         {
-            return X_S.Replace("%0A", "\n").Replace("%0a", "\n").Replace("%0D", "\r").Replace("%0d", "\r").Replace("%25", "%");
+            return X_S.Replace("%0A", "\n").Replace("%0D", "\r").Replace("%25", "%");
         }
     }
 
@@ -372,7 +244,6 @@ namespace AL4_project
     {
         public new C_Config THIS { get { return (C_Config)This_obj; } }
         public Methods_C_Config(C_Config obj_this) { This_obj = obj_this; }
-        public Methods_C_Config() { }
 
         string Value(string X_Key)
         {
@@ -403,10 +274,7 @@ namespace AL4_project
         /// </summary>
         public virtual int M_Int(string X_Key)
         {
-            string s = Value(X_Key).Trim();
-            int i;
-            if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) return i;
-            return (int)C_Mathematics.M_Round(C_Mathematics.M_Real(s));
+            return AL4_system.RealAsInt(C_Mathematics.M_Real(Value(X_Key)));
         }
 
         /// <summary>

@@ -18,91 +18,17 @@ namespace AL4_project
     /// </summary>
     public class C_Text_file : AL4_object
     {
-        public static int First_localize_item = 0;
         public static C_Text_file NoneObj_C_Text_file;
         public static C_Text_file DummyObj_C_Text_file;
-        public string F_Path = "";
+        public string F_Path;
         public int F_Encoding;
-        public static FixAStr DATA = new FixAStr(new string[] { "" });
 
-        public override int RTTI_object_type() { return 124; }
-        public override int RTTI_object_field_count() { return 3; }
-        public override string RTTI_object_field_name(int index)
-        {
-            switch (index)
-            {
-                case 0: return "Path";
-                case 1: return "Encoding";
-                case 2: return "DATA";
-            }
-            return "";
-        }
-        public override int RTTI_object_info_field(int index, int What)
-        {
-            switch (index)
-            {
-                case 0:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 0;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return 0;
-                    }
-                    break;
-                case 1:
-                    switch (What)
-                    {
-                        case 0: return 3;
-                        case 1: return 0;
-                        case 2: return 0;
-                        case 3: return 1;
-                        case 4: return 0;
-                    }
-                    break;
-                case 2:
-                    switch (What)
-                    {
-                        case 0: return 5;
-                        case 1: return 1;
-                        case 2: return 1;
-                        case 3: return 1;
-                        case 4: return DATA.Count;
-                    }
-                    break;
-            }
-            return 0;
-        }
-        public override string RTTI_object_get_string(int index, int Index_in_array)
-        {
-            switch (index) { case 0: return F_Path; }
-            return "";
-        }
-        public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_int(int index, int Value, int Index_in_array)
-        {
-            switch (index) { case 1: F_Encoding = Value; return true; }
-            return false;
-        }
-        public override bool RTTI_object_set_real(int index, double Value, int Index_in_array) { return false; }
-        public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
-        {
-            switch (index) { case 0: F_Path = Value; return true; }
-            return false;
-        }
-
-        public C_Text_file Write
-        {
-            get { return (C_Text_file)write; }
-            set { write = value; }
-        }
         public static Ref_obj New()
         {
             C_Text_file result = new C_Text_file();
             result.hard_link = new Ref_obj(result, 0);
             result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
+            result.write = result;
             Do_init_fields(result);
             return result.hard_link;
         }
@@ -116,14 +42,8 @@ namespace AL4_project
             C_Text_file result = new C_Text_file();
             result.hard_link = new Ref_obj(result, 2);
             result.weak_link = new Ref_obj(result, 1);
-            result.Write = result;
+            result.write = result;
             return result.hard_link;
-        }
-        public static Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj result = New();
-            result.Obj.Owned_by(owner);
-            return result;
         }
         public static void init_class_C_Text_file()
         {
@@ -135,7 +55,6 @@ namespace AL4_project
             NoneObj_C_Text_file.DO = new Noneclass_C_Text_file(NoneObj_C_Text_file);
             DummyObj_C_Text_file.DO = new Noneclass_C_Text_file(DummyObj_C_Text_file);
         }
-        public override AL4_object NONE_base_obj() { return null; }
         public override Ref_obj NONE_obj_instance() { return NoneObj_C_Text_file.hard_link; }
         public Methods_C_Text_file Do
         {
@@ -201,19 +120,12 @@ namespace AL4_project
             catch (Exception) { return Encoding.GetEncoding(28591); }
         }
 
+        /// <summary>
+        /// The .NET encoding of an index as C_Stream reads it, except that 1 is the ANSI code page.
+        /// </summary>
         static Encoding Of_index(int X_Encoding)
         {
-            switch (X_Encoding)
-            {
-                case 1: return Ansi();
-                case 2: return new UTF8Encoding(false);
-                case 3: return new UnicodeEncoding(false, false);
-                case 4: return new UnicodeEncoding(true, false);
-                case 5: return new UTF7Encoding();
-                case 6: return new UTF32Encoding(false, false);
-                case 7: return new UTF32Encoding(true, false);
-            }
-            return Encoding.Default.CodePage == 20127 ? Ansi() : Encoding.Default;
+            return X_Encoding == 1 ? Ansi() : C_Stream.M_dotnet_encoding((byte)X_Encoding);
         }
 
         static bool Starts(byte[] X_B, params byte[] X_Mark)
@@ -236,11 +148,8 @@ namespace AL4_project
             else if (Starts(X_Bytes, 0x00, 0x00, 0xFE, 0xFF)) { X_Encoding = 7; skip = 4; }
             else if (Starts(X_Bytes, 0xFF, 0xFE)) { X_Encoding = 3; skip = 2; }
             else if (Starts(X_Bytes, 0xFE, 0xFF)) { X_Encoding = 4; skip = 2; }
-            else if (X_Encoding == 0)
+            else if (X_Encoding == 0 && Array.Exists(X_Bytes, b => b >= 0x80))
             {
-                bool ascii = true;
-                foreach (byte b in X_Bytes) if (b >= 0x80) { ascii = false; break; }
-                if (ascii) return Encoding.ASCII.GetString(X_Bytes);
                 try
                 {
                     string text = new UTF8Encoding(false, true).GetString(X_Bytes);
@@ -256,24 +165,13 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Bytes of the text in X_Encoding, with a byte order mark for UTF-16 and UTF-32.
+        /// Bytes of the text in X_Encoding, with a byte order mark (U+FEFF encoded) for UTF-16 and
+        /// UTF-32.
         /// </summary>
         public static byte[] Encode(string X_Text, int X_Encoding)
         {
-            Encoding e = Of_index(X_Encoding);
-            byte[] mark = new byte[0];
-            switch (X_Encoding)
-            {
-                case 3: mark = new byte[] { 0xFF, 0xFE }; break;
-                case 4: mark = new byte[] { 0xFE, 0xFF }; break;
-                case 6: mark = new byte[] { 0xFF, 0xFE, 0x00, 0x00 }; break;
-                case 7: mark = new byte[] { 0x00, 0x00, 0xFE, 0xFF }; break;
-            }
-            byte[] body = e.GetBytes(X_Text);
-            byte[] result = new byte[mark.Length + body.Length];
-            Array.Copy(mark, result, mark.Length);
-            Array.Copy(body, 0, result, mark.Length, body.Length);
-            return result;
+            bool mark = X_Encoding == 3 || X_Encoding == 4 || X_Encoding == 6 || X_Encoding == 7;
+            return Of_index(X_Encoding).GetBytes(mark ? "\uFEFF" + X_Text : X_Text);
         }
 
         /// <summary>
@@ -288,21 +186,10 @@ namespace AL4_project
             byte[] bytes;
             try { bytes = File.ReadAllBytes(path); }
             catch (Exception exc) { AL4_system.Any_exception(exc); return; }
-            string text = Decode(bytes, ref X_Encoding);
-            int start = 0;
-            int i = 0;
-            while (i < text.Length)
-            {
-                char c = text[i];
-                if (c == '\r' || c == '\n')
-                {
-                    X_Lines.Add(text.Substring(start, i - start));
-                    if (c == '\r' && i + 1 < text.Length && text[i + 1] == '\n') i++;
-                    start = i + 1;
-                }
-                i++;
-            }
-            if (start < text.Length) X_Lines.Add(text.Substring(start));
+            string[] lines = Decode(bytes, ref X_Encoding).Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
+            // A last line ending adds no empty line.
+            int count = lines[lines.Length - 1] == "" ? lines.Length - 1 : lines.Length;
+            for (int i = 0; i < count; i++) X_Lines.Add(lines[i]);
         }
 
         /// <summary>
@@ -327,7 +214,6 @@ namespace AL4_project
     {
         public new C_Text_file THIS { get { return (C_Text_file)This_obj; } }
         public Methods_C_Text_file(C_Text_file obj_this) { This_obj = obj_this; }
-        public Methods_C_Text_file() { }
 
         /// <summary>
         /// Replaces X_Lines with the lines of the file F_Path; F_Encoding becomes the encoding the
