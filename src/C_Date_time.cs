@@ -204,20 +204,10 @@ namespace AL4_project
                 var OBJ = new St_date_time(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
             }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
-            }
             public static void init_class_St_date_time()
             {
                 NoneObj_St_date_time = (St_date_time)New_nofields().Obj; NoneObj_St_date_time.hard_link.Count = -1; NoneObj_St_date_time.Is_NONE_object = true;
                 DummyObj_St_date_time = (St_date_time)New_nofields().Obj; NoneObj_St_date_time.write = DummyObj_St_date_time;
-            }
-            public override AL4_object NONE_base_obj()
-            {
-                return null;
             }
             public override Ref_obj NONE_obj_instance()
             {

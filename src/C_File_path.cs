@@ -100,19 +100,12 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Renames (moves) the file or folder X_Old to X_New. An existing X_New is not replaced:
-        /// then, as on any failure, the error is reported and nothing changes, which M_Exists
-        /// shows.
+        /// Renames (moves) the file X_Old to X_New. An existing X_New is not replaced: then, as on
+        /// any failure, the error is reported and nothing changes, which M_Exists shows.
         /// </summary>
         public static void M_Rename(string X_Old, string X_New)
         {
-            string from = Native(X_Old);
-            string to = Native(X_New);
-            try
-            {
-                if (Directory.Exists(from)) Directory.Move(from, to);
-                else File.Move(from, to);
-            }
+            try { File.Move(Native(X_Old), Native(X_New)); }
             catch (Exception exc) { AL4_system.Any_exception(exc); }
         }
 
@@ -176,25 +169,20 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Names in the folder, sorted by name ignoring case ("." and ".." left out); each folder
+        /// Names in the folder, sorted by name ignoring case; each folder
         /// name carries C_String_functions.M_Path_sep() at its end when X_Folders is set.
         /// </summary>
         static List<string> Entries(string X_Dir, bool X_Folders)
         {
             List<string> names = new List<string>();
             string dir = Native(X_Dir);
-            if ("".Equals(dir) || !Directory.Exists(dir)) return names;
+            if (!Directory.Exists(dir)) return names;
             try
             {
                 foreach (string f in Directory.GetFiles(dir)) names.Add(Path.GetFileName(f));
                 if (X_Folders)
                 {
-                    foreach (string d in Directory.GetDirectories(dir))
-                    {
-                        string name = Path.GetFileName(d);
-                        if (name == "." || name == "..") continue;
-                        names.Add(name + C_String_functions.M_Path_sep());
-                    }
+                    foreach (string d in Directory.GetDirectories(dir)) names.Add(Path.GetFileName(d) + C_String_functions.M_Path_sep());
                 }
             }
             catch (Exception exc) { AL4_system.Any_exception(exc); }
@@ -255,20 +243,10 @@ namespace AL4_project
                 var OBJ = new St_file_detail(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
             }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
-            }
             public static void init_class_St_file_detail()
             {
                 NoneObj_St_file_detail = (St_file_detail)New_nofields().Obj; NoneObj_St_file_detail.hard_link.Count = -1; NoneObj_St_file_detail.Is_NONE_object = true;
                 DummyObj_St_file_detail = (St_file_detail)New_nofields().Obj; NoneObj_St_file_detail.write = DummyObj_St_file_detail;
-            }
-            public override AL4_object NONE_base_obj()
-            {
-                return null;
             }
             public override Ref_obj NONE_obj_instance()
             {
