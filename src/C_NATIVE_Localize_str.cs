@@ -60,19 +60,15 @@ namespace AL4_project
 
         /// <summary>
         /// Gives each text named in X_Keys the value at the same index of X_Values. The keys come
-        /// in the order of M_Get_untranslated_strings, so key k names text k; a key not at its
-        /// index is looked up by name. Section lines ("[...]") change nothing.
+        /// in the order of M_Get_untranslated_strings, so key k names text k. Section lines
+        /// ("[...]") change nothing.
         /// </summary>
         public static void M_Set_translated_strings(ArrayStr X_Keys, ArrayStr X_Values)
         {
-            string[] names = AL4_system.Localize_name;
-            string[] texts = AL4_system.Localize_str;
-            for (int k = 0; k < X_Keys.Count && k < X_Values.Count; k++)
+            for (int k = 0; k < X_Keys.Count && k < X_Values.Count && k < AL4_system.Localize_str.Length; k++)
             {
                 string key = X_Keys.get_str(k);
-                if (key.StartsWith("[")) continue;
-                int i = k < names.Length && names[k] == key ? k : Array.IndexOf(names, key);
-                if (i >= 0 && i < texts.Length) texts[i] = X_Values.get_str(k);
+                if (!key.StartsWith("[") && AL4_system.Localize_name[k] == key) AL4_system.Localize_str[k] = X_Values.get_str(k);
             }
         }
     }

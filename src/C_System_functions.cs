@@ -155,7 +155,6 @@ namespace AL4_project
                 si = new ProcessStartInfo(path, X_Args);
             }
             si.UseShellExecute = false;
-            si.WorkingDirectory = Environment.CurrentDirectory;
             try { Process.Start(si); }
             catch (Exception exc) { AL4_system.Any_exception(exc); }
         }
