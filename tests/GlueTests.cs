@@ -47,8 +47,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		static T Native<T>(Ref_obj control) where T : Control { return (T)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle]; }
-
 		[Fact]
 		public void Native_events_reach_the_form_with_their_control_as_sender()
 		{
@@ -59,8 +57,8 @@ namespace IDE_AL4.Tests
 				p.Do.M_Show();
 				Ref_obj button = C_Button.M_New_button(form, "OK", "Ok");
 				Ref_obj edit = C_Edit.M_New_edit(form, "NAME");
-				Native<Button>(button).PerformClick();
-				Native<TextBox>(edit).Text = "abc";
+				((Button)Ide.Win(button)).PerformClick();
+				Ide.Win(edit).Text = "abc";
 				Assert.Equal(new[] { "click OK", "change NAME" }, p.Events);
 				p.Do.M_Close();
 			});

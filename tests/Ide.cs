@@ -131,7 +131,7 @@ namespace IDE_AL4.Tests
 			Ui.Run(() => {
 				Init();
 				// A new IDE starts with no saved session, so no tabs of an earlier test come back.
-				if (fresh) File.Delete(Path.Combine(Home, "config", "IDE.AL4.ini"));
+				if (fresh) File.Delete(Ini);
 				System_functions.parameters = new List<string> { typeof(IDE_AL4_start).Assembly.Location };
 				System_functions.parameters.AddRange(args);
 				Screen = C_Screen.NoneObj_C_Screen.hard_link;
@@ -144,8 +144,21 @@ namespace IDE_AL4.Tests
 			});
 		}
 
+		// The settings file the IDE keeps its session and options in.
+		public static string Ini { get { return Path.Combine(Home, "config", "IDE.AL4.ini"); } }
+
 		public C_Ide_source Source { get { return (C_Ide_source)Do.M_Current_source().Obj; } }
 		public List<string> Lines { get { C_Ide_source s = Source; return Enumerable.Range(0, s.F_Text.Count).Select(i => s.F_Text.get_str(i)).ToList(); } }
+		public C_Paint_tabs Tabs { get { return (C_Paint_tabs)Obj.F_Header.Obj; } }
+		// The caret put on a line and column, as a click there does.
+		public void Caret(int y, int x)
+		{
+			Ui.Run(() => {
+				C_Ide_source s = (C_Ide_source)Do.M_Current_source().Obj.write;
+				s.Do.M_Reset_selection();
+				s.F_Y_pos = y; s.F_X_pos = x;
+			});
+		}
 
 		// A chosen menu item, as the popup menu delivers it.
 		public void Menu(string alias)
@@ -176,19 +189,22 @@ namespace IDE_AL4.Tests
 				Ui.Pump(50);
 			});
 		}
+		// The window of an AL4 control.
+		public static Control Win(Ref_obj control) { return (Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle]; }
 		// A click on a control (a button, a checkbox), as the window system delivers it.
 		public static void Click(Ref_obj control)
 		{
 			Ui.Run(() => {
-				Control c = (Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle];
+				Control c = Win(control);
 				Raise(c is Scrolled_paintbox ? ((Scrolled_paintbox)c).PBox : c, "OnClick", EventArgs.Empty);
 				Ui.Pump(30);
 			});
 		}
 
 		// The editor's window, which gets the keys.
-		public Control Editor { get { return ((Scrolled_paintbox)AL4Form.All_descriptors[((C_Control)Obj.F_Edit.Obj).F_Handle]).PBox; } }
-		static void Raise(Control c, string name, EventArgs e)
+		public Control Editor { get { return ((Scrolled_paintbox)Win(Obj.F_Edit)).PBox; } }
+		// An event of a control raised, as the window system raises it (OnClick, OnMouseDown, ...).
+		public static void Raise(Control c, string name, EventArgs e)
 		{
 			typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AL4;
 using AL4_project;
@@ -37,17 +36,8 @@ namespace IDE_AL4.Tests
 			File.WriteAllText(p, text);
 			return p;
 		}
-		static T Native<T>(Ref_obj control) where T : Control { return (T)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle]; }
-		// A control of an AL4 form clicked, as the window system delivers it.
-		static void Click(Ref_obj control)
-		{
-			object d = AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle];
-			Control c = d is Scrolled_paintbox ? ((Scrolled_paintbox)d).PBox : (Control)d;
-			typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-		}
 		// The popup menu the last click opened on the IDE's window.
 		static MenuPanel Popup(Ide ide) { return Ui.Run(() => ((Form)AL4Form.All_descriptors[ide.Obj.F_Handle]).Controls.OfType<MenuPanel>().Last()); }
-		static void Caret(Ide ide, int y, int x) { Ui.Run(() => { ide.Source.F_Y_pos = y; ide.Source.F_X_pos = x; }); }
 		// Typed a key at a time, slower than the suggestion timer (TIMER_S, 100 ms).
 		static void Type_slowly(Ide ide, string text)
 		{
@@ -74,7 +64,7 @@ namespace IDE_AL4.Tests
 		public void A_word_begun_is_completed_from_the_source_and_Enter_takes_it()
 		{
 			using (Ide ide = new Ide(Write(Dir("j22"), "shape.al4", Shape))) {
-				Caret(ide, 14, ide.Lines[14].Length);
+				ide.Caret(14, ide.Lines[14].Length);
 				ide.Type("\r");
 				Type_slowly(ide, "cou");
 				Assert.Equal("\tcounter", ide.Lines[15]);
@@ -95,7 +85,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = new Ide(Write(Dir("j22h"), "shape.al4", Shape))) {
 				Func<string> hint = () => Ui.Run(() => string.Join("/", Enumerable.Range(0, ide.Obj.F_declaration_hint.Count).Select(i => ide.Obj.F_declaration_hint.get_str(i))));
 				ide.Menu("V_HINTS_KEY");
-				Caret(ide, 14, ide.Lines[14].Length);
+				ide.Caret(14, ide.Lines[14].Length);
 				ide.Type("\r");
 				Type_slowly(ide, "x = Area");
 				ide.Key(Keys.Escape);
@@ -112,7 +102,7 @@ namespace IDE_AL4.Tests
 		public void Ctrl_Enter_goes_to_the_declaration_and_back_and_forward_retrace_it()
 		{
 			using (Ide ide = new Ide(Write(Dir("j23"), "shape.al4", Shape))) {
-				Caret(ide, 14, 13);
+				ide.Caret(14, 13);
 				ide.Key(Keys.Control | Keys.Enter);
 				Assert.Equal(10, ide.Source.F_Y_pos);
 				ide.Menu("E_BACK");
@@ -129,7 +119,7 @@ namespace IDE_AL4.Tests
 			string dir = Dir("j23c");
 			string circle = Write(dir, Path.Combine("lib", "Circle.al4"), Circle);
 			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape))) {
-				Caret(ide, 15, 7);
+				ide.Caret(15, 7);
 				ide.Menu("E_UNDER");
 				Assert.Equal(circle, ide.Source.F_File_path);
 				Assert.Equal("CLASS {Circle}, UNTESTED:", ide.Lines[ide.Source.F_Y_pos]);
@@ -141,7 +131,7 @@ namespace IDE_AL4.Tests
 		public void The_section_strip_lists_the_titled_comments_and_an_item_goes_there()
 		{
 			using (Ide ide = new Ide(Write(Dir("j23s"), "shape.al4", Shape))) {
-				Ui.Run(() => Click(ide.Obj.F_Function_param));
+				Ide.Click(ide.Obj.F_Function_param);
 				MenuPanel menu = Popup(ide);
 				Assert.Equal(new[] { "SECTION_8", "SECTION_18" }, menu.AliasesList);
 				Assert.Equal("------ 'Other'", menu.AllItemsList[1].Text);
@@ -163,7 +153,7 @@ namespace IDE_AL4.Tests
 					Ui.On_modal = f => {
 						C_Index_classes d = (C_Index_classes)f.AL4Object.Obj;
 						((C_Edit)d.F_Root_directory.Obj).Do.M_Set_text(library);
-						Click(d.F_Start_index);
+						Ide.Click(d.F_Start_index);
 					};
 					ide.Menu("F_INDEX_CLASSES");
 					Assert.Equal(new[] { "/*", "CLASS {Circle}, UNTESTED:", "FUNCTION Make ==> {Circle} : .", "END", "*/" }, File.ReadAllLines(index).Where(l => l != ""));
@@ -185,7 +175,7 @@ namespace IDE_AL4.Tests
 				Ui.On_modal = f => {
 					C_Index_classes d = (C_Index_classes)f.AL4Object.Obj;
 					((C_Edit)d.F_Root_directory.Obj).Do.M_Set_text(dir);
-					f.BeginInvoke((Action)(() => Click(d.F_Start_index)));   // its message box opens outside this handler
+					f.BeginInvoke((Action)(() => Ide.Click(d.F_Start_index)));   // its message box opens outside this handler
 				};
 				ide.Menu("F_INDEX_CLASSES");
 				Assert.False(File.Exists(Path.Combine(dir, "classes.index")));
@@ -243,7 +233,7 @@ namespace IDE_AL4.Tests
 		public void F11_shows_the_text_only()
 		{
 			using (Ide ide = new Ide(Write(Dir("j25t"), "shape.al4", Shape))) {
-				Func<bool> words_shown = () => Ui.Run(() => Native<Control>(ide.Obj.F_Words).Visible);
+				Func<bool> words_shown = () => Ui.Run(() => Ide.Win(ide.Obj.F_Words).Visible);
 				Assert.True(words_shown());
 				ide.Key(Keys.F11);
 				Assert.True(ide.Obj.F_Text_only);
@@ -265,8 +255,7 @@ namespace IDE_AL4.Tests
 				bool was = ide.Obj.F_Treat_long_comments;
 				if (was) ide.Menu("V_IN_LONG_COMMENTS");
 				Func<int, int[]> marks_of = file => {
-					C_Paint_tabs tabs = (C_Paint_tabs)ide.Obj.F_Header.Obj;
-					ide.Menu("TAB_" + Enumerable.Range(0, tabs.F_Tabs.Count).Single(i => ((C_Ide_source)tabs.F_Data_.get_obj(i).Obj).F_File_path == files[file]));
+					ide.Menu("TAB_" + Enumerable.Range(0, ide.Tabs.F_Tabs.Count).Single(i => ((C_Ide_source)ide.Tabs.F_Data_.get_obj(i).Obj).F_File_path == files[file]));
 					return Marks(ide, 1);
 				};
 				Assert.All(marks_of(0), m => Assert.Equal(8, m));
@@ -293,7 +282,7 @@ namespace IDE_AL4.Tests
 				Assert.Contains("FILE=File", File.ReadAllLines(english));
 				File.WriteAllLines(german, File.ReadAllLines(english).Select(l => l == "FILE=File" ? "FILE=Datei" : l));
 				try {
-					Ui.Run(() => Native<Button>(ide.Obj.F_View_menu).PerformClick());
+					Ui.Run(() => ((Button)Ide.Win(ide.Obj.F_View_menu)).PerformClick());
 					MenuPanel menu = Popup(ide);
 					Assert.Contains("LANG_DE", menu.AliasesList);
 					Assert.Contains("LANG_EN", menu.AliasesList);
@@ -302,7 +291,7 @@ namespace IDE_AL4.Tests
 					Ui.Run(() => menu.AllItemsList[menu.AliasesList.IndexOf("LANG_DE")].PerformClick());
 					Assert.Equal("Datei", AL4_system.Localize_str[1 + C_Ide_al4.First_localize_item]);
 					Assert.Equal(AL4_system.Localize_str[131 + C_Ide_al4.First_localize_item], Ui.Messages.Skip(messages).Single());
-					Assert.Contains("Language=DE", File.ReadAllLines(Path.Combine(Ide.Home, "config", "IDE.AL4.ini")));
+					Assert.Contains("Language=DE", File.ReadAllLines(Ide.Ini));
 				} finally {
 					Ui.Answer = DialogResult.No;
 					ide.Menu("LANG_EN");
@@ -333,7 +322,7 @@ namespace IDE_AL4.Tests
 					C_Listbox list = (C_Listbox)d.F_List.Obj;
 					listed = Enumerable.Range(0, list.Do.M_Count()).Select(i => list.Do.M_Get_item(i, 0)).ToList();
 					list.Do.M_Select_item(listed.Count - 1, true);
-					Click(d.F_OK_select);
+					Ide.Click(d.F_OK_select);
 				};
 				try {
 					ide.Menu("V_SELFONT");
@@ -357,7 +346,7 @@ namespace IDE_AL4.Tests
 				try {
 					int before = top();
 					Ui.Run(() => {
-						typeof(Control).GetMethod("OnMouseWheel", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { new MouseEventArgs(MouseButtons.None, 0, ide.Editor.Width - 20, 20, -120) });
+						Ide.Raise(ide.Editor, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, ide.Editor.Width - 20, 20, -120));
 						Ui.Pump(50);
 					});
 					Assert.Equal(before + 6, top());
@@ -375,8 +364,8 @@ namespace IDE_AL4.Tests
 				string environment = null;
 				Ui.On_modal = f => {
 					C_About a = (C_About)f.AL4Object.Obj;
-					environment = Native<Label>(a.F_Environment).Text;
-					Click(a.F_Close_button);
+					environment = Ide.Win(a.F_Environment).Text;
+					Ide.Click(a.F_Close_button);
 				};
 				ide.Menu("H_ABOUT");
 				Assert.Equal(AL4_system.Localize_str[2 + C_About.First_localize_item] + ": " + C_System_functions.M_Platform_info(), environment);

@@ -56,8 +56,6 @@ namespace IDE_AL4.Tests
 			"\r\n" +
 			"END\r\n";
 
-		static Control Win(Ref_obj c) { return (Control)AL4Form.All_descriptors[((C_Control)c.Obj).F_Handle]; }
-
 		// F12 on the {Form} source, then Start conversion of its hand-written CONSTRUCT.
 		static C_Designer Designer(Ide ide, bool convert = true)
 		{
@@ -71,7 +69,7 @@ namespace IDE_AL4.Tests
 		{
 			Ui.Run(() => {
 				C_Combo sel = (C_Combo)d.F_Selector.Obj;
-				((ComboBox)Win(d.F_Selector)).SelectedIndex = Enumerable.Range(0, sel.Do.M_Count()).First(i => sel.Do.M_Item(i).EndsWith("[" + alias + "]"));
+				((ComboBox)Ide.Win(d.F_Selector)).SelectedIndex = Enumerable.Range(0, sel.Do.M_Count()).First(i => sel.Do.M_Item(i).EndsWith("[" + alias + "]"));
 			});
 		}
 		// The lines of the designer's CONSTRUCT, trimmed, without the dashed comment lines.
@@ -80,7 +78,6 @@ namespace IDE_AL4.Tests
 			return ide.Lines.SkipWhile(l => !l.StartsWith("CONSTRUCT:")).Skip(1).TakeWhile(l => !l.EndsWith("after_CONSTRUCT ."))
 				.Select(l => l.Trim()).Where(l => l != "" && !l.StartsWith("--")).ToArray();
 		}
-		static string Config_text { get { return File.ReadAllText(Path.Combine(Ide.Home, "config", "IDE.AL4.ini")); } }
 
 		[Fact]
 		public void Form_designer_converts_the_CONSTRUCT_and_writes_edits_back()
@@ -107,7 +104,7 @@ namespace IDE_AL4.Tests
 				});
 
 				Select(d, "NAME");
-				Ui.Run(() => Win(d.F_Name).Text = "Street");
+				Ui.Run(() => Ide.Win(d.F_Name).Text = "Street");
 				Assert.Contains("Street = New_edit(THIS, \"STREET\")", Construct(ide));
 				Assert.Contains("{Edit} Street", ide.Lines);
 				ide.Key(Keys.Control | Keys.S);
@@ -182,7 +179,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = new Ide(path)) {
 				C_Designer d = Designer(ide);
 				int caption = ide.Lines.FindIndex(l => l.Trim() == "Set_caption(\"Address\")");
-				Ui.Run(() => { ide.Source.Do.M_Reset_selection(); ide.Source.F_Y_pos = caption; ide.Source.F_X_pos = ide.Lines[caption].IndexOf("\")"); });
+				ide.Caret(caption, ide.Lines[caption].IndexOf("\")"));
 				ide.Type("es");
 				Ui.Messages.Clear();
 				Select(d, "OK");
@@ -209,7 +206,7 @@ namespace IDE_AL4.Tests
 				Assert.Contains("    STR  Name", text);
 				Assert.Contains("    F.Name.Set_text(St.Name)", text);
 				Select(d, "NAME");
-				Ui.Run(() => Win(d.F_Name).Text = "Street");
+				Ui.Run(() => Ide.Win(d.F_Name).Text = "Street");
 				text = File.ReadAllLines(ex);
 				Assert.Contains("    STR  Street", text);
 				Assert.DoesNotContain("    STR  Name", text);
@@ -230,9 +227,9 @@ namespace IDE_AL4.Tests
 				Ui.Messages.Clear();
 				Ui.On_modal = f => f.BeginInvoke(new Action(() => {   // out of the timer, so the message box it opens gets answered
 					C_New_construct_conf n = (C_New_construct_conf)f.AL4Object.Obj;
-					Win(n.F_Edit_name).Text = "wide_";
+					Ide.Win(n.F_Edit_name).Text = "wide_";
 					Ide.Click(n.F_Button_ok);
-					Win(n.F_Edit_name).Text = "wide";
+					Ide.Win(n.F_Edit_name).Text = "wide";
 					Ide.Click(n.F_Button_ok);
 				}));
 				Ide.Click(d.F_Button_add_CONSTRUCT);
@@ -265,9 +262,9 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => {
 					Assert.True(m.F_Ok_recognized);
 					Assert.Equal(2, m.F_Top_level.Count);
-					Assert.Equal("\"Copy\"", Win(m.F_Edit_text).Text);
+					Assert.Equal("\"Copy\"", Ide.Win(m.F_Edit_text).Text);
 				});
-				Ui.Run(() => Win(m.F_Edit_text).Text = "Copy all");
+				Ui.Run(() => Ide.Win(m.F_Edit_text).Text = "Copy all");
 				Assert.Equal(new[] { "popup_menu(", "\"\"\tItem(\t\"COPY\",", "\"Copy all\"", ").Hotkey(", "\"Ctrl+C\"", ")", "\"\"\tItem(\t\"PASTE\",", "\"Paste\"", ")) ." },
 					ide.Lines.Skip(line).Take(ide.Lines.FindIndex(line, l => l.EndsWith(" .")) - line + 1).Where(l => l != "").Select(l => l.Trim()));
 
@@ -304,12 +301,12 @@ namespace IDE_AL4.Tests
 			double width;
 			using (Ide ide = new Ide(path)) {
 				C_Designer d = Designer(ide, false);
-				Ui.Run(() => Win(d.F_Name).FindForm().Size = new System.Drawing.Size(910, 640));
+				Ui.Run(() => Ide.Win(d.F_Name).FindForm().Size = new System.Drawing.Size(910, 640));
 				width = Ui.Run(() => d.Do.M_Width());
 				Ide.Menu(ide.Obj.F_Designer, "POPUP_" + ide.Lines.FindIndex(l => l.Contains("popup_menu")));
-				Ui.Run(() => Win(((C_Menu_edit)d.F_Menu_edit_.Obj).F_Edit_text).FindForm().Size = new System.Drawing.Size(530, 410));
+				Ui.Run(() => Ide.Win(((C_Menu_edit)d.F_Menu_edit_.Obj).F_Edit_text).FindForm().Size = new System.Drawing.Size(530, 410));
 			}
-			string ini = Config_text;
+			string ini = File.ReadAllText(Ide.Ini);
 			Assert.Matches(@"\[FormDesigner\][^\[]*Width=", ini);
 			Assert.Matches(@"\[MenuEdit\][^\[]*Width=", ini);
 			// A designer opened later gets the width back.
@@ -334,9 +331,9 @@ namespace IDE_AL4.Tests
 					Assert.Equal(14, amount.f_Font_size);   // the Font line goes on to the cells after it
 					Assert.Equal(0, amount.f_Wrap);         // no Wrapping line: no wrap, as the report does
 				});
-				Ui.Run(() => ((ComboBox)Win(r.F_Selector)).SelectedIndex = 3);
-				Ui.Run(() => Win(r.F_Edit_value_cell).Text = "123.45");
-				Ui.Run(() => Win(r.F_Edit_width_cell).Text = "90");
+				Ui.Run(() => ((ComboBox)Ide.Win(r.F_Selector)).SelectedIndex = 3);
+				Ui.Run(() => Ide.Win(r.F_Edit_value_cell).Text = "123.45");
+				Ui.Run(() => Ide.Win(r.F_Edit_width_cell).Text = "90");
 				string[] c = ide.Lines.SkipWhile(l => !l.Contains("Cell(\"AMOUNT\"")).Take(5).Select(l => l.Trim()).ToArray();
 				Assert.Equal(new[] { "Cell(\"AMOUNT\",", "{rect}(Loc=Pt(10, 0),", "Width=90,", "Height=16),", "\"123.45\")" }, c);
 				Assert.DoesNotContain(ide.Lines, l => l.Contains("Wrapping("));
@@ -388,7 +385,7 @@ namespace IDE_AL4.Tests
 		static int Preview_ink(C_Report_editor r)
 		{
 			return Ui.Run(() => {
-				Control pb = ((Scrolled_paintbox)Win(r.F_Report_show)).PBox;
+				Control pb = ((Scrolled_paintbox)Ide.Win(r.F_Report_show)).PBox;
 				using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(pb.Width, pb.Height)) {
 					pb.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, pb.Width, pb.Height));
 					int dark = 0;
@@ -426,7 +423,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = new Ide(a, b)) {
 				C_Designer d = Designer(ide, false);
 				Func<string> designed = () => Ui.Run(() => ((C_Ide_source)d.F_Ide_source_.Obj).Do.M_Class_name());
-				Func<string, int> tab = name => Ui.Run(() => { C_Paint_tabs t = (C_Paint_tabs)ide.Obj.F_Header.Obj; return Enumerable.Range(0, t.F_Tabs.Count).First(i => t.F_Tabs.get_str(i) == name); });
+				Func<string, int> tab = name => Ui.Run(() => Enumerable.Range(0, ide.Tabs.F_Tabs.Count).First(i => ide.Tabs.F_Tabs.get_str(i) == name));
 				Assert.Equal("{Person|_form}", designed());
 				Ide.Menu(ide.Obj.F_Designer, "FIX");
 				Ui.Run(() => ide.Do.M_select_tab(tab("fix_a.al4"), true));

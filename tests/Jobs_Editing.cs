@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AL4;
 using AL4_project;
@@ -20,31 +19,16 @@ namespace IDE_AL4.Tests
 			Ui.Messages.Clear();
 			return ide;
 		}
-		// The caret put on a line and column, as a click there does.
-		static void Caret(Ide ide, int y, int x)
-		{
-			Ui.Run(() => {
-				C_Ide_source s = (C_Ide_source)ide.Do.M_Current_source().Obj.write;
-				s.Do.M_Reset_selection();
-				s.F_Y_pos = y; s.F_X_pos = x;
-			});
-		}
 		static string Selection(Ide ide) { return Ui.Run(() => ide.Source.Do.M_Selection()); }
 		static string Clipboard_text() { return Ui.Run(() => C_Clipboard.M_Text_from_clipboard()); }
-		static Control Window_of(Ref_obj control) { return (Control)AL4Form.All_descriptors[((C_Control)control.Obj).F_Handle]; }
-		// A click on a button of a dialog, and text typed into its field, as the window system gives them.
-		static void Click(Ref_obj button)
-		{
-			Ui.Run(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Window_of(button), new object[] { EventArgs.Empty }));
-		}
-		static void Enter_text(Ref_obj field, string text) { Ui.Run(() => Window_of(field).Text = text); }
+		// Text typed into a dialog's field, as the window system gives it.
+		static void Enter_text(Ref_obj field, string text) { Ui.Run(() => Ide.Win(field).Text = text); }
 		// A left click in the editor on a line (of the first screen), x pixels from its left side.
 		static void Click_editor(Ide ide, int x, int line)
 		{
 			Ui.Run(() => {
 				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, (int)(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * (line + 0.5)), 0);
-				foreach (string name in new[] { "OnMouseDown", "OnMouseUp" })
-					typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { e });
+				foreach (string name in new[] { "OnMouseDown", "OnMouseUp" }) Ide.Raise(ide.Editor, name, e);
 			});
 		}
 
@@ -53,7 +37,7 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("typing.al4", "FUNCTION Main :", "\tx = 1 ."))
 			{
-				Caret(ide, 4, 0);
+				ide.Caret(4, 0);
 				ide.Key(Keys.End);
 				ide.Key(Keys.Left); ide.Key(Keys.Left);
 				ide.Type(" + 2");
@@ -81,7 +65,7 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("clip.al4", "FUNCTION Main :", "\tabc = 1", "\tx = 2 ."))
 			{
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right);
 				ide.Key(Keys.Control | Keys.C);
 				Assert.Equal("abc", Clipboard_text());
@@ -96,7 +80,7 @@ namespace IDE_AL4.Tests
 
 				// Paste recent: the history, newest first, in the word list; the first is put in
 				// at once, Down takes the next instead, Enter keeps it.
-				Caret(ide, 5, 1);
+				ide.Caret(5, 1);
 				ide.Key(Keys.Control | Keys.Shift | Keys.V);
 				Assert.Equal(2, Ui.Run(() => ((C_Listbox)ide.Obj.F_Words.Obj).Do.M_Count()));
 				Assert.StartsWith("\t/*", ide.Lines[5]);
@@ -114,7 +98,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Open("clip2.al4", "FUNCTION Main :", "\tx = 2 ."))
 			{
 				Ui.Run(() => C_Clipboard.M_Text_to_clipboard("a\r\nb"));
-				Caret(ide, 4, 3);
+				ide.Caret(4, 3);
 				ide.Menu("E_PASTE");
 				Assert.Equal(new[] { "\tx a", "b= 2 ." }, ide.Lines.Skip(4).Take(2));
 				ide.Key(Keys.Control | Keys.Z);           // the paste is one undo step
@@ -134,19 +118,19 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("lines.al4", "FUNCTION Main :", "\ta = f( b,", "\t\tc ) .", "\tx = 1 ."))
 			{
-				Caret(ide, 6, 2);
+				ide.Caret(6, 2);
 				ide.Key(Keys.Control | Keys.D);
 				Assert.Equal(new[] { "\tx = 1 .", "\tx = 1 ." }, ide.Lines.Skip(6).Take(2));
 				Assert.Equal(7, ide.Source.F_Y_pos);
 				ide.Key(Keys.Control | Keys.Y);
 				Assert.Equal("END", ide.Lines[7]);
-				Caret(ide, 6, 2);
+				ide.Caret(6, 2);
 				ide.Key(Keys.Control | Keys.Shift | Keys.Up);
 				Assert.Equal(new[] { "\ta = f( b,", "\tx = 1 .", "\t\tc ) ." }, ide.Lines.Skip(4).Take(3));
 				ide.Menu("E_MOVEDN");
 				Assert.Equal(new[] { "\ta = f( b,", "\t\tc ) .", "\tx = 1 ." }, ide.Lines.Skip(4).Take(3));
 
-				Caret(ide, 4, 0);                         // a selection over two lines is joined, compactly
+				ide.Caret(4, 0);                         // a selection over two lines is joined, compactly
 				ide.Key(Keys.Shift | Keys.Down); ide.Key(Keys.Shift | Keys.End);
 				ide.Menu("E_SPLIT");
 				Assert.Equal(new[] { "a=f(b,c).", "\tx = 1 ." }, ide.Lines.Skip(4).Take(2));
@@ -158,12 +142,12 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("lines2.al4", "FUNCTION Main :", "\tabc = 1 ."))
 			{
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.Shift | Keys.Up);
-				Caret(ide, 7, 0);
+				ide.Caret(7, 0);
 				ide.Key(Keys.Control | Keys.Shift | Keys.Down);
 				Assert.Equal(new[] { "/*", "CLASS Demo, UNTESTED:", "", "FUNCTION Main :", "\tabc = 1 .", "END", "*/" }, ide.Lines);
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right);
 				ide.Key(Keys.Control | Keys.D);
 				Assert.Equal("abc", Selection(ide));
@@ -177,14 +161,14 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("transform.al4", "FUNCTION Main :", "\tabc = 1", "    q = 2 ."))
 			{
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Shift | Keys.End);
 				ide.Key(Keys.Control | Keys.U);
 				Assert.Equal("\tABC = 1", ide.Lines[4]);
 				ide.Key(Keys.Control | Keys.Shift | Keys.U);
 				Assert.Equal("\tabc = 1", ide.Lines[4]);
 
-				Caret(ide, 4, 0);                         // Tab on a selection of lines indents them
+				ide.Caret(4, 0);                         // Tab on a selection of lines indents them
 				ide.Key(Keys.Shift | Keys.Down); ide.Key(Keys.Shift | Keys.End);
 				ide.Type("\t");
 				Assert.Equal(new[] { "\t\tabc = 1", "\t    q = 2 ." }, ide.Lines.Skip(4).Take(2));
@@ -196,7 +180,7 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new[] { "        abc = 1", "        q = 2 ." }, ide.Lines.Skip(4).Take(2));
 				Assert.Equal(AL4_system.Localize_str[152 + C_Ide_al4.First_localize_item] + " 2", Ui.Messages.Last());
 
-				Caret(ide, 4, 0);
+				ide.Caret(4, 0);
 				ide.Key(Keys.Control | Keys.OemQuestion);
 				Assert.Equal("        //abc = 1", ide.Lines[4]);
 				ide.Menu("E_BLOCKCOMMENT");
@@ -213,15 +197,15 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("bk.al4", "FUNCTION Main :", "\tCASE x ?", "\t\t\ty = 1 .", "\tz = 2 ."))
 			{
-				Caret(ide, 5, 3);                         // smart: back to the indentation of a line above
+				ide.Caret(5, 3);                         // smart: back to the indentation of a line above
 				ide.Menu("SMART_BK");
 				Assert.Equal("\ty = 1 .", ide.Lines[5]);
 				Assert.Equal(1, ide.Source.F_X_pos);
-				Caret(ide, 5, 1);                         // strict: one tab becomes the spaces short of it
+				ide.Caret(5, 1);                         // strict: one tab becomes the spaces short of it
 				ide.Menu("STRICT_BK");
 				Assert.Equal("   y = 1 .", ide.Lines[5]);
 
-				Caret(ide, 6, 1);
+				ide.Caret(6, 1);
 				ide.Key(Keys.Insert);                     // overwrite not allowed yet: Insert does nothing
 				ide.Type("w");
 				Assert.Equal("\twz = 2 .", ide.Lines[6]);
@@ -239,7 +223,7 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("hl.al4", "FUNCTION Main :", "\tabc = 1", "\tx = abc", "\tABC = 3 ."))
 			{
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right); ide.Key(Keys.Shift | Keys.Right);
 				ide.Key(Keys.Control | Keys.Shift | Keys.L);
 				Assert.Equal("abc", ide.Source.F_Highlighted_word);
@@ -250,7 +234,7 @@ namespace IDE_AL4.Tests
 				ide.Key(Keys.Alt | Keys.Up);
 				Assert.Equal(5, ide.Source.F_Y_pos);
 
-				Caret(ide, 4, 2);                         // Ctrl-F3 flips the first letter and finds the word again
+				ide.Caret(4, 2);                         // Ctrl-F3 flips the first letter and finds the word again
 				ide.Key(Keys.Control | Keys.F);
 				ide.Key(Keys.Control | Keys.F3);
 				Assert.Equal("\tAbc = 1", ide.Lines[4]);
@@ -267,7 +251,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Open("undo.al4", "FUNCTION Main :", "\tx = 1 ."))
 			{
 				ide.Key(Keys.Control | Keys.Z);           // nothing to undo: nothing happens
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Type("yy");
 				ide.Key(Keys.Control | Keys.D);
 				Assert.Equal(new[] { "\tyyx = 1 .", "\tyyx = 1 ." }, ide.Lines.Skip(4).Take(2));
@@ -288,15 +272,15 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("undo2.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
 			{
-				Caret(ide, 6, 1);
+				ide.Caret(6, 1);
 				ide.Type("q");
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.Z);           // first only to the change
 				Assert.Equal("\tqz = 3 .", ide.Lines[6]);
 				Assert.Equal(6, ide.Source.F_Y_pos);
 				ide.Key(Keys.Control | Keys.Z);
 				Assert.Equal("\tz = 3 .", ide.Lines[6]);
-				Caret(ide, 6, 1);
+				ide.Caret(6, 1);
 				ide.Type("w");
 				Assert.Equal(0, ((C_Undo_stack)ide.Source.F_Redo_stack.Obj).F_Command.Count);
 				ide.Key(Keys.Control | Keys.Shift | Keys.Z);
@@ -309,7 +293,7 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("find.al4", "FUNCTION Main :", "\tabc = 1", "\tx = abc // abc", "\tABC = 3 ."))
 			{
-				Caret(ide, 4, 2);
+				ide.Caret(4, 2);
 				ide.Key(Keys.Control | Keys.F);
 				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
 				Assert.Equal("abc", Ui.Run(() => ((C_Edit)find.F_Search.Obj).Do.M_Text()));
@@ -324,7 +308,7 @@ namespace IDE_AL4.Tests
 
 				ide.Key(Keys.Control | Keys.R);
 				Enter_text(find.F_Memo, "def");
-				Click(find.F_Replace_all);
+				Ide.Click(find.F_Replace_all);
 				Assert.Equal(new[] { "\tdef = 1", "\tx = def // abc", "\tdef = 3 ." }, ide.Lines.Skip(4).Take(3));
 				ide.Key(Keys.Control | Keys.Z);           // all replacements are one step
 				Assert.Equal(new[] { "\tabc = 1", "\tx = abc // abc", "\tABC = 3 ." }, ide.Lines.Skip(4).Take(3));
@@ -336,16 +320,16 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("find2.al4", "FUNCTION Main :", "\tabcd = 1", "\tABC = 2 ."))
 			{
-				Caret(ide, 3, 0);
+				ide.Caret(3, 0);
 				ide.Key(Keys.Control | Keys.F);
 				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
 				Enter_text(find.F_Search, "abc");
 				Ui.Run(() => { ((C_Checkbox)find.F_Case_sensitive.Obj).Do.M_Set_check(true); ((C_Checkbox)find.F_Whole_words.Obj).Do.M_Set_check(true); });
-				Click(find.F_Search_forward);
+				Ide.Click(find.F_Search_forward);
 				Assert.Equal(3, ide.Source.F_Y_pos);
 				Assert.Equal(new[] { AL4_system.Localize_str[18 + C_Find_text.First_localize_item] + ": abc" }, Ui.Messages);
 				Ui.Run(() => ((C_Checkbox)find.F_Case_sensitive.Obj).Do.M_Set_check(false));
-				Click(find.F_Search_forward);
+				Ide.Click(find.F_Search_forward);
 				Assert.Equal(new[] { 5, 1, 3 }, new[] { ide.Source.F_Y_pos, ide.Source.F_X_start, ide.Source.F_X_end });
 			}
 		}
@@ -359,7 +343,7 @@ namespace IDE_AL4.Tests
 				C_Ide_source main = ide.Source;
 				Ui.Run(() => ide.Do.M_Open_by_path(other, "", false));
 				Ui.Run(() => ide.Do.M_Select_by_source(main.hard_link));
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.F);
 				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
 				Enter_text(find.F_Search, "zeta");
@@ -369,12 +353,12 @@ namespace IDE_AL4.Tests
 				Assert.Equal(4, ide.Source.F_Y_pos);
 
 				Ui.Run(() => ide.Do.M_Select_by_source(main.hard_link));
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Control | Keys.R);
 				Enter_text(find.F_Search, "abc");
 				Enter_text(find.F_Memo, "q");
 				Ui.Run(() => ((C_Checkbox)find.F_In_current_fun.Obj).Do.M_Set_check(true));
-				Click(find.F_Replace_all);
+				Ide.Click(find.F_Replace_all);
 				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tabc = 2 ." }, ide.Lines.Skip(4).Take(3));
 			}
 		}
@@ -386,18 +370,18 @@ namespace IDE_AL4.Tests
 			{
 				ide.Key(Keys.Control | Keys.G);
 				C_Goto_line go = (C_Goto_line)ide.Obj.F_Goto_dialog.Obj;
-				Assert.True(Ui.Run(() => Window_of(go.F_Jump).Parent.Top >= Window_of(go.F_Line_num).Parent.Bottom));   // laid out: the buttons under the field
+				Assert.True(Ui.Run(() => Ide.Win(go.F_Jump).Parent.Top >= Ide.Win(go.F_Line_num).Parent.Bottom));   // laid out: the buttons under the field
 				Enter_text(go.F_Line_num, "5");
-				Click(go.F_Jump);
+				Ide.Click(go.F_Jump);
 				Assert.Equal(4, ide.Source.F_Y_pos);
 				Assert.False(Ui.Run(() => go.Do.M_Visible()));
 				ide.Key(Keys.Control | Keys.G);
 				Enter_text(go.F_Line_num, "-3");
-				Click(go.F_Jump);
+				Ide.Click(go.F_Jump);
 				Assert.Equal(1, ide.Source.F_Y_pos);
 				ide.Key(Keys.Control | Keys.G);
 				Enter_text(go.F_Line_num, "99");
-				Click(go.F_Jump);
+				Ide.Click(go.F_Jump);
 				Assert.Equal(1, ide.Source.F_Y_pos);
 				Assert.Single(Ui.Messages);
 				Assert.Contains("99", Ui.Messages[0]);
@@ -409,13 +393,13 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("marks.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
 			{
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Menu("E_BOOKMARK");
-				Caret(ide, 6, 2);
+				ide.Caret(6, 2);
 				ide.Key(Keys.Control | Keys.Shift | Keys.B);
-				Caret(ide, 5, 0);
+				ide.Caret(5, 0);
 				ide.Key(Keys.Control | Keys.Shift | Keys.D3);
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.N);
 				Assert.Equal(4, ide.Source.F_Y_pos);
 				ide.Key(Keys.Control | Keys.N);
@@ -427,13 +411,13 @@ namespace IDE_AL4.Tests
 				ide.Menu("E_PREVMARK");
 				Assert.Equal(4, ide.Source.F_Y_pos);
 
-				Caret(ide, 3, 0);                         // a line put in above moves the marks down
+				ide.Caret(3, 0);                         // a line put in above moves the marks down
 				ide.Key(Keys.Control | Keys.D);
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.D3);
 				Assert.Equal(6, ide.Source.F_Y_pos);
 				ide.Key(Keys.Control | Keys.Shift | Keys.N);
-				Caret(ide, 0, 0);
+				ide.Caret(0, 0);
 				ide.Key(Keys.Control | Keys.D3);          // removed: told so, the caret stays
 				Assert.Equal(0, ide.Source.F_Y_pos);
 				Assert.Equal(new[] { AL4_system.Localize_str[157 + C_Ide_al4.First_localize_item] }, Ui.Messages);
@@ -450,17 +434,17 @@ namespace IDE_AL4.Tests
 		{
 			using (Ide ide = Open("macro.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2 ."))
 			{
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Key(Keys.Control | Keys.K);
 				ide.Type("a");
 				ide.Key(Keys.End);
 				ide.Type(" + a");
 				ide.Key(Keys.Control | Keys.K);
 				Assert.Equal("\tax = 1 + a", ide.Lines[4]);
-				Caret(ide, 5, 1);
+				ide.Caret(5, 1);
 				ide.Key(Keys.Control | Keys.J);
 				Assert.Equal("\tay = 2 . + a", ide.Lines[5]);
-				Caret(ide, 3, 0);
+				ide.Caret(3, 0);
 				ide.Menu("E_EXECLAST");
 				Assert.Equal("aFUNCTION Main : + a", ide.Lines[3]);
 			}
@@ -472,7 +456,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Open("instant.al4", "FUNCTION Main :", "\t", "\t"))
 			{
 				ide.Key(Keys.Control | Keys.I);
-				Caret(ide, 4, 1);
+				ide.Caret(4, 1);
 				ide.Type("case ");
 				Assert.Equal(new[] { "\tCASE $condition ? $statement", "\tELSE $statement ;" }, ide.Lines.Skip(4).Take(2));
 				ide.Type("x > 0");                        // typing on a $ place replaces the place
@@ -483,7 +467,7 @@ namespace IDE_AL4.Tests
 				Assert.Equal("\tCASE x > 0 ? ", ide.Lines[4]);
 
 				ide.Menu("E_USUAL");
-				Caret(ide, 6, 1);
+				ide.Caret(6, 1);
 				ide.Type("case ");
 				Assert.Equal("\tcase ", ide.Lines[6]);
 			}
@@ -495,10 +479,10 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Open("history.al4", "", "FUNCTION Main :", "\tx = 1 ."))
 			{
 				string day = DateTime.Now.Year + "-" + DateTime.Now.Month + "-" + DateTime.Now.Day;
-				Caret(ide, 3, 0);
+				ide.Caret(3, 0);
 				ide.Menu("E_HISTORYCREATE");
 				Assert.Equal(new[] { "HISTORY:", "", "CREATED (" + day + ") , VER \"\" BY \"\":", "\tADDED: \"\", \"\";", "\tCHANGED: \"\";", "\tFIXED: \"\", \"\".", "", "HISTORY ENDED", "FUNCTION Main :" }, ide.Lines.Skip(3).Take(9));
-				Caret(ide, 9, 0);
+				ide.Caret(9, 0);
 				ide.Menu("E_ADDUPDATED");
 				Assert.Equal(new[] { "", "UPDATED (" + day + "), VER \"\":", "\tADDED: \"\", \"\";" }, ide.Lines.Skip(9).Take(3));
 				Assert.Equal(new[] { "", "HISTORY ENDED" }, ide.Lines.Skip(14).Take(2));

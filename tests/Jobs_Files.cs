@@ -11,8 +11,7 @@ namespace IDE_AL4.Tests
 	// Group A: files and session (jobs.md section 2: J1-J11, J36, J37).
 	public class Jobs_Files
 	{
-		static C_Paint_tabs Tabs(Ide ide) { return (C_Paint_tabs)ide.Obj.F_Header.Obj; }
-		static string Tab(Ide ide) { return Ui.Run(() => Tabs(ide).F_Tabs.get_str(Tabs(ide).F_Current)); }
+		static string Tab(Ide ide) { return Ui.Run(() => ide.Tabs.F_Tabs.get_str(ide.Tabs.F_Current)); }
 
 		[Fact]
 		public void J1_new_empty_source_opens_an_unsaved_tab()
@@ -110,12 +109,12 @@ namespace IDE_AL4.Tests
 				Ui.On_modal = f => Ui.Click(f, "NOT_SAVE");
 				ide.Menu("F_CLOSE");
 				Assert.Equal("A\r\n", File.ReadAllText(a));
-				Assert.Equal(1, Ui.Run(() => Tabs(ide).F_Tabs.Count));
+				Assert.Equal(1, Ui.Run(() => ide.Tabs.F_Tabs.Count));
 			}
 		}
 	
-		static string Tab_names(Ide ide) { return Ui.Run(() => string.Join(",", Enumerable.Range(0, Tabs(ide).F_Tabs.Count).Select(i => Tabs(ide).F_Tabs.get_str(i)))); }
-		static int Current(Ide ide) { return Ui.Run(() => Tabs(ide).F_Current); }
+		static string Tab_names(Ide ide) { return Ui.Run(() => string.Join(",", Enumerable.Range(0, ide.Tabs.F_Tabs.Count).Select(i => ide.Tabs.F_Tabs.get_str(i)))); }
+		static int Current(Ide ide) { return Ui.Run(() => ide.Tabs.F_Current); }
 
 		[Fact]
 		public void J10_tabs_are_selected_and_moved()
@@ -245,7 +244,7 @@ namespace IDE_AL4.Tests
 		{
 			string a = Ide.Temp_file("other_window.al4", "1\r\n2\r\n3\r\n");
 			using (Ide ide = new Ide(a)) {
-				Ui.Run(() => { ide.Source.F_Y_pos = 2; });
+				ide.Caret(2, 0);
 				ide.Menu("T_OPENNEWW");
 			}
 			// The second IDE is a process of its own: its window keeps its state apart.
@@ -323,7 +322,7 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Ide.Again()) {
 				Assert.Equal("session_a.al4,session_b.al4", Tab_names(ide));
 				Assert.Equal(a, ide.Source.F_File_path);
-				Assert.Equal(2, Ui.Run(() => ((C_Ide_source)Tabs(ide).F_Data_.get_obj(1).Obj).F_Y_pos));
+				Assert.Equal(2, Ui.Run(() => ((C_Ide_source)ide.Tabs.F_Data_.get_obj(1).Obj).F_Y_pos));
 				Assert.True(ide.Obj.F_Zebra_lines);
 				Assert.Equal(5, ide.Obj.F_Wheel_speed);
 				Assert.Equal(font, ide.Obj.F_Font_size);
