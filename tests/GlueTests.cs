@@ -8,8 +8,8 @@ using Xunit;
 
 namespace IDE_AL4.Tests
 {
-	// The Windows Forms layer: menus deliver their aliases and marks, paintboxes paint the
-	// form's colours. (Clicks and changes reach the form with their control as sender in the job tests.)
+	// The Windows Forms layer: events of native controls reach the AL4 form's methods
+	// with the control as sender, menus deliver their aliases, paintboxes paint.
 	public class GlueTests
 	{
 		class Probe : C_Form
@@ -36,13 +36,32 @@ namespace IDE_AL4.Tests
 		{
 			Probe P { get { return (Probe)This_obj; } }
 			public Methods_probe(Probe p) : base(p) { }
+			public override void M_click() { P.Events.Add("click " + M_sender_alias()); }
 			public override void M_menu_item() { P.Events.Add("menu " + M_sender_alias()); }
+			public override void M_value_change() { P.Events.Add("change " + M_sender_alias()); }
 			public override void M_paint()
 			{
 				C_Canvas canvas = (C_Canvas)((C_Paintbox)M_sender().Obj).F_Canvas.Obj;
 				((C_Canvas)canvas.write).F_Background = P.Paint_colour;
 				canvas.Do.M_Erase();
 			}
+		}
+
+		[Fact]
+		public void Native_events_reach_the_form_with_their_control_as_sender()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Ref_obj form = Probe.Make();
+				Probe p = (Probe)form.Obj;
+				p.Do.M_Show();
+				Ref_obj button = C_Button.M_New_button(form, "OK", "Ok");
+				Ref_obj edit = C_Edit.M_New_edit(form, "NAME");
+				((Button)Ide.Win(button)).PerformClick();
+				Ide.Win(edit).Text = "abc";
+				Assert.Equal(new[] { "click OK", "change NAME" }, p.Events);
+				p.Do.M_Close();
+			});
 		}
 
 		[Fact]
