@@ -112,12 +112,7 @@ namespace AL4_project
         public long F_Line_in_class;
         public long F_Line_secondary;
         public long F_Pos_in_line;
-        public static new FixAStr DATA;
-
-        static C_Ide_source()
-        {
-            DATA = new FixAStr(new string[] { "" });
-        }
+        public static new FixAStr DATA = new FixAStr(new string[] { "" });
 
         public C_Ide_source()
         {
@@ -130,8 +125,8 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Rows 0 and 1 are C_Sorting's, 2 to 98 this class's fields in declaration order, 99 its
-        /// DATA.
+        /// Rows 0 and 1 are C_Sorting's, 2 to 98 this class's fields in declaration order (all but
+        /// F_Not_supported_other_lang, which has no row), 99 its DATA.
         /// </summary>
         public override int RTTI_object_field_count()
         {
@@ -357,17 +352,8 @@ namespace AL4_project
 
         public new C_Ide_source Write
         {
-            get { return (C_Ide_source)((AL4_object)this).write; }
-            set { ((AL4_object)this).write = value; }
-        }
-
-        /// <summary>
-        /// The lower-case form some callers use: ((C_Ide_source)x).write.F_Date_time.
-        /// </summary>
-        public new C_Ide_source write
-        {
-            get { return (C_Ide_source)((AL4_object)this).write; }
-            set { ((AL4_object)this).write = value; }
+            get { return (C_Ide_source)write; }
+            set { write = value; }
         }
 
         public static new Ref_obj New()
@@ -492,13 +478,6 @@ namespace AL4_project
             return Result.hard_link;
         }
 
-        public static new Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
-        }
-
         public static void init_class_C_Ide_source()
         {
             NoneObj_C_Ide_source = (C_Ide_source)New_nofields().Obj;
@@ -536,18 +515,12 @@ namespace AL4_project
         {
             Ref_obj Result = NoneObj_C_Ide_source.hard_link;
             string enc = C_String_functions.M_Upper(C_String_functions.M_Trim(X_Enc));
-            int i = 0;
+            int i = Array.IndexOf(C_String_functions.Names_E_encoding, enc);
+            if (i < 0) i = Array.IndexOf(C_String_functions.Names_E_encoding, "'" + enc + "'");
             AL4_object.Object_assign_hard(ref Result, New().Obj);
             AL4_object.Object_assign_weak(ref ((C_Ide_source)Result.Obj.write).F_Ide_, X_Ide.Obj);
             ((C_Ide_source)Result.Obj.write).F_File_path = X_Path;
-            for (i = 0; i < C_String_functions.Names_E_encoding.Length; i++)
-            {
-                if (!"".Equals(enc) && (C_String_functions.Names_E_encoding[i].Equals(enc) || C_String_functions.Names_E_encoding[i].Equals("'" + enc + "'")))
-                {
-                    ((C_Ide_source)Result.Obj.write).F_Encoding_when_loaded = (byte)i;
-                    break;
-                }
-            }
+            if (i > 0) ((C_Ide_source)Result.Obj.write).F_Encoding_when_loaded = (byte)i;
             ((C_Ide_source)Result.Obj).Do.CONSTRUCT();
             return Result;
         }
@@ -617,18 +590,16 @@ namespace AL4_project
         /// </summary>
         public static bool M_Is_ident(string X_S)
         {
-            return !"".Equals(X_S) && M_Starting_ident(X_S).Length == X_S.Length;
+            return C_Class_wizard.M_is_ident(X_S, false);
         }
 
         /// <summary>
-        /// True when X_S starts with a letter: a symbol whose lower and upper forms differ, or any
-        /// symbol from code 1280 up (as C_Class_wizard.M_is_letter). Digits, "_" and "" are not.
+        /// True when X_S starts with a letter (C_Class_wizard.M_is_letter of its first symbol).
+        /// Digits, "_" and "" are not.
         /// </summary>
         public static bool M_Is_letter(string X_S)
         {
-            string c = AL4_system.Single_symbol(X_S, 0);
-            if ("".Equals(c)) return false;
-            return C_String_functions.M_Ord(c) >= 1280 || !C_String_functions.M_Lower(c).Equals(C_String_functions.M_Upper(c));
+            return C_Class_wizard.M_is_letter(AL4_system.Single_symbol(X_S, 0));
         }
 
         public static bool M_Letter(string X_S)
@@ -643,8 +614,7 @@ namespace AL4_project
         public static bool M_Is_letter_digit_underline(string X_S)
         {
             string c = AL4_system.Single_symbol(X_S, 0);
-            if ("".Equals(c)) return false;
-            return "0123456789_".Contains(c) || M_Is_letter(c);
+            return !"".Equals(c) && C_Class_wizard.M_is_letter_digit_underline(c);
         }
 
         /// <summary>
@@ -653,14 +623,7 @@ namespace AL4_project
         /// </summary>
         public static string M_main_class_name(string X_Name)
         {
-            string s = C_String_functions.M_Trim(X_Name);
-            if ("{".Equals(AL4_system.Single_symbol(s, 0)))
-            {
-                s = AL4_system.Substring(s, 1, s.Length - 1);
-                if (s.Contains("}")) s = AL4_system.Substring(s, 0, AL4_system.Find_str(s, "}") - 1);
-            }
-            if (s.Contains("|")) s = AL4_system.Substring(s, 0, AL4_system.Find_str(s, "|") - 1);
-            return C_String_functions.M_Trim(s);
+            return C_String_functions.M_Trim(C_Class_wizard.M_extract_first_id(X_Name));
         }
 
         /// <summary>
@@ -669,13 +632,7 @@ namespace AL4_project
         /// </summary>
         public static string M_Replace_tabs_to_spaces(string X_S)
         {
-            System.Text.StringBuilder r = new System.Text.StringBuilder();
-            for (int i = 0; i < X_S.Length; i++)
-            {
-                if (X_S[i] == '\t') r.Append(' ', 4 - r.Length % 4);
-                else r.Append(X_S[i]);
-            }
-            return r.ToString();
+            return Expand_tabs(X_S, 4);
         }
 
         /// <summary>
@@ -683,10 +640,15 @@ namespace AL4_project
         /// </summary>
         public static string M_Replace_tabs_to_8spaces(string X_S)
         {
+            return Expand_tabs(X_S, 8);
+        }
+
+        static string Expand_tabs(string X_S, int X_Stop)
+        {
             System.Text.StringBuilder r = new System.Text.StringBuilder();
             for (int i = 0; i < X_S.Length; i++)
             {
-                if (X_S[i] == '\t') r.Append(' ', 8 - r.Length % 8);
+                if (X_S[i] == '\t') r.Append(' ', X_Stop - r.Length % X_Stop);
                 else r.Append(X_S[i]);
             }
             return r.ToString();
@@ -727,12 +689,6 @@ namespace AL4_project
             {
                 St_coord OBJ = new St_coord(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
-            }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
             }
             public static void init_class_St_coord()
             {

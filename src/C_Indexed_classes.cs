@@ -10,17 +10,11 @@ namespace AL4_project
     /// </summary>
     public class C_Indexed_classes : C_Ide_source
     {
-        public static new int First_localize_item;
         public static C_Indexed_classes NoneObj_C_Indexed_classes;
         public static C_Indexed_classes DummyObj_C_Indexed_classes;
         public DynAInt F_class_start;
         public string F_Current_class = "";
-        public static new FixAStr DATA;
-
-        static C_Indexed_classes()
-        {
-            DATA = new FixAStr(new string[] { "" });
-        }
+        public static new FixAStr DATA = new FixAStr(new string[] { "" });
 
         public C_Indexed_classes()
         {
@@ -65,8 +59,8 @@ namespace AL4_project
 
         public new C_Indexed_classes Write
         {
-            get { return (C_Indexed_classes)((AL4_object)this).write; }
-            set { ((AL4_object)this).write = value; }
+            get { return (C_Indexed_classes)write; }
+            set { write = value; }
         }
 
         public static new Ref_obj New()
@@ -93,13 +87,6 @@ namespace AL4_project
             Result.weak_link = new Ref_obj(Result, 1);
             Result.Write = Result;
             return Result.hard_link;
-        }
-
-        public static new Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
         }
 
         public static void init_class_C_Indexed_classes()
@@ -130,9 +117,10 @@ namespace AL4_project
 
         /// <summary>
         /// Fills X_Text with the declarations of the built-in members the suggester offers
-        /// (C_Ide_al4.M_List_system_fun), in the form M_Find_declaration and M_Get_function_header
-        /// read in a classes.index file: inside one long comment, one header line each, ending in
-        /// ":". Each name is declared as written and in upper case, as both spellings are looked up.
+        /// (Methods_C_Ide_al4.M_List_system_fun), in the form M_Find_declaration and
+        /// M_Get_function_header read in a classes.index file: inside one long comment, one header
+        /// line each, ending in ":". Each name is declared as written and in upper case, as both
+        /// spellings are looked up.
         /// </summary>
         public static void M_Embedded_functions(ArrayStr X_Text)
         {
