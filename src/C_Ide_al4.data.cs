@@ -135,12 +135,7 @@ namespace AL4_project
         public Ref_obj F_VDiag;
         public bool F_Ignore_cs;
         public Ref_obj F_Errors_warnings;
-        public static FixAStr DATA;
-
-        static C_Ide_al4()
-        {
-            DATA = new FixAStr(new string[] { "" });
-        }
+        public static FixAStr DATA = new FixAStr(new string[] { "" });
 
         public C_Ide_al4()
         {
@@ -454,13 +449,6 @@ namespace AL4_project
             return Result.hard_link;
         }
 
-        public static Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
-        }
-
         public static void init_class_C_Ide_al4()
         {
             NoneObj_C_Ide_al4 = (C_Ide_al4)New_nofields().Obj;
@@ -669,8 +657,7 @@ namespace AL4_project
 
         public static string M_delete_1_space_at_end(string X_S)
         {
-            if (" ".Equals(AL4_system.Single_symbol(X_S, X_S.Length - 1))) return AL4_system.Substring(X_S, 0, X_S.Length - 2);
-            return X_S;
+            return C_String_functions.M_Remove_ending(X_S, " ");
         }
 
         /// <summary>
@@ -761,12 +748,6 @@ namespace AL4_project
                 St_navigation_pos OBJ = new St_navigation_pos(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
             }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
-            }
             public static void init_class_St_navigation_pos()
             {
                 NoneObj_St_navigation_pos = (St_navigation_pos)New_nofields().Obj; NoneObj_St_navigation_pos.hard_link.Count = -1; NoneObj_St_navigation_pos.Is_NONE_object = true;
@@ -821,12 +802,6 @@ namespace AL4_project
                 St_description_pos OBJ = new St_description_pos(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
             }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
-            }
             public static void init_class_St_description_pos()
             {
                 NoneObj_St_description_pos = (St_description_pos)New_nofields().Obj; NoneObj_St_description_pos.hard_link.Count = -1; NoneObj_St_description_pos.Is_NONE_object = true;
@@ -879,12 +854,6 @@ namespace AL4_project
             {
                 St_key_event OBJ = new St_key_event(); OBJ.hard_link = new Ref_obj(OBJ, 2); OBJ.weak_link = new Ref_obj(OBJ, 1); OBJ.Write = OBJ;
                 return OBJ.hard_link;
-            }
-            public static Ref_obj New_owned(Ref_obj owner)
-            {
-                Ref_obj Result = New();
-                Result.Obj.Owned_by(owner);
-                return Result;
             }
             public static void init_class_St_key_event()
             {

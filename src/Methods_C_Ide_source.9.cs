@@ -106,23 +106,11 @@ namespace AL4_project
             }
         }
 
-        // The line as the bracket search sees it: tabs expanded when asked, and the symbols of
-        // double-quoted strings and of a "//" comment blanked, so positions are kept.
+        // The line as the bracket search sees it: tabs expanded when asked, the symbols inside
+        // double-quoted strings blanked and a "//" comment cut off, so positions are kept.
         static string Code_only(string X_S, bool X_Replace_tabs)
         {
-            System.Text.StringBuilder r = new System.Text.StringBuilder(X_Replace_tabs ? C_Ide_source.M_Replace_tabs_to_spaces(X_S) : X_S);
-            bool in_string = false;
-            for (int i = 0; i < r.Length; i++)
-            {
-                if (!in_string && r[i] == '/' && i + 1 < r.Length && r[i + 1] == '/')
-                {
-                    for (; i < r.Length; i++) r[i] = ' ';
-                    break;
-                }
-                if (r[i] == '"') { in_string = !in_string; r[i] = ' '; }
-                else if (in_string) r[i] = ' ';
-            }
-            return r.ToString();
+            return C_Suggester.M_Remove_last_comment(C_Suggester.M_Empty_strings(X_Replace_tabs ? C_Ide_source.M_Replace_tabs_to_spaces(X_S) : X_S));
         }
 
         /// <summary>
