@@ -10,8 +10,7 @@ namespace AL4_project
     /// class, then one "NAME=Text" line per offset k = 0, 1, 2 ... of that class, in order. A header
     /// takes one entry of the tables with an empty text, so each class's First_localize_item is the
     /// entry after its header. A language file read by C_Localize_str.M_Localize replaces the texts
-    /// by section and name. Offsets no code reads hold "(unused)", because an empty text would be
-    /// listed as a section header. No name starts with "K": M_Localize(lang, "K", ...) takes the
+    /// by section and name. No name starts with "K": M_Localize(lang, "K", ...) takes the
     /// K-lines of every section when a source is translated, and those are keywords.
     /// </summary>
     public static class Localize_defaults
@@ -465,8 +464,6 @@ namespace AL4_project
             "SEND_TO_BACK=Send to back",
             "MSG_NO_CONSTRUCT=The report CONSTRUCT is not found in the source.",
 
-            "[C_Translation]",
-
             "[C_Debugger]",
             "LABEL_2=Call stack:",
             "LABEL_1=Variables:",
@@ -597,7 +594,6 @@ namespace AL4_project
             C_Project_wizard.First_localize_item = M_first("C_Project_wizard");
             C_Designer.First_localize_item = M_first("C_Designer");
             C_Report_editor.First_localize_item = M_first("C_Report_editor");
-            C_Translation.First_localize_item = M_first("C_Translation");
             C_Debugger.First_localize_item_C_Debugger = M_first("C_Debugger");
             C_Show_errors.First_localize_item_C_Show_errors = M_first("C_Show_errors");
             C_Insert_tag.First_localize_item_C_Insert_tag = M_first("C_Insert_tag");
