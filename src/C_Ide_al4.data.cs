@@ -449,6 +449,13 @@ namespace AL4_project
             return Result.hard_link;
         }
 
+        public static Ref_obj New_owned(Ref_obj owner)
+        {
+            Ref_obj Result = New();
+            Result.Obj.Owned_by(owner);
+            return Result;
+        }
+
         public static void init_class_C_Ide_al4()
         {
             NoneObj_C_Ide_al4 = (C_Ide_al4)New_nofields().Obj;
