@@ -60,7 +60,7 @@ namespace AL4_project
         // Whether X_Word (lower case) is X_Keyword or, with four letters or more, its start.
         static bool M_abbreviates(string X_Word, string X_Keyword)
         {
-            return X_Word.Equals(X_Keyword) || (X_Word.Length >= 4 && X_Keyword.StartsWith(X_Word, StringComparison.Ordinal));
+            return X_Word.Equals(X_Keyword) || (X_Word.Length >= 4 && C_String_functions.M_Starting(X_Keyword, X_Word));
         }
         static bool M_abbreviates_any(string X_Word, string[] X_Keywords)
         {
@@ -118,7 +118,7 @@ namespace AL4_project
         }
         public override bool M_Is_function(string X_Line)
         {
-            return M_abbreviates_any(M_first_word(C_String_functions.M_Lower(C_String_functions.M_Trim(X_Line))), Function_words);
+            return M_abbreviates_any(M_first_word(C_String_functions.M_Trim(X_Line)), Function_words);
         }
         /// <summary>
         /// IF, DO WHILE, DO CASE, FOR, SCAN, WITH, TEXT, TRY and DEFINE CLASS open a block.
@@ -274,13 +274,8 @@ namespace AL4_project
         public override int M_String_len(string X_Line, int X_From)
         {
             string quot = AL4_system.Single_symbol(X_Line, X_From);
-            if ("[".Equals(quot)) quot = "]";
-            for (int i = X_From + 1; i < X_Line.Length; i++)
-            {
-                if (--AL4_system.global_activity_counter < 0) AL4_system.check_long_operation();
-                if (quot.Equals(AL4_system.Single_symbol(X_Line, i))) return i + 1 - X_From;
-            }
-            return X_Line.Length - X_From;
+            int end = C_String_functions.M_Find_from(X_Line, X_From + 1, "[".Equals(quot) ? "]" : quot);
+            return end < 0 ? X_Line.Length - X_From : end + 1 - X_From;
         }
         public override bool M_Split_line(string X_Line, ArrayStr X_Splitted)
         {
