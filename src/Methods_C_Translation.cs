@@ -33,14 +33,6 @@ namespace AL4_project
             "REPLACE", "RESTRICT", "REUSED", "SAFE", "SETTER", "SHORT_STR", "STATIC", "STOPPING", "STORE", "THEN",
             "TESTED", "UNCOOKED", "UNTESTED", "CLAMP", "INLINE", "TRAP", "UNROLL" };
 
-        static bool M_letter(string X_C)
-        {
-            return !"".Equals(X_C) && (char.IsLetter(X_C[0]) || "_".Equals(X_C));
-        }
-        static bool M_ident_char(string X_C)
-        {
-            return M_letter(X_C) || (!"".Equals(X_C) && char.IsDigit(X_C[0]));
-        }
         // The national word of a keyword: the label "K_" + keyword when it is translated.
         static string M_national(string X_Canonical)
         {
@@ -109,7 +101,7 @@ namespace AL4_project
             for (int i = 0; i < X_S.Length; i++)
             {
                 string c = AL4_system.Single_symbol(X_S, i);
-                if (!M_ident_char(c) && !" ".Equals(c)) return true;
+                if (!C_Ide_source.M_Is_letter_digit_underline(c) && !" ".Equals(c)) return true;
             }
             return false;
         }
@@ -158,7 +150,7 @@ namespace AL4_project
                 for (int j = 0; j < n.Length; j++)
                 {
                     string c = AL4_system.Single_symbol(n, j);
-                    if (!M_ident_char(c) && !" ".Equals(c) && !THIS.F_Special_symbols.Contains(c))
+                    if (!C_Ide_source.M_Is_letter_digit_underline(c) && !" ".Equals(c) && !THIS.F_Special_symbols.Contains(c))
                         t.F_Special_symbols += c;
                 }
             }
@@ -251,7 +243,7 @@ namespace AL4_project
                 string word = AL4_system.Substring(X_S, j, e - 1);
                 // A two-word keyword: the next word after spaces completes it.
                 int s2 = C_Translation.M_skip_spaces(X_S, e);
-                if (s2 > e && M_letter(AL4_system.Single_symbol(X_S, s2)))
+                if (s2 > e && C_Ide_source.M_Is_letter(AL4_system.Single_symbol(X_S, s2)))
                 {
                     int e2 = THIS.Do.M_find_end_of_ident(X_S, s2);
                     int two = THIS.Do.M_find_2_words_keyword(word, AL4_system.Substring(X_S, s2, e2 - 1));
@@ -279,7 +271,7 @@ namespace AL4_project
             {
                 string c = AL4_system.Single_symbol(X_S, i);
                 // A letter inside a name that started with digits belongs to that name.
-                if ((M_letter(c) && !M_ident_char(AL4_system.Single_symbol(X_S, i - 1))) || "\"".Equals(c))
+                if ((C_Ide_source.M_Is_letter(c) && !C_Ide_source.M_Is_letter_digit_underline(AL4_system.Single_symbol(X_S, i - 1))) || "\"".Equals(c))
                     return i;
             }
             return X_S.Length;
@@ -291,7 +283,7 @@ namespace AL4_project
         public virtual int M_find_end_of_ident(string X_S, int X_Pos)
         {
             int i = X_Pos;
-            while (i < X_S.Length && M_ident_char(AL4_system.Single_symbol(X_S, i)))
+            while (i < X_S.Length && C_Ide_source.M_Is_letter_digit_underline(AL4_system.Single_symbol(X_S, i)))
                 i++;
             return i;
         }
@@ -326,9 +318,8 @@ namespace AL4_project
         /// </summary>
         public virtual int M_find_function_call(string X_Name)
         {
-            string w = X_Name;
             for (int i = 0; i < THIS.F_National_keyw.Count; i++)
-                if (!THIS.F_Having_spaces.get_bool(i) && w.Equals(THIS.F_National_keyw.get_str(i)))
+                if (!THIS.F_Having_spaces.get_bool(i) && X_Name.Equals(THIS.F_National_keyw.get_str(i)))
                     return i;
             return -1;
         }
