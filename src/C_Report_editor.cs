@@ -255,12 +255,6 @@ namespace AL4_project
             Result.Write = Result;
             return Result.hard_link;
         }
-        public static new Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
-        }
         public static void init_class_C_Report_editor()
         {
             NoneObj_C_Report_editor = (C_Report_editor)New_nofields().Obj;
@@ -472,7 +466,7 @@ namespace AL4_project
             for (int i = 0; i < X_S.Length; i++)
             {
                 if (--AL4_system.global_activity_counter < 0) AL4_system.check_long_operation();
-                string c = C_String_functions.M_Upper(AL4_system.Single_symbol(X_S, i));
+                string c = AL4_system.Single_symbol(X_S, i);
                 if ("LRTBDZ".Contains(c) && !Result.Contains(c))
                     Result += c;
             }
@@ -481,16 +475,15 @@ namespace AL4_project
 
         /// <summary>
         /// The style set of letters B, I, U, S (bold, italic, underline, strikeout) as C_Report
-        /// stores it: one C_Font.C_Font_style bit per letter. "BI" gives 3.
+        /// stores it (C_Report.M_Font): one C_Font.C_Font_style bit per capital letter. "BI" gives 3.
         /// </summary>
         public static int M_font_styles_from_BIUS(string X_S)
         {
             int Result = 0;
-            string s = C_String_functions.M_Upper(X_S);
-            if (s.Contains("B")) Result |= C_Font.C_Font_style.Bold;
-            if (s.Contains("I")) Result |= C_Font.C_Font_style.Italic;
-            if (s.Contains("U")) Result |= C_Font.C_Font_style.Underline;
-            if (s.Contains("S")) Result |= C_Font.C_Font_style.Strikeout;
+            if (X_S.Contains("B")) Result |= C_Font.C_Font_style.Bold;
+            if (X_S.Contains("I")) Result |= C_Font.C_Font_style.Italic;
+            if (X_S.Contains("U")) Result |= C_Font.C_Font_style.Underline;
+            if (X_S.Contains("S")) Result |= C_Font.C_Font_style.Strikeout;
             return Result;
         }
 
@@ -580,15 +573,10 @@ namespace AL4_project
         /// </summary>
         public static void M_show_colors(int X_Color, Ref_obj X_Combo, Ref_obj X_Edit)
         {
-            for (int i = 0; i < Color_names.Length; i++)
-                if (C_Designer.M_get_color(Color_names[i]) == X_Color)
-                {
-                    ((C_Combo)X_Combo.Obj).Do.M_Select(((C_Combo)X_Combo.Obj).Do.M_Find(Color_names[i]));
-                    ((C_Edit)X_Edit.Obj).Do.M_Set_text("");
-                    return;
-                }
-            ((C_Combo)X_Combo.Obj).Do.M_Select(-1);
-            ((C_Edit)X_Edit.Obj).Do.M_Set_text(C_String_functions.M_Hex(X_Color, 8));
+            string name = M_value_color(X_Color);
+            bool named = AL4_system.ArrayContains(Color_names, name);
+            ((C_Combo)X_Combo.Obj).Do.M_Select(named ? ((C_Combo)X_Combo.Obj).Do.M_Find(name) : -1);
+            ((C_Edit)X_Edit.Obj).Do.M_Set_text(named ? "" : C_String_functions.M_Hex(X_Color, 8));
         }
 
         /// <summary>
