@@ -79,10 +79,6 @@ namespace AL4_project
         {
             return NoneObj_C_Form_common.hard_link;
         }
-        public new Methods_C_Form_common Do
-        {
-            get { return (Methods_C_Form_common)DO; }
-        }
 
         /// <summary>
         /// Passes the custom colours the form was given in F_Custom_colors, F_Custom_foreground and
@@ -106,9 +102,9 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Sets the colours of the table cell about to be drawn: the header in the button colours,
-        /// selected rows in the highlight colours, other rows in the window colours. The form's own
-        /// paint_item may change them afterwards. Senders other than tables are left alone.
+        /// Sets the colours of the table row about to be drawn: selected rows in the highlight
+        /// colours, other rows in the window colours. The background and the header (item -1) keep
+        /// theirs; the header style comes from M_Get_info. Senders other than tables are left alone.
         /// </summary>
         public static void M_Common_paint_item(Ref_obj X_Sender)
         {
@@ -117,21 +113,11 @@ namespace AL4_project
                 return;
             int item = ((C_Paint_table.St_drawing_item)((C_Paint_table)table.Obj).F_Drawing.Obj).f_Item;
             if (item < 0)
-            {
-                M_Table_header_style(table);
                 return;
-            }
+            bool selected = ((C_Paint_table)table.Obj).F_Selection.Contains(item);
             C_Canvas canvas = (C_Canvas)((C_Paint_table)table.Obj).F_Canvas.Obj.write;
-            if (((C_Paint_table)table.Obj).F_Selection.Contains(item))
-            {
-                canvas.F_Background = C_Canvas.M_System_color(23);
-                canvas.F_Foreground = C_Canvas.M_System_color(24);
-            }
-            else
-            {
-                canvas.F_Background = C_Canvas.M_System_color(20);
-                canvas.F_Foreground = C_Canvas.M_System_color(21);
-            }
+            canvas.F_Background = C_Canvas.M_System_color((byte)(selected ? 23 : 20));
+            canvas.F_Foreground = C_Canvas.M_System_color((byte)(selected ? 24 : 21));
         }
 
         /// <summary>
@@ -160,7 +146,7 @@ namespace AL4_project
             double delta = -((C_Form)X_Form.Obj).Do.M_vertical_wheel() * 3;
             int step = AL4_system.RealAsInt(delta);
             if (step == 0)
-                step = delta < 0 ? -1 : (delta > 0 ? 1 : 0);
+                step = C_Mathematics.M_Sign_of_number(delta);
             if (step == 0)
                 return Result;
             ((C_Paint_lines)lines.Obj).Do.M_Set_top_line(((C_Paint_lines)lines.Obj).Do.M_Top_line() + step);
