@@ -27,15 +27,6 @@ namespace AL4_project
             get { return (C_Dialog_common)write; }
             set { write = value; }
         }
-        public static new Ref_obj New()
-        {
-            C_Dialog_common Result = new C_Dialog_common();
-            Result.hard_link = new Ref_obj(Result, 0);
-            Result.weak_link = new Ref_obj(Result, 1);
-            Result.Write = Result;
-            Do_init_fields(Result);
-            return Result.hard_link;
-        }
         /// <summary>
         /// The dialog fields first, then the own ones; every link starts at its class's NONE object.
         /// </summary>
@@ -56,12 +47,6 @@ namespace AL4_project
             Result.weak_link = new Ref_obj(Result, 1);
             Result.Write = Result;
             return Result.hard_link;
-        }
-        public static new Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
         }
         public static void init_class_C_Dialog_common()
         {

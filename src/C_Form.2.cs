@@ -1962,26 +1962,10 @@ namespace AL4_project
       {
       public static St_event_q NoneObj_St_event_q;
       public static St_event_q DummyObj_St_event_q;
-      public override Ref_obj Clone()
-        {
-        St_event_q New_instance = new St_event_q();
-        New_instance.hard_link = new Ref_obj(New_instance, 0);
-        New_instance.weak_link = new Ref_obj(New_instance, 1);
-        New_instance.Write = New_instance;
-        return New_instance.hard_link;
-        }
       public St_event_q Write
         {
         get {return (St_event_q) write;}
         set {write = value;}
-        }
-      public static Ref_obj New()
-        {
-        St_event_q Result = new St_event_q();
-        Result.hard_link = new Ref_obj(Result, 0);
-        Result.weak_link = new Ref_obj(Result, 1);
-        Result.Write = Result;
-        return Result.hard_link;
         }
       public static Ref_obj New_nofields()
         {

@@ -58,15 +58,6 @@ namespace AL4_project
             get { return (C_Insert_tag)write; }
             set { write = value; }
         }
-        public static new Ref_obj New()
-        {
-            C_Insert_tag Result = new C_Insert_tag();
-            Result.hard_link = new Ref_obj(Result, 0);
-            Result.weak_link = new Ref_obj(Result, 1);
-            Result.Write = Result;
-            Do_init_fields(Result);
-            return Result.hard_link;
-        }
         /// <summary>
         /// The common dialog fields first; every control starts at its class's NONE object until
         /// CONSTRUCT creates it.
@@ -119,12 +110,6 @@ namespace AL4_project
             Result.weak_link = new Ref_obj(Result, 1);
             Result.Write = Result;
             return Result.hard_link;
-        }
-        public static new Ref_obj New_owned(Ref_obj owner)
-        {
-            Ref_obj Result = New();
-            Result.Obj.Owned_by(owner);
-            return Result;
         }
         public static void init_class_C_Insert_tag()
         {
