@@ -25,13 +25,10 @@ namespace AL4_project
             "replace", "return", "scan", "scatter", "seek", "select", "set", "skip", "step", "store", "sum",
             "table", "text", "then", "this", "thisform", "throw", "to", "try", "update", "use", "values", "wait",
             "where", "while", "with", "zap" };
-        static readonly string[] Colored = { "if", "else", "endif", "do", "while", "enddo", "case", "otherwise",
-            "endcase", "for", "endfor", "next", "scan", "endscan", "exit", "loop", "return", "try", "catch",
-            "finally", "endtry", "with", "endwith" };
         static readonly string[] Function_words = { "procedure", "function" };
         static readonly string[] End_words = { "endif", "enddo", "endcase", "endfor", "next", "endscan", "endwith",
             "endtext", "endtry", "enddefine" };
-        // A routine header or a class definition ends the upward walks.
+        // A routine header or a class definition ends the upward walk of M_Nesting_level.
         static readonly string[] Boundary_words = { "procedure", "function", "define" };
 
         public override void CONSTRUCT()
@@ -45,10 +42,6 @@ namespace AL4_project
                 ((C_Other_languages)(THIS.hard_link.Obj.write)).F_Comment_at_start.Add("NOTE");
                 ((C_Other_languages)(THIS.hard_link.Obj.write)).F_String_start = "\"'[";
                 ((C_Other_languages)(THIS.hard_link.Obj.write)).F_Ending_statements = false;
-                // Words shown even when shortened to four letters.
-                foreach (string w in new string[] { "procedure", "function", "endproc", "endfunc", "parameters",
-                    "lparameters", "otherwise", "endcase", "endscan", "endwith", "endtext", "enddefine", "dimension", "release" })
-                    ((C_Syntax_foxpro)(THIS.hard_link.Obj.write)).F_Important.Add(w);
             }
             catch (OutOfMemoryException Exc0_)
             {
@@ -92,29 +85,6 @@ namespace AL4_project
         public override bool M_Is_keyword(string X_Ident)
         {
             return M_abbreviates_any(C_String_functions.M_Lower(X_Ident), Keywords);
-        }
-        public override bool M_Should_color(string X_Ident)
-        {
-            return M_abbreviates_any(C_String_functions.M_Lower(X_Ident), Colored);
-        }
-        /// <summary>
-        /// The word starting at X_From when it is one of the important words or their four-letter
-        /// (or longer) short form; "" otherwise.
-        /// </summary>
-        public override string M_Is_important(string X_Line, int X_From)
-        {
-            string Result = "";
-            if (!C_Ide_source.M_Is_letter(AL4_system.Single_symbol(X_Line, X_From)) || C_Ide_source.M_Is_letter(AL4_system.Single_symbol(X_Line, X_From - 1)))
-                return Result;
-            string w = C_Ide_source.M_Starting_ident(AL4_system.Substring(X_Line, X_From, X_Line.Length - 1));
-            DynAStr important = ((C_Syntax_foxpro)THIS.hard_link.Obj).F_Important;
-            for (int i = 0; i < important.Count; i++)
-                if (M_abbreviates(C_String_functions.M_Lower(w), important.get_str(i)))
-                {
-                    Result = w;
-                    break;
-                }
-            return Result;
         }
         public override bool M_Is_function(string X_Line)
         {
@@ -200,59 +170,6 @@ namespace AL4_project
             {
                 THIS.hard_link.Ref_dec_hard();
             }
-        }
-        /// <summary>
-        /// The END... line of the block opened at X_Start_line; the start line itself when it
-        /// opens no block or the end is not found before the next routine.
-        /// </summary>
-        public override int M_Find_end_of_block(Ref_obj X_Source, int X_Start_line)
-        {
-            THIS.hard_link.Count += 2;
-            try
-            {
-                if (!THIS.Do.M_Is_block(X_Source, X_Start_line)) return X_Start_line;
-                int cnt = 1;
-                for (int i = X_Start_line + 1; i < ((C_Ide_source)X_Source.Obj).F_Text.Count; i++)
-                {
-                    if (--AL4_system.global_activity_counter < 0) AL4_system.check_long_operation();
-                    string w = M_first_word(M_code(X_Source, i));
-                    if (M_abbreviates_any(w, Function_words)) break;
-                    if (THIS.Do.M_Is_block(X_Source, i)) cnt++;
-                    else if (M_abbreviates_any(w, End_words) && --cnt == 0) return i;
-                }
-                return X_Start_line;
-            }
-            finally
-            {
-                THIS.hard_link.Ref_dec_hard();
-            }
-        }
-        /// <summary>
-        /// The DO WHILE, FOR or SCAN line at or above X_Line; -1 at a routine or class header, 0
-        /// when the top is reached.
-        /// </summary>
-        public override int M_Find_loop_above(Ref_obj X_Source, int X_Line)
-        {
-            THIS.hard_link.Count += 2;
-            try
-            {
-                for (int i = X_Line; i >= 0; i--)
-                {
-                    if (--AL4_system.global_activity_counter < 0) AL4_system.check_long_operation();
-                    string w = M_first_word(M_code(X_Source, i));
-                    if (M_abbreviates_any(w, Boundary_words)) return -1;
-                    if ((w.Equals("do") || w.Equals("for") || M_abbreviates(w, "scan")) && THIS.Do.M_Is_block(X_Source, i)) return i;
-                }
-                return 0;
-            }
-            finally
-            {
-                THIS.hard_link.Ref_dec_hard();
-            }
-        }
-        public override bool M_Is_continue_break(string X_Keyw)
-        {
-            return AL4_system.ArrayContains(new string[] { "loop", "exit" }, C_String_functions.M_Lower(X_Keyw));
         }
         /// <summary>
         /// Quotes always start a string; "[" does so only where no name, number or closing bracket
