@@ -5,10 +5,11 @@ using AL4;
 namespace AL4_project
 {
     /// <summary>
-    /// Form with the common behaviour of Methods_C_Form_common: a minimum size, hints in a P_HINTS
-    /// paintbox, focus frames around paint-lines controls, table styling, wheel scrolling and key
-    /// routing. The static functions hold that behaviour; Methods_C_Dialog_common uses them for
-    /// dialogs as well, so they take the form or control as a parameter.
+    /// Base form of the debugger and the error list windows, with the fields their initialisation
+    /// sets. The static functions hold the common behaviour Methods_C_Dialog_common calls: custom
+    /// colours, table styling, hints in a P_HINTS paintbox, focus frames around paint-lines
+    /// controls, wheel scrolling and the default and cancel keys; they take the form or control as
+    /// a parameter.
     /// </summary>
     public class C_Form_common : C_Form
     {

@@ -398,14 +398,14 @@ namespace AL4_project
             int k = Info_index(index);
             if (k < 0) return base.RTTI_object_get_int(index, Index_in_array);
             object v = Info_get(k);
-            return v is int ? (int)v : v is double ? AL4_system.RealAsInt((double)v) : 0;
+            return v is int ? (int)v : 0;
         }
         public override double RTTI_object_get_real(int index, int Index_in_array)
         {
             int k = Info_index(index);
             if (k < 0) return base.RTTI_object_get_real(index, Index_in_array);
             object v = Info_get(k);
-            return v is double ? (double)v : v is int ? (int)v : 0;
+            return v is double ? (double)v : 0;
         }
         public override bool RTTI_object_set_bool(int index, bool Value, int Index_in_array)
         {
