@@ -340,6 +340,18 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new byte[] { 0xC3, 0xA9, (byte)'A', 13, 10 }, File.ReadAllBytes(a));
 			}
 		}
+
+		[Fact]
+		public void J8_an_ansi_file_is_saved_in_ansi_when_utf8_is_off()
+		{
+			string a = Ide.Temp_file("ansi.al4", "");
+			File.WriteAllBytes(a, new byte[] { 0xE9, 13, 10 });
+			using (Ide ide = new Ide(a)) {
+				ide.Type("x");
+				ide.Key(Keys.Control | Keys.S);
+				Assert.Equal(new byte[] { (byte)'x', 0xE9, 13, 10 }, File.ReadAllBytes(a));
+			}
+		}
 	
 		[Fact]
 		public void J7_a_file_changed_on_disk_is_kept_as_a_backup_before_saving()
