@@ -172,6 +172,9 @@ namespace IDE_AL4.Tests
 				ide.Key(Keys.Shift | Keys.Down); ide.Key(Keys.Shift | Keys.End);
 				ide.Type("\t");
 				Assert.Equal(new[] { "\t\tabc = 1", "\t    q = 2 ." }, ide.Lines.Skip(4).Take(2));
+				ide.Key(Keys.Shift | Keys.Tab);          // Shift-Tab (X gives it no character) unindents them
+				Assert.Equal(new[] { "\tabc = 1", "    q = 2 ." }, ide.Lines.Skip(4).Take(2));
+				ide.Type("\t");
 				ide.Menu("INDENT_LTAB");
 				Assert.Equal(new[] { "\tabc = 1", "    q = 2 ." }, ide.Lines.Skip(4).Take(2));
 				ide.Menu("SP4_TO_TABS");

@@ -217,6 +217,11 @@ namespace AL4
 			if(af==null || af.destroyed) return;
 			fill_key(af, (int)e.KeyCode, key_char(e.KeyCode), e.Modifiers, e.KeyCode);
 			if(Run_event(c, 15, null, f => f.Do.M_key_down())!=0) e.Handled = true;
+			// X types no character for Shift-Tab (ISO_Left_Tab); Windows types a tab, as for Tab
+			if(No_user32 && e.KeyData==(Keys.Shift | Keys.Tab)) {
+				fill_key(af, (int)e.KeyCode, "\t", e.Modifiers, Keys.None);
+				Run_event(c, 17, null, f => f.Do.M_key_press());
+			}
 		}
 		static void Control_key_up(object sender, KeyEventArgs e) {
 			Control c = event_source(sender);
