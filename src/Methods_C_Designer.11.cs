@@ -295,8 +295,8 @@ public partial class Methods_C_Designer : Methods_C_Form
     try
     {
     THIS.Do.M_Clear();
-    THIS.Do.M_Set_caption((C_Designer.M_form_designer() + " - ") + THIS.Do.M_get_class());
     AL4_object.Object_assign_weak(ref ((C_Designer)(object)THIS.hard_link.Obj.write).F_Ide_source_, X_Source.Obj);
+    THIS.Do.M_Set_caption((C_Designer.M_form_designer() + " - ") + THIS.Do.M_get_class());
     ((C_Designer)(object)THIS.hard_link.Obj.write).F_base_class = THIS.Do.M_get_base_class();
     ((C_Combo)(object)THIS.F_Selector.Obj).Do.M_Clear();
     // Only classes based on {Form} or {Dialog} are designed. Others leave the designer empty, with

@@ -164,6 +164,11 @@ public override void CONSTRUCT()
 		
 		AL4_object.Object_assign_hard_noincref( ref ((C_Find_text)THIS.hard_link.Obj.write).F_Any_part_of_word, C_Checkbox.M_New_checkbox( THIS.hard_link, "ANY_PART_OF_WORD", AL4_system.Localize_str[3 + C_Find_text.First_localize_item] ).Obj );
 		
+		AL4_object.Object_assign_hard( ref ((C_Find_text)THIS.hard_link.Obj.write).F_Results, C_Label.New().Obj );
+		AL4_object.Object_assign_weak( ref ((C_Label)THIS.F_Results.Obj.write).F_Form_, THIS.hard_link.Obj );
+		((C_Label)THIS.F_Results.Obj.write).F_Alias = "RESULTS";
+		((C_Control)THIS.F_Results.Obj).Do.CONSTRUCT();
+		
 		AL4_object.Object_assign_hard( ref t_defers, C_Form.M_DEFAULT_SIZES().Obj );
 		THIS.Do.M_new_column( "COL_BUTTONS_SEARCH", 4, t_defers );
 		THIS.Do.M_Set_column_controls_layout( 4 );
@@ -979,12 +984,12 @@ public virtual bool M_Search_text( int X_Dir, string X_What )
 				break;
 			}
 		};
-		// The not-found message appears only for directed searches in search mode; replace-all and
+		// The not-found message appears only for directed searches; replace-all and
 		// F_Do_not_use_flags stay quiet.
-		if( X_Dir != 0 && THIS.F_Mode == 0 && !THIS.F_Do_not_use_flags ) {
+		if( X_Dir != 0 && !THIS.F_Do_not_use_flags ) {
 			t_s = AL4_system.Localize_str[18 + C_Find_text.First_localize_item];
 			t_s = t_s + ": " + t_What;
-			// The message is built only when F_Mode is 0, so this branch never adds its suffix.
+			// A replace-mode search kept to the current function says so.
 			if( THIS.F_Mode == 1 ) {
 				if( t_t>0||t_k<((C_Ide_source)t_source.Obj).F_Text.Count-1 ) {
 					t_s = t_s + " " + AL4_system.Localize_str[19 + C_Find_text.First_localize_item];

@@ -163,7 +163,7 @@ namespace AL4_project
 					
 					switch (num2) {
 						case 0 :
-							THIS.Do.M_save_file(((C_Paint_tabs)((C_Ide_al4)THIS.hard_link.Obj).F_Header.Obj).F_Current, false);
+							THIS.Do.M_save_all_files();
 							break;
 						case 1 :
 							THIS.Do.M_redo_op();

@@ -153,7 +153,7 @@ AL4_system.Localize_str[81+(C_Ide_al4.First_localize_item)]+C_Chars.Z13+C_Chars.
 "("+C_Chars.Z13+C_Chars.Z10+
 "E_HISTORYCREATE:"+AL4_system.Localize_str[82+(C_Ide_al4.First_localize_item)]+C_Chars.Z13+C_Chars.Z10+
 "E_ADDUPDATED:"+AL4_system.Localize_str[83+(C_Ide_al4.First_localize_item)]+C_Chars.Z13+C_Chars.Z10+
-")"
+")"+C_Chars.Z13+C_Chars.Z10
 ;
 menu_proj=
 "E_BOOKMARK:"+AL4_system.Localize_str[84+(C_Ide_al4.First_localize_item)]+'\t'+"Shift-Ctrl-B, Shift-Ctrl-0...Shift-Ctrl-9"+C_Chars.Z13+C_Chars.Z10+

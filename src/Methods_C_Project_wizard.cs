@@ -505,7 +505,7 @@ if("_android".Equals(framework)){
 texts.Add("/dst .\\"+C_String_functions.M_Trim(((C_Edit)Wizard.F_Prefix_dest.Obj).Do.M_Text())+"Compiled"+framework);
 }
 else{
-texts.Add("/dst .\\"+C_String_functions.M_Trim(((C_Edit)Wizard.F_Prefix_dest.Obj).Do.M_Text())+"Compiled_"+lang+framework);
+texts.Add("/dst ."+C_String_functions.M_if_else("_linux".Equals(framework),"/","\\")+C_String_functions.M_Trim(((C_Edit)Wizard.F_Prefix_dest.Obj).Do.M_Text())+"Compiled_"+lang+framework);
 }
 if(!"".Equals(((C_Edit)Wizard.F_Project_name.Obj).Do.M_Text())){
 texts.Add("/prj "+((C_Edit)Wizard.F_Project_name.Obj).Do.M_Text());

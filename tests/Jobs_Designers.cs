@@ -85,6 +85,7 @@ namespace IDE_AL4.Tests
 			string path = Ide.Temp_file("address.al4", Address_form);
 			using (Ide ide = new Ide(path)) {
 				C_Designer d = Designer(ide, false);
+				Assert.Equal(C_Designer.M_form_designer() + " - {Address|_form}", Ui.Run(() => d.Do.M_Caption()));
 				Assert.True(Ui.Run(() => d.F_need_convert));
 				Ide.Click(d.F_Start_convert);
 				Assert.StartsWith("CONSTRUCT://", ide.Lines.First(l => l.StartsWith("CONSTRUCT")));

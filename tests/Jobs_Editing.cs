@@ -310,8 +310,12 @@ namespace IDE_AL4.Tests
 				Enter_text(find.F_Memo, "def");
 				Ide.Click(find.F_Replace_all);
 				Assert.Equal(new[] { "\tdef = 1", "\tx = def // abc", "\tdef = 3 ." }, ide.Lines.Skip(4).Take(3));
+				Assert.Equal(AL4_system.Localize_str[24 + C_Find_text.First_localize_item] + ": 3", Ui.Run(() => Ide.Win(find.F_Results).Text));
 				ide.Key(Keys.Control | Keys.Z);           // all replacements are one step
 				Assert.Equal(new[] { "\tabc = 1", "\tx = abc // abc", "\tABC = 3 ." }, ide.Lines.Skip(4).Take(3));
+				Enter_text(find.F_Search, "zzz");         // Replace of a text not there tells so
+				Ide.Click(find.F_Replace_next);
+				Assert.Equal(new[] { AL4_system.Localize_str[18 + C_Find_text.First_localize_item] + ": zzz" }, Ui.Messages);
 			}
 		}
 
@@ -394,7 +398,9 @@ namespace IDE_AL4.Tests
 			using (Ide ide = Open("marks.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
 			{
 				ide.Caret(4, 1);
-				ide.Menu("E_BOOKMARK");
+				Ui.Run(() => ((Button)Ide.Win(ide.Obj.F_Edit_menu)).PerformClick());   // Set bookmark chosen in the Edit menu
+				MenuPanel menu = Ui.Run(() => ((Form)AL4Form.All_descriptors[ide.Obj.F_Handle]).Controls.OfType<MenuPanel>().Last());
+				Ui.Run(() => menu.AllItemsList[menu.AliasesList.IndexOf("E_BOOKMARK")].PerformClick());
 				ide.Caret(6, 2);
 				ide.Key(Keys.Control | Keys.Shift | Keys.B);
 				ide.Caret(5, 0);

@@ -82,6 +82,10 @@ namespace IDE_AL4.Tests
 				ide.Menu("F_SAVE_ALL");
 				Assert.Equal("w{A} CLASS\r\nEND\r\n", File.ReadAllText(a));
 				Assert.Equal("yz\r\n", File.ReadAllText(c));
+				ide.Type("v");                          // Shift-Ctrl-S saves all too
+				Ui.Run(() => ide.Do.M_select_tab(0, false));
+				ide.Key(Keys.Control | Keys.Shift | Keys.S);
+				Assert.Equal("wv{A} CLASS\r\nEND\r\n", File.ReadAllText(a));
 			}
 		}
 	
@@ -198,6 +202,7 @@ namespace IDE_AL4.Tests
 			string[] options = File.ReadAllLines(Path.Combine(dir, "Hello.options"));
 			Assert.Equal(9, options.Count(l => l.StartsWith("[")));
 			Assert.Contains("/src .", options);
+			Assert.Contains("/dst ./_Compiled_FPC_linux", options);
 		}
 	
 		[Fact]
