@@ -196,18 +196,19 @@ public class Methods_C_Menu_edit: Methods_C_Form {
                L_next_str=C_String_functions.M_TrimL( ((C_Ide_source)((C_Menu_edit)this.THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(L_Y + 1) );
                // The statement continues while the line ends with "(", "[" or ",". Otherwise it
                // also continues unless the next line begins with "[", "<", ";" or "." or a letter
-               // (a character whose lower and upper case differ), or with "--".
-               if( !( "([,".Contains( AL4_system.Single_symbol( L_s, L_s.Length - 1 ) ) ) && 
-                 ( "[<;.".Contains( AL4_system.Single_symbol( L_next_str, 0 ) ) || 
+               // (a character whose lower and upper case differ), or with "--". An empty next
+               // line does not end it, and an empty line does not hold it open.
+               if( !( "" != L_s && "([,".Contains( AL4_system.Single_symbol( L_s, L_s.Length - 1 ) ) ) && 
+                 ( "" != L_next_str && "[<;.".Contains( AL4_system.Single_symbol( L_next_str, 0 ) ) || 
                    !( C_String_functions.M_Lower( AL4_system.Single_symbol( L_next_str, 0 ) ).Equals( C_String_functions.M_Upper( AL4_system.Single_symbol( L_next_str, 0 ) ) ) ) || 
                    AL4_system.CompareSubstrWithStr( L_next_str, 0, 1, "--" ) == 0 ) )
                {
                    break;
                }
            }
-           // A blank last line is dropped so that the checks below see the real last line of the
+           // Blank last lines are dropped so that the checks below see the real last line of the
            // statement.
-           if( "".Equals( C_String_functions.M_Trim( X_Text.get_str(X_Text.Count - 1) ) ) )
+           while( "".Equals( C_String_functions.M_Trim( X_Text.get_str(X_Text.Count - 1) ) ) )
            {
                X_Text.Delete( X_Text.Count - 1 );
            }

@@ -250,7 +250,7 @@ namespace IDE_AL4.Tests
 		public void The_menu_editor_rewrites_the_popup_menu_it_edits()
 		{
 			string src = Address_form.Replace("END\r\n",
-				"OVERRIDE mouse_up :\r\n\tpopup_menu(Item(\"COPY\", \"Copy\").Hotkey(\"Ctrl+C\") Item(\"PASTE\", \"Paste\")) .\r\n\r\n" +
+				"OVERRIDE mouse_up :\r\n\tpopup_menu(Item(\"COPY\", \"Copy\").Hotkey(\"Ctrl+C\") Item(\"PASTE\", \"Paste\")) .\r\n\r\n\r\n" +
 				"OVERRIDE mouse_double_click :\r\n\tpopup_menu(Item(\"CUT\")) .\r\n\r\nEND\r\n");
 			string path = Ide.Temp_file("menus.al4", src);
 			using (Ide ide = new Ide(path)) {
@@ -264,9 +264,12 @@ namespace IDE_AL4.Tests
 					Assert.Equal(2, m.F_Top_level.Count);
 					Assert.Equal("\"Copy\"", Ide.Win(m.F_Edit_text).Text);
 				});
+				Func<string[]> menu = () => ide.Lines.Skip(line).Take(ide.Lines.FindIndex(line, l => l.EndsWith(" .")) - line + 1).Where(l => l != "").Select(l => l.Trim()).ToArray();
 				Ui.Run(() => Ide.Win(m.F_Edit_text).Text = "Copy all");
-				Assert.Equal(new[] { "popup_menu(", "\"\"\tItem(\t\"COPY\",", "\"Copy all\"", ").Hotkey(", "\"Ctrl+C\"", ")", "\"\"\tItem(\t\"PASTE\",", "\"Paste\"", ")) ." },
-					ide.Lines.Skip(line).Take(ide.Lines.FindIndex(line, l => l.EndsWith(" .")) - line + 1).Where(l => l != "").Select(l => l.Trim()));
+				Assert.Equal(new[] { "popup_menu(", "\"\"\tItem(\t\"COPY\",", "\"Copy all\"", ").Hotkey(", "\"Ctrl+C\"", ")", "\"\"\tItem(\t\"PASTE\",", "\"Paste\"", ")) ." }, menu());
+				// The second edit reads the written statement across its empty lines and replaces it whole.
+				Ui.Run(() => Ide.Win(m.F_Edit_text).Text = "Copy");
+				Assert.Equal(new[] { "popup_menu(", "\"\"\tItem(\t\"COPY\",", "\"Copy\"", ").Hotkey(", "\"Ctrl+C\"", ")", "\"\"\tItem(\t\"PASTE\",", "\"Paste\"", ")) ." }, menu());
 
 				// An Item with one argument is not understood: the caret is put on its line.
 				int bad = ide.Lines.FindIndex(l => l.Contains("popup_menu(Item(\"CUT\")"));
