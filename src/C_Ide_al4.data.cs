@@ -434,7 +434,7 @@ namespace AL4_project
             Result.F_Show_designer = false;
             Result.F_Designer = C_Designer.NoneObj_C_Designer.hard_link;
             Result.F_Report_editor = C_Report_editor.NoneObj_C_Report_editor.hard_link;
-            Result.F_show_diagrams = false;
+            Result.F_show_diagrams = true;
             Result.F_VDiag = C_View_diagram.NoneObj_C_View_diagram.hard_link;
             Result.F_Ignore_cs = false;
             Result.F_Errors_warnings = C_Show_errors.NoneObj_C_Show_errors.hard_link;

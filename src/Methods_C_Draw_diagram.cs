@@ -1385,14 +1385,14 @@ int result = default;
 int i;
 int j;
 result = 0;
-// Leading spaces and tabs are skipped, then digits are read until the first non-digit. The line is
-// cut at that point. If the first non-blank character is not a digit, the result is 0.
+// Leading spaces and tabs are skipped, then digits are read until a non-digit or the line's end. The
+// line is cut at that point. If the first non-blank character is not a digit, the result is 0.
 for (i = 0; i <= THIS.F_lines.get_str(THIS.F_lcur).Length-1; i += 1) {
 if ((--AL4_system.global_activity_counter) < 0) AL4_system.check_long_operation();
 if (!" \t".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), i)))
 for (j = i; j <= THIS.F_lines.get_str(THIS.F_lcur).Length; j += 1) {
 if ((--AL4_system.global_activity_counter) < 0) AL4_system.check_long_operation();
-if ("0123456789".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), j)))
+if (j < THIS.F_lines.get_str(THIS.F_lcur).Length && "0123456789".Contains(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), j)))
 result = result*10 + C_String_functions.M_Ord(AL4_system.Single_symbol(THIS.F_lines.get_str(THIS.F_lcur), j))-C_String_functions.M_Ord("0");
 else{
 ((C_Draw_diagram)This_obj).F_lines.set_str(THIS.F_lcur, AL4_system.Substring(THIS.F_lines.get_str(THIS.F_lcur), j, THIS.F_lines.get_str(THIS.F_lcur).Length-1));

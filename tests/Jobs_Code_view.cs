@@ -10,7 +10,8 @@ using Xunit;
 namespace IDE_AL4.Tests
 {
 	// Group C, code and view: completion and hints, navigation, the class index, the display
-	// and its View toggles, other languages' syntax, the interface language, font and size, About.
+	// and its View toggles, other languages' syntax, the diagram viewer, the interface language,
+	// font and size, About.
 	public class Jobs_Code_view
 	{
 		const string Shape =
@@ -269,6 +270,27 @@ namespace IDE_AL4.Tests
 				} finally {
 					if (!was) ide.Menu("V_IN_LONG_COMMENTS");
 				}
+			}
+		}
+
+		// J29: a //[diagram:name] line under the mouse opens name.dia beside the source in the viewer
+		[Fact]
+		public void The_mouse_on_a_diagram_marker_opens_the_diagram_in_the_viewer()
+		{
+			string dir = Dir("j29");
+			Write(dir, "flow.dia", "R X64 Y32 W160 H32 E\"Start\" F3\r\nV X144 Y64 W0 H32\r\n");
+			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape))) {
+				// The pointer in the middle of line 7, the marker's line.
+				Ui.Run(() => Ide.Raise(ide.Editor, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * 7.5), 0)));
+				C_View_diagram v = Ui.Run(() => (C_View_diagram)ide.Obj.F_VDiag.Obj);
+				Ui.Run(() => {
+					Assert.True(v.Do.M_Visible());
+					C_Draw_diagram d = (C_Draw_diagram)v.F_Painter.Obj;
+					C_Draw_diagram.St_figure box = (C_Draw_diagram.St_figure)d.F_Figure.get_obj(0).Obj, line = (C_Draw_diagram.St_figure)d.F_Figure.get_obj(1).Obj;
+					// Numbers that end a line are read whole: the box's colour 3, the line's height.
+					Assert.Equal(C_Draw_diagram.M_color_by_index(3), box.f_Background);
+					Assert.Equal(4, ((C_Geometry.St_rect)line.f_Bounds.Obj).f_Height);
+				});
 			}
 		}
 
