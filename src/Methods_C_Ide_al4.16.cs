@@ -296,9 +296,9 @@ if (_tmp4)
 Object_assign_hard(ref VAR_Mouse2, THIS.Do.M_mouse().Obj);
 Object_assign_hard(ref VAR_Bounds, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Bounds().Obj);
 Object_assign_hard(ref VAR_VA, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Visible_area().Obj);
-// The row is the pointer Y relative to the editor, plus the scroll offset, divided by the line
-// height and rounded down, so the whole height of a line is that line.
-VAR_Grid_pos = (int)Floor(Safe_div(((C_Geometry.St_point)VAR_Mouse2.Obj).f_Y - ((C_Geometry.St_point)((C_Geometry.St_rect)VAR_Bounds.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_point)((C_Geometry.St_rect)VAR_VA.Obj).f_Loc.Obj).f_Y, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).F_Line_height));
+// The row is computed the same way as in M_mouse_selection: pointer Y relative to the editor, plus
+// the scroll offset, divided by the line height.
+VAR_Grid_pos = RealAsInt(Safe_div(((C_Geometry.St_point)VAR_Mouse2.Obj).f_Y - ((C_Geometry.St_point)((C_Geometry.St_rect)VAR_Bounds.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_point)((C_Geometry.St_rect)VAR_VA.Obj).f_Loc.Obj).f_Y, ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).F_Line_height));
 VAR_Txt = ((C_Ide_source)THIS.Do.M_Current_source().Obj).F_Text.get_str(VAR_Grid_pos);
 if (VAR_Txt.Contains("//[diagram:"))
 {

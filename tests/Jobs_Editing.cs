@@ -27,7 +27,7 @@ namespace IDE_AL4.Tests
 		static void Click_editor(Ide ide, int x, int line)
 		{
 			Ui.Run(() => {
-				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, (int)(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * (line + 0.5)), 0);
+				MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x, AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * (line + 0.5)), 0);
 				foreach (string name in new[] { "OnMouseDown", "OnMouseUp" }) Ide.Raise(ide.Editor, name, e);
 			});
 		}

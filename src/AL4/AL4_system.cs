@@ -98,7 +98,8 @@ namespace AL4
 		public static double Safe_div(double a, double b) { return b == 0 ? 0 : a / b; }
 		public static int Safe_div_int(int a, int b) { return b == 0 ? 0 : a / b; }
 		public static int Safe_rest(int a, int b) { return b == 0 ? 0 : a % b; }
-		public static int RealAsInt(double d) { return (int)Math.Round(d, MidpointRounding.AwayFromZero); }
+		// A real taken as an integer drops its fraction (M_mod and the editor's mouse rows count on it)
+		public static int RealAsInt(double d) { return (int)d; }
 		public static int imax(int a, int b) { return a > b ? a : b; }
 		public static long imax(long a, long b) { return a > b ? a : b; }
 		public static int imin(int a, int b) { return a < b ? a : b; }
