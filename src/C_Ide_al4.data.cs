@@ -149,8 +149,8 @@ namespace AL4_project
 
         /// <summary>
         /// Rows 0 to 47 are the C_Form fields, 48 to 170 this form's own, 171 its DATA; the count
-        /// matches the info switch in C_Ide_al4.cs. F_Ignore_cs and F_Errors_warnings, used only by
-        /// the debugger, have no row there. Rows 108, 125 and 156 (a real, an int, an int) belong to
+        /// matches the info switch in C_Ide_al4.cs. F_Ignore_cs, used only by the debugger, and
+        /// F_Errors_warnings have no row there. Rows 108, 125 and 156 (a real, an int, an int) belong to
         /// no field the code reads, so no field is declared for them and their name is "".
         /// </summary>
         public override int RTTI_object_field_count()

@@ -102,6 +102,7 @@ namespace AL4_project
 				AL4_object.Object_assign_hard(ref THIS.F_class_w, C_Class_wizard.NoneObj_C_Class_wizard);
 				AL4_object.Object_assign_hard(ref THIS.F_project_w, C_Project_wizard.NoneObj_C_Project_wizard);
 				AL4_object.Object_assign_hard(ref THIS.F_about, C_About.NoneObj_C_About);
+				AL4_object.Object_assign_hard(ref THIS.F_Errors_warnings, C_Show_errors.NoneObj_C_Show_errors);
 				AL4_object.Object_assign_hard(ref THIS.F_numbers_font, C_Font.NoneObj_C_Font);
 				AL4_object.Object_assign_hard(ref THIS.F_text_font, C_Font.NoneObj_C_Font);
 				AL4_object.Object_assign_hard(ref THIS.F_caret_pos, C_Geometry.St_point.NoneObj_St_point);

@@ -268,6 +268,9 @@ namespace AL4_project
                         case "E_GOTO":
                             THIS.Do.M_show_goto_dialog();
                             break;
+                        case "E_CASE1FIND":
+                            THIS.Do.M_change_case_find_forward();
+                            break;
                         case "E_RECORD":
                             THIS.Do.M_record_macro();
                             break;
@@ -546,6 +549,63 @@ namespace AL4_project
                             // The modal result goes to M_answer. This runs on every open, not only
                             // the first.
                             THIS.Do.M_answer(((C_About)((C_Ide_al4)THIS.hard_link.Obj).F_about.Obj).Do.M_Show_modal(THIS.hard_link));
+                            break;
+                        case "P_COMPILE":
+                            // The chosen compile command (Cancel does nothing) is started after the
+                            // errors window, opened as for P_ERRORS, is told to search the
+                            // command's folder for its "compiled" folders.
+                            if (!((C_Dialog_file)((C_Ide_al4)THIS.hard_link.Obj).F_Open_proj.Obj).Do.M_Select_file()) break;
+                            path = ((C_Dialog_file)((C_Ide_al4)THIS.hard_link.Obj).F_Open_proj.Obj).F_Filename;
+                            goto case "P_ERRORS";
+                        case "P_ERRORS":
+                            // The errors window is created only once and then reused, like the
+                            // about box.
+                            if (AL4_system.Is_none(((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings))
+                            {
+                                AL4_object.Object_assign_hard(ref ((C_Ide_al4)THIS.hard_link.Obj.write).F_Errors_warnings, C_Show_errors.New().Obj);
+                                AL4_object.Object_assign_weak(ref ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj.write).F_Screen_, ((C_Ide_al4)THIS.hard_link.Obj).F_Screen_.Obj);
+                                AL4_object.Object_assign_weak(ref ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj.write).F_Ide_, THIS.hard_link.Obj);
+                                ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj).Do.CONSTRUCT();
+                            }
+                            ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj).Do.M_Show();
+                            if (!"".Equals(path))
+                            {
+                                ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj.write).F_Compiled_p = C_File_path.M_Extract_path(path) + "*";
+                                AL4_object.Object_assign_hard(ref ((C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj.write).F_Time_compile_start, C_Date_time.M_Now().Obj);
+                                C_System_functions.M_Start_program(path, "");
+                            }
+                            break;
+                        case "P_NEXTERR":
+                        case "P_PREVERR":
+                        case "P_NEXTERRONLY":
+                        case "P_PREVERRONLY":
+                            // The shown messages (f_Place >= 0) lie on the rows in their order, each
+                            // after a blank row of its own, so the selected row belongs to the last
+                            // one whose first row is at most one below it. The nearest error (or
+                            // warning, but for the *ONLY items) after or before that message becomes
+                            // the selected row, as a click makes it, and the selection change takes
+                            // the editor there through M_jump_to_error_warn. Past either end x stays
+                            // -1 and nothing moves.
+                            if (AL4_system.Is_none(((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings)) break;
+                            C_Show_errors errors = (C_Show_errors)((C_Ide_al4)THIS.hard_link.Obj).F_Errors_warnings.Obj;
+                            C_Paint_table messages = (C_Paint_table)errors.F_Messages.Obj;
+                            x = -1;
+                            tm = -1;
+                            for (int i = 0; i < errors.F_All_messages.Count; i++)
+                            {
+                                C_Show_errors.St_message msg = (C_Show_errors.St_message)errors.F_All_messages.get_obj(i).Obj;
+                                bool wanted = msg.f_Is_error || (msg.f_Is_warning && !C_String_functions.M_Ending(item, "ONLY"));
+                                if (msg.f_Place < 0) continue;
+                                if (msg.f_Place <= messages.F_Selection.get_int(0) + 1) { if (C_String_functions.M_Starting(item, "P_PREV")) x = tm; }
+                                else if (x < 0 && wanted && C_String_functions.M_Starting(item, "P_NEXT")) x = (int)msg.f_Place;
+                                if (wanted) tm = (int)msg.f_Place;
+                            }
+                            if (x < 0) break;
+                            messages.F_Selection.Clear();
+                            ((C_Paint_table)errors.F_Messages.Obj.write).F_Selection.Add(x);
+                            if (x < messages.Do.M_Top_line() || x >= messages.Do.M_Top_line() + messages.Do.M_Lines_visible()) messages.Do.M_Set_top_line(x);
+                            messages.Do.M_Invalidate_all();
+                            messages.Do.M_Set_current_line(x);
                             break;
                         // An empty alias is treated as a no-op, so it does not show the
                         // not-implemented message.

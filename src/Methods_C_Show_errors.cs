@@ -242,7 +242,7 @@ namespace AL4_project {
         // Keep the current report when it still exists, is no older than this file and has the
         // same size. Otherwise this folder's report takes over. With several candidate folders per
         // tick, a newer or resized report replaces the one found earlier.
-        if (( ( ( (!"".Equals( ((C_Show_errors)THIS.hard_link.Obj).F_Path_compiler_messages ) && C_File_path.M_Directory_exists( ((C_Show_errors)THIS.hard_link.Obj).F_Path_compiler_messages ) ) && (C_Date_time.M_Compare( ((C_Show_errors)THIS.hard_link.Obj).F_Time_messages_changed, time ) <= (double)0) ) && ( ((C_Show_errors)THIS.hard_link.Obj).F_Size_messages == (long)System.Math.Truncate(((C_File_path.St_file_detail)det.Obj).f_Size) ) ))) return;
+        if (( ( ( (!"".Equals( ((C_Show_errors)THIS.hard_link.Obj).F_Path_compiler_messages ) && C_File_path.M_Directory_exists( ((C_Show_errors)THIS.hard_link.Obj).F_Path_compiler_messages ) ) && (C_Date_time.M_Compare( ((C_Show_errors)THIS.hard_link.Obj).F_Time_messages_changed, time ) >= (double)0) ) && ( ((C_Show_errors)THIS.hard_link.Obj).F_Size_messages == (long)System.Math.Truncate(((C_File_path.St_file_detail)det.Obj).f_Size) ) ))) return;
         ((C_Show_errors)THIS.hard_link.Obj.write).F_Path_compiler_messages = C_File_path.M_Extract_path( path_dir );
         ((C_Show_errors)THIS.hard_link.Obj.write).F_Compiled_p = ((C_Show_errors)THIS.hard_link.Obj).F_Path_compiler_messages;
         AL4.AL4_object.Object_assign_hard( ref ((C_Show_errors)THIS.hard_link.Obj.write).F_Time_messages_changed, C_Date_time.M_Date_time( ((C_File_path.St_file_detail)det.Obj).f_Modified ).Obj );

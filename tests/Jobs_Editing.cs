@@ -242,6 +242,7 @@ namespace IDE_AL4.Tests
 				ide.Key(Keys.Control | Keys.F3);
 				Assert.Equal("\tx = Abc", ide.Lines[5]);
 				Assert.Equal(new[] { 6, 1 }, new[] { ide.Source.F_Y_pos, ide.Source.F_X_start });
+				ide.Menu("E_CASE1FIND"); Assert.Equal("\taBC = 3 .", ide.Lines[6]);   // the Edit menu item does the same
 			}
 		}
 

@@ -201,6 +201,43 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
+		public void J3_compile_lists_the_messages_and_the_next_and_previous_items_go_to_them()
+		{
+			string dir = Path.Combine(Ide.Home, "compile");
+			if (Directory.Exists(dir)) Directory.Delete(dir, true);
+			Directory.CreateDirectory(dir);
+			string source = Path.Combine(dir, "Counter.al4");
+			File.WriteAllLines(source, new[] { "/*", "", "CLASS {Counter}, UNTESTED:" }.Concat(Enumerable.Range(4, 16).Select(i => "// " + i)).Concat(new[] { "END", "", "*/" }));
+			// A compile command as the wizard writes one; its compiler (the host's) writes the report into Compiled_C#.
+			string command = Path.Combine(dir, "_C#.cmd");
+			File.WriteAllText(command, "#!/bin/sh\ncd \"$(dirname \"$0\")\" && mkdir -p Compiled_C# && echo '<html><body>[W] Counter.al4 12/5: {Counter} y is not used<br><br>[E] Counter.al4 15/2: {Counter} unknown x</body></html>' >Compiled_C#/Compiler_messages.html\n");
+			System.Diagnostics.Process.Start("chmod", "+x " + command).WaitForExit();
+			using (Ide ide = new Ide(source)) {
+				Ui.Choose_file(command);
+				ide.Menu("P_COMPILE");
+				C_Show_errors errors = (C_Show_errors)ide.Obj.F_Errors_warnings.Obj;
+				C_Paint_table rows = (C_Paint_table)errors.F_Messages.Obj;
+				Func<string, bool> shown = text => Ui.Run(() => Enumerable.Range(0, rows.Do.M_Count()).Any(r => rows.Do.M_(r, 0) == text));
+				for (int i = 0; i < 50 && !shown("[E] Counter.al4 15/2: {Counter} unknown x"); i++) Ui.Run(() => Ui.Pump(100));
+				Assert.True(shown("[W] Counter.al4 12/5: {Counter} y is not used"));
+				Assert.Equal("Errors: 1 Warnings: 1", Ui.Run(() => ((C_Label)errors.F_Label_count.Obj).Do.M_Text()));
+				ide.Menu("P_NEXTERRONLY");                  // skips the warning
+				Assert.Equal(new[] { 14, 1 }, new[] { ide.Source.F_Y_pos, ide.Source.F_X_pos });
+				ide.Menu("P_PREVERR");
+				Assert.Equal(new[] { 11, 4 }, new[] { ide.Source.F_Y_pos, ide.Source.F_X_pos });
+				ide.Menu("P_PREVERRONLY");                  // no error before it: nothing moves
+				Assert.Equal(11, ide.Source.F_Y_pos);
+				ide.Menu("P_NEXTERR");
+				Assert.Equal(14, ide.Source.F_Y_pos);
+				File.WriteAllText(command, File.ReadAllText(command).Replace("15/2", "16/2"));   // compiled again, a report of the same size
+				Ui.Choose_file(command);
+				ide.Menu("P_COMPILE");
+				for (int i = 0; i < 50 && !shown("[E] Counter.al4 16/2: {Counter} unknown x"); i++) Ui.Run(() => Ui.Pump(100));
+				Assert.True(shown("[E] Counter.al4 16/2: {Counter} unknown x"));
+			}
+		}
+	
+		[Fact]
 		public void J5_recent_files_lists_closed_files_and_opens_them()
 		{
 			string a = Ide.Temp_file("recent_a.al4", "A\r\n"), b = Ide.Temp_file("recent_b.al4", "B\r\n"), gone = Ide.Temp_file("recent_gone.al4", "");
