@@ -85,6 +85,21 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void The_main_windows_navigation_buttons_lie_inside_it()
+		{
+			using (Ide ide = new Ide()) {
+				Ui.Run(() => {
+					foreach (Ref_obj b in new[] { ide.Obj.F_b_back, ide.Obj.F_b_jump, ide.Obj.F_b_forw }) {
+						Control c = Ide.Win(b);
+						Rectangle r = c.Bounds;
+						r.Offset(c.Parent.Location);
+						Assert.True(c.FindForm().ClientRectangle.Contains(r), c.Text + " " + r + " in " + c.FindForm().ClientRectangle);
+					}
+				});
+			}
+		}
+
+		[Fact]
 		public void A_paintbox_shows_what_the_form_paints()
 		{
 			Ui.Run(() => {

@@ -346,6 +346,24 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void The_report_editors_fields_lie_each_in_a_place_of_its_own()
+		{
+			string path = Ide.Temp_file("sales_fields.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
+				Ui.Run(() => {
+					AL4Column col = (AL4Column)Ide.Win(r.F_Edit_value_cell).Parent;
+					Control[] shown = col.Child_controls.Where(c => c.Visible).ToArray();
+					Assert.Contains(Ide.Win(r.F_Margin_left), shown);   // the band's custom margins show their fields
+					Func<Control, string> at = c => ((C_Control)((Ref_obj)c.Tag).Obj).F_Alias + " " + c.Bounds;
+					foreach (Control a in shown) foreach (Control b in shown)
+						Assert.False(a != b && a.Bounds.IntersectsWith(b.Bounds), at(a) + " / " + at(b));
+				});
+			}
+		}
+
+		[Fact]
 		public void The_report_menu_adds_duplicates_moves_deletes_and_restores_cells()
 		{
 			string path = Ide.Temp_file("sales_menu.al4", Sales_report);

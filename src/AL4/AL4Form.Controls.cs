@@ -109,6 +109,7 @@ namespace AL4
 			Button c = new Button();
 			c.AutoSize     = true;
 			c.AutoSizeMode = AutoSizeMode.GrowOnly;
+			c.Size         = Size.Empty;   // autosized (C_AL4_form.M_Is_autosized_control), it fits its caption; GrowOnly keeps the 75 x 23 it starts with
 			c.UseVisualStyleBackColor = true;
 			c.Text         = caption_of(b);
 			int h = add_control(form, b, c);
@@ -343,10 +344,12 @@ namespace AL4
 			Control c = descriptor(ctl) as Control;
 			if(c==null) return;
 			AL4Column col = c.Parent as AL4Column;
+			bool change = col!=null && h!=col.Hidden_controls.Contains(c);
 			if(col!=null) {
 				if(h && !col.Hidden_controls.Contains(c)) col.Hidden_controls.Add(c);
 				if(!h) col.Hidden_controls.Remove(c);
 			}
+			if(change) Adjust_control_location(col);   // a control shown or hidden takes or gives up its place in the column, before it shows
 			c.Visible = !h;
 		}
 		public static void Do_Invalidate_picture(int h) {

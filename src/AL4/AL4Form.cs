@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using AL4_project;
@@ -100,13 +101,19 @@ namespace AL4
 		}
 		// The AL4 layout (C_Form.M_Do_adjust_controls) places the column's controls through
 		// Do_Set_control_pos/size; the guard keeps the resizes it causes from starting it again.
+		// It puts a field beside its label where the label stood before the pass (it moves the
+		// controls only at its end), so the pass runs again, at most once a control, until none moves.
 		public static void Adjust_control_location(AL4Column c) {
 			if(!c.auto_arrange || c.suspend_count!=0 || c.adjusting_controls) return;
 			AL4Form f = c.Parent as AL4Form;
 			if(f==null || f.destroyed || f.AL4Object==null) return;
 			c.adjusting_controls = true;
 			try {
-				C_Form.M_Do_adjust_controls(f.AL4Object, c.Handle_column);
+				for(int pass = 0; pass<=c.Child_controls.Count; pass++) {
+					List<Rectangle> was = c.Child_controls.ConvertAll(x => x.Bounds);
+					C_Form.M_Do_adjust_controls(f.AL4Object, c.Handle_column);
+					if(was.SequenceEqual(c.Child_controls.ConvertAll(x => x.Bounds))) break;
+				}
 			} finally { c.adjusting_controls = false; }
 		}
 		// Index of a character given by logical line (as in Lines) and column, clamped to the text.
