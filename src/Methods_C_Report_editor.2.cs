@@ -338,7 +338,7 @@ namespace AL4_project
             // The preview column uses default sizes again, with 0 passed where the other columns
             // pass 3 and 1.
             AL4.AL4_object.Object_assign_hard(ref sizes_col3, C_Form.M_DEFAULT_SIZES().Obj);
-            THIS.Do.M_new_column("COL_REPORT", 0, sizes_col3);
+            THIS.Do.M_new_column("COL_PREVIEW", 0, sizes_col3);
             AL4.AL4_object.Object_assign_hard_noincref(ref ((C_Report_editor)THIS.hard_link.Obj.write).F_Report_show       , C_Paintbox.M_New_paintbox(THIS.hard_link, "REPORT_SHOW","").Obj);
                 // Anchoring the paint box to the bottom makes the preview stretch with the window
                 // height.

@@ -364,6 +364,22 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void The_report_preview_takes_the_width_a_wider_window_gives()
+		{
+			string path = Ide.Temp_file("sales_wide.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
+				Ui.Run(() => {
+					Control preview = Ide.Win(r.F_Report_show);
+					Form f = preview.FindForm();
+					f.Width += 400;
+					Assert.InRange(preview.Parent.Left + preview.Right, f.ClientSize.Width - 20, f.ClientSize.Width);
+				});
+			}
+		}
+
+		[Fact]
 		public void The_report_menu_adds_duplicates_moves_deletes_and_restores_cells()
 		{
 			string path = Ide.Temp_file("sales_menu.al4", Sales_report);
