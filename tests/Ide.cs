@@ -161,19 +161,7 @@ namespace IDE_AL4.Tests
 		}
 
 		// A chosen menu item, as the popup menu delivers it.
-		public void Menu(string alias)
-		{
-			Ui.Run(() => {
-				C_Form f = Obj;
-				f.Do.M_operation_started(20, Form);
-				try {
-					f.F_menu_alias = alias;
-					try { f.Do.M_menu_item(); } finally { f.F_menu_alias = ""; }
-				} catch (Stop) { }
-				f.Do.M_operation_ended(20);
-				Ui.Pump(50);
-			});
-		}
+		public void Menu(string alias) { Menu(Form, alias); }
 
 		// A chosen item of another form's popup menu (a designer, a dialog), as the popup menu delivers it.
 		public static void Menu(Ref_obj form, string alias)
