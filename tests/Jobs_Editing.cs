@@ -372,6 +372,35 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void Keys_reach_the_editor_after_a_menu_and_the_find_dialog_each_time_it_is_shown()
+		{
+			using (Ide ide = Open("focus.al4", "FUNCTION Main :", "\tabc = 1 ."))
+			{
+				Form main = Ui.Run(() => (Form)AL4Form.All_descriptors[ide.Obj.F_Handle]);
+				ide.Caret(3, 0);
+				Ui.Run(() => {
+					ide.Editor.Focus();
+					Button edit = (Button)Ide.Win(ide.Obj.F_Edit_menu);
+					edit.Focus();                      // the button takes the focus when it is pressed
+					edit.PerformClick();
+					MenuPanel menu = main.Controls.OfType<MenuPanel>().Last();
+					menu.AllItemsList[menu.AliasesList.IndexOf("E_DUP")].PerformClick();
+				});
+				Assert.Equal("FUNCTION Main :", ide.Lines[4]);
+				Assert.True(Ui.Run(() => ide.Editor.Focused));
+
+				for (int shown = 0; shown < 2; shown++) {
+					ide.Key(Keys.Control | Keys.F);
+					Ui.Run(() => Ui.Pump(50));
+					C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
+					Assert.True(Ui.Run(() => Ide.Win(find.F_Search).Focused));
+					Ui.Run(() => find.Do.M_Hide());   // as Escape does
+					Assert.True(Ui.Run(() => ide.Editor.Focused));
+				}
+			}
+		}
+
+		[Fact]
 		public void J17_go_to_line_absolute_relative_and_out_of_range()
 		{
 			using (Ide ide = Open("goto.al4", "FUNCTION Main :", "\tx = 1 ."))

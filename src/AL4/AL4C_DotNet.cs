@@ -599,6 +599,14 @@ namespace AL4
 		public bool            track_submenu;
 		public List<String>    AliasesList = new List<String>();
 		public List<ToolStripItem> AllItemsList = new List<ToolStripItem>();
+		public Control         Opener, Focus_back;
+
+		// As on Windows, the focus goes back to the control that had it before the menu was opened,
+		// before the command runs (a window the command opens then takes it).
+		void Give_focus_back(AL4Form AL4F) {
+			if(Focus_back==null || Focus_back.IsDisposed || !Focus_back.CanFocus || AL4F.ActiveControl!=Opener) return;
+			if(Form.ActiveForm==AL4F || (Form.ActiveForm==null && AL4F.ContainsFocus)) Focus_back.Focus();
+		}
 
 		public void Item_clicked(Object Sender, EventArgs E) {
 			// Separators and other non-menu items are ignored. The item Tag holds its alias
@@ -611,6 +619,7 @@ namespace AL4
 			// disappears before the handler runs.
 			AL4Form.invalidate_all(AL4F);
 			System.Windows.Forms.Application.DoEvents();
+			Give_focus_back(AL4F);
 			C_Form     Form        = (AL4_project.C_Form)AL4F.AL4Object.Obj;
 			Form.Do.M_operation_started(20, Form.hard_link);
 				try {
@@ -675,6 +684,7 @@ namespace AL4
 			// or clicking outside, runs the menu event with an empty alias.
 			if(S.CloseReason==ToolStripDropDownCloseReason.ItemClicked) return;
 			AL4Form    AL4F        = AL4Form.Parent_form(this);
+			Give_focus_back(AL4F);
 			C_Form     Form        = (AL4_project.C_Form)AL4F.AL4Object.Obj;
 			Form.Do.M_operation_started(20, Form.hard_link);
 			try {

@@ -428,6 +428,8 @@ namespace AL4
 			mp.Parent        = f;
 			mp.MenuObject    = new ContextMenuStrip();
 			mp.track_submenu = ((C_Form)f.AL4Object.Obj).F_tracking_menu_sel;
+			mp.Opener        = f.ActiveControl;
+			mp.Focus_back    = (mp.Opener is Button) ? f.Focus_left : mp.Opener;   // a button took the focus when it was pressed
 
 			Stack<ToolStripItemCollection> outer = new Stack<ToolStripItemCollection>();
 			ToolStripItemCollection items = mp.MenuObject.Items;

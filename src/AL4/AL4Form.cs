@@ -29,8 +29,10 @@ namespace AL4
 		public double                 Mouse_wheel_vertical;
 		public double                 Mouse_wheel_horizontal;
 		public AL4Column              Current_column;   // Column that receives the next Do_Create_* control
+		public Control                Focus_left;       // The control that last lost the focus; a popup menu gives it back
 		bool                          destroyed;        // Set before Dispose, so events raised while disposing reach no AL4 object
 		bool                          closing_by_program;
+		bool                          shown_once;       // Windows Forms raises Shown only the first time; an AL4 form is told of every show
 
 		public static List<object>    All_descriptors = new List<object>{ null };
 		public static List<BitmapEx>  All_bitmaps     = new List<BitmapEx>{ null };
@@ -251,6 +253,8 @@ namespace AL4
 			Run_event(event_source(sender), 24, null, (Action<C_Form>)(f => f.Do.M_enter()));
 		}
 		static void Control_leave(object sender, EventArgs e) {
+			AL4Form af = Parent_form((Control)sender);
+			if(af!=null) af.Focus_left = (Control)sender;
 			Run_event(event_source(sender), 24, null, (Action<C_Form>)(f => f.Do.M_leave()));
 		}
 
@@ -345,6 +349,7 @@ namespace AL4
 		//-----------------------------------------------------------------------------
 
 		void Form_shown(object sender, EventArgs e) {
+			shown_once = true;
 			Adjust_columns_docking();   // a form shown at the size it was made with has had no Resize to lay out its columns
 			Run_event(this, 9, null, (Action<C_Form>)(f => f.Do.M_shown()));
 		}
@@ -505,6 +510,7 @@ namespace AL4
 			f.button_in_taskbar = false;   // M_Set_main_form_handle gives the main form its button
 			f.ShowInTaskbar     = false;
 			f.Shown       += f.Form_shown;
+			f.VisibleChanged += (s, e) => { if(f.Visible && f.shown_once && !f.destroyed) f.BeginInvoke((EventHandler)f.Form_shown, f, EventArgs.Empty); };
 			f.Activated   += f.Form_activated;
 			f.Deactivate  += f.Form_deactivate;
 			f.Resize      += f.Form_resize;
@@ -549,7 +555,15 @@ namespace AL4
 				f.Show();
 			} else {
 				f.Hidden = true;
+				bool was_active = Do_Is_form_active(h);
 				f.Hide();
+				// As Windows does for a hidden active window, the main window takes the activation
+				// back (an X display without a window manager leaves the keys with no window)
+				AL4Form main = descriptor(Main_form_handle) as AL4Form;
+				if(was_active && main!=null && main!=f && main.Visible && main.Enabled) {
+					main.Activate();
+					if(main.ActiveControl!=null) main.ActiveControl.Focus();   // X gives the keys to a window only so
+				}
 			}
 		}
 		// Blocks until M_Set_modal_result hides the dialog; the answer goes back in C_Form.F_Answer.
