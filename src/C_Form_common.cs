@@ -6,10 +6,10 @@ namespace AL4_project
 {
     /// <summary>
     /// Base form of the debugger and the error list windows, with the fields their initialisation
-    /// sets. The static functions hold the common behaviour Methods_C_Dialog_common calls: custom
-    /// colours, table styling, hints in a P_HINTS paintbox, focus frames around paint-lines
-    /// controls, wheel scrolling and the default and cancel keys; they take the form or control as
-    /// a parameter.
+    /// sets. The static functions hold the common behaviour Methods_C_Form_common and
+    /// Methods_C_Dialog_common call: custom colours, table styling, hints in a P_HINTS paintbox,
+    /// focus frames around paint-lines controls, wheel scrolling and the default and cancel keys;
+    /// they take the form or control as a parameter.
     /// </summary>
     public class C_Form_common : C_Form
     {
@@ -79,6 +79,10 @@ namespace AL4_project
         public override Ref_obj NONE_obj_instance()
         {
             return NoneObj_C_Form_common.hard_link;
+        }
+        public new Methods_C_Form_common Do
+        {
+            get { return (Methods_C_Form_common)DO; }
         }
 
         /// <summary>
@@ -302,5 +306,6 @@ namespace AL4_project
     {
         public Noneclass_C_Form_common(C_Form_common obj_this) : base(obj_this) { }
         public override void Erase() { }
+        public override void M_Set_size_min(int X_W, int X_H) { }
     }
 }
