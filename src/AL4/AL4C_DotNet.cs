@@ -605,7 +605,7 @@ namespace AL4
 		// before the command runs (a window the command opens then takes it).
 		void Give_focus_back(AL4Form AL4F) {
 			if(Focus_back==null || Focus_back.IsDisposed || !Focus_back.CanFocus || AL4F.ActiveControl!=Opener) return;
-			if(Form.ActiveForm==AL4F || (Form.ActiveForm==null && AL4F.ContainsFocus)) Focus_back.Focus();
+			if(AL4Form.Do_Is_form_active(((C_Form)AL4F.AL4Object.Obj).F_Handle)) Focus_back.Focus();
 		}
 
 		public void Item_clicked(Object Sender, EventArgs E) {
