@@ -412,6 +412,11 @@ namespace AL4_project
             int k = Info_index(index);
             return k < 0 ? base.RTTI_object_set_bool(index, Value, Index_in_array) : Info_set(k, Value);
         }
+        public override bool RTTI_object_set_byte(int index, byte Value, int Index_in_array)
+        {
+            int k = Info_index(index);
+            return k < 0 ? base.RTTI_object_set_byte(index, Value, Index_in_array) : Info_set(k, (int)Value);
+        }
         public override bool RTTI_object_set_int(int index, int Value, int Index_in_array)
         {
             int k = Info_index(index);

@@ -350,6 +350,27 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void A_cells_Wrap_and_Align_are_kept_shown_again_and_written()
+		{
+			string path = Ide.Temp_file("sales_wrap.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)ide.Obj.F_Report_editor.Obj);
+				Func<Ref_obj, ComboBox> combo = c => (ComboBox)Ide.Win(c);
+				Ui.Run(() => combo(r.F_Selector).SelectedIndex = 3);
+				Ui.Run(() => combo(r.F_Wrapping_text).SelectedIndex = 1);   // WRAP_WORDS, as the user picks it
+				Ui.Run(() => combo(r.F_Align_text).SelectedIndex = 1);      // RIGHT
+				Ui.Run(() => combo(r.F_Selector).SelectedIndex = 1);
+				Ui.Run(() => combo(r.F_Selector).SelectedIndex = 3);        // the cell again shows its choices
+				Assert.Equal(new[] { 1, 1 }, Ui.Run(() => new[] { combo(r.F_Wrapping_text).SelectedIndex, combo(r.F_Align_text).SelectedIndex }));
+				ide.Key(Keys.Control | Keys.S);
+				string[] saved = File.ReadAllLines(path);
+				Assert.Contains("\tWrapping('WRAP_WORDS', FALSE, FALSE)", saved);
+				Assert.Contains(saved, l => l.StartsWith("\tAlign('RIGHT', "));
+			}
+		}
+
+		[Fact]
 		public void The_report_editors_fields_lie_each_in_a_place_of_its_own()
 		{
 			string path = Ide.Temp_file("sales_fields.al4", Sales_report);
