@@ -139,8 +139,9 @@ namespace AL4_project
 
         /// <summary>
         /// The .NET encoding for an AL4 encoding index (order of C_String_functions.Names_E_encoding:
-        /// DEFAULT, ASCII, UTF8, UTF16, UTF16_BIG, UTF7, UTF32, UTF32_BIG); DEFAULT is the ANSI code
-        /// page (C_Text_file.Ansi). None of them writes a preamble by itself; M_Write_bom does that.
+        /// DEFAULT, ASCII, UTF8, UTF16, UTF16_BIG, UTF7, UTF32, UTF32_BIG); DEFAULT is the system code
+        /// page, UTF-8 included, or the ANSI one where that is ASCII (Mono without a locale). None of
+        /// them writes a preamble by itself; M_Write_bom does that.
         /// </summary>
         public static System.Text.Encoding M_dotnet_encoding(byte X_E)
         {
@@ -153,7 +154,7 @@ namespace AL4_project
                 case 5: return System.Text.Encoding.UTF7;
                 case 6: return new System.Text.UTF32Encoding(false, false);
                 case 7: return new System.Text.UTF32Encoding(true, false);
-                default: return C_Text_file.Ansi();
+                default: return System.Text.Encoding.Default.CodePage == 65001 ? System.Text.Encoding.Default : C_Text_file.Ansi();
             }
         }
 

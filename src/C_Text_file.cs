@@ -13,8 +13,8 @@ namespace AL4_project
     /// read in F_Encoding, where DEFAULT means UTF-8 when the bytes are valid UTF-8, else ANSI.
     /// Lines may end with CR LF, LF or CR; a last line ending adds no empty line.
     /// Writing: every line ends with CR LF (LF for M_Unix_text_save); UTF-16 and UTF-32 files
-    /// start with a byte order mark, UTF-8 and ANSI files do not; DEFAULT writes in the ANSI
-    /// code page.
+    /// start with a byte order mark, UTF-8 and ANSI files do not; DEFAULT writes in the system
+    /// code page (UTF-8 in a UTF-8 locale; the ANSI one where that is ASCII).
     /// </summary>
     public class C_Text_file : AL4_object
     {

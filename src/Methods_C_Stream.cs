@@ -168,7 +168,8 @@ namespace AL4_project
         /// <summary>
         /// Reads up to the next LF (in code units of the current encoding), decodes the line and
         /// leaves the position after the LF. A CR before the LF is dropped. At the end of the
-        /// stream the rest is returned, and "" once nothing is left.
+        /// stream the rest is returned, and "" once nothing is left. DEFAULT is read in the ANSI
+        /// code page (C_Text_file.Ansi), as 8-bit text that is not UTF-8 is.
         /// </summary>
         public virtual string M_Get_line()
         {
@@ -204,7 +205,7 @@ namespace AL4_project
                 if (chunk < ((C_Stream)THIS.hard_link.Obj).F_size_line_buf) chunk *= 2;
             }
             THIS.Do.M_Set_pos(start + used, 0);
-            Result = C_Stream.M_dotnet_encoding(enc).GetString(line.ToArray());
+            Result = (enc == 0 ? C_Text_file.Ansi() : C_Stream.M_dotnet_encoding(enc)).GetString(line.ToArray());
             if (Result.EndsWith("\r"))
             {
                 Result = Result.Substring(0, Result.Length - 1);

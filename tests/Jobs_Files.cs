@@ -388,14 +388,20 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J8_an_ansi_file_is_saved_in_ansi_when_utf8_is_off()
+		public void J8_a_file_saved_with_utf8_off_keeps_its_characters()
 		{
-			string a = Ide.Temp_file("ansi.al4", "");
-			File.WriteAllBytes(a, new byte[] { 0xE9, 13, 10 });
-			using (Ide ide = new Ide(a)) {
-				ide.Type("x");
-				ide.Key(Keys.Control | Keys.S);
-				Assert.Equal(new byte[] { (byte)'x', 0xE9, 13, 10 }, File.ReadAllBytes(a));
+			// DEFAULT text is written in UTF-8 in a UTF-8 locale, else in Windows-1252 (Mono without a locale: ASCII).
+			System.Text.Encoding ansi = System.Text.Encoding.GetEncoding(1252);
+			System.Text.Encoding saved = System.Text.Encoding.Default.CodePage == 65001 ? new System.Text.UTF8Encoding(false) : ansi;
+			foreach (string text in new[] { "\u00e9", "\u03c0 \u0416 \u4e2d\u6587" }) {
+				string a = Ide.Temp_file("default.al4", text + "\r\n");
+				if (text.Length == 1) File.WriteAllBytes(a, ansi.GetBytes(text + "\r\n"));
+				using (Ide ide = new Ide(a)) {
+					Assert.Equal(text, ide.Lines[0]);
+					ide.Type("x");
+					ide.Key(Keys.Control | Keys.S);
+					Assert.Equal(saved.GetBytes("x" + text + "\r\n"), File.ReadAllBytes(a));
+				}
 			}
 		}
 	
