@@ -1269,7 +1269,6 @@ public virtual void M_Do_replace_all()
 	int t_r;
 	int t_n;
 	int t_k;
-	bool t_changed_row;
 	bool t_stop;
 	
 	t_source = C_Ide_source.NoneObj_C_Ide_source.hard_link;
@@ -1282,7 +1281,6 @@ public virtual void M_Do_replace_all()
 	t_r = 0;
 	t_n = 0;
 	t_k = 0;
-	t_changed_row = false;
 	t_stop = false;
 	THIS.hard_link.Count+=2;
 	try
@@ -1326,7 +1324,6 @@ public virtual void M_Do_replace_all()
 		// replacement; the user's setting is restored afterwards.
 		t_loop_search = ((C_Checkbox)THIS.F_Loop_search.Obj).Do.M_Checked();
 		((C_Checkbox)THIS.F_Loop_search.Obj).Do.M_Set_check( true );
-		((C_Find_text)THIS.hard_link.Obj.write).F_count_lines = 0;
 		t_sel = ((C_Ide_source)t_source.Obj).Do.M_Selection();
 		// If the selection already holds the pattern, ignoring case when case-insensitive, the
 		// first replacement uses it without a search.
@@ -1335,29 +1332,26 @@ public virtual void M_Do_replace_all()
 			t_first = !C_String_functions.M_Lower( ((C_Edit)THIS.F_Search.Obj).Do.M_Text() ) .Equals( C_String_functions.M_Lower( t_sel ) );
 		};
 		// Bounds are guards only; replacements move through the search. The loop stops when a
-		// replace fails, or a wrap reaches the first replacement's row at or past its column, or
-		// every line has been visited.
+		// search fails, or a wrap comes back to the first replacement.
 		for( t_r = 0; t_r<((C_Ide_source)t_source.Obj).F_Text.Count+1; t_r++ )
 		{
 			if( --AL4_system.global_activity_counter < 0 ) AL4_system.check_long_operation();
 			for( t_n = 0; t_n<((C_Ide_source)t_source.Obj).F_Text.get_str( t_r ).Length+1; t_n++ )
 			{
 				if( --AL4_system.global_activity_counter < 0 ) AL4_system.check_long_operation();
-				if( !THIS.Do.M_Do_replace( t_first, false, t_k ) ) {t_stop = true; break;}
+				if( t_first && !THIS.Do.M_Do_search( t_k ) ) {t_stop = true; break;}
+				// t_y/t_x keep the caret after the first replacement. A match found on that row
+				// ending at or before that column lies in it: the pass has wrapped all the way round.
+				if( t_y >= 0 && ((C_Ide_source)t_source.Obj).F_Y_pos == t_y && ((C_Ide_source)t_source.Obj).F_X_pos <= t_x ) {t_stop = true; break;}
+				THIS.Do.M_Do_replace( false, false, t_k );
 				t_first = true;
 				t_replaced_count++;
-				// t_y/t_x keep the caret after the first replacement. Reaching that row again at
-				// or past that column means the pass has wrapped all the way round.
-				if( t_y >= 0 && t_r == t_y && ((C_Ide_source)t_source.Obj).F_X_end >= t_x ) {t_stop = true; break;}
-				t_changed_row = t_r != t_y;
-				t_y = ((C_Ide_source)t_source.Obj).F_Y_pos;
-				t_x = ((C_Ide_source)t_source.Obj).F_X_pos;
-				// After a move to another row, the outer loop advances so that a row with many
-				// matches doesn't run out the inner count.
-				if( t_changed_row ) {break;}
+				if( t_y<0 ) {
+					t_y = ((C_Ide_source)t_source.Obj).F_Y_pos;
+					t_x = ((C_Ide_source)t_source.Obj).F_X_pos;
+				}
 			};
 			if( t_stop ) {break;};
-			if( THIS.F_count_lines >= ((C_Ide_source)t_source.Obj).F_Text.Count ) {break;};
 		};
 		((C_Checkbox)THIS.F_Loop_search.Obj).Do.M_Set_check( t_loop_search );
 		((C_Undo_stack)((C_Ide_source)t_source.Obj).Do.M_Undo().Obj).Do.M_Group( false );

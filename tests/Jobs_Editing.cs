@@ -324,6 +324,23 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void J16_replace_all_replaces_each_match_once_also_when_the_new_text_holds_it()
+		{
+			using (Ide ide = new Ide(Ide.Temp_file("plain.al4", "red apple\r\ngreen apple\r\nblue sky\r\napple pie apple\r\n")))
+			{
+				ide.Key(Keys.Control | Keys.R);
+				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
+				Ui.Run(() => ((C_Checkbox)find.F_Skip_comments.Obj).Do.M_Set_check(false));
+				foreach (string[] r in new[] { new[] { "apple", "fruit", "4" }, new[] { "fruit", "a fruit", "4" } }) {
+					Enter_text(find.F_Search, r[0]); Enter_text(find.F_Memo, r[1]);
+					Ide.Click(find.F_Replace_all);
+					Assert.Equal(AL4_system.Localize_str[24 + C_Find_text.First_localize_item] + ": " + r[2], Ui.Run(() => Ide.Win(find.F_Results).Text));
+				}
+				Assert.Equal(new[] { "red a fruit", "green a fruit", "blue sky", "a fruit pie a fruit" }, ide.Lines.Take(4));
+			}
+		}
+
+		[Fact]
 		public void J16_options_case_and_whole_words_and_a_miss_is_told()
 		{
 			using (Ide ide = Open("find2.al4", "FUNCTION Main :", "\tabcd = 1", "\tABC = 2 ."))
