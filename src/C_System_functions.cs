@@ -131,7 +131,8 @@ namespace AL4_project
         /// Starts X_Program with the command-line text X_Args and does not wait for it. When the
         /// file X_Program does not exist, X_Program + ".exe" is tried, then a file in the same
         /// folder whose name differs only in letter case. Under Mono a .exe file is started
-        /// through the mono that runs this program. A failure is reported through
+        /// through the mono that runs this program. It runs in its own folder, where the project
+        /// wizard's commands find the files they name. A failure is reported through
         /// AL4_system.Any_exception.
         /// </summary>
         public static void M_Start_program(string X_Program, string X_Args)
@@ -155,6 +156,7 @@ namespace AL4_project
                 si = new ProcessStartInfo(path, X_Args);
             }
             si.UseShellExecute = false;
+            si.WorkingDirectory = Path.GetDirectoryName(path);
             try { Process.Start(si); }
             catch (Exception exc) { AL4_system.Any_exception(exc); }
         }

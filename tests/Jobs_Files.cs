@@ -213,9 +213,10 @@ namespace IDE_AL4.Tests
 			Directory.CreateDirectory(dir);
 			string source = Path.Combine(dir, "Counter.al4");
 			File.WriteAllLines(source, new[] { "/*", "", "CLASS {Counter}, UNTESTED:" }.Concat(Enumerable.Range(4, 16).Select(i => "// " + i)).Concat(new[] { "END", "", "*/" }));
-			// A compile command as the wizard writes one; its compiler (the host's) writes the report into Compiled_C#.
+			// A compile command as the wizard writes one, its paths relative to its own folder; its compiler (the host's)
+			// writes the report into Compiled_C#.
 			string command = Path.Combine(dir, "_C#.cmd");
-			File.WriteAllText(command, "#!/bin/sh\ncd \"$(dirname \"$0\")\" && mkdir -p Compiled_C# && echo '<html><body>[W] Counter.al4 12/5: {Counter} y is not used<br><br>[E] Counter.al4 15/2: {Counter} unknown x</body></html>' >Compiled_C#/Compiler_messages.html\n");
+			File.WriteAllText(command, "#!/bin/sh\nmkdir -p Compiled_C# && echo '<html><body>[W] Counter.al4 12/5: {Counter} y is not used<br><br>[E] Counter.al4 15/2: {Counter} unknown x</body></html>' >Compiled_C#/Compiler_messages.html\n");
 			System.Diagnostics.Process.Start("chmod", "+x " + command).WaitForExit();
 			using (Ide ide = new Ide(source)) {
 				Ui.Choose_file(command);
