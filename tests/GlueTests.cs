@@ -119,5 +119,26 @@ namespace IDE_AL4.Tests
 				p.Do.M_Close();
 			});
 		}
+
+		// A paint under a modal dialog opened from the menu (Mono repaints the disabled main window)
+		// draws the editor, not a blank buffer: the paintbox is the paint's sender, not the menu item.
+		[Fact]
+		public void The_editor_paints_under_a_modal_dialog_of_the_menu()
+		{
+			using (Ide ide = new Ide(Ide.Temp_file("hundred.al4", string.Join("\r\n", Enumerable.Range(1, 100))))) {
+				Ui.Run(() => { ide.Editor.FindForm().Size = new Size(1200, 780); Ui.Pump(); });   // the text beside its scroll bar
+				Color c = Color.Black;
+				Ui.On_modal = f => {
+					Control pb = ide.Editor;
+					using (Bitmap shot = new Bitmap(pb.Width, pb.Height)) {
+						pb.DrawToBitmap(shot, new Rectangle(0, 0, pb.Width, pb.Height));
+						c = shot.GetPixel(pb.Width - 10, pb.Height / 2);
+					}
+					f.Close();
+				};
+				ide.Menu("H_ABOUT");
+				Assert.Equal(Color.White.ToArgb(), c.ToArgb());
+			}
+		}
 	}
 }

@@ -49,8 +49,12 @@ namespace AL4
 			Ref_obj form_link = af.AL4Object;
 			C_Form form = (C_Form)form_link.Obj;
 			Ref_obj p = sp.AL4Object;
+			// A paint within a menu command (Mono repaints the windows its modal dialog disables) has
+			// the paintbox as sender too, not the menu item; the alias is put back after, as M_Any_change does
+			string menu_alias = form.F_menu_alias;
 			form_link.Count += 2;
 			try {
+				form.F_menu_alias = "";
 				form.Do.M_operation_started(21, p);
 				try { ((C_Paintbox)p.Obj).Do.M_before_paint(); } catch(Stop) { }
 				form.Do.M_operation_ended(21);
@@ -60,7 +64,7 @@ namespace AL4
 				form.Do.M_operation_started(23, p);
 				try { ((C_Paintbox)p.Obj).Do.M_after_paint(); } catch(Stop) { }
 				form.Do.M_operation_ended(23);
-			} finally { form_link.Ref_dec_hard(); }
+			} finally { form.F_menu_alias = menu_alias; form_link.Ref_dec_hard(); }
 			C_Bitmap buffer = ((C_Paintbox)p.Obj).F_buffer.Obj as C_Bitmap;
 			BitmapEx bx = (buffer==null) ? null : bitmap(buffer.F_Handle);
 			if(bx==null || bx.Bmp==null) return;
