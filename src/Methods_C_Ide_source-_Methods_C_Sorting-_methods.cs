@@ -66,8 +66,8 @@ namespace AL4_project
             THIS.hard_link.Count += 2;
             try
             {
-                // -1 means the caret x is not known yet; the extrapolation for a caret past the
-                // end of the text only runs while Result is still negative.
+                // -1 means the caret x is not known yet; the caret's run and the extrapolation for
+                // a caret past the end of the text set it only while Result is still negative.
                 Result = -1;
                 ((C_Ide_source)(object)THIS.hard_link.Obj.write).F_line = X_Line;
                 ((C_Ide_source)(object)THIS.hard_link.Obj.write).F_connecting_line = -1;
@@ -194,8 +194,9 @@ namespace AL4_project
                 if (X_Line == ((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos)
                 {
                     // The caret column is measured after tab expansion so it matches the display
-                    // columns used by F_Mark and the markup.
-                    caret_column = C_Ide_source.M_Replace_tabs_to_spaces(AL4.AL4_system.Substring(((C_Ide_source)(object)THIS.hard_link.Obj).F_Text.get_str(((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos), 0, ((C_Ide_source)(object)THIS.hard_link.Obj).F_X_pos - 1)).Length;
+                    // columns used by F_Mark and the markup; the line is padded with spaces up to
+                    // the caret, so a caret past the end of the text keeps its own column.
+                    caret_column = C_Ide_source.M_Replace_tabs_to_spaces(AL4.AL4_system.Substring(((C_Ide_source)(object)THIS.hard_link.Obj).F_Text.get_str(((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos) + C_String_functions.M_Repeat(" ", ((C_Ide_source)(object)THIS.hard_link.Obj).F_X_pos), 0, ((C_Ide_source)(object)THIS.hard_link.Obj).F_X_pos - 1)).Length;
                 }
                 else
                 {
@@ -229,8 +230,8 @@ namespace AL4_project
                             if (j == ((C_Line_markup)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Mark.Obj).F_Mark.Count || ((C_Line_markup)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Mark.Obj).F_Mark.get_int(j) != ((C_Line_markup)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Mark.Obj).F_Mark.get_int(i) || j == caret_column)
                             {
                                 // The caret x is taken from the start of the run that begins at
-                                // the caret column, and only while Result is still near zero.
-                                if (i == caret_column && ((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos == X_Line && C_Mathematics.M_Near(Result, 0))
+                                // the caret column, and only while it is not known yet.
+                                if (i == caret_column && ((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos == X_Line && Result < 0)
                                 {
                                     Result = x_pos;
                                 }
@@ -283,12 +284,13 @@ namespace AL4_project
                         ((C_Ide_source)(object)THIS.hard_link.Obj.write).F_statement_line_color = ((C_Ide_source)(object)THIS.hard_link.Obj).F_color_block_statement;
                     }
                 }
-                // When the caret sits past the last marked column, its x is extrapolated by whole
-                // character widths. Example: x_pos 120, 10 marked columns, caret column 13, char
-                // width 8 give 120 + 3*8 = 144.
-                if (Result < 0 && ((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos == X_Line && ((C_Line_markup)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Mark.Obj).F_Mark.Count <= caret_column)
+                // When the caret sits at or past the end of the painted text, its x is extrapolated
+                // by whole character widths (F_Mark can hold one column more than the text).
+                // Example: x_pos 120, 10 columns of text, caret column 13, char width 8 give
+                // 120 + 3*8 = 144.
+                if (Result < 0 && ((C_Ide_source)(object)THIS.hard_link.Obj).F_Y_pos == X_Line && line_markup.Length <= caret_column)
                 {
-                    Result = x_pos + (caret_column - ((C_Line_markup)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Mark.Obj).F_Mark.Count) * ((C_Ide_al4)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Ide_.Obj).F_Char_w;
+                    Result = x_pos + (caret_column - line_markup.Length) * ((C_Ide_al4)(object)((C_Ide_source)(object)THIS.hard_link.Obj).F_Ide_.Obj).F_Char_w;
                 }
                 // Connectors need the show-lines option, a found block start and a non-negative
                 // nesting level.

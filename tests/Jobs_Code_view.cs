@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -226,6 +227,30 @@ namespace IDE_AL4.Tests
 				Assert.All(toggles, t => Assert.NotEqual(before[t.Key], t.Value(ide.Obj)));
 				foreach (string alias in toggles.Keys) ide.Menu(alias);
 				Assert.All(toggles, t => Assert.Equal(before[t.Key], t.Value(ide.Obj)));
+			}
+		}
+
+		// J25: V_CARETMARK draws its yellow mark under the caret: inside the text, at its end,
+		// past it, on an empty line.
+		[Fact]
+		public void The_caret_mark_is_drawn_under_the_caret_when_shown()
+		{
+			using (Ide ide = new Ide(Write(Dir("j25m"), "caret.txt", "\tred apple\r\n\r\n"))) {
+				// Columns of the painted editor within 8 pixels of the caret that hold the mark's yellow.
+				Func<int> mark = () => Ui.Run(() => {
+					using (Bitmap b = new Bitmap(ide.Editor.Width, ide.Editor.Height)) {
+						ide.Editor.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+						int x = AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Caret_offset);
+						return Enumerable.Range(x - 8, 16).Count(i => Enumerable.Range(0, 60).Any(y => b.GetPixel(i, y).ToArgb() == Color.Yellow.ToArgb()));
+					}
+				});
+				foreach (int[] at in new[] { new[] { 0, 3 }, new[] { 0, 10 }, new[] { 0, 14 }, new[] { 1, 2 } }) {
+					ide.Caret(at[0], at[1]);
+					Assert.Equal(0, mark());
+					ide.Menu("V_CARETMARK");
+					Assert.True(mark() > 8, string.Join(",", at));
+					ide.Menu("V_CARETMARK");
+				}
 			}
 		}
 
