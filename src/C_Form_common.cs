@@ -8,8 +8,8 @@ namespace AL4_project
     /// Base form of the debugger and the error list windows, with the fields their initialisation
     /// sets. The static functions hold the common behaviour Methods_C_Form_common and
     /// Methods_C_Dialog_common call: custom colours, table styling, hints in a P_HINTS paintbox,
-    /// focus frames around paint-lines controls, wheel scrolling and the default and cancel keys;
-    /// they take the form or control as a parameter.
+    /// focus frames around paint-lines controls, wheel scrolling, a table's Up and Down keys and
+    /// the default and cancel keys; they take the form or control as a parameter.
     /// </summary>
     public class C_Form_common : C_Form
     {
@@ -214,13 +214,28 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// At key up, Enter clicks the default button and Escape the cancel button. Returns true
-        /// when a button was clicked.
+        /// At key up, Up and Down move the current row of a table, shown as its selected row (the
+        /// form hears of the selection when Enter makes it), Enter clicks the default button and
+        /// Escape the cancel button. Returns true when a row moved or a button was clicked.
         /// </summary>
         public static bool M_Handle_after_key(Ref_obj X_Form)
         {
             C_Form form = (C_Form)X_Form.Obj;
             int key = ((C_Form.St_key_info)form.F_Key.Obj).f_Special;
+            C_Paint_table table = (C_Paint_table)AL4_system.As_obj(form.Do.M_sender(), C_Paint_table.NoneObj_C_Paint_table.hard_link).Obj;
+            if ((key == 38 || key == 40) && !table.Is_NONE_object)
+            {
+                int row = Math.Max(0, Math.Min(table.Do.M_Count() - 1, table.Do.M_Current() + key - 39));
+                ((C_Paint_table)table.write).F_current_line = row;
+                table.F_Selection.Clear();
+                table.F_Selection.Add(row);
+                if (row < table.Do.M_Top_line())
+                    table.Do.M_Set_top_line(row);
+                else if (row >= table.Do.M_Top_line() + table.Do.M_Lines_visible())
+                    table.Do.M_Set_top_line(row - table.Do.M_Lines_visible() + 1);
+                table.Do.M_Invalidate_all();
+                return true;
+            }
             Ref_obj button = C_Button.NoneObj_C_Button.hard_link;
             if (key == 13)
                 button = form.F_Default_button;

@@ -713,11 +713,13 @@ namespace AL4_project {
       byte result = (byte)0;
       try {
         if ((object)THIS.Do.M_sender().Obj == (object)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj) {
-          // Special key 13 (Enter) makes the current row the only selected row.
+          // Special key 13 (Enter) makes the current row the only selected row, and the form hears
+          // of it as after a click.
           if (((C_Form.St_key_info)((C_Show_errors)THIS.hard_link.Obj).F_Key.Obj).f_Special == (long)13) {
             ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).F_Selection.Clear();
             ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj.write).F_Selection.Add(((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Current());
             ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Invalidate_all(  );
+            ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Set_current_line( ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Current() );
           }
         }
         return result;

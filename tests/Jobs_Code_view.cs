@@ -368,7 +368,10 @@ namespace IDE_AL4.Tests
 				try {
 					int before = top();
 					Ui.Run(() => {
-						Ide.Raise(ide.Editor, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, ide.Editor.Width - 20, 20, -120));
+						// One notch down, as the window system delivers it to the focused editor.
+						ide.Editor.Focus();
+						Message notch = Message.Create(ide.Editor.Handle, 0x20A, (IntPtr)(-120 << 16), (IntPtr)(20 << 16 | ide.Editor.Width - 20));
+						typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { notch });
 						Ui.Pump(50);
 					});
 					Assert.Equal(before + 6, top());

@@ -243,6 +243,9 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => { list.FindForm().Height = list.FindForm().Height - list.Height + 20; Ui.Pump(50); });   // room for one row
 				Ui.Run(() => Ide.Raise(list, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120)));
 				Assert.Equal(1, Ui.Run(() => rows.Do.M_Top_line()));   // the wheel scrolls the list
+				// Up and Down move the list's current row from the error to the warning, Enter takes the editor there.
+				Ui.Run(() => { foreach (Keys k in new[] { Keys.Up, Keys.Up, Keys.Down, Keys.Up, Keys.Enter }) { Ide.Raise(list, "OnKeyDown", new KeyEventArgs(k)); Ide.Raise(list, "OnKeyUp", new KeyEventArgs(k)); } });
+				Assert.Equal(11, ide.Source.F_Y_pos);
 			}
 		}
 	

@@ -301,6 +301,9 @@ namespace AL4
 			Run_event(c, 13, cc => cc.Do.M_mouse_double_click(), (Action<C_Form>)(f => f.Do.M_mouse_double_click()));
 		}
 		static void Control_mouse_wheel(object sender, MouseEventArgs e) {
+			// Under X the wheel comes to the focused control, and Mono hands it to each parent before
+			// that control (Windows hands it on only when not handled): a paintbox's wheel is its own
+			if(No_user32 && sender is AL4Form && ((AL4Form)sender).ActiveControl is FocusPictureBox) return;
 			Control c = event_source(sender);
 			AL4Form af = Parent_form(c);
 			if(af==null || af.destroyed) return;
