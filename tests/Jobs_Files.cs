@@ -240,7 +240,9 @@ namespace IDE_AL4.Tests
 				for (int i = 0; i < 50 && !shown("[E] Counter.al4 16/2: {Counter} unknown x"); i++) Ui.Run(() => Ui.Pump(100));
 				Assert.True(shown("[E] Counter.al4 16/2: {Counter} unknown x"));
 				Control list = ((Scrolled_paintbox)Ide.Win(errors.F_Messages)).PBox;
-				Ui.Run(() => { list.FindForm().Height = list.FindForm().Height - list.Height + 20; Ui.Pump(50); });   // room for one row
+				Ui.Run(() => { list.FindForm().Width -= 100; Ui.Pump(50); });   // narrower
+				Ui.Run(() => { list.FindForm().Height = list.FindForm().Height - list.Height + 20; Ui.Pump(50); });   // room for one row: the bar shows
+				Assert.Equal(list.Parent.ClientSize.Width, Ui.Run(() => ((Scrolled_paintbox)list.Parent).VBar.Right));   // at the list's right edge
 				Ui.Run(() => Ide.Raise(list, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120)));
 				Assert.Equal(1, Ui.Run(() => rows.Do.M_Top_line()));   // the wheel scrolls the list
 			}

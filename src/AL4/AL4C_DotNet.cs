@@ -189,30 +189,20 @@ namespace AL4
 			Height     = 100;
 
 			// The bars are anchored to the right and bottom edges, so panel resizes move them
-			// without code. Where both bars exist they are shortened so that they do not overlap
-			// in the corner.
+			// while they show; Mono moves no hidden bar, so Adjust_bars places them again.
 			if(V) {
 				VBar = new VScrollBar();
 				VBar.Parent = this;
-				VBar.Left = Width  - VBar.Width;
-				VBar.Top  = 0;
-				VBar.Height = Height;
 				VBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
 				VBar.Scroll += new ScrollEventHandler(VBar_scroll);
 			}
 			if(H) {
 				HBar = new HScrollBar();
 				HBar.Parent = this;
-				HBar.Top    = Height - HBar.Height;
-				HBar.Left   = 0;
-				HBar.Width  = Width;
 				HBar.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 				HBar.Scroll += new ScrollEventHandler(HBar_scroll);
 			}
-			if(V) { if(H) {
-				VBar.Height = Height - HBar.Height;
-				HBar.Width  = Width  - VBar.Width;
-			} }
+			Place_bars();
 
 			PBox = new FocusPictureBox();
 			PBox.Parent  = this;
@@ -271,6 +261,12 @@ namespace AL4
 			Form.Do.M_operation_started(25, Paintbox); // Do not use "call_for_obj" as it must call both Scrolled and Form event!
 			Form.Do.M_scrolled();
 			Form.Do.M_operation_ended(25);
+		}
+		// The bars stand at the right and bottom edges. Where both bars exist they are shortened
+		// so that they do not overlap in the corner.
+		public void Place_bars() {
+			if(VBar!=null) VBar.SetBounds(Width - VBar.Width, 0, VBar.Width, Height - ((HBar!=null)?HBar.Height:0));
+			if(HBar!=null) HBar.SetBounds(0, Height - HBar.Height, Width - ((VBar!=null)?VBar.Width:0), HBar.Height);
 		}
 		public void Paintbox_resized(Object Sender, EventArgs E)
 		{
@@ -420,7 +416,9 @@ namespace AL4
 			else
 				count_change_bar_visibility = 0;
 
-            // Assign only if changed to prevent infinite loop
+            // Assign only if changed to prevent infinite loop. A bar made visible stands at the
+            // panel's edge, where Mono's anchors did not move it while it was hidden.
+            Place_bars();
             if (VBar!=null) if (want_v != VBar.Visible) VBar.Visible = want_v;
             if (HBar!=null) if (want_h != HBar.Visible) HBar.Visible = want_h;
 
