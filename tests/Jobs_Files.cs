@@ -246,8 +246,9 @@ namespace IDE_AL4.Tests
 				Assert.Equal(list.Parent.ClientSize.Width, Ui.Run(() => ((Scrolled_paintbox)list.Parent).VBar.Right));   // at the list's right edge
 				Ui.Run(() => Ide.Raise(list, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120)));
 				Assert.Equal(1, Ui.Run(() => rows.Do.M_Top_line()));   // the wheel scrolls the list
-				// Up and Down move the list's current row from the error to the warning, Enter takes the editor there.
-				Ui.Run(() => { foreach (Keys k in new[] { Keys.Up, Keys.Up, Keys.Down, Keys.Up, Keys.Enter }) { Ide.Raise(list, "OnKeyDown", new KeyEventArgs(k)); Ide.Raise(list, "OnKeyUp", new KeyEventArgs(k)); } });
+				// Up and Down move the list's current row: up to the first row, down to the warning (row 4, under the
+				// report's heading), Enter takes the editor there.
+				Ui.Run(() => { foreach (Keys k in Enumerable.Repeat(Keys.Up, 9).Concat(Enumerable.Repeat(Keys.Down, 4)).Concat(new[] { Keys.Enter })) { Ide.Raise(list, "OnKeyDown", new KeyEventArgs(k)); Ide.Raise(list, "OnKeyUp", new KeyEventArgs(k)); } });
 				Assert.Equal(11, ide.Source.F_Y_pos);
 			}
 		}
@@ -378,6 +379,8 @@ namespace IDE_AL4.Tests
 				Assert.True(ide.Obj.F_Zebra_lines);
 				Assert.Equal(5, ide.Obj.F_Wheel_speed);
 				Assert.Equal(font, ide.Obj.F_Font_size);
+				// The status bar as the IDE places it: the code below the line and column.
+				Assert.Equal(12, Ui.Run(() => ((C_Label)ide.Obj.F_Other_info.Obj).Do.M_Top() - ((C_Label)ide.Obj.F_Position_info.Obj).Do.M_Top()), 0);
 			}
 		}
 	

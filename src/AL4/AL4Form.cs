@@ -355,6 +355,8 @@ namespace AL4
 			shown_once = true;
 			Adjust_columns_docking();   // a form shown at the size it was made with has had no Resize to lay out its columns
 			Run_event(this, 9, null, (Action<C_Form>)(f => f.Do.M_shown()));
+			// then the form's own placement, as after that Resize (M_shown lays out every column anew)
+			Run_event(this, 7, null, (Action<C_Form>)(f => f.Do.M_resize()));
 		}
 		void Form_activated(object sender, EventArgs e) {
 			Run_event(this, 3, null, (Action<C_Form>)(f => f.Do.M_activated()));
