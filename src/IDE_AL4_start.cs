@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,8 +15,7 @@ namespace AL4_project
 		[STAThread]
 		public static void Main(string[] args)
 		{
-			System_functions.parameters = new List<string> { Application.ExecutablePath };
-			System_functions.parameters.AddRange(args);
+			Set_parameters(Application.ExecutablePath, args);
 			AL4_system.Exception_report = e => MessageBox.Show(e.Message, "IDE_AL4", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			Init_classes();
 			Ref_obj screen = Start_screen();
@@ -26,6 +26,15 @@ namespace AL4_project
 				ide.Ref_dec_hard();
 				screen.Ref_dec_hard();
 			}
+		}
+
+		// The command line: the program, then the arguments. A file named relative to the working
+		// folder is given by its full path, as the shell hands it: the IDE saves in place only a
+		// path with a folder, and a running instance handed the line has a working folder of its own.
+		public static void Set_parameters(string program, string[] args)
+		{
+			System_functions.parameters = new List<string> { program };
+			System_functions.parameters.AddRange(args.Select(a => File.Exists(a) ? Path.GetFullPath(a) : a));
 		}
 
 		// Fills the label tables and calls every init_class_*, base classes first.

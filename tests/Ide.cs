@@ -132,8 +132,7 @@ namespace IDE_AL4.Tests
 				Init();
 				// A new IDE starts with no saved session, so no tabs of an earlier test come back.
 				if (fresh) File.Delete(Ini);
-				System_functions.parameters = new List<string> { typeof(IDE_AL4_start).Assembly.Location };
-				System_functions.parameters.AddRange(args);
+				IDE_AL4_start.Set_parameters(typeof(IDE_AL4_start).Assembly.Location, args);
 				Screen = C_Screen.NoneObj_C_Screen.hard_link;
 				AL4_object.Object_assign_hard(ref Screen, C_Screen.New().Obj);
 				((C_Screen)Screen.Obj).Do.CONSTRUCT();

@@ -286,6 +286,20 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
+		public void J6_a_file_named_relative_to_the_working_folder_is_saved_in_place()
+		{
+			string a = Ide.Temp_file("relative.al4", "A\r\n"), cwd = Environment.CurrentDirectory;
+			Environment.CurrentDirectory = Path.GetDirectoryName(a);
+			try {
+				using (Ide ide = new Ide("relative.al4")) {
+					ide.Type("x");
+					ide.Key(Keys.Control | Keys.S);
+					Assert.Equal("xA\r\n", File.ReadAllText(a));
+				}
+			} finally { Environment.CurrentDirectory = cwd; }
+		}
+	
+		[Fact]
 		public void J11_the_current_file_opens_in_another_ide_window()
 		{
 			string a = Ide.Temp_file("other_window.al4", "1\r\n2\r\n3\r\n");
