@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using AL4;
 using AL4_project;
@@ -397,6 +398,38 @@ namespace IDE_AL4.Tests
 					Ui.Run(() => find.Do.M_Hide());   // as Escape does
 					Assert.True(Ui.Run(() => ide.Editor.Focused));
 				}
+			}
+		}
+
+		[Fact]
+		public void Keys_reach_the_control_that_had_them_after_a_message_box_and_a_modal_dialog()
+		{
+			using (Ide ide = Open("focus2.al4", "FUNCTION Main :"))
+			{
+				Ui.Run(() => ide.Editor.Focus());
+				ide.Key(Keys.Control | Keys.G);
+				C_Goto_line go = (C_Goto_line)ide.Obj.F_Goto_dialog.Obj;
+				Control line = Ui.Run(() => Ide.Win(go.F_Line_num));
+				Ui.Run(() => { line.Text = "99"; line.Focus(); });
+				Ui.Run(() => typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(line, new object[] { Keys.Enter }));
+				Assert.Single(Ui.Messages);               // out of range, a message box tells so
+				Assert.True(Ui.Run(() => line.Focused));
+				Ide.Click(go.F_Cancel);
+				ide.Menu("H_ABOUT");                      // a modal dialog, closed
+				Assert.True(Ui.Run(() => ide.Editor.Focused));
+			}
+		}
+
+		[Fact]
+		public void Keys_reach_the_editor_after_a_click_on_the_tab_header_while_another_window_had_them()
+		{
+			using (Ide ide = Open("focus3.al4", "FUNCTION Main :"))
+			{
+				Ui.Run(() => ide.Editor.Focus());
+				ide.Key(Keys.Control | Keys.F);           // the find dialog takes the keys
+				Assert.False(Ui.Run(() => ide.Editor.Focused));
+				Ui.Run(() => Ide.Raise(((Scrolled_paintbox)Ide.Win(ide.Obj.F_Header)).PBox, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+				Assert.True(Ui.Run(() => ide.Editor.Focused));
 			}
 		}
 

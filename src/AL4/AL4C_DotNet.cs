@@ -444,7 +444,11 @@ namespace AL4
 		public void Control_Enter(Object Sender, EventArgs E)  {}
 		public void Control_Leave(Object Sender, EventArgs E)  {}
 		public void Control_MouseDown(Object Sender, MouseEventArgs E) {
+			AL4Form AL4F = AL4Form.Parent_form(this);
 			if(Can_focus) ((Control)Sender).Focus();
+			// As on Windows, a click on a box that takes no focus activates its form, whose control
+			// that had the focus gets it back (X without a window manager activates nothing on a click)
+			else if(AL4F!=null && !AL4Form.Do_Is_form_active(((AL4_project.C_Form)AL4F.AL4Object.Obj).F_Handle)) AL4Form.Give_activation_back(AL4F);
 		}
 
 

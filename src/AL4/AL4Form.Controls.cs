@@ -365,7 +365,7 @@ namespace AL4
 		//				F I L E   A N D   F O L D E R   D I A L O G S
 		//-----------------------------------------------------------------------------
 
-		static IWin32Window owner_of(Ref_obj dialog_control) {
+		static AL4Form owner_of(Ref_obj dialog_control) {
 			AL4Form f = descriptor(((C_Form)((C_Control)dialog_control.Obj).F_Form_.Obj).F_Handle) as AL4Form;
 			return (f==null || f.IsDisposed) ? null : f;
 		}
@@ -383,8 +383,9 @@ namespace AL4
 			fd.DefaultExt       = cd.F_Default_ext.TrimStart('.');
 			fd.Filter           = cd.F_Filter;   // already "Text|*.txt|All|*.*"
 			fd.FileName         = cd.F_Filename;
-			IWin32Window owner = owner_of(d);
+			AL4Form owner = owner_of(d);
 			DialogResult r = (owner!=null) ? fd.ShowDialog(owner) : fd.ShowDialog();
+			if(owner!=null) Give_activation_back(owner);
 			if(r!=DialogResult.OK) return false;
 			((C_Dialog_file)d.Obj.write).F_Filename = fd.FileName;
 			return true;
@@ -402,6 +403,7 @@ namespace AL4
 			fb.SelectedPath = cd.F_Initial_path;
 			AL4Form owner = descriptor(form) as AL4Form;
 			DialogResult r = (owner!=null) ? fb.ShowDialog(owner) : fb.ShowDialog();
+			if(owner!=null) Give_activation_back(owner);
 			if(r!=DialogResult.OK) return false;
 			((C_Dialog_dir)d.Obj.write).F_Path = fb.SelectedPath;
 			return true;

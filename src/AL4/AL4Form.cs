@@ -348,6 +348,13 @@ namespace AL4
 		//				F O R M   E V E N T S
 		//-----------------------------------------------------------------------------
 
+		// Enter clicks the default button and leaves the focus where it is, as on Windows (Mono
+		// makes the button the active control first: keys after a message the click shows went to it)
+		protected override bool ProcessDialogKey(Keys keyData) {
+			if(keyData==Keys.Enter && AcceptButton!=null && !(ActiveControl is Button)) { AcceptButton.PerformClick(); return true; }
+			return base.ProcessDialogKey(keyData);
+		}
+
 		void Form_shown(object sender, EventArgs e) {
 			shown_once = true;
 			Adjust_columns_docking();   // a form shown at the size it was made with has had no Resize to lay out its columns
@@ -488,12 +495,12 @@ namespace AL4
 
 		public static void Do_show_message(int form, string text) {
 			AL4Form owner = descriptor(form) as AL4Form;
-			if(owner!=null) MessageBox.Show(owner, text, owner.Text);
+			if(owner!=null) { MessageBox.Show(owner, text, owner.Text); Give_activation_back(owner); }
 			else MessageBox.Show(text);
 		}
 		public static bool Do_ask_yes_no(int form, string text) {
 			AL4Form owner = descriptor(form) as AL4Form;
-			if(owner!=null) return MessageBox.Show(owner, text, owner.Text, MessageBoxButtons.YesNo)==DialogResult.Yes;
+			if(owner!=null) { bool yes = MessageBox.Show(owner, text, owner.Text, MessageBoxButtons.YesNo)==DialogResult.Yes; Give_activation_back(owner); return yes; }
 			return MessageBox.Show(text, "", MessageBoxButtons.YesNo)==DialogResult.Yes;
 		}
 
@@ -557,14 +564,18 @@ namespace AL4
 				f.Hidden = true;
 				bool was_active = Do_Is_form_active(h);
 				f.Hide();
-				// As Windows does for a hidden active window, the main window takes the activation
-				// back (an X display without a window manager leaves the keys with no window)
+				// As Windows does for a hidden active window, the main window takes the activation back
 				AL4Form main = descriptor(Main_form_handle) as AL4Form;
-				if(was_active && main!=null && main!=f && main.Visible && main.Enabled) {
-					main.Activate();
-					if(main.ActiveControl!=null) main.ActiveControl.Focus();   // X gives the keys to a window only so
-				}
+				if(was_active && main!=null && main!=f) Give_activation_back(main);
 			}
+		}
+		// As Windows does when the window active over a form goes (hidden, a message box or modal
+		// dialog closed), the form is activated and its control that had the focus gets it back
+		// (an X display without a window manager leaves the keys with no window)
+		public static void Give_activation_back(Form f) {
+			if(!f.Visible || !f.Enabled) return;
+			f.Activate();
+			if(f.ActiveControl!=null) f.ActiveControl.Focus();   // X gives the keys to a window only so
 		}
 		// Blocks until M_Set_modal_result hides the dialog; the answer goes back in C_Form.F_Answer.
 		public static void Do_show_modal(int dlg, int parent) {
@@ -579,6 +590,7 @@ namespace AL4
 			// Mono leaves the other windows disabled when the dialog ends by being hidden (About,
 			// a declined closing); they are enabled again, as Windows does.
 			foreach(Form f in enabled) if(!f.IsDisposed) f.Enabled = true;
+			if(p!=null && !p.IsDisposed) Give_activation_back(p);
 		}
 		public static string Do_Get_form_caption(int h) {
 			AL4Form f = descriptor(h) as AL4Form;
