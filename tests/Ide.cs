@@ -26,6 +26,8 @@ namespace IDE_AL4.Tests
 		public static Action<AL4Form> On_modal;
 		// Other modal forms (the window system's file and folder dialogs) go to On_dialog.
 		public static Action<Form> On_dialog;
+		// A message box goes to On_message once before it is answered.
+		public static Action<Form> On_message;
 		static Thread ui;
 
 		static Ui()
@@ -54,6 +56,7 @@ namespace IDE_AL4.Tests
 				if (f is AL4Form && On_modal != null) { Action<AL4Form> h = On_modal; On_modal = null; f.BeginInvoke(h, f); continue; }
 				FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
 				if (!(f is AL4Form) && text == null && On_dialog != null) { Action<Form> h = On_dialog; On_dialog = null; f.BeginInvoke(h, f); continue; }
+				if (text != null && On_message != null) { Action<Form> h = On_message; On_message = null; h(f); seen.Remove(f); continue; }
 				Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
 				if (text != null) f.DialogResult = Answer; else f.Close();
 			}

@@ -428,8 +428,12 @@ namespace IDE_AL4.Tests
 				C_Goto_line go = (C_Goto_line)ide.Obj.F_Goto_dialog.Obj;
 				Control line = Ui.Run(() => Ide.Win(go.F_Line_num));
 				Ui.Run(() => { line.Text = "99"; line.Focus(); });
+				// An I typed in the message box is dropped by the message loop's filters (Mono's box ended the program on it).
+				bool dropped = false;
+				Ui.On_message = box => { Message i = Message.Create(box.ActiveControl.Handle, 0x102, (IntPtr)'i', IntPtr.Zero); dropped = Application.FilterMessage(ref i); };
 				Ui.Run(() => typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(line, new object[] { Keys.Enter }));
 				Assert.Single(Ui.Messages);               // out of range, a message box tells so
+				Assert.True(dropped);
 				Assert.True(Ui.Run(() => line.Focused));
 				Ide.Click(go.F_Cancel);
 				ide.Menu("H_ABOUT");                      // a modal dialog, closed

@@ -424,6 +424,7 @@ namespace AL4
 				Application.EnableVisualStyles();
 				// Legal only before the first window; a host that made one already keeps its setting
 				try { Application.SetCompatibleTextRenderingDefault(false); } catch(InvalidOperationException) { }
+				Application.AddMessageFilter(new Message_box_keys());
 			}
 			// The core's check_long_operation hands on to this: it pumps messages and shows the
 			// long-operation form of the screen
@@ -498,6 +499,14 @@ namespace AL4
 			foreach(FontFamily f in FontFamily.Families) names.Add(f.Name);
 		}
 
+		// Mono's message box takes an I typed in it for its Ignore button, which a box of one or two
+		// buttons has not, and the program ended; as on Windows, the key does nothing there
+		class Message_box_keys : IMessageFilter {
+			public bool PreFilterMessage(ref Message m) {
+				Form f = (Control.FromHandle(m.HWnd)==null) ? null : Control.FromHandle(m.HWnd).FindForm();
+				return m.Msg==0x0102 && ((int)m.WParam | 0x20)=='i' && f!=null && f.GetType().Name=="MessageBoxForm";
+			}
+		}
 		public static void Do_show_message(int form, string text) {
 			AL4Form owner = descriptor(form) as AL4Form;
 			if(owner!=null) { MessageBox.Show(owner, text, owner.Text); Give_activation_back(owner); }
