@@ -59,9 +59,8 @@ break;
 }
 }
 }
-// X_i stays 0 when no header is found, and the top line is at least 1 here, so this test also ends
-// the method on a failed scan. A header found exactly on line 0 is treated the same way.
-if (X_i >= ((C_Paint_lines)(((C_Ide_al4)(THIS.hard_link.Obj)).F_Edit.Obj)).Do.M_Top_line()) // do not draw  if not found
+// The scan runs past line 0 (X_Ypos reaches TMP_1) only when no header is found; then nothing is drawn.
+if (X_Ypos == TMP_1) // do not draw  if not found
 {
 return;
 }

@@ -254,6 +254,29 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// The banner of the method the top line belongs to: drawn over the top row when a header is
+		// above it, not drawn (the top line stays visible) when the file has none.
+		[Fact]
+		public void The_method_banner_covers_the_top_row_only_when_a_header_is_above_it()
+		{
+			string body = string.Join("\r\n", Enumerable.Range(0, 100).Select(i => "line" + i));
+			foreach (string header in new[] { "", "METHOD Show :\r\n" }) {
+				using (Ide ide = new Ide(Write(Dir("banner"), "plain.al4", header + body))) {
+					ide.Caret(40, 0);
+					int banner_pixels = Ui.Run(() => {
+						C_Paint_lines edit = (C_Paint_lines)ide.Obj.F_Edit.Obj;
+						edit.Do.M_Set_top_line(30);
+						int banner = ide.Obj.Do.M_Themed(C_Canvas.M_Mix(-16777216, -4144960));
+						using (Bitmap b = new Bitmap(ide.Editor.Width, ide.Editor.Height)) {
+							ide.Editor.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+							return Enumerable.Range(0, b.Width).Count(x => b.GetPixel(x, AL4Form.Points(edit.F_Line_height) / 2).ToArgb() == banner);
+						}
+					});
+					Assert.Equal(header != "", banner_pixels > 0);
+				}
+			}
+		}
+
 		// J25: V_TEXTONLY (F11)
 		[Fact]
 		public void F11_shows_the_text_only()
