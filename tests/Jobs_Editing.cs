@@ -455,6 +455,22 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void Keys_reach_the_editor_after_the_not_found_of_F3()
+		{
+			using (Ide ide = Open("focus4.al4", "FUNCTION Main :"))
+			{
+				Ui.Run(() => ide.Editor.Focus());
+				ide.Key(Keys.Control | Keys.F);
+				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
+				Enter_text(find.F_Search, "zzz");
+				Ui.Run(() => find.Do.M_Hide());          // as Escape does
+				ide.Key(Keys.F3);                         // the hidden find form tells "Not found"
+				Assert.Single(Ui.Messages);
+				Assert.True(Ui.Run(() => ide.Editor.Focused));
+			}
+		}
+
+		[Fact]
 		public void J17_go_to_line_absolute_relative_and_out_of_range()
 		{
 			using (Ide ide = Open("goto.al4", "FUNCTION Main :", "\tx = 1 ."))

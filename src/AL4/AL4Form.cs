@@ -578,15 +578,16 @@ namespace AL4
 				f.Hidden = true;
 				bool was_active = Do_Is_form_active(h);
 				f.Hide();
-				// As Windows does for a hidden active window, the main window takes the activation back
-				AL4Form main = descriptor(Main_form_handle) as AL4Form;
-				if(was_active && main!=null && main!=f) Give_activation_back(main);
+				if(was_active) Give_activation_back(f);
 			}
 		}
 		// As Windows does when the window active over a form goes (hidden, a message box or modal
 		// dialog closed), the form is activated and its control that had the focus gets it back
-		// (an X display without a window manager leaves the keys with no window)
+		// (an X display without a window manager leaves the keys with no window); for a hidden
+		// form, as for a hidden active window, the main window takes the activation back
 		public static void Give_activation_back(Form f) {
+			AL4Form main = descriptor(Main_form_handle) as AL4Form;
+			if(!f.Visible && main!=null && main!=f) f = main;
 			if(!f.Visible || !f.Enabled) return;
 			f.Activate();
 			if(f.ActiveControl!=null) f.ActiveControl.Focus();   // X gives the keys to a window only so
