@@ -455,6 +455,24 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void Keys_typed_right_after_the_start_and_its_message_reach_the_editor()
+		{
+			using (Ide ide = Open("start.al4", "FUNCTION Main :"))   // the start's "No class index found" answered
+			{
+				ide.Caret(3, 0);
+				Ui.Run(() => {   // each key, and its character, to the control that has the focus, as the window system gives them
+					foreach (char c in "xyz") {
+						Control focused = ((Form)AL4Form.All_descriptors[ide.Obj.F_Handle]).ActiveControl;
+						Ide.Raise(focused, "OnKeyDown", new KeyEventArgs((Keys)char.ToUpper(c)));
+						Ide.Raise(focused, "OnKeyPress", new KeyPressEventArgs(c));
+						Ide.Raise(focused, "OnKeyUp", new KeyEventArgs((Keys)char.ToUpper(c)));
+					}
+				});
+				Assert.Equal("xyzFUNCTION Main :", ide.Lines[3]);
+			}
+		}
+
+		[Fact]
 		public void J17_go_to_line_absolute_relative_and_out_of_range()
 		{
 			using (Ide ide = Open("goto.al4", "FUNCTION Main :", "\tx = 1 ."))

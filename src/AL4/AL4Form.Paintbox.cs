@@ -18,6 +18,9 @@ namespace AL4
 			Scrolled_paintbox sp = new Scrolled_paintbox(vert, hor, focus, p);
 			int h = add_control(form, p, sp);
 			FocusPictureBox pb = sp.PBox;
+			// A paintbox that takes the focus is selected in a form that has no active control yet; as in
+			// Windows Forms, the form keeps it and focuses it when shown (the editor, not the File button)
+			if(focus && ((AL4Form)descriptor(form)).ActiveControl==null) pb.Select();
 			if(calls_paint) pb.Paint += Paintbox_paint;
 			pb.MouseDown += sp.Control_MouseDown;
 			hook_control_events(pb, true);
