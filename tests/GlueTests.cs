@@ -140,5 +140,25 @@ namespace IDE_AL4.Tests
 				Assert.Equal(Color.White.ToArgb(), c.ToArgb());
 			}
 		}
+
+		// A line split into runs (at the caret, at a colour change) is drawn as the whole line is:
+		// the editor places the run "le" at 2 * F_Char_w, after "fi" (Mono drew "fi" as one glyph of one column).
+		[Fact]
+		public void Text_is_drawn_and_measured_on_the_editors_column_grid()
+		{
+			using (Ide ide = new Ide()) {
+				Ui.Run(() => {
+					Bitmap[] shots = new[] { new[] { "file" }, new[] { "fi", "le" } }.Select(runs => {
+						Ref_obj bmp = C_Bitmap.M_New_bitmap(200, 40, 32), canvas = ((C_Bitmap)bmp.Obj).Do.M_Canvas();
+						((C_Canvas)canvas.Obj).Do.M_Set_font(C_Font.M_New_font(ide.Obj.F_Font_name, ide.Obj.F_Font_size));
+						for (int i = 0; i < runs.Length; i++) ((C_Canvas)canvas.Obj).Do.M_Text(C_Geometry.M_Pt(2 * i * ide.Obj.F_Char_w, 0), runs[i]);
+						Assert.Equal(runs[0].Length * ide.Obj.F_Char_w, ((C_Geometry.St_rect)((C_Canvas)canvas.Obj).Do.M_Measure(runs[0]).Obj).f_Width, 3);
+						return AL4Form.All_bitmaps[((C_Bitmap)bmp.Obj).F_Handle].Bmp;
+					}).ToArray();
+					for (int x = 0; x < 200; x++)
+						for (int y = 0; y < 40; y++) Assert.Equal(shots[0].GetPixel(x, y), shots[1].GetPixel(x, y));
+				});
+			}
+		}
 	}
 }

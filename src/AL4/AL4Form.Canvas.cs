@@ -5,6 +5,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using AL4_project;
 
@@ -136,6 +137,9 @@ namespace AL4
 			sf.FormatFlags |= StringFormatFlags.MeasureTrailingSpaces;
 			return sf;
 		}
+		// Pango under libgdiplus joins letters such as "fi" into one glyph of one advance, GDI+ does
+		// not; a zero-width non-joiner between the characters keeps one advance for each.
+		static string unjoined(string s) { return Regex.Replace(s, @"(?<=[^\uD800-\uDBFF])(?=[^\uDC00-\uDFFF\p{M}])", "\u200C"); }
 
 		// M_Erase puts the background colour into F_Foreground before it calls this.
 		public static void Do_Erase_rect(Ref_obj canvas, double x, double y, double w, double h) {
@@ -211,7 +215,7 @@ namespace AL4
 				if(g==null) return;
 				using(Brush b = new SolidBrush(color(c, c.F_Foreground)))
 				using(StringFormat sf = text_format())
-					g.DrawString(text, f, b, U(c, x), U(c, y), sf);
+					g.DrawString(unjoined(text), f, b, U(c, x), U(c, y), sf);
 			}
 		}
 		static Bitmap measure_bitmap;
@@ -224,7 +228,7 @@ namespace AL4
 				using(Graphics g = Graphics.FromImage(measure_bitmap))
 				using(StringFormat sf = text_format()) {
 					g.TextRenderingHint = TextRenderingHint.AntiAlias;
-					size = g.MeasureString(s, f, new PointF(0, 0), sf);
+					size = g.MeasureString(unjoined(s), f, new PointF(0, 0), sf);
 				}
 			}
 			wh.set_real(0, from_pixels(c, size.Width));
