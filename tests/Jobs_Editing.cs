@@ -438,6 +438,14 @@ namespace IDE_AL4.Tests
 				Ide.Click(go.F_Cancel);
 				ide.Menu("H_ABOUT");                      // a modal dialog, closed
 				Assert.True(Ui.Run(() => ide.Editor.Focused));
+				ide.Key(Keys.Control | Keys.F);
+				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
+				Enter_text(find.F_Search, "zzz");
+				Ui.Run(() => find.Do.M_Hide());          // as Escape does
+				int shown = Ui.Messages.Count;
+				ide.Key(Keys.F3);                         // the hidden find form tells "Not found": a box of a hidden owner
+				Assert.Equal(shown + 1, Ui.Messages.Count);
+				Assert.True(Ui.Run(() => ide.Editor.Focused));
 			}
 		}
 
@@ -450,22 +458,6 @@ namespace IDE_AL4.Tests
 				ide.Key(Keys.Control | Keys.F);           // the find dialog takes the keys
 				Assert.False(Ui.Run(() => ide.Editor.Focused));
 				Ui.Run(() => Ide.Raise(((Scrolled_paintbox)Ide.Win(ide.Obj.F_Header)).PBox, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-				Assert.True(Ui.Run(() => ide.Editor.Focused));
-			}
-		}
-
-		[Fact]
-		public void Keys_reach_the_editor_after_the_not_found_of_F3()
-		{
-			using (Ide ide = Open("focus4.al4", "FUNCTION Main :"))
-			{
-				Ui.Run(() => ide.Editor.Focus());
-				ide.Key(Keys.Control | Keys.F);
-				C_Find_text find = (C_Find_text)ide.Obj.F_Find_dialog.Obj;
-				Enter_text(find.F_Search, "zzz");
-				Ui.Run(() => find.Do.M_Hide());          // as Escape does
-				ide.Key(Keys.F3);                         // the hidden find form tells "Not found"
-				Assert.Single(Ui.Messages);
 				Assert.True(Ui.Run(() => ide.Editor.Focused));
 			}
 		}
