@@ -123,25 +123,31 @@ namespace IDE_AL4.Tests
 		}
 
 		// Tab in the editor, through its window's messages, types one tab and indents two selected
-		// lines, whether the window system types its character (Mono with an X input method) or not
-		// (Mono without one: its lookup drops control characters).
+		// lines, and Escape clears a selection, whether the window system types their character (Mono
+		// with an X input method) or not (Mono without one: its lookup drops control characters).
 		[Fact]
-		public void Tab_in_the_editor_types_one_tab_with_or_without_the_window_systems_character()
+		public void Tab_and_Escape_in_the_editor_type_one_character_with_or_without_the_window_systems_character()
 		{
 			using (Ide ide = new Ide(Ide.Temp_file("tab.al4", "ab\r\ncd\r\n"))) {
-				Action<int[]> tab = messages => Ui.Run(() => {
+				Action<int, int[]> key = (k, messages) => Ui.Run(() => {
 					foreach (int m in messages)
-						typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { Message.Create(ide.Editor.Handle, m, (IntPtr)9, IntPtr.Zero) });
+						typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ide.Editor, new object[] { Message.Create(ide.Editor.Handle, m, (IntPtr)k, IntPtr.Zero) });
 					Ui.Pump(30);
 				});
 				ide.Caret(0, 1);
-				tab(new[] { 0x100 });           // WM_KEYDOWN only
-				tab(new[] { 0x100, 0x102 });    // WM_KEYDOWN, WM_CHAR
+				key(9, new[] { 0x100 });           // WM_KEYDOWN only
+				key(9, new[] { 0x100, 0x102 });    // WM_KEYDOWN, WM_CHAR
 				Assert.Equal("a\t\tb", ide.Lines[0]);
 				ide.Caret(0, 0);
 				ide.Key(Keys.Shift | Keys.Down); ide.Key(Keys.Shift | Keys.End);
-				tab(new[] { 0x100 });
+				key(9, new[] { 0x100 });
 				Assert.Equal(new[] { "\ta\t\tb", "\tcd" }, ide.Lines.Take(2));
+				foreach (int[] messages in new[] { new[] { 0x100 }, new[] { 0x100, 0x102 } }) {
+					ide.Caret(0, 0); ide.Key(Keys.Shift | Keys.Down);
+					key(27, messages);
+					ide.Type("x");
+				}
+				Assert.Equal(new[] { "\ta\t\tb", "xx\tcd" }, ide.Lines.Take(2));
 			}
 		}
 

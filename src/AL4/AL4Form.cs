@@ -226,12 +226,12 @@ namespace AL4
 			if(af==null || af.destroyed) return;
 			fill_key(af, (int)e.KeyCode, key_char(e.KeyCode), e.Modifiers, e.KeyCode);
 			if(Run_event(c, 15, null, f => f.Do.M_key_down())!=0) e.Handled = true;
-			// X types no character for Shift-Tab (ISO_Left_Tab), nor Mono for Tab where it could not set up
-			// an X input method (its lookup without one drops control characters); Windows types a tab for
-			// both: the layer types it (Tab in a paintbox, which takes Tab) and suppresses the one Mono may type
-			if(No_user32 && (e.KeyData==(Keys.Shift | Keys.Tab) || e.KeyData==Keys.Tab && sender is FocusPictureBox)) {
+			// X types no character for Shift-Tab (ISO_Left_Tab), nor Mono for Tab or Escape where it could not set
+			// up an X input method (its lookup without one drops control characters); Windows types a tab or an
+			// escape for each: the layer types it (Tab and Escape in a paintbox, which takes them) and suppresses the one Mono may type
+			if(No_user32 && (e.KeyData==(Keys.Shift | Keys.Tab) || (e.KeyData==Keys.Tab || e.KeyData==Keys.Escape) && sender is FocusPictureBox)) {
 				e.SuppressKeyPress = true;
-				fill_key(af, (int)e.KeyCode, "\t", e.Modifiers, Keys.None);
+				fill_key(af, (int)e.KeyCode, e.KeyCode==Keys.Escape ? "\u001B" : "\t", e.Modifiers, Keys.None);
 				Run_event(c, 17, null, f => f.Do.M_key_press());
 			}
 		}
