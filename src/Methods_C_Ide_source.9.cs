@@ -197,7 +197,7 @@ namespace AL4_project
                 {
                     return X_X + width;
                 }
-                color = ((C_Canvas)THIS.F_dest.Obj).F_Foreground;
+                color = C_Canvas.M_System_color(21);
                 if ((mark & (16 | 32 | 8)) != 0) color = -16744448;
                 else if ((mark & 131072) != 0) color = -7829368;
                 else if ((mark & (4 | 128)) != 0) color = -8388608;
@@ -206,7 +206,7 @@ namespace AL4_project
                 else if ((mark & 4096) != 0) color = -8388480;
                 else if ((mark & 64) != 0) color = -16744320;
                 else if ((mark & 32768) != 0) color = -65281;
-                if (color != ((C_Canvas)THIS.F_dest.Obj).F_Foreground) color = ((C_Ide_al4)THIS.F_Ide_.Obj).Do.M_Themed(color);
+                color = ((C_Ide_al4)THIS.F_Ide_.Obj).Do.M_Themed(color);
                 AL4_object.Object_assign_hard(ref font, ((C_Canvas)THIS.F_dest.Obj).F_Font.Obj);
                 ((C_Font)font.Obj).Do.M_Set_style(0, (mark & (1 | 8192 | 65536 | 16384)) != 0 && (mark & (16 | 32 | 8 | 4 | 128)) == 0);
                 ((C_Font)font.Obj).Do.M_Set_style(1, false);

@@ -277,6 +277,28 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// Text with no mark is drawn in the editor's text colour, themed once, on the rows below the
+		// top too, where the line-number gutter of the row above has changed the canvas colour.
+		[Fact]
+		public void Unmarked_text_below_the_top_row_keeps_the_text_colour_with_line_numbers_on()
+		{
+			using (Ide ide = new Ide(Write(Dir("gutter"), "shape.al4", Shape))) {
+				if (!ide.Obj.F_Line_numbers) ide.Menu("V_NUMBERS");
+				foreach (bool dark in new[] { false, true }) {
+					if (ide.Obj.F_Dark_theme != dark) ide.Menu("V_COLORS");
+					int text_pixels = Ui.Run(() => {
+						int text = ide.Obj.Do.M_Themed(C_Canvas.M_System_color(21));
+						int left = AL4Form.Points(ide.Obj.Do.M_Window_left_edge()), li = AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height);
+						using (Bitmap b = new Bitmap(ide.Editor.Width, ide.Editor.Height)) {
+							ide.Editor.DrawToBitmap(b, new Rectangle(0, 0, b.Width, b.Height));
+							return Enumerable.Range(left, b.Width - left).Sum(x => Enumerable.Range(10 * li, li).Count(y => b.GetPixel(x, y).ToArgb() == text));
+						}
+					});
+					Assert.True(text_pixels > 0, dark ? "dark" : "light");
+				}
+			}
+		}
+
 		// J25: V_TEXTONLY (F11)
 		[Fact]
 		public void F11_shows_the_text_only()
