@@ -381,24 +381,23 @@ switch (index){
 return false;
 }
 /// <summary>
-/// Text fields leave the switch with break and still reach the final return, so this setter reports
-/// false even after storing the value.
+/// Text fields return true once the value is stored; every other index returns false.
 /// </summary>
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array){
 switch (index){
 	case 0 : return false;
-	case 1 : F_Alias = Value; break;
+	case 1 : F_Alias = Value; return true;
 	case 2 : return false;
-	case 3 : F_Parent_column = Value; break;
-	case 4 : F_local_caption = Value; break;
+	case 3 : F_Parent_column = Value; return true;
+	case 4 : F_local_caption = Value; return true;
 	case 5 : return false;
 	case 6 : return false;
 	case 7 : return false;
 	case 8 : return false;
 	case 9 : return false;
-	case 10 : F_local_font_face = Value; break;
+	case 10 : F_local_font_face = Value; return true;
 	case 11 : return false;
-	case 12 : F_local_font_styles = Value; break;
+	case 12 : F_local_font_styles = Value; return true;
 	case 13 : return false;
 	case 14 : return false;
 	case 15 : return false;
