@@ -482,9 +482,10 @@ namespace AL4_project
          if (A >= PB.VBar.Minimum &&
              A <= PB.VBar.Maximum) PB.VBar.Value = A;
        } else if (F_H && PB.HBar != null) {
-         // Always divides by row width and coefficient, while the getter returns the raw bar value
-         // when the coefficient is at most 1.
-         A = (int) Math.Round(PB.HBar.Minimum + X_Value / PB.row_width / PB.coeff_horz);
+         // With a coefficient of at most 1 the offset is the bar value itself, as in the getter;
+         // otherwise it is divided by row width and coefficient.
+         if (PB.coeff_horz <= 1) A = (int) Math.Round(X_Value);
+         else A = (int) Math.Round(PB.HBar.Minimum + X_Value / PB.row_width / PB.coeff_horz);
          if (A >= PB.HBar.Minimum &&
              A <= PB.HBar.Maximum) PB.HBar.Value = A;
        }
