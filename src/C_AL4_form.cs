@@ -699,8 +699,8 @@ namespace AL4_project
        bra=M_swap_R_B(X_BColor);
        fra=M_swap_R_B(X_FColor);
        AL4Form AF = (AL4Form)AL4Form.All_descriptors[X_F];
-       AF.BackColor=Color.FromArgb(bra);
-       AF.ForeColor=Color.FromArgb(fra);
+       AF.BackColor=Color.FromArgb(255,Color.FromArgb(bra));
+       AF.ForeColor=Color.FromArgb(255,Color.FromArgb(fra));
       }
 
       public static bool M_Is_form_active(int X_H)
