@@ -842,18 +842,18 @@ namespace AL4_project {
 			return false;
 		}
 		/// <summary>
-		/// Unlike the bool and int setters, this always returns false, even when a field was
+		/// Like the bool and int setters, this returns true only when a field was
 		/// written.
 		/// </summary>
 		public override Boolean RTTI_object_set_string(int index, String Value, int Index_in_array) {
 			switch(index) {
-				case 0 : F_Alias = Value; break;
-				case 6 : F_local_caption = Value; break;
-				case 20 : F_menu_alias = Value; break;
-				case 24 : F_Current_column = Value; break;
-				case 40 : F_Alias_current_event = Value; break;
-				case 46 : F_Answer = Value; break;
-				case 67 : F_Path = Value; break;
+				case 0 : F_Alias = Value; return true;
+				case 6 : F_local_caption = Value; return true;
+				case 20 : F_menu_alias = Value; return true;
+				case 24 : F_Current_column = Value; return true;
+				case 40 : F_Alias_current_event = Value; return true;
+				case 46 : F_Answer = Value; return true;
+				case 67 : F_Path = Value; return true;
 			}
 			return false;
 		}
