@@ -739,8 +739,9 @@ public class C_Dialog : C_Form
       case 46: F_Answer = Value; break;
       case 47: return false;
       case 48: return false;
+      default: return false;
     }
-    return false;
+    return true;
   }
   /// <summary>
   /// Reads cast the inherited write target back to C_Dialog. For the NONE instance, write points at
