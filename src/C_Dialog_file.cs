@@ -466,8 +466,9 @@ namespace AL4_project
 				case 27: F_Filename = Value;
 					break;
 				case 28: return false;
+				default: return false;
 			}
-			return false;
+			return true;
 		}
 
 		public static Ref_obj New()
