@@ -557,7 +557,7 @@ namespace AL4_project {
 			}
 			case 7 : {
 				F_Language = Value; 
-				break; 
+				return true; 
 			}
 			case 8 : {
 				return false; 
