@@ -1057,9 +1057,8 @@ namespace AL4_project{
   }
 
   /// <summary>
-  /// Assignments here break out of the switch and then fall through to the final return false, so
-  /// this method returns false even when it has stored the value. Callers cannot use the result to
-  /// tell success from rejection.
+  /// Returns true only for string fields it actually stored: 1, 3, 4, 10, 12, 22 and 25. All other
+  /// indices are rejected with false.
   /// </summary>
   public override bool RTTI_object_set_string( int index, string Value, int Index_in_array ){
    switch(index){
@@ -1068,18 +1067,18 @@ namespace AL4_project{
     }
     case 1:{
      F_Alias = Value;
-     break;
+     return true;
     }
     case 2:{
      return false;
     }
     case 3:{
      F_Parent_column = Value;
-     break;
+     return true;
     }
     case 4:{
      F_local_caption = Value;
-     break;
+     return true;
     }
     case 5:{
      return false;
@@ -1098,14 +1097,14 @@ namespace AL4_project{
     }
     case 10:{
      F_local_font_face = Value;
-     break;
+     return true;
     }
     case 11:{
      return false;
     }
     case 12:{
      F_local_font_styles = Value;
-     break;
+     return true;
     }
     case 13:{
      return false;
@@ -1136,7 +1135,7 @@ namespace AL4_project{
     }
     case 22:{
      F_options = Value;
-     break;
+     return true;
     }
     case 23:{
      return false;
@@ -1146,7 +1145,7 @@ namespace AL4_project{
     }
     case 25:{
      F_Password_char = Value;
-     break;
+     return true;
     }
     case 26:{
      return false;
