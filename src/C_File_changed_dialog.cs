@@ -1552,7 +1552,7 @@ namespace AL4_project
 			switch (index) {
 			case 0: 
 				F_Alias = Value;
-				break;
+				return true;
 			case 1: 
 				return false;
 			case 2: 
@@ -1565,7 +1565,7 @@ namespace AL4_project
 				return false;
 			case 6: 
 				F_local_caption = Value;
-				break;
+				return true;
 			case 7: 
 				return false;
 			case 8: 
@@ -1594,7 +1594,7 @@ namespace AL4_project
 				return false;
 			case 20: 
 				F_menu_alias = Value;
-				break;
+				return true;
 			case 21: 
 				return false;
 			case 22: 
@@ -1603,7 +1603,7 @@ namespace AL4_project
 				return false;
 			case 24: 
 				F_Current_column = Value;
-				break;
+				return true;
 			case 25: 
 				return false;
 			case 26: 
@@ -1636,7 +1636,7 @@ namespace AL4_project
 				return false;
 			case 40: 
 				F_Alias_current_event = Value;
-				break;
+				return true;
 			case 41: 
 				return false;
 			case 42: 
@@ -1649,7 +1649,7 @@ namespace AL4_project
 				return false;
 			case 46: 
 				F_Answer = Value;
-				break;
+				return true;
 			case 47: 
 				return false;
 			case 48: 
