@@ -2383,7 +2383,7 @@ namespace AL4_project
             {
                 case 0:
                     F_Alias = Value;
-                    break;
+                    return true;
                 case 1:
                     return false;
                 case 2:
@@ -2396,7 +2396,7 @@ namespace AL4_project
                     return false;
                 case 6:
                     F_local_caption = Value;
-                    break;
+                    return true;
                 case 7:
                     return false;
                 case 8:
@@ -2425,7 +2425,7 @@ namespace AL4_project
                     return false;
                 case 20:
                     F_menu_alias = Value;
-                    break;
+                    return true;
                 case 21:
                     return false;
                 case 22:
@@ -2434,7 +2434,7 @@ namespace AL4_project
                     return false;
                 case 24:
                     F_Current_column = Value;
-                    break;
+                    return true;
                 case 25:
                     return false;
                 case 26:
@@ -2467,7 +2467,7 @@ namespace AL4_project
                     return false;
                 case 40:
                     F_Alias_current_event = Value;
-                    break;
+                    return true;
                 case 41:
                     return false;
                 case 42:
@@ -2480,7 +2480,7 @@ namespace AL4_project
                     return false;
                 case 46:
                     F_Answer = Value;
-                    break;
+                    return true;
                 case 47:
                     return false;
                 case 48:
@@ -2559,7 +2559,7 @@ namespace AL4_project
                     return false;
                 case 85:
                     F_orig = Value;
-                    break;
+                    return true;
                 case 86:
                     return false;
             }
