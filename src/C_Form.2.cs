@@ -1377,7 +1377,7 @@ namespace AL4_project
         }
       }
     /// <summary>
-    /// Even after a string field is set, the method returns false, unlike the bool and int setters.
+    /// Returns true once a string field is set, like the bool and int setters.
     /// </summary>
     public override Boolean RTTI_object_set_string(Int32 index, String Value, Int32 Index_in_array)
       {
@@ -1385,7 +1385,7 @@ namespace AL4_project
         {
         case 0 :
           F_Alias = Value;
-          break;
+          return true;
         case 1 :
           return false;
         case 2 :
@@ -1398,7 +1398,7 @@ namespace AL4_project
           return false;
         case 6 :
           F_local_caption = Value;
-          break;
+          return true;
         case 7 :
           return false;
         case 8 :
@@ -1427,7 +1427,7 @@ namespace AL4_project
           return false;
         case 20 :
           F_menu_alias = Value;
-          break;
+          return true;
         case 21 :
           return false;
         case 22 :
@@ -1436,7 +1436,7 @@ namespace AL4_project
           return false;
         case 24 :
           F_Current_column = Value;
-          break;
+          return true;
         case 25 :
           return false;
         case 26 :
@@ -1469,7 +1469,7 @@ namespace AL4_project
           return false;
         case 40 :
           F_Alias_current_event = Value;
-          break;
+          return true;
         case 41 :
           return false;
         case 42 :
@@ -1482,7 +1482,7 @@ namespace AL4_project
           return false;
         case 46 :
           F_Answer = Value;
-          break;
+          return true;
         case 47 :
           return false;
         }
