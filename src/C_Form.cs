@@ -343,7 +343,7 @@ namespace AL4_project
             ((C_Form.St_i_rect)V_Cloc_6.Obj.write).f_Left = V_Left;
             ((C_Form.St_i_rect)V_Cloc_6.Obj.write).f_Top = ((C_Form.St_i_rect)V_Floc.get_obj(V_Index_colF).Obj).f_Top + V_R_H - V_Hcol;
             ((C_Form.St_i_rect)V_Cloc_6.Obj.write).f_W = V_R_W;
-            ((C_Form.St_i_rect)V_Cloc_6.Obj.write).f_H = V_R_H;
+            ((C_Form.St_i_rect)V_Cloc_6.Obj.write).f_H = V_Hcol;
             V_Floc.set_obj(V_I, V_Cloc_6);
             ((C_Form.St_i_rect)(V_Floc.get_obj(V_Index_colF)).Obj.write).f_H = V_R_H - V_Hcol;
             };
@@ -368,7 +368,7 @@ namespace AL4_project
             V_R_H = ((C_Form.St_i_rect)V_Floc.get_obj(V_Index_colF).Obj).f_H;
             V_Wc = C_AL4_form.M_Get_column_pos_pixels(V_Handle, "W");
             Object_assign_hard(ref V_Cloc_7, C_Form.St_i_rect.New().Obj);
-            ((C_Form.St_i_rect)V_Cloc_7.Obj.write).f_Left = V_Left;
+            ((C_Form.St_i_rect)V_Cloc_7.Obj.write).f_Left = C_AL4_form.M_Get_column_layout(V_Handle) == 2 ? V_Left + V_R_W - V_Wc : V_Left;
             ((C_Form.St_i_rect)V_Cloc_7.Obj.write).f_Top = V_Top;
             ((C_Form.St_i_rect)V_Cloc_7.Obj.write).f_W = V_Wc;
             ((C_Form.St_i_rect)V_Cloc_7.Obj.write).f_H = V_R_H;
@@ -387,7 +387,7 @@ namespace AL4_project
             else
               {
               Object_assign_hard(ref V_Cloc_9, C_Form.St_i_rect.New().Obj);
-              ((C_Form.St_i_rect)V_Cloc_9.Obj.write).f_Left = V_Left + V_R_W - V_Wc;
+              ((C_Form.St_i_rect)V_Cloc_9.Obj.write).f_Left = V_Left;
               ((C_Form.St_i_rect)V_Cloc_9.Obj.write).f_Top = V_Top;
               ((C_Form.St_i_rect)V_Cloc_9.Obj.write).f_W = V_R_W - V_Wc;
               ((C_Form.St_i_rect)V_Cloc_9.Obj.write).f_H = V_R_H;
