@@ -160,7 +160,7 @@ return "DATA";
 case 49:
 return "root_dir";
 case 50:
-return "Root_dir";
+return "Root_directory";
 case 51:
 return "Label_1";
 case 52:
