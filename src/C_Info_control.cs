@@ -1650,9 +1650,8 @@ public class C_Info_control: AL4_object
 
 
 	/// <summary>
-	/// String fields are stored through break, which ends on the final return false, so a false
-	/// result here doesn't show whether anything was written; index 0 and other non-string indexes
-	/// exit earlier without writing.
+	/// String fields are stored through break, which ends on the final return true; index 0 and
+	/// other non-string indexes exit earlier with false, without writing.
 	/// </summary>
 	public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
 	{
@@ -1789,8 +1788,10 @@ public class C_Info_control: AL4_object
 			return false;
 		case 56:
 			return false;
+		default:
+			return false;
 		}
-		return false;
+		return true;
 	}
 
 
