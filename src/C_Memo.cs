@@ -205,8 +205,8 @@ namespace AL4_project {
 			default: return false;
 		}}
 		/// <summary>
-		/// Unlike the other setters, the string cases leave the switch with break, so this method
-		/// returns false even after it assigns a field.
+		/// Unlike the other setters, the string cases leave the switch with break, and this method
+		/// then returns true after it assigns a field.
 		/// </summary>
 		public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) { switch(index) {
 			case 0 : return false;  //Form_ [form]  /* += */
@@ -239,7 +239,7 @@ namespace AL4_project {
 			case 27 : return false;  //  DATA BYTE
 			default: return false;
 		}
-		return false;}
+		return true;}
 		new public C_Memo Write { get { return (C_Memo)write; } set { write = value; } }
 		/// <summary>
 		/// Creates a memo with every field initialised. The hard link is made with kind 0 and the
@@ -369,7 +369,7 @@ namespace AL4_project {
 					}
 				}
 			}
-			if (__Lv_6 == 0)
+			if (__Lv_6 == 0 && X_R > 0)
 				__Lv_2 = __Lv_1;
 			// Trailing and leading '\r' characters are trimmed from the range so that CRLF text is
 			// handled. For example, "ab\r\ncd" gives 0..1 for line 0 and 4..5 for line 1.
