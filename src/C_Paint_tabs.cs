@@ -1967,8 +1967,8 @@ namespace AL4_project
 
         /// <summary>
         /// Sets a string field by index. Only indices 1, 3, 4, 10, 12 and 25 are written.
-        /// Index_in_array is ignored. The result is false for every index, including those that
-        /// were written.
+        /// Index_in_array is ignored. The result is true for the indices that were written and
+        /// false for every other index.
         /// </summary>
         public override bool RTTI_object_set_string(int index
                    , string Value
@@ -1978,22 +1978,22 @@ namespace AL4_project
             {
               case 1:
                   F_Alias = Value;
-                  break;
+                  return true;
               case 3:
                   F_Parent_column = Value;
-                  break;
+                  return true;
               case 4:
                   F_local_caption = Value;
-                  break;
+                  return true;
               case 10:
                   F_local_font_face = Value;
-                  break;
+                  return true;
               case 12:
                   F_local_font_styles = Value;
-                  break;
+                  return true;
               case 25:
                   F_options = Value;
-                  break;
+                  return true;
             } // endswitch
             return false;
         } // End of "RTTI_object_set_string" method
