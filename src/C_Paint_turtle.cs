@@ -2444,8 +2444,8 @@ break;
 case 3 :
 V1_count--;
 // Every ")" met while scanning raises the count and every "(" lowers it. The scan stops at the
-// first "(" after which the count is 1 or less.
-if (V1_count <= 1) {
+// first "(" that takes the count below zero.
+if (V1_count < 0) {
 return V6_Result;
 }
 break;
