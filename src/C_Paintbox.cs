@@ -1711,9 +1711,10 @@ public class C_Paintbox : C_Control
          case 54: {// DATA
             return false;
          }
+         default: {return false;}
       }
-      // Reached by the cases that assign and break, and by any index with no case.
-      return false;
+      // Reached only by the cases that assign and break.
+      return true;
    }
    // End of class C_Paintbox virtual implementations
 
