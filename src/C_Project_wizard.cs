@@ -1386,9 +1386,10 @@ public class C_Project_wizard : C_Dialog {
       case 75: return false;
       case 76: return false;
       case 77: return false;
+      default: return false;
     }
     // A matched string index reaches this line after its assignment.
-    return false;
+    return true;
   }
   /// <summary>
   /// This hides the base Write with a typed view of the same write field. On the None object it
