@@ -1045,15 +1045,15 @@ namespace AL4_project
 		
 		
 		if(__SelectTemp95==0) {F_Title=Value;
-			}
+			return true;}
 			
 		
 		else if(__SelectTemp95==7) {F_sides=Value;
-			}
+			return true;}
 			
 		
 		else if(__SelectTemp95==13) {F_font_face=Value;
-						}
+						return true;}
 		}
 			return false;}
 
