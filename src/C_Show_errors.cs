@@ -447,7 +447,7 @@ namespace AL4_project
 			// The variable name runs up to, but not including, the closing percent sign, and the
 			// text after the first percent sign after it is appended; "%TEMP%\\x" becomes the
 			// value of TEMP followed by "\\x".
-			Result = C_System_functions.M_Get_environment_var(m.Substring(Result, 0, Result.IndexOf("%")-1)) + C_String_functions.M_After(X_Path, "%");
+			Result = C_System_functions.M_Get_environment_var(m.Substring(Result, 0, Result.IndexOf("%")-1)) + C_String_functions.M_After(Result, "%");
 		}
 		return Result;
 
