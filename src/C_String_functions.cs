@@ -359,8 +359,13 @@ public static bool M_fast_like(String X_S1, String X_S2, int X_Pos1, int X_Pos2)
         // First try to let the '%' match nothing, then try each later start position in turn.
         Result = M_fast_like(X_S1, X_S2, st, s2st);
         if(Result) return Result;
-        // Without a later '%', a failure from the first try is final and no other start is tried.
-        if(!y) return Result;
+        // Without a later '%', only the start that lines up the tail with the end of the text can
+        // still match.
+        if(!y) {
+          if(X_S1.Length-st > X_S2.Length-s2st)
+            Result = M_fast_like(X_S1, X_S2, X_S1.Length-(X_S2.Length-s2st), s2st);
+          return Result;
+          }
         {int _dst14 = X_S1.Length - 1;int _src16 = st + 1;
         for(Cycle_end_val_i = _dst14; _src16 <= Cycle_end_val_i; _src16 += 1) {
           i = _src16;
@@ -677,12 +682,16 @@ public static String M_Replace_all(String X_S, String X_F, String X_T) {
   String tmp = "";
   String Result = "";
   Result = X_S;
-  {int _dst7 = X_S.Length;int _src9 = 0;
+  {int _dst7 = X_S.Length;int _src9 = 0;int p = 0;
   for(i = _src9; i < _dst7; i++) {
     if(((AL4.AL4_system.global_activity_counter-=1) < 0)) AL4.AL4_system.check_long_operation();
     tmp = Result;
-    Result = M_Replace(Result, X_F, X_T);
-    if(tmp.Equals(Result)) return Result;
+    p = M_Find_from(Result, p, X_F);
+    if(p < 0) return Result;
+    Result = AL4.AL4_system.Substring(Result, 0, p-1) + X_T + AL4.AL4_system.Substring(Result, p + X_F.Length, Result.Length-1);
+    // A replacement that holds the search text is stepped over; otherwise the search starts again
+    // from the front, so "   " with "  " -> " " still ends as " ".
+    if(X_T.Contains(X_F)) p += X_T.Length; else p = 0;
     }
   }
   return Result;
@@ -767,7 +776,7 @@ public static int M_From_hex(String X_S) {
     if("0123456789".Contains(AL4.AL4_system.Single_symbol(X_S, i)))
       Result = Result * 16 + M_Ord(AL4.AL4_system.Single_symbol(X_S, i)) - M_Ord("0");
     else if("ABCDEF".Contains(M_Upper(AL4.AL4_system.Single_symbol(X_S, i))))
-      Result = Result * 16 + M_Ord(AL4.AL4_system.Single_symbol(X_S, i)) - M_Ord("A") + 10;
+      Result = Result * 16 + M_Ord(M_Upper(AL4.AL4_system.Single_symbol(X_S, i))) - M_Ord("A") + 10;
     else return Result;
     }
   }
