@@ -495,8 +495,8 @@ namespace AL4_project
         }//end M_Find_start_of_block
         /// <summary>
         /// Returns the last line belonging to the block opened at X_Start_line. If X_Start_line
-        /// already ends a block, or the header is left open by a trailing colon, or a colon outside
-        /// quotes shows a one-line body, the start line itself is returned.
+        /// already ends a block, or a colon outside quotes before the end of the line shows a
+        /// one-line body, the start line itself is returned.
         /// </summary>
         public override int M_Find_end_of_block(AL4.Ref_obj X_Source, int X_Start_line)
         {
@@ -525,7 +525,7 @@ namespace AL4_project
                 First_spaces = C_Ide_source.M_First_spaces(Start_line_str);
                 //Start of condition
                 //if
-                if (Start_line_str.Contains(":") == true)
+                if (Start_line_str.Contains(":") == true && C_String_functions.M_Ending(C_String_functions.M_Trim(Start_line_str), ":") == false)
                 {
                     //Start of condition
                     //if
