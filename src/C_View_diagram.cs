@@ -1477,7 +1477,7 @@ namespace AL4_project
             {
                 case 0:
                     F_Alias = Value;
-                    break;
+                    return true;
                 case 1:
                     return false;
                 case 2:
@@ -1490,7 +1490,7 @@ namespace AL4_project
                     return false;
                 case 6:
                     F_local_caption = Value;
-                    break;
+                    return true;
                 case 7:
                     return false;
                 case 8:
@@ -1519,7 +1519,7 @@ namespace AL4_project
                     return false;
                 case 20:
                     F_menu_alias = Value;
-                    break;
+                    return true;
                 case 21:
                     return false;
                 case 22:
@@ -1528,7 +1528,7 @@ namespace AL4_project
                     return false;
                 case 24:
                     F_Current_column = Value;
-                    break;
+                    return true;
                 case 25:
                     return false;
                 case 26:
@@ -1561,7 +1561,7 @@ namespace AL4_project
                     return false;
                 case 40:
                     F_Alias_current_event = Value;
-                    break;
+                    return true;
                 case 41:
                     return false;
                 case 42:
@@ -1574,7 +1574,7 @@ namespace AL4_project
                     return false;
                 case 46:
                     F_Answer = Value;
-                    break;
+                    return true;
                 case 47:
                     return false;
                 case 48:
@@ -1585,7 +1585,7 @@ namespace AL4_project
                     return false;
                 case 51:
                     F_Path = Value;
-                    break;
+                    return true;
                 case 52:
                     return false;
             }
