@@ -1847,10 +1847,9 @@ if ((X_Item.Obj as C_Info_menu).F_Child_.Count == 0) {
 Result = true;
 return Result;
 }
-// The same item is passed again rather than its last child. Because it is compared against the
-// final element of its own child list, the recursive step succeeds only when the item itself is
-// that final child.
-Result = C_Menu_edit.M_last_in_levels(X_Item, (X_Item.Obj as C_Info_menu).F_Child_);
+// The item's last child is passed together with the item's child list, so the descent continues
+// through the final element of each level below.
+Result = C_Menu_edit.M_last_in_levels((X_Item.Obj as C_Info_menu).F_Child_.get_obj((X_Item.Obj as C_Info_menu).F_Child_.Count - 1), (X_Item.Obj as C_Info_menu).F_Child_);
 return Result;
 }
 catch(TooDeepRecursionException exc) {
