@@ -468,7 +468,7 @@ namespace AL4_project
                     return false;
                 case (int) rtti.c_Single_instance_F_Default_font_face: 
                     F_Default_font_face = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Single_instance_F_In_menu: 
                     return false;
                 case (int) rtti.c_Single_instance_F_Form_operation_: 
@@ -481,12 +481,12 @@ namespace AL4_project
                     return false;
                 case (int) rtti.c_Single_instance_F_Fake_menu: 
                     F_Fake_menu = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Single_instance_Attr_DATA: 
                     return false;
                 case (int) rtti.c_Single_instance_Unique: 
                     F_Unique = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Single_instance_Shared_DATA: 
                     return false;
             }
@@ -1108,7 +1108,7 @@ namespace AL4_project
                     return false;
                 case (int) rtti.c_Optional_single_instance_F_Default_font_face: 
                     F_Default_font_face = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Optional_single_instance_F_In_menu: 
                     return false;
                 case (int) rtti.c_Optional_single_instance_F_Form_operation_: 
@@ -1121,12 +1121,12 @@ namespace AL4_project
                     return false;
                 case (int) rtti.c_Optional_single_instance_F_Fake_menu: 
                     F_Fake_menu = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Optional_single_instance_Attr_DATA: 
                     return false;
                 case (int) rtti.c_Optional_single_instance_Unique: 
                     F_Unique = Value;
-                    break;
+                    return true;
                 case (int) rtti.c_Optional_single_instance_Shared_DATA: 
                     return false;
                 case (int) rtti.c_Optional_single_instance_Static_DATA: 
