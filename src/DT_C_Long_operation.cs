@@ -1642,20 +1642,20 @@ namespace AL4_project
          return false ;
          }
       /// <summary>
-      /// Unlike the other setters, the assigning cases use break and then fall through to return
-      /// false. This method therefore reports false even when it has stored the string.
+      /// Like the other setters, the assigning cases return true once they have stored the
+      /// string, and every other case returns false.
       /// </summary>
       public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
          {
          switch (index)
             {
-            case 0: F_Alias = Value; break;
+            case 0: F_Alias = Value; return true ;
             case 1: return false;
             case 2: return false;
             case 3: return false;
             case 4: return false;
             case 5: return false;
-            case 6: F_local_caption = Value; break;
+            case 6: F_local_caption = Value; return true ;
             case 7: return false;
             case 8: return false;
             case 9: return false;
@@ -1669,11 +1669,11 @@ namespace AL4_project
             case 17: return false;
             case 18: return false;
             case 19: return false;
-            case 20: F_menu_alias = Value; break;
+            case 20: F_menu_alias = Value; return true ;
             case 21: return false;
             case 22: return false;
             case 23: return false;
-            case 24: F_Current_column = Value; break;
+            case 24: F_Current_column = Value; return true ;
             case 25: return false;
             case 26: return false;
             case 27: return false;
@@ -1689,18 +1689,18 @@ namespace AL4_project
             case 37: return false;
             case 38: return false;
             case 39: return false;
-            case 40: F_Alias_current_event = Value; break;
+            case 40: F_Alias_current_event = Value; return true ;
             case 41: return false;
             case 42: return false;
             case 43: return false;
             case 44: return false;
             case 45: return false;
-            case 46: F_Answer = Value; break;
+            case 46: F_Answer = Value; return true ;
             case 47: return false;
             case 48: return false;
             case 49: return false;
             case 50: return false;
-            case 51: F_Sender_alias = Value; break;
+            case 51: F_Sender_alias = Value; return true ;
             case 52: return false;
             case 53: return false;
             case 54: return false;
