@@ -58,8 +58,8 @@ try
     i = 1;
     int Count_17 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
     int i_169 = i;
-    // while i <= F_Form_info~.F_Child_.Count:
-    while (i_169 <= Count_17) {
+    // while i <= F_Form_info~.F_Child_.Count + 1 (a form without columns keeps ""):
+    while (i_169 <= Count_17 + (Count_17 > 0 ? 1 : 0)) {
       i = i_169;
       global_activity_counter_dec();
       // Result := "COL_" # Str(i)
