@@ -316,9 +316,9 @@ public override bool RTTI_object_set_string(int index, String Value, int Index_i
 	switch (index) {
 	   case 0: return false;
 	   case 1: F_Original_text =  Value;
-	       break;
+	       return true;
 	   case 2: F_Text =  Value;
-	       break;
+	       return true;
 	   case 3: return false;
 	   case 4: return false;
 	   case 5: return false;
@@ -445,8 +445,9 @@ public static String M_get_ident(String X_S, int X_Pos)
 	String V_Tx = "";
 	int loop_limit1005 = (X_S.Length)+1;
 	V_Hi = (X_Pos+1);
-	// If every character to the end belongs to the identifier, or X_Pos+1 is already past the
-	// length, the loop finishes without assigning and an empty string is returned.
+	// The last pass has V_Hi = length, where Single_symbol gives "" (no identifier character), so
+	// an identifier that runs to the end of the line is returned there too. The loop only finishes
+	// without assigning when X_Pos is at or past the length, and then the empty string is right.
 	while (V_Hi < loop_limit1005) {
 		// Every pass counts down the shared activity counter. When it goes below zero, the
 		// long-operation check runs, so long scans stay interruptible.
