@@ -191,8 +191,7 @@ public virtual void M_move_tab(int X_Dir) {
   p__X_Cc = ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Current;
   if (X_Dir < 0)
   {
-    // The early return here and at the right-hand bound below skip restoring F_Fixed_form, so it
-    // stays true.
+    // The early return here skips restoring F_Fixed_form, so it stays true.
     if (p__X_Cc <= 0)
     {
       return;
@@ -205,9 +204,13 @@ public virtual void M_move_tab(int X_Dir) {
     }
     return;
   }
-  // The right-hand bound is Tabs.Count, not Count-1.
-  if (p__X_Cc >= ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Tabs.Count)
+  // The right-hand bound is Tabs.Count-1, the last tab.
+  if (p__X_Cc >= ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Tabs.Count - 1)
   {
+    if (!(AL4.AL4_system.Is_none(((C_Ide_al4)(object)THIS.hard_link.Obj).F_Designer)))
+    {
+      ((C_Designer)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Designer.Obj.write).F_Fixed_form = r__P_form_fixed;
+    }
     return;
   }
   ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).Do.M_Move_tab(p__X_Cc, p__X_Cc+1);
