@@ -981,7 +981,7 @@ namespace AL4_project
    THIS.hard_link.Count+=2;
     try
     {
-      if("TRACE_TO_LINE".Equals(((C_Debugger)THIS.hard_link.Obj).F_Alias))
+      if("TRACE_TO_LINE".Equals(THIS.Do.M_sender_alias()))
        THIS.Do.M_Do_click("TRACE_TO_LINE",true);
       else
        THIS.Do.M_Do_click(THIS.Do.M_sender_alias(),((C_Form.St_key_info)((C_Debugger)THIS.hard_link.Obj).F_Key.Obj).f_Shift);
