@@ -147,6 +147,7 @@ public virtual void M_convert_construct(string X_name) {
         X_line_nr = X_line_nr - 1;
         if (!"".Equals(C_String_functions.M_Trim(((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(X_line_nr))))
         {
+            X_line_nr = X_line_nr + 1;
             ((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Insert(X_line_nr, "");
             ((C_Undo_stack)((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).Do.M_Undo().Obj).Do.M_Insert(X_line_nr, 0);
         }
