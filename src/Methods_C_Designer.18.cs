@@ -268,13 +268,13 @@ namespace AL4_project {
                         // child at index Count/2-1, placement starts again at the top of the right
                         // half. For example, draw width 400 gives end_x 200 for the left half;
                         // with 6 children the switch follows index 2, the next child starts at x =
-                        // 100 + 2 = 102, and end_x becomes the column's Bounds width. The index
+                        // 200 + 2 = 202, and end_x becomes the column's Bounds width. The index
                         // counts non-visual children too. Clearing anchor_bottom makes the switch
                         // happen only once.
                         if ((anchor_bottom && ML_82_i0==AL4.AL4_system.Safe_div_int(((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count,2)-1)) {
                             anchor_bottom = false;
                             next_y = gap;
-                            next_x = (((AL4.AL4_system.Safe_div(end_x,2)))+(AL4.AL4_system.Safe_div(gap,2)));
+                            next_x = ((end_x)+(AL4.AL4_system.Safe_div(gap,2)));
                             end_x = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Bounds.Obj).f_Width;
                         }
                     }
