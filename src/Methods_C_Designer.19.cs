@@ -121,7 +121,7 @@ public partial class Methods_C_Designer : Methods_C_Form
         }
         // Controls layout 4 packs the row from the left like the default, then pins the last child
         // to the right edge with a 2 px margin.
-        if (((C_Info_control)X_Col.Obj).F_Controls_layout == 4) {
+        if (((C_Info_control)X_Col.Obj).F_Controls_layout == 4 && ((C_Info_control)X_Col.Obj).F_Child_.Count > 0) {
           ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Info_control)((C_Info_control)X_Col.Obj).F_Child_.get_obj(((C_Info_control)X_Col.Obj).F_Child_.Count - 1).Obj).F_Draw_bounds.Obj).f_Loc.Obj.write).f_X = ((C_Geometry.St_rect)((C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Width - 2 - ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)X_Col.Obj).F_Child_.get_obj(((C_Info_control)X_Col.Obj).F_Child_.Count - 1).Obj).F_Draw_bounds.Obj).f_Width;
         }
       }
