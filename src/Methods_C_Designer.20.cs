@@ -149,6 +149,7 @@ else {
 // example, a draw width of -1 with a layout width of 80 is drawn as 80 wide.
 if(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width<0d&&((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Bounds.Obj).f_Width>0d) {
 ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Bounds.Obj).f_Width;
+TV_2 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width;
 }
 }
 // The point list is emptied before any case adds polygon points.
@@ -874,9 +875,9 @@ AL4_system.check_long_operation();
 // The temporary lists are cleared on every tab iteration because each polygon call allocates a new
 // one. Without this, the list would grow with the number of tabs.
 ArrayAny.clear_list_temps(list_temps);
-// Drawing stops once a tab would pass the control width, but only after the first two iterations,
-// so the strip and at least one tab always appear.
-if(TNVAR_29>1&&((C_Geometry.St_point)TV_1.Obj).f_X+TV_2>((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width) {
+// Drawing stops once a tab would pass the control's right edge, but only after the first two
+// iterations, so the strip and at least one tab always appear.
+if(TNVAR_29>1&&((C_Geometry.St_point)TV_1.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
 int TV_97 = ((C_Canvas)TS_0.Obj).F_Background;
