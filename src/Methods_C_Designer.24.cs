@@ -409,10 +409,10 @@ namespace AL4_project
                             rn_alias = ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Alias).Equals(C_String_functions.M_Upper(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name)));
                             if ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name).Contains("|"))
                             {
-                                // This comparison is against the alias as stored, with no
-                                // upper-casing. For a name "Save|S" and alias "Save" the prefix
-                                // matches, so the alias is renamed.
-                                rn_alias = (AL4.AL4_system.CompareSubstrWithStr(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name,0,AL4.AL4_system.Find_str(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name,("|")) - 1,((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Alias) == 0);
+                                // The upper-cased prefix is compared with the alias as stored.
+                                // For a name "Save|S" and alias "SAVE" the prefix matches, so the
+                                // alias is renamed.
+                                rn_alias = (C_String_functions.M_Upper(AL4.AL4_system.Substring(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name,0,AL4.AL4_system.Find_str(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Name,("|")) - 1))).Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Alias);
                             }
                             // The declaration is removed while the control still has its old name
                             // and inserted again after the rename. Reversing the order would leave
