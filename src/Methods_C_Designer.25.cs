@@ -86,9 +86,9 @@ try {
    if (AL4_system.ArrayContains(new string[] {"{Button}","{Label}"}, X_Alias)) {
      ((C_Info_control) X_Ni.Obj.write).F_Text = ((C_Info_control) X_Ni.Obj).F_Name;
    }
-   // The alias is compared with "{Mamo}" exactly as spelled here; with the casing from line 28 it
+   // The alias is compared with "{Memo}" exactly as spelled here; with the casing from line 28 it
    // must match that spelling to take effect.
-   if ("{Mamo}".Equals(X_Alias)) {
+   if ("{Memo}".Equals(X_Alias)) {
      ((C_Info_control) X_Ni.Obj.write).F_Vertical_scroll = true;
      ((C_Info_control) X_Ni.Obj.write).F_Horizontal_scroll = true;
    }
@@ -491,11 +491,11 @@ try {
          AL4_object.Object_assign_hard(ref X_Con, ((C_Info_control) ((C_Designer) THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(X_13).Obj);
          if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
          if (((C_Info_control) X_Con.Obj).F_Child_.Contains(X_Del)) {
-           // The group index X_12 is also used as a position within the column to pick the next
+           // The position of the deleted item within the column is used to pick the next
            // current item, with the previous one or the column as fallbacks.
-           AL4_object.Object_assign_hard(ref X_C, ((C_Info_control) X_Con.Obj).F_Child_.get_obj(X_12).Obj);
+           AL4_object.Object_assign_hard(ref X_C, ((C_Info_control) X_Con.Obj).F_Child_.get_obj(((C_Info_control) X_Con.Obj).F_Child_.IndexOf(X_Del)+1).Obj);
            if (AL4_system.Is_none(X_C)) {
-             AL4_object.Object_assign_hard(ref X_C, ((C_Info_control) X_Con.Obj).F_Child_.get_obj(X_12-1).Obj);
+             AL4_object.Object_assign_hard(ref X_C, ((C_Info_control) X_Con.Obj).F_Child_.get_obj(((C_Info_control) X_Con.Obj).F_Child_.IndexOf(X_Del)-1).Obj);
            }
            if (AL4_system.Is_none(X_C)) {
              AL4_object.Object_assign_hard(ref X_C, X_Con.Obj);
