@@ -92,7 +92,7 @@ namespace AL4_project
                                 X_Out.Add("        i = F." + C_Designer.M_short_name(X_C) + ".Get_next_selected(i)");
                                 if (C_String_functions.M_Lower(((C_Info_control)X_C.Obj).F_Name).Contains("as_str"))
                                 {
-                                    X_Out.Add("        RESULT." + C_Designer.M_short_name(X_C) + "[] << F." + C_Designer.M_short_name(X_C) + ".Get_item(i, 0))");
+                                    X_Out.Add("        RESULT." + C_Designer.M_short_name(X_C) + "[] << F." + C_Designer.M_short_name(X_C) + ".Get_item(i, 0)");
                                 }
                                 else
                                 {
@@ -154,7 +154,8 @@ namespace AL4_project
                                 }
                                 X_Out.Add("    Split(spl[], St." + C_Designer.M_short_name(X_C) + ", #NL)");
                                 X_Out.Add("    FOR ss IN spl[] :");
-                                X_Out.Add("        Config.Set_s(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "ss.Index.S" + '"' + "], ss) ;");
+                                X_Out.Add("        Config.Set_s(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "ss.Index.S" + '"' + "]" + '"' + ", ss) ;");
+                                X_Out.Add("    Config.Set_i(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + ", spl[].Count)");
                             }
                             else
                             {
@@ -204,7 +205,7 @@ namespace AL4_project
                                 else
                                 {
                                     X_Out.Add("    FOR ii IN St." + C_Designer.M_short_name(X_C) + "[] :");
-                                    X_Out.Add("        Config.Set_i(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "ii.Index" + '"' + "], ii) ;");
+                                    X_Out.Add("        Config.Set_i(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "ii.Index" + '"' + "]" + '"' + ", ii) ;");
                                 }
                             }
                             break;
@@ -213,7 +214,7 @@ namespace AL4_project
                         {
                             // The date is saved as YYYY/MM/DD text, and M_load_field splits it on
                             // "/" in that order. The two formats must change together.
-                            X_Out.Add("    Config.Set_s(St." + C_Designer.M_short_name(X_C) + ".Format([YYYY/MM/DD])) ;");
+                            X_Out.Add("    Config.Set_s(" + '"' + C_Designer.M_short_name(X_C) + '"' + ", St." + C_Designer.M_short_name(X_C) + ".Format([YYYY/MM/DD])) ;");
                             break;
                         }
                 }
@@ -260,6 +261,7 @@ namespace AL4_project
                                 // Reads the lines that M_store_field saved under "<name>[index]"
                                 // keys, using the stored count, and joins them with #NL back into
                                 // one string.
+                                X_Out.Add("    spl[].Clear");
                                 X_Out.Add("    FOR i IN [0 TO Config.Int(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + ")-1] :");
                                 X_Out.Add("        spl[] << Config.Str(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + " i.S " + '"' + "]" + '"' + ") ;");
                                 X_Out.Add("    RESULT." + C_Designer.M_short_name(X_C) + " = spl[].Merge(#NL)");
@@ -304,13 +306,13 @@ namespace AL4_project
                                 if (C_String_functions.M_Lower(((C_Info_control)X_C.Obj).F_Name).Contains("as_str"))
                                 {
                                     X_Out.Add("    RESULT." + C_Designer.M_short_name(X_C) + "[].Clear");
-                                    X_Out.Add("    FOR i IN [0 TO Config.Int(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + "-1)] :");
+                                    X_Out.Add("    FOR i IN [0 TO Config.Int(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + ")-1] :");
                                     X_Out.Add("        RESULT." + C_Designer.M_short_name(X_C) + "[] << Config.Str(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "i.S" + '"' + "]" + '"' + ") ;");
                                 }
                                 else
                                 {
                                     X_Out.Add("    RESULT." + C_Designer.M_short_name(X_C) + "[].Clear");
-                                    X_Out.Add("    FOR i IN [0 TO Config.Int(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + "-1)] :");
+                                    X_Out.Add("    FOR i IN [0 TO Config.Int(" + '"' + C_Designer.M_short_name(X_C) + ".Count" + '"' + ")-1] :");
                                     X_Out.Add("        RESULT." + C_Designer.M_short_name(X_C) + "[] << Config.Int(" + '"' + C_Designer.M_short_name(X_C) + "[" + '"' + "i.S" + '"' + "]" + '"' + ") ;");
                                 }
                             }
@@ -328,7 +330,7 @@ namespace AL4_project
                             // Reverses the YYYY/MM/DD store format. Splitting on "/" gives year,
                             // month and day in spl[0], spl[1] and spl[2]. For example,
                             // "2020/03/15" yields Date(2020, 3, 15).
-                            X_Out.Add("    Split(spl[], Configur.Str(" + '"' + C_Designer.M_short_name(X_C) + '"' + ", " + '"' + "/" + '"' + ")");
+                            X_Out.Add("    Split(spl[], Config.Str(" + '"' + C_Designer.M_short_name(X_C) + '"' + "), " + '"' + "/" + '"' + ")");
                             X_Out.Add("    RESULT." + C_Designer.M_short_name(X_C) + " = Date(spl[0].Int, spl[1].Int, spl[2].Int)");
                             break;
                         }
