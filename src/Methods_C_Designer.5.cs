@@ -158,6 +158,7 @@ public override void M_mouse_down() {
                 AL4_object.Object_assign_hard(ref ((C_Designer)THIS.hard_link.Obj.write).F_current, (V_ii).Obj);
 
                 THIS.Do.M_select_by_current();
+                V_done = true;
                 break;
               } else if (((C_Form.St_key_info)((C_Designer)THIS.hard_link.Obj).F_Key.Obj).f_Shift&&!(AL4_system.Is_none(V_ii))&&!(((C_Designer)THIS.hard_link.Obj).F_selection.Contains(V_ii))) {
                 ((C_Designer)THIS.hard_link.Obj.write).F_selecting = true;
@@ -364,7 +365,7 @@ public override void M_mouse_move() {
 
                 AL4_object.Object_assign_hard(ref ((C_Designer)THIS.hard_link.Obj.write).F_target, (V_ii).Obj);
 
-                AL4_object.Object_assign_hard(ref V_mouse_g, THIS.Do.M_mouse().Obj);
+                AL4_object.Object_assign_hard(ref V_mouse_g, C_Geometry.M_Offset_pt(V_mouse,((C_Geometry.St_point)((C_Geometry.St_rect)V_r.Obj).f_Loc.Obj).f_X,((C_Geometry.St_point)((C_Geometry.St_rect)V_r.Obj).f_Loc.Obj).f_Y).Obj);
 
                 ((C_Designer)THIS.hard_link.Obj.write).F_drag_upper_half = ((C_Geometry.St_point)V_mouse_g.Obj).f_Y<=C_Geometry.M_Top(V_r_phy)+AL4_system.Safe_div(((C_Geometry.St_rect)V_r_phy.Obj).f_Height,2);
                 break;
