@@ -86,11 +86,12 @@ public new virtual void M_append_events( int X_at, string X_ev, ArrayObjHard X_a
 			// Controls whose alias is already in xs_processed_controls are skipped.
 			if (!(xs_processed_controls.Contains(((C_Info_control)xi_form_control.Obj).F_Alias))) // IF
 			{
-				// The inner loop walks the whole X_all_c again, so each outer pass that is not
-				// skipped can add the same aliases a second time.
+				// The inner loop walks the whole X_all_c and records each alias it visits, so later
+				// outer passes are skipped.
 				for (int scan_8 = X_all_c.Count, scan_7 = 0; scan_7 < scan_8; scan_7++) // LOOP
 				{
 					AL4_object.Object_assign_hard( ref xi_current, X_all_c.get_obj(scan_7).Obj );
+					xs_processed_controls.Add(((C_Info_control)xi_current.Obj).F_Alias);
 					if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0)  AL4_system.check_long_operation();
 					// Each nested test passes for any event other than the one it names; for that
 					// event the control must have the matching flag or class, otherwise it is
@@ -155,6 +156,9 @@ public new virtual void M_append_events( int X_at, string X_ev, ArrayObjHard X_a
 		{
 			return ;
 		} //endif
+		// M_Insert_lines joins the last piece with the old text of line X_at, so an empty last
+		// piece keeps that line on its own.
+		xt_new_lines.Add("");
 		// The selection is cleared and the caret set to column 0 of line X_at, so the insert goes
 		// in before that line.
 		((C_Ide_source)THIS.F_Ide_source_.Obj).Do.M_Reset_selection();
