@@ -803,7 +803,7 @@ public virtual bool M_Search_text( int X_Dir, string X_What )
 		};
 		t_k = ((C_Ide_source)t_source.Obj).F_Text.Count-1;
 		if( THIS.F_Mode == 1 && ((C_Checkbox)THIS.F_In_current_fun.Obj).Do.M_Checked() ) {
-			for( t_j = ((C_Ide_source)t_source.Obj).F_Y_pos; t_j<((C_Ide_source)t_source.Obj).F_Text.Count-1+1; t_j++ )
+			for( t_j = ((C_Ide_source)t_source.Obj).F_Y_pos+1; t_j<((C_Ide_source)t_source.Obj).F_Text.Count-1+1; t_j++ )
 			{
 				if( --AL4_system.global_activity_counter < 0 ) AL4_system.check_long_operation();
 				t_S = C_String_functions.M_Trim( ((C_Ide_source)t_source.Obj).F_Text.get_str( t_j ) );
@@ -949,17 +949,20 @@ public virtual bool M_Search_text( int X_Dir, string X_What )
 			};
 			t_m = 0-1;
 			t__skip = false;
-			// Moving to the next line. Wrap-around takes priority over all-files. Crossing a file
+			// Moving to the next line. All-files takes priority over wrap-around. Crossing a file
 			// edge picks the neighbouring source, and returning to the starting source ends the
 			// search unfound.
 			if( X_Dir<0 ) {
 				t_en--;
-				if( t_en<0 && ( THIS.F_Do_not_use_flags||((C_Checkbox)THIS.F_Loop_search.Obj).Do.M_Checked() ) ) {
-					t_en = ((C_Ide_source)t_source.Obj).F_Text.Count-1;
-				} else if( t_en<0 && THIS.F_Mode == 0 && ((C_Checkbox)THIS.F_Search_in_all.Obj).Do.M_Checked() ) {
+				if( t_en<0 && THIS.F_Mode == 0 && ((C_Checkbox)THIS.F_Search_in_all.Obj).Do.M_Checked() ) {
 					AL4_object.Object_assign_hard( ref t_source, ((C_Ide_al4)THIS.F_Main_.Obj).Do.M_Prev_source( t_source ).Obj );
 					t_en = ((C_Ide_source)t_source.Obj).F_Text.Count-1;
 					t__skip = true;
+					if( t_source.Obj == t_starting.Obj ) {
+						return t_result;
+					}
+				} else if( t_en<0 && ( THIS.F_Do_not_use_flags||((C_Checkbox)THIS.F_Loop_search.Obj).Do.M_Checked() ) ) {
+					t_en = ((C_Ide_source)t_source.Obj).F_Text.Count-1;
 				}
 			} else {
 				t_en++;
