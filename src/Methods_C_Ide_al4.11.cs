@@ -91,7 +91,8 @@ return;
 // The undo depth and the line text are captured before the key is applied. The check further down
 // compares against them to tell whether the key press already recorded its own undo entry.
 loc_old_deep=((C_Undo_stack)((C_Ide_source)loc_source.Obj).F_Undo_stack.Obj).Do.M_Deep();
-loc_old_line_2=loc_old_line;
+loc_old_y_pos=((C_Ide_source)loc_source.Obj).F_Y_pos;
+loc_old_line_2=((C_Ide_source)loc_source.Obj).F_Text.get_str(loc_old_y_pos);
 THIS.Do.M_do_key_press();
 loc_old_line=((C_Ide_source)loc_source.Obj).F_Text.get_str(((C_Ide_source)loc_source.Obj).F_Y_pos);
 loc_word=AL4.AL4_system.Substring(loc_old_line,0,((C_Ide_source)loc_source.Obj).F_X_pos-1);
