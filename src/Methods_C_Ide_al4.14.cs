@@ -723,7 +723,9 @@ namespace AL4_project
 							// the list never wraps around.
 							if (((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_sel() < ((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Count() - 1) {
 								((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Select_item(((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_sel() + 1, true);
-								C_Clipboard.M_Text_to_clipboard(((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_item(((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_sel(), 0));
+								if (((C_Ide_al4)THIS.hard_link.Obj).F_In_paste_select) {
+									C_Clipboard.M_Text_to_clipboard(((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_item(((C_Listbox)((C_Ide_al4)THIS.hard_link.Obj).F_Words.Obj).Do.M_Get_sel(), 0));
+								}
 							}
 							return Result;
 						}
