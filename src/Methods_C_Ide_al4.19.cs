@@ -87,10 +87,13 @@ using global::AL4;
                     ((C_Undo_stack)((C_Ide_source)va_source.Obj).Do.M_Undo().Obj).Do.M_Group( (false) );
                 }
                 // Highlighting and painting are refreshed after the move. The caret line then
-                // shifts by X_Dir even if the move was refused at an edge.
+                // shifts by X_Dir unless that would take it outside the text.
                 THIS.Do.M_highlight_changed(va_source );
                 ((C_Paint_lines)((C_Ide_al4)THIS.hard_link.Obj).F_Edit.Obj).Do.M_Invalidate_all();
-                ((C_Ide_source)va_source.Obj.write).F_Y_pos = ((C_Ide_source)va_source.Obj).F_Y_pos + X_Dir;
+                if ( ((C_Ide_source)va_source.Obj).F_Y_pos + X_Dir >= 0 &&
+                    ((C_Ide_source)va_source.Obj).F_Y_pos + X_Dir < ((C_Ide_source)va_source.Obj).F_Text.Count ) {
+                    ((C_Ide_source)va_source.Obj.write).F_Y_pos = ((C_Ide_source)va_source.Obj).F_Y_pos + X_Dir;
+                }
                 THIS.Do.M_Move_caret_to_view();
             }
             finally {
