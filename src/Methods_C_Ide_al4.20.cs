@@ -186,7 +186,7 @@ namespace AL4_project {
 						Ls_new_line=C_String_functions.M_Replace(C_String_functions.M_Replace(C_String_functions.M_Replace(Ls_new_line, " > ", ">"), " >= ", ">="), " # ", "#");
 						Ls_new_line=C_String_functions.M_Replace(C_String_functions.M_Replace(Ls_new_line, " + ", "+"), " - ", "-");
 						Ls_new_line=C_String_functions.M_Replace(C_String_functions.M_Replace(C_String_functions.M_Replace(Ls_new_line, " * ", "*"), " / ", "/"), " %", "%");
-						Ls_new_line=C_String_functions.M_Replace(C_String_functions.M_Replace(Ls_new_line, " ** ", "*"), " ^ ", "^");
+						Ls_new_line=C_String_functions.M_Replace(C_String_functions.M_Replace(Ls_new_line, " ** ", "**"), " ^ ", "^");
 						if (Ls_line.Equals(Ls_new_line)) break;
 						Ls_line=Ls_new_line;
 					}
