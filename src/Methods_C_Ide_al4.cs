@@ -54,6 +54,7 @@ namespace AL4_project
                         break;
                     }
                 }
+                if (p_g < 0) pos = 0;
                 // The end index given to global.Substring is inclusive, so this takes exactly
                 // accepted_word.Length characters starting at pos. The line is rewritten only when
                 // the typed text, once uppercased, already equals the chosen word.
@@ -133,7 +134,7 @@ namespace AL4_project
                         ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("SHIFTL");
                         ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("SHIFTR");
                         ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("ROTATEL");
-                        ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("ROTARER");
+                        ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("ROTATER");
                         ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("CLONE");
                         ((C_Ide_al4)THIS.hard_link.Obj.write).F_System_functions_list.Add("DISMISS");
                     }
@@ -152,8 +153,8 @@ namespace AL4_project
                         {
                             // A name is added only if X_List does not already contain it.
                             if (!(X_List.Contains(name))) X_List.Add(name);
-                            // Because this returns, at most one name is added on each call.
-                            return;
+                            // The scan goes on, so every matching name is added on each call.
+                            continue;
                         }
                     }
                 }
