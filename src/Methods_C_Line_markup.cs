@@ -179,6 +179,7 @@ namespace AL4_project {
 
               ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = false;
+              Is_char = false;
             } else if (In_string) {
 
               ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
