@@ -44,7 +44,8 @@ namespace AL4_project {
 		}
 		/// <summary>
 		/// Returns the native line count when it is supported. Otherwise it returns the number of
-		/// '\n' characters, so "a\r\nb" gives 1 and text with no newline gives 0.
+		/// '\n' characters, plus one when the text is non-empty and does not end in '\n', so
+		/// "a\r\nb" gives 2 and empty text gives 0.
 		/// </summary>
 		override public int M_Count() {
 			if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException();
@@ -71,6 +72,8 @@ namespace AL4_project {
 					if (('\n').ToString().Equals(AL4.AL4_system.Single_symbol(__Lv_1,__Lv_3)))
 						__Lv_4++;
 				}
+				if (__Lv_9 > 0 && !('\n').ToString().Equals(AL4.AL4_system.Single_symbol(__Lv_1,__Lv_9 - 1)))
+					__Lv_4++;
 				return __Lv_4;
 			}} catch(AL4.TooDeepRecursionException e) {
 				AL4.AL4_system.Any_exception(e);
