@@ -101,7 +101,7 @@ namespace AL4_project
 			{
 				// Content height equals row height times row count; the caret is then replaced and
 				// the whole view repainted.
-				this.THIS.Do.M_Set_content_size(((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Line_width, ((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Line_height * ((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Lines_count);
+				this.THIS.Do.M_Set_content_size(((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Content_width, ((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Line_height * ((C_Paint_lines)(this.THIS.hard_link.Obj)).F_Lines_count);
 				this.THIS.Do.M_provide_caret();
 				AL4_object.Object_assign_hard(ref B, C_Geometry.St_rect.New().Obj);
 				// The repaint rectangle begins at the origin and covers the control's full width
