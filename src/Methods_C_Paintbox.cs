@@ -346,7 +346,7 @@ public virtual void M_after_paint()
 	try
 	{
 	((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).Do.M_Reset_transform();
-	if (((C_Paintbox)THIS.hard_link.Obj).F_Pan_content)
+	if ((((C_Paintbox)THIS.hard_link.Obj).F_Pan_content)&&(((C_Paintbox)THIS.hard_link.Obj).F_Indicate_pan))
 	{
 		{
 		byte old_units=((C_Canvas)((C_Paintbox)THIS.hard_link.Obj).F_Canvas.Obj).F_Units;
