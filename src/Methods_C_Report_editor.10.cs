@@ -369,10 +369,10 @@ namespace AL4_project
                         switch (X_Dir)
                         {
                             case 0:
-                                result = (THIS.F_current) > (0);
+                                result = (((C_Report.St_cell)(THIS.F_All_cells.get_obj(THIS.F_current).Obj)).f_Band) > (0);
                                 break;
                             case 1:
-                                result = (THIS.F_current) < (THIS.Do.M_count_bands() - 1);
+                                result = (((C_Report.St_cell)(THIS.F_All_cells.get_obj(THIS.F_current).Obj)).f_Band) < (THIS.Do.M_count_bands() - 1);
                                 break;
                         }
                         return result;
