@@ -306,10 +306,10 @@ namespace AL4_project {
                 ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Scale_up = "TRUE".Equals(parameters.get_str(2));
                 break;
               case "Margins":
-                // The margins argument arrives wrapped as {margins}(...)); the wrapper is stripped
+                // The margins argument arrives wrapped as {margins}(...); the wrapper is stripped
                 // from the first and last parameters before the numbers are read.
                 parameters.set_str(0, C_String_functions.M_Remove_starting(parameters.get_str(0), "{margins}("));
-                parameters.set_str(parameters.Count - 1, C_String_functions.M_Remove_ending(parameters.get_str(parameters.Count - 1), "))"));
+                parameters.set_str(parameters.Count - 1, C_String_functions.M_Remove_ending(parameters.get_str(parameters.Count - 1), ")"));
                 AL4.AL4_object.Object_assign_hard(ref ((C_Report.St_cell)((C_Report_editor)THIS.hard_link.Obj).F_set.Obj.write).f_Margins, C_Report_editor.M_load_margins(parameters).Obj);
                 break;
               case "Align":
