@@ -80,7 +80,7 @@ namespace AL4_project
                                                 break;
                                             }
                                             {
-                                                int max2 = -1;
+                                                int max2 = (((C_Report_editor)THIS.hard_link.Obj).F_writing ? 0 : 1) - 1;
                                                 max2++;
                                                 for (k = 0; k < max2; k++)
                                                 {
@@ -89,7 +89,7 @@ namespace AL4_project
                                                 }
                                             }
                                             {
-                                                int max3 = -1;
+                                                int max3 = (((C_Report_editor)THIS.hard_link.Obj).F_writing ? 1 : 0) - 1;
                                                 max3++;
                                                 for (l = 0; l < max3; l++)
                                                 {
