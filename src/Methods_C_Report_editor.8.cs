@@ -391,8 +391,8 @@ namespace AL4_project {
 					((C_Report_editor) THIS.hard_link.Obj.write).F_All_cells.set_obj (v_j, ((S_any) v_cell.Obj).Clone ());
 				}
 				((C_Paintbox) ((C_Report_editor) THIS.hard_link.Obj).F_Report_show.Obj).Do.M_Invalidate_all (); /* Move_cells */
-				// The test is F_current > 0, so a current cell at index 0 is not re-synced here.
-				if (((C_Report_editor) THIS.hard_link.Obj).F_current > 0) {
+				// The test is F_current >= 0, so any current cell, including index 0, is re-synced here.
+				if (((C_Report_editor) THIS.hard_link.Obj).F_current >= 0) {
 					THIS.Do.M_select_by_current (); /* Move_cells */
 				}
 			} finally {
@@ -444,8 +444,8 @@ namespace AL4_project {
 					((C_Report_editor) THIS.hard_link.Obj.write).F_All_cells.set_obj (v_j, ((S_any) v_cell.Obj).Clone ());
 				}
 				((C_Paintbox) ((C_Report_editor) THIS.hard_link.Obj).F_Report_show.Obj).Do.M_Invalidate_all (); /* Resize_cells */
-				// The same > 0 test as in moving: index 0 is skipped.
-				if (((C_Report_editor) THIS.hard_link.Obj).F_current > 0) {
+				// The same >= 0 test as in moving: index 0 is included.
+				if (((C_Report_editor) THIS.hard_link.Obj).F_current >= 0) {
 					THIS.Do.M_select_by_current (); /* Resize_cells */
 				}
 			} finally {
