@@ -247,6 +247,7 @@ namespace AL4_project
       Int32 dp = 0;
       Ref_obj sel = C_Report.St_cell.New();
       Int32 b = 0;
+      Int32 nb = 0;
       DynAObjHard t = new DynAObjHard(C_Report.St_cell.NoneObj_St_cell.hard_link);
       DynAStr v = new DynAStr();
       hard_link.Count += 2;
@@ -270,6 +271,7 @@ namespace AL4_project
               b = ((C_Report.St_cell)sel.Obj).f_Band - 1;
               if (b>=0) 
                 { 
+                  nb = b;
                   t.Add(((Structure_any)sel.Obj).Clone());
                   v.Add(THIS.F_All_values.get_str(k));
               
@@ -307,15 +309,15 @@ namespace AL4_project
             }
           THIS.F_selected.Clear();
           // Cells are inserted at consecutive positions from dp, keeping their selection order and
-          // placing them at the boundary between band b and band b+1. b is the target of the last
-          // selected cell, so all moved cells share one band. For example, with dp = 4 and three
+          // placing them at the boundary between band b and band b+1. nb is the target of the last
+          // movable selected cell, so all moved cells share one band. For example, with dp = 4 and three
           // moved cells they land at 4, 5 and 6 and become the new selection.
           for (Int32 d7f = t.Count - 1,k__ = 0;k__ <= d7f;k__++)
             {
               AL4.AL4_system.global_activity_counter--;
               if (0>AL4.AL4_system.global_activity_counter) {AL4.AL4_system.check_long_operation();}
               AL4.AL4_object.Object_assign_hard(ref sel,((Structure_any)t.get_obj(k__).Obj).Clone().Obj);
-              ((C_Report.St_cell)sel.Obj.write).f_Band = b;
+              ((C_Report.St_cell)sel.Obj.write).f_Band = nb;
               THIS.F_All_cells.Insert(dp,sel);
               THIS.F_All_values.Insert(dp,v.get_str(k__));
               ((C_Report_editor)hard_link.Obj.write).F_selected.Add(dp);
@@ -350,12 +352,16 @@ namespace AL4_project
       Ref_obj sel = C_Report.St_cell.New();
       String v = "";
       Int32 b = 0;
+      Int32 nb = 0;
       hard_link.Count += 2;
       try
         {
-for (Int32 d7k = THIS.F_selected.Count,k_ = 0;k_ < d7k;k_++)
+Int32[] ks = new Int32[THIS.F_selected.Count];
+for (Int32 d = 0;d < ks.Length;d++) {ks[d] = THIS.F_selected.get_int(d);}
+System.Array.Sort(ks);
+for (Int32 d7k = ks.Length,k_ = d7k - 1;k_ >= 0;k_--)
   {
-    k = THIS.F_selected.get_int(k_);
+    k = ks[k_];
     AL4.AL4_system.global_activity_counter--;
     if (0>AL4.AL4_system.global_activity_counter) {AL4.AL4_system.check_long_operation();}
     AL4.AL4_object.Object_assign_hard(ref sel,((Structure_any)THIS.F_All_cells.get_obj(k).Obj).Clone().Obj);
@@ -365,6 +371,7 @@ for (Int32 d7k = THIS.F_selected.Count,k_ = 0;k_ < d7k;k_++)
     b = ((C_Report.St_cell)sel.Obj).f_Band + 1;
     if (b<Do.M_count_bands()) 
       { 
+        nb = b;
         // Searches forward from the cell for the band header of band b and inserts the copy right
         // after that header. This puts the copy at the top of the next band.
         for (Int32 d7l = THIS.F_All_cells.Count - 1,dp = k + 1;dp <= d7l;dp++)
@@ -395,8 +402,8 @@ for (Int32 d7n = THIS.F_All_cells.Count - 1,dp = d7n;dp > 0-1;dp--)
       }
   }
 THIS.F_selected.Clear();
-// The final pass gives each tagged copy its real band and selects it. It uses b from the last
-// selected cell only, so every moved cell ends up in that one band.
+// The final pass gives each tagged copy its real band and selects it. It uses nb from the last
+// movable selected cell only, so every moved cell ends up in that one band.
 for (Int32 d7q = THIS.F_All_cells.Count - 1,dp = d7q;dp > 0-1;dp--)
   {
     AL4.AL4_system.global_activity_counter--;
@@ -404,7 +411,7 @@ for (Int32 d7q = THIS.F_All_cells.Count - 1,dp = d7q;dp > 0-1;dp--)
     AL4.AL4_object.Object_assign_hard(ref sel,((Structure_any)THIS.F_All_cells.get_obj(dp).Obj).Clone().Obj);
     if (((C_Report.St_cell)sel.Obj).f_Band==999999)
       {
-        ((C_Report.St_cell)sel.Obj.write).f_Band = b;
+        ((C_Report.St_cell)sel.Obj.write).f_Band = nb;
         ((C_Report_editor)hard_link.Obj.write).F_All_cells.set_obj(dp,((Structure_any)sel.Obj).Clone());
         ((C_Report_editor)hard_link.Obj.write).F_selected.Add(dp);
       }
