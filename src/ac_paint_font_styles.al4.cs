@@ -736,24 +736,23 @@ case 55: return false;/*Styles*/
 case 56: return false;/*DATA*/
 default: return false; }}
 /// <summary>
-/// Unlike the other setters, this one uses break for the fields it assigns and then reaches the
-/// final return false. A successful string write is therefore reported as false, and callers cannot
-/// tell it apart from a rejected index.
+/// Like the other setters, this one returns true for the fields it assigns. Every other index
+/// returns false.
 /// </summary>
 public override bool RTTI_object_set_string(int index , string Value , int Index_in_array) { switch(index){
 case 0: return false;/*Form_*/
-case 1: F_Alias=Value; break;/*Alias*/
+case 1: F_Alias=Value; return true;/*Alias*/
 case 2: return false;/*Handle*/
-case 3: F_Parent_column=Value; break;/*Parent_column*/
-case 4: F_local_caption=Value; break;/*local_caption*/
+case 3: F_Parent_column=Value; return true;/*Parent_column*/
+case 4: F_local_caption=Value; return true;/*local_caption*/
 case 5: return false;/*local_hidden*/
 case 6: return false;/*local_disabled*/
 case 7: return false;/*local_bounds*/
 case 8: return false;/*local_foreground*/
 case 9: return false;/*local_background*/
-case 10: F_local_font_face=Value; break;/*local_font_face*/
+case 10: F_local_font_face=Value; return true;/*local_font_face*/
 case 11: return false;/*local_font_size*/
-case 12: F_local_font_styles=Value; break;/*local_font_styles*/
+case 12: F_local_font_styles=Value; return true;/*local_font_styles*/
 case 13: return false;/*last_set_w*/
 case 14: return false;/*last_set_h*/
 case 15: return false;/*Can_anchor_bottom*/
@@ -766,7 +765,7 @@ case 21: return false;/*DATA*/
 case 22: return false;/*Has_vertical_scroll*/
 case 23: return false;/*Has_horizontal_scroll*/
 case 24: return false;/*Can_focus*/
-case 25: F_options=Value; break;/*options*/
+case 25: F_options=Value; return true;/*options*/
 case 26: return false;/*Handle_tab*/
 case 27: return false;/*Invalidated*/
 case 28: return false;/*invalid_rect*/
@@ -796,10 +795,10 @@ case 51: return false;/*event_count*/
 case 52: return false;/*want_move*/
 case 53: return false;/*frames_rest*/
 case 54: return false;/*DATA*/
-case 55: F_Styles=Value; break;/*Styles*/
+case 55: F_Styles=Value; return true;/*Styles*/
 case 56: return false;/*DATA*/
 }
-// Every path reaches this line, including assigned fields and unknown indices.
+// Only unknown indices reach this line.
 return false;
 }
 /// <summary>
