@@ -192,8 +192,7 @@ public virtual System.String M_tabs_as_tree(ArrayStr X_Used, int X_Level)
             A1 = ((C_Ide_source)X_cm.Obj).Do.M_Get_class_name();
             A1 = C_String_functions.M_Replace_all(C_String_functions.M_Replace_all(A1, "\\", "|"), "||", "_");
             A1 = C_String_functions.M_Replace_all(C_String_functions.M_Replace_all(C_String_functions.M_Replace_all(A1, "|", ""), "{", ""), "}", "");
-            // A2 is not emptied here before the split, so any words left in it are counted as
-            // well.
+            // M_Split_to empties A2 before the split, so only this tab's words are counted.
             C_String_functions.M_Split_to(A1, A2, "_");
             for (Var_11 = A2.Count, Var_12 = 0; Var_12 < Var_11; Var_12++)
             {
