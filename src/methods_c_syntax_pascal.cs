@@ -283,7 +283,7 @@ if ( myFound )
 break;
 }
 // The next line is read lowered and trimmed so the scan goes on where the header continues.
-myStr = C_String_functions.M_Lower(C_String_functions.M_Trim((((C_Ide_source)(X_Source.Obj)).F_Text.get_str(myI))));
+myStr = C_String_functions.M_Lower(C_String_functions.M_Trim((((C_Ide_source)(X_Source.Obj)).F_Text.get_str(myI + 1))));
 }
 if ( ! (myFound) )
 {
@@ -897,6 +897,7 @@ Ref_obj myP = C_Text_parser.NoneObj_C_Text_parser.hard_link;
 try
 {
 X_Splitted.Clear();
+X_Splitted.Add("");
 AL4_object.Object_assign_hard(ref myP, C_Text_parser.New().Obj);
 ((C_Text_parser)(myP.Obj.write)).F_Source.Add(X_Line);
 ((C_Syntax_pascal)(THIS.hard_link.Obj.write)).F_indent = "";
