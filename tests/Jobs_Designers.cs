@@ -429,6 +429,23 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void A_band_above_the_last_can_be_moved_down()
+		{
+			string path = Ide.Temp_file("sales_bands.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				Ref_obj editor = ide.Obj.F_Report_editor;
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)editor.Obj);
+				Ide.Menu(editor, "ADD_BAND");
+				Ui.Run(() => ((ComboBox)Ide.Win(r.F_Selector)).SelectedIndex = 2);   // LINES, the second of three bands
+				Assert.True(Ui.Run(() => Ide.Win(r.F_Down_move).Enabled));
+				Ide.Menu(editor, "MOVE_DOWN");
+				Assert.Equal(new[] { "Band(\"HEADER\")", "Cell(\"TITLE\",", "Band(\"B1\")", "Band(\"LINES\")", "Cell(\"AMOUNT\"," },
+					ide.Lines.Where(l => l.Trim().StartsWith("Band(") || l.Trim().StartsWith("Cell(")).Select(l => l.Trim()));
+			}
+		}
+
+		[Fact]
 		public void A_report_without_CONSTRUCT_gets_one_and_its_bands_end_before_the_dot()
 		{
 			string path = Ide.Temp_file("empty_report.al4", "CLASS {Stock|_report}, UNTESTED:\r\n\r\nBASE CLASS: {Report} .\r\n\r\nEND\r\n");
