@@ -114,6 +114,17 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void Converting_a_CONSTRUCT_right_below_another_line_leaves_that_line_above_the_new_code()
+		{
+			string path = Ide.Temp_file("no_blank.al4", Address_form.Replace("BASE CLASS: {Form} .\r\n\r\n", "BASE CLASS: {Form} .\r\n"));
+			using (Ide ide = new Ide(path)) {
+				Designer(ide);
+				Assert.True(ide.Lines.IndexOf("BASE CLASS: {Form} .") < ide.Lines.FindIndex(l => l.StartsWith("CONSTRUCT://")));
+				Assert.Equal("", ide.Lines[ide.Lines.IndexOf("METHOD old_CONSTRUCT:") - 1]);
+			}
+		}
+
+		[Fact]
 		public void A_form_without_CONSTRUCT_gets_one_to_design()
 		{
 			string path = Ide.Temp_file("no_construct.al4", Address_form.Substring(0, Address_form.IndexOf("CONSTRUCT:")) + Address_form.Substring(Address_form.IndexOf("FUNCTION")));
