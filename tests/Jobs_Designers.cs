@@ -226,6 +226,30 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void EX_stores_and_loads_each_field_under_the_key_the_other_reads()
+		{
+			string path = Ide.Temp_file("config.al4", Address_form.Replace("\tName = New_edit(THIS, \"NAME\")\r\n",
+				"\tNotes_as_str = New_memo(THIS, \"NOTES_AS_STR\", 0)\r\n\tPicks = New_listbox(THIS, \"PICKS\", TRUE)\r\n"));
+			string ex = Path.Combine(Path.GetDirectoryName(path), "Ex_config.al4");
+			File.Delete(ex);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Click(d.F_Insert_date_picker);
+				Ide.Menu(ide.Obj.F_Designer, "EX");
+				string[] text = File.ReadAllLines(ex);
+				string[] save = text.SkipWhile(l => l != "FUNCTION Save_config(").TakeWhile(l => l != "FUNCTION Load_config(").ToArray();
+				string[] load = text.SkipWhile(l => l != "FUNCTION Load_config(").ToArray();
+				Assert.Contains("        Config.Set_s(\"Notes_as_str[\"ss.Index.S\"]\", ss) ;", save);
+				Assert.Contains("    Config.Set_i(\"Notes_as_str.Count\", spl[].Count)", save);
+				Assert.Contains("        Config.Set_i(\"Picks[\"ii.Index\"]\", ii) ;", save);
+				Assert.Contains("    Config.Set_s(\"Date_picker_1\", St.Date_picker_1.Format([YYYY/MM/DD])) ;", save);
+				Assert.Contains("    spl[].Clear", load);
+				Assert.Contains("    FOR i IN [0 TO Config.Int(\"Picks.Count\")-1] :", load);
+				Assert.Contains("    Split(spl[], Config.Str(\"Date_picker_1\"), \"/\")", load);
+			}
+		}
+
+		[Fact]
 		public void Named_layouts_are_written_as_a_version_layout_dispatcher()
 		{
 			string path = Ide.Temp_file("layouts.al4", Address_form);
