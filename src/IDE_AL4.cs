@@ -208,8 +208,8 @@ try
     }
     int i_177 = 1;
     int Count_25 = Aliaces_of_controls.Count;
-    // for i = 1 while <= Aliaces_of_controls.Count:
-    while(i_177 <= Count_25) {
+    // for i = 1 while <= Aliaces_of_controls.Count + 1 (no controls keeps M_Upper(X_N)):
+    while(i_177 <= Count_25 + (Count_25 > 0 ? 1 : 0)) {
       i = i_177;
       global_activity_counter_dec();
       // Result := M_Upper(Substring(X_C, 1, X_C.Length -1 -1)) # "_" # Str(i)
