@@ -431,9 +431,7 @@ public class C_Syntax_pascal : C_Other_languages
 			//  (in C_Syntax)
 			case 6: //  "String_start"
 				F_String_start = Value;
-				// String fields break out and still return false, while the bool and int setters
-				// return true after storing.
-				break;
+				return true;
 			//  (file: C_Other_languages.al4, line: 551)
 			case 7: //  177
 				return false; //  (in C_Text_parser)
@@ -443,7 +441,7 @@ public class C_Syntax_pascal : C_Other_languages
 			//  (in C_Text_parser)
 			case 9: //  "indent"
 				F_indent = Value;
-				break;
+				return true;
 			//  (file: C_Other_languages.al4, line: 711)
 			case 10: //  425
 				return false; //  (in C_Text_parser)
