@@ -909,8 +909,8 @@ namespace AL4_project // order: CA3 #36
       }
       return false ;}
    /// <summary>
-   /// String fields break out of the switch rather than returning true, so this method returns
-   /// false even after a successful store. Callers cannot rely on the result to detect success.
+   /// String fields break out of the switch to the final return true once stored; every other
+   /// index returns false.
    /// </summary>
    public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
     {//*OIFIS
@@ -973,8 +973,9 @@ namespace AL4_project // order: CA3 #36
        case 54 /* F_Version*/: F_Version = Value ; break;/*SGA*/
        case 55 /* F_History*/: return false ;
        case 56 /* DATA*/: return false ;
+       default: return false ;
       }
-      return false ;}
+      return true ;}
    /// <summary>
    /// Typed access to the method table set in the constructor.
    /// </summary>
