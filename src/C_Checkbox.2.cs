@@ -768,9 +768,8 @@ namespace AL4_project
         } // End RTTI_object_set_real
 
         /// <summary>
-        /// The fields that accept a string break out of the switch instead of returning. Because
-        /// the method then falls to the final return, it reports false even after the value has
-        /// been stored.
+        /// The fields that accept a string break out of the switch instead of returning, and the
+        /// method then reports true at the final return.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
         {
@@ -831,10 +830,11 @@ namespace AL4_project
                     return (false);
                 case 24: // F_DATA
                     return (false);
+                default:
+                    return (false);
             } // End switch
-            // Reached both for an unknown index and after a successful store, so callers cannot
-            // use this result to tell whether the value was written.
-            return (false);
+            // Reached only after a successful store.
+            return (true);
         } // End RTTI_object_set_string
 
 #endregion RTTI methods for Object  [Control_checkbox];
