@@ -476,8 +476,8 @@ default: return false;
 }
 }
 /// <summary>
-/// Known string fields are stored but the method still returns false; unlike the bool, int and real
-/// setters, it never reports success.
+/// Known string fields are stored and, like the bool, int and real setters, the method then
+/// reports success; every other index returns false.
 /// </summary>
 public override bool RTTI_object_set_string(int index,string Value,int Index_in_array) {
 switch (index) {
@@ -504,8 +504,9 @@ case 19: return false;//Background
 case 20: return false;//stop_handling
 case 21: return false;
 case 22: return false;
+default: return false;
 }
-return false;}
+return true;}
 public C_Combo Write {
 get {return (C_Combo)write;} set {write = value;}}
 public static AL4.Ref_obj New() {
