@@ -2819,7 +2819,8 @@ case 210:         F_spl_declared = Value;
 break;
 case 211: return false;
 case 212: return false;
-};	return false;}
+default: return false;
+};	return true;}
 public new C_Designer Write { 
  get { return (C_Designer)write;} 
  set {write = value;}}
