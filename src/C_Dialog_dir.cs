@@ -480,8 +480,8 @@ public class C_Dialog_dir : C_Control {
   }
 
   /// <summary>
-  /// Unlike the other setters, a successful string write leaves the switch with break and still
-  /// returns false, so callers cannot use the result to detect success here.
+  /// Like the other setters, a successful string write leaves the switch with break and returns
+  /// true; every other index returns false.
   /// </summary>
   public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
     switch (index) {
@@ -511,8 +511,9 @@ public class C_Dialog_dir : C_Control {
       case 23: F_Initial_path = Value; break;
       case 24: F_Path = Value; break;
       case 25: return false;
+      default: return false;
     }
-    return false;
+    return true;
   }
 
 // Reference to Write (New_nofield based)
