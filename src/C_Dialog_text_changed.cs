@@ -583,8 +583,8 @@ public  override bool RTTI_object_set_real(int index, Double Value, int Index_in
 }
 
 /// <summary>
-/// Stores the value at the six string indexes and ignores other indexes; the result is false in
-/// every case.
+/// Stores the value at the six string indexes and returns true; other indexes are ignored and
+/// return false.
 /// </summary>
 public  override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
 switch (index) {
@@ -594,8 +594,9 @@ switch (index) {
   case 24: F_Current_column = Value; break;
   case 40: F_Alias_current_event = Value; break;
   case 46: F_Answer = Value; break;
+  default: return false;
 }
- return false;
+ return true;
 }
 
 /// <summary>
