@@ -285,8 +285,7 @@ namespace AL4_project
         }
         
         /// <summary>
-        /// Cases 3 and 7 assign and then break to the final return, so a successful string set
-        /// still returns false.
+        /// Cases 3 and 7 assign and return true; every other index returns false.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
         {
@@ -296,11 +295,11 @@ namespace AL4_project
                 case 0: return false;
                 case 1: return false;
                 case 2: return false;
-                case 3: { F_line_buf  = Value; break; } 
+                case 3: { F_line_buf  = Value; return true; } 
                 case 4: return false;
                 case 5: return false;
                 case 6: return false;
-                case 7: { F_Path  = Value; break; } 
+                case 7: { F_Path  = Value; return true; } 
                 case 8: return false;
                 case 9: return false;
             }
