@@ -352,8 +352,7 @@ namespace AL4_project {
             return false;
         }
         /// <summary>
-        /// Face and last_Face are assigned but the method still returns false, so callers cannot
-        /// use the result to detect success.
+        /// Face and last_Face are assigned and return true; every other index returns false.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
 
@@ -362,10 +361,10 @@ namespace AL4_project {
               case 0 : return false;
               case 1 : return false;
               
-              case 2 : F_Face = Value; break;
+              case 2 : F_Face = Value; return true;
               
               
-              case 3 : F_last_Face = Value; break;
+              case 3 : F_last_Face = Value; return true;
               
               case 4 : return false;
               case 5 : return false;
