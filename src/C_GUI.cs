@@ -655,9 +655,8 @@ namespace AL4_project
             }
         }
         /// <summary>
-        /// Cases that assign a value break to the final return false, so this setter returns false
-        /// even after it has stored the value. Callers cannot use the result to tell whether a
-        /// string setter succeeded.
+        /// Cases that assign a value break to the final return true; every other index returns
+        /// false.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
         {
@@ -712,8 +711,10 @@ namespace AL4_project
                     return false;
                 case 21: // DATA
                     return false;
+                default:
+                    return false;
             }
-            return false;
+            return true;
         }
 
         public C_Control Write { get { return (C_Control)write; } set { write = value; } }
@@ -1595,8 +1596,10 @@ namespace AL4_project
                     return false;
                 case 22: // DATA
                     return false;
+                default:
+                    return false;
             }
-            return false;
+            return true;
         }
 
         /// <summary>
