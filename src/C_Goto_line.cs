@@ -704,8 +704,8 @@ namespace AL4_project {
  default: return false;}} /*RTTI_object_set_real*/
  
  /// <summary>
- /// String fields break out of the switch instead of returning, so the method returns false even
- /// after a successful assignment. Callers cannot use the result to detect success.
+ /// String fields break out of the switch to the final return true after the assignment; every
+ /// other index returns false.
  /// </summary>
  public override bool RTTI_object_set_string(int index,string Value,int Index_in_array)
  {switch ( index ) {
@@ -762,8 +762,9 @@ namespace AL4_project {
  case 50: return false;
  case 51: return false;
  case 52: return false;
- case 53: return false;}
- return false;} /*RTTI_object_set_string*/
+ case 53: return false;
+ default: return false;}
+ return true;} /*RTTI_object_set_string*/
  
  /// <summary>
  /// Typed access to the write target. For a normal object this is the object itself. For the NONE
