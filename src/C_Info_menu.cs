@@ -265,8 +265,7 @@ namespace AL4_project
       return false;
       }
     /// <summary>
-    /// Returns false even after a successful assignment for indexes 0 to 6, so callers cannot use
-    /// the result to tell whether the field was set.
+    /// Returns true after the assignment for indexes 0 to 6 and false for every other index.
     /// </summary>
     public override bool RTTI_object_set_string(int index,string Value,int Index_in_array)
       {
@@ -299,8 +298,10 @@ namespace AL4_project
           return false;
         case 9:
           return false;
+        default:
+          return false;
         }
-      return false;
+      return true;
       }
 
     public C_Info_menu Write
