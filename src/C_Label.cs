@@ -494,7 +494,7 @@ public override bool RTTI_object_set_real(int index,double Value,int Index_in_ar
   return false;
   }
 /// <summary>
-/// Accepted string fields break out and still return false, as in C_Info_menu.
+/// Accepted string fields break out and return true, as in C_Info_menu.
 /// </summary>
 public override bool RTTI_object_set_string(int index,string Value,int Index_in_array)
   {
@@ -551,8 +551,10 @@ public override bool RTTI_object_set_string(int index,string Value,int Index_in_
         return false;
       case 22:
         return false;
+      default:
+        return false;
     }
-  return false;
+  return true;
   }
 
 public C_Label Write
