@@ -2306,9 +2306,8 @@ namespace AL4_project {
 			}
 		}
 		/// <summary>
-		/// Unlike the bool and int setters, every path here returns false, including the six string
-		/// fields that actually store Value. Callers cannot use the return value to tell whether
-		/// the write happened.
+		/// Like the bool and int setters, the six string fields that store Value return true and
+		/// every other index returns false.
 		/// </summary>
 		public override bool RTTI_object_set_string(int index,string Value,int Index_in_array) {
 			switch(index) {
@@ -2474,8 +2473,11 @@ namespace AL4_project {
 				case 53: {
 					return false;
 				}
+				default: {
+					return false;
+				}
 			}
-			return false;
+			return true;
 		}
 
 		/// <summary>
