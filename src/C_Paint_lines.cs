@@ -838,7 +838,8 @@ case 60: return false;/*Caret_height*/;
 case 61: return false;/*caret_provided*/;
 case 62: return false;/*Is_focused*/;
 case 63: return false;/*data*/;
-}return false;}
+default: return false;
+}return true;}
 /// <summary>
 /// Typed view of write. For a normal instance it is the object itself, and for the NONE instance it
 /// is the dummy, as set in init_class_C_Paint_lines.
