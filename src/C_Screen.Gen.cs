@@ -467,8 +467,7 @@ namespace AL4_project
         }
           
         /// <summary>
-        /// Fields 3 and 9 are assigned, yet the method still returns false for every index,
-        /// including those two.
+        /// Fields 3 and 9 are assigned and return true; every other index returns false.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
         {
@@ -477,13 +476,13 @@ namespace AL4_project
                 case 0: return false;
                 case 1: return false;
                 case 2: return false;
-                case 3: F_Default_font_face = Value; break;
+                case 3: F_Default_font_face = Value; return true;
                 case 4: return false;
                 case 5: return false;
                 case 6: return false;
                 case 7: return false;
                 case 8: return false;
-                case 9: F_Fake_menu = Value; break;
+                case 9: F_Fake_menu = Value; return true;
                 case 10: return false;
             }
             return false;
