@@ -130,8 +130,8 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Unlike the bool and int setters this always returns false, even when index 6 or 10 was
-        /// stored.
+        /// Like the bool and int setters this returns true when index 6 or 10 was stored, and false
+        /// for every other index.
         /// </summary>
         public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
         {
@@ -139,10 +139,10 @@ namespace AL4_project
             {
                 case 6:
                     F_String_start = Value;
-                    break;
+                    return true;
                 case 10:
                     F_indent = Value;
-                    break;
+                    return true;
             }
             return false;
         }
