@@ -1020,8 +1020,8 @@ namespace AL4_project {
 			return false;
 		}
 		/// <summary>
-		/// Accepted writes leave the switch with break and still end with false. So for this
-		/// setter, true is never returned, even when a value was stored.
+		/// Accepted writes leave the switch with break and end with true; every other index
+		/// returns false.
 		/// </summary>
 		public override bool RTTI_object_set_string(int index, string Value, int Index_in_array){
 			switch (index) {
@@ -1111,8 +1111,10 @@ namespace AL4_project {
 				case 26:
 					//DATA
 					return false;
+				default:
+					return false;
 			}
-			return false;
+			return true;
 		}
 
 		/// <summary>
