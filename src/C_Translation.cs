@@ -460,9 +460,7 @@ public override bool RTTI_object_set_string( int index, string Value, int  Index
 	   }
 	   case 5 :
 	   { //Special_symbols
-		// A successful string store breaks out of the switch and still returns false at the end,
-		// the same value as an index that cannot be set.
-		F_Special_symbols = Value; {  break; }
+		F_Special_symbols = Value; {  return true; }
 	   }
 	   case 6 :
 	   { //Start_check
@@ -470,7 +468,7 @@ public override bool RTTI_object_set_string( int index, string Value, int  Index
 	   }
 	   case 7 :
 	   { //Source_k
-		F_Source_k = Value; {  break; }
+		F_Source_k = Value; {  return true; }
 	   }
 	   case 8 :
 	   { //Source_i
@@ -482,7 +480,7 @@ public override bool RTTI_object_set_string( int index, string Value, int  Index
 	   }
 	   case 10 :
 	   { //variant_looking
-		F_variant_looking = Value; {  break; }
+		F_variant_looking = Value; {  return true; }
 	   }
 	   case 11 :
 	   { //variant_index
