@@ -273,9 +273,7 @@ namespace AL4_project
         case 3: {return false;}
         case 4: {return false;}
         case 5: {return false;}
-        // The string is stored, yet false is still returned, so callers cannot use the result to
-        // tell that this write succeeded.
-        case 6: {F_String_start = Value; break;}
+        case 6: {F_String_start = Value; return true;}
         case 7: {return false;}
         case 8: {return false;}
       }
