@@ -453,9 +453,8 @@ namespace AL4_project {
 				case 10: //collected_all
 					return false;
 				case 11: //last_added
-					// The value is stored, but the method still reports false.
 					F_last_added = Value;
-					return false;
+					return true;
 				case 12: //dont_remove_last_added
 					return false;
 				case 13: //DATA
