@@ -703,12 +703,15 @@ public static String M_Replace_all_no_case(String X_S, String X_F, String X_T) {
   String tmp = "";
   String Result = "";
   Result = X_S;
-  {int _dst7 = X_S.Length;int _src9 = 0;
+  {int _dst7 = X_S.Length;int _src9 = 0;int p = 0;
   for(i = _src9; i < _dst7; i++) {
     if(((AL4.AL4_system.global_activity_counter-=1) < 0)) AL4.AL4_system.check_long_operation();
     tmp = Result;
-    Result = M_Replace_no_case(Result, X_F, X_T);
-    if(tmp.Equals(Result)) return Result;
+    p = M_Find_from(M_Lower(Result), p, M_Lower(X_F));
+    if(p < 0) return Result;
+    Result = AL4.AL4_system.Substring(Result, 0, p-1) + X_T + AL4.AL4_system.Substring(Result, p + X_F.Length, Result.Length-1);
+    // As in M_Replace_all, a replacement that holds the search text is stepped over.
+    if(M_Lower(X_T).Contains(M_Lower(X_F))) p += X_T.Length; else p = 0;
     }
   }
   return Result;
