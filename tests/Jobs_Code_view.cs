@@ -364,6 +364,26 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J29: scrolled right with the bar, the viewer keeps its left side when a wheel notch scrolls it down
+		[Fact]
+		public void A_wheel_notch_in_the_diagram_viewer_keeps_the_sideways_scroll()
+		{
+			string dir = Dir("j29w");
+			Write(dir, "flow.dia", "R X64 Y32 W160 H32 E\"Start\" F3\r\n");
+			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape))) {
+				Ui.Run(() => Ide.Raise(ide.Editor, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * 7.5), 0)));
+				C_View_diagram v = Ui.Run(() => (C_View_diagram)ide.Obj.F_VDiag.Obj);
+				Scrolled_paintbox box = Ui.Run(() => (Scrolled_paintbox)Ide.Win(v.F_Pbox));
+				Ui.Run(() => {
+					box.HBar.Value = 200;
+					Message notch = Message.Create(box.PBox.Handle, 0x20A, (IntPtr)(-120 << 16), (IntPtr)(20 << 16 | 20));
+					typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box.PBox, new object[] { notch });
+					Ui.Pump(50);
+					Assert.Equal(200, box.HBar.Value);
+				});
+			}
+		}
+
 		// J33
 		[Fact]
 		public void The_language_menu_lists_the_language_files_and_a_choice_is_applied_and_kept()
