@@ -247,6 +247,15 @@ namespace IDE_AL4.Tests
 			});
 		}
 
+		// The designer quotes a multi-line text by replacing each " with "#QU": the replacement holds
+		// the search text and is stepped over, while a replacement without it is searched again.
+		[Fact]
+		public void Replace_all_steps_over_a_replacement_that_holds_the_search_text()
+		{
+			Assert.Equal("say \"#QU\"hi\"#QU\"", C_String_functions.M_Replace_all("say \"hi\"", "\"", "\"#QU\""));
+			Assert.Equal("a b", C_String_functions.M_Replace_all("a     b", "  ", " "));
+		}
+
 		[Fact]
 		public void Sort_str_through_a_slice_sorts_the_source_in_place()
 		{
