@@ -343,6 +343,24 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J26: E_SPLIT on a line of a Pascal file, read in long comments, lays the expression out
+		// again and keeps its text
+		[Fact]
+		public void Split_in_long_comments_keeps_a_Pascal_expression()
+		{
+			using (Ide ide = new Ide(Write(Dir("j26s"), "unit1.pas", "begin\r\n  f( a, g(b,c) ) + 1\r\nend.\r\n"))) {
+				bool was = ide.Obj.F_Treat_long_comments;
+				if (!was) ide.Menu("V_IN_LONG_COMMENTS");
+				try {
+					ide.Caret(1, 0);
+					ide.Menu("E_SPLIT");
+					Assert.Equal(new[] { "begin", "f(a,g(b,c)) + 1", "end." }, ide.Lines.Take(3).Select(l => l.Trim()));
+				} finally {
+					if (!was) ide.Menu("V_IN_LONG_COMMENTS");
+				}
+			}
+		}
+
 		// J29: a //[diagram:name] line under the mouse opens name.dia beside the source in the viewer
 		[Fact]
 		public void The_mouse_on_a_diagram_marker_opens_the_diagram_in_the_viewer()
