@@ -163,6 +163,34 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void A_click_on_a_control_in_the_form_view_makes_it_current()
+		{
+			string path = Ide.Temp_file("click.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				// A left click in the middle of a column's child, where the form view draws it.
+				Func<int, int, string> click = (c, i) => Ui.Run(() => {
+					C_Paintbox show = (C_Paintbox)d.F_Form_show.Obj;
+					C_Info_control col = (C_Info_control)((C_Info_control)d.F_Form_info.Obj).F_Child_.get_obj(c).Obj;
+					C_Geometry.St_rect at = (C_Geometry.St_rect)C_Geometry.M_Offset_rect(((C_Info_control)col.F_Child_.get_obj(i).Obj).F_Draw_bounds,
+						C_Geometry.M_Left(show.Do.M_Bounds()) + C_Geometry.M_Left(col.F_Draw_bounds) - C_Geometry.M_Left(show.Do.M_Visible_area()),
+						C_Geometry.M_Top(show.Do.M_Bounds()) + C_Geometry.M_Top(col.F_Draw_bounds) - C_Geometry.M_Top(show.Do.M_Visible_area())).Obj;
+					Control box = ((Scrolled_paintbox)Ide.Win(d.F_Form_show)).PBox;
+					System.Drawing.Point p = box.PointToClient(box.FindForm().PointToScreen(new System.Drawing.Point(
+						AL4Form.Points(C_Geometry.M_Left(at.hard_link) + at.f_Width / 2), AL4Form.Points(C_Geometry.M_Top(at.hard_link) + at.f_Height / 2))));
+					MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+					foreach (string n in new[] { "OnMouseDown", "OnMouseUp" }) Ide.Raise(box, n, e);
+					return ((C_Info_control)d.F_current.Obj).F_Alias;
+				});
+				Assert.Equal("NAME", click(0, 1));
+				// A plain click beside a selection (as Shift+click leaves it) takes that control, not its column.
+				Ui.Run(() => d.F_selection.Add(((C_Info_control)((C_Info_control)d.F_Form_info.Obj).F_Child_.get_obj(1).Obj).F_Child_.get_obj(0)));
+				Assert.Equal("NAME", click(0, 1));
+				Assert.Equal(0, Ui.Run(() => d.F_selection.Count));
+			}
+		}
+
+		[Fact]
 		public void The_edit_menu_moves_duplicates_deletes_and_restores_controls()
 		{
 			string path = Ide.Temp_file("edit_menu.al4", Address_form);
