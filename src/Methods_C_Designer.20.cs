@@ -150,6 +150,7 @@ else {
 if(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width<0d&&((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Bounds.Obj).f_Width>0d) {
 ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Bounds.Obj).f_Width;
 TV_2 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width;
+((C_Geometry.St_rect)TV_5.Obj.write).f_Width = TV_2;
 }
 }
 // The point list is emptied before any case adds polygon points.
