@@ -101,6 +101,32 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// A right panel nested in a top panel lies at the right end of the top strip; the top panel
+		// keeps the part left of it.
+		[Fact]
+		public void A_nested_right_panel_lies_at_the_right_end_of_its_parent()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Ref_obj form = Probe.Make();
+				Probe p = (Probe)form.Obj;
+				p.Do.M_new_column("TOP", 3, C_Form.M_DEFAULT_SIZES());
+				p.Do.M_Set_column_height(60);
+				C_Button.M_New_button(form, "LEFT", "Left");
+				Ref_obj side = C_Form.M_DEFAULT_SIZES();
+				((C_Form.St_sizes_col)side.Obj.write).f_Width = 100;
+				((C_Form.St_sizes_col)side.Obj.write).f_Nested_in = "TOP";
+				p.Do.M_new_column("SIDE", 2, side);
+				C_Button.M_New_button(form, "RIGHT", "Right");
+				p.Do.M_Show();
+				AL4Form.All_descriptors.OfType<AL4Form>().Single(f => f.AL4Object == form).Size = new Size(500, 300);
+				Ui.Pump(50);
+				Control top = (Control)AL4Form.All_descriptors[p.Do.M_Column_handle("TOP")], right = (Control)AL4Form.All_descriptors[p.Do.M_Column_handle("SIDE")];
+				Assert.Equal(new[] { top.Right, right.Parent.ClientSize.Width }, new[] { right.Left, right.Right });
+				p.Do.M_Close();
+			});
+		}
+
 		[Fact]
 		public void A_paintbox_shows_what_the_form_paints()
 		{
