@@ -273,6 +273,22 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void J15_typing_over_a_selection_of_two_rows_is_undone_in_two_steps()
+		{
+			using (Ide ide = Open("undo3.al4", "FUNCTION Main :", "\tabc = 1", "\tdef = 2 ."))
+			{
+				ide.Caret(5, 2);
+				ide.Key(Keys.Shift | Keys.Up);
+				ide.Type("q");
+				Assert.Equal("\taqef = 2 .", ide.Lines[4]);
+				ide.Key(Keys.Control | Keys.Z);           // first the typed key, then the deletion
+				Assert.Equal(new[] { "\taef = 2 .", "END" }, ide.Lines.Skip(4).Take(2));
+				ide.Key(Keys.Control | Keys.Z);
+				Assert.Equal(new[] { "\tabc = 1", "\tdef = 2 ." }, ide.Lines.Skip(4).Take(2));
+			}
+		}
+
+		[Fact]
 		public void J15_a_far_change_is_shown_first_and_a_new_edit_ends_redo()
 		{
 			using (Ide ide = Open("undo2.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
