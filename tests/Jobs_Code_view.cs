@@ -80,6 +80,24 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J22: built-in names, a word at the line start, Down in the list
+		[Fact]
+		public void Built_in_names_with_a_shared_prefix_are_all_offered_and_Down_leaves_the_clipboard()
+		{
+			using (Ide ide = new Ide(Write(Dir("j22b"), "shape.al4", Shape))) {
+				ide.Caret(14, ide.Lines[14].Length);
+				ide.Type("\r");
+				ide.Type("\b");                          // to column 0
+				Ui.Run(() => C_Clipboard.M_Text_to_clipboard("kept"));
+				Type_slowly(ide, "rota");
+				Assert.Equal(new[] { "ROTATEL", "ROTATER" }, Words(ide).Skip(1));
+				ide.Key(Keys.Down); ide.Key(Keys.Down);
+				Assert.Equal("kept", Ui.Run(() => C_Clipboard.M_Text_from_clipboard()));
+				ide.Type("\r");                          // the whole word takes the listed case
+				Assert.Equal("ROTATER", ide.Lines[15]);
+			}
+		}
+
 		// J22: V_HINTS_KEY
 		[Fact]
 		public void A_call_typed_hints_the_parameters_unless_key_hints_are_off()
