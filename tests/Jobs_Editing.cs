@@ -158,6 +158,19 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void J13_a_move_refused_at_the_first_line_leaves_the_caret_on_it()
+		{
+			using (Ide ide = Open("lines3.al4", "FUNCTION Main :", "\tabc = 1 ."))
+			{
+				ide.Caret(0, 0);
+				ide.Key(Keys.Control | Keys.Shift | Keys.Up);
+				Assert.Equal(0, ide.Source.F_Y_pos);
+				ide.Type("x");                            // and a key typed then lands there
+				Assert.Equal("x/*", ide.Lines[0]);
+			}
+		}
+
+		[Fact]
 		public void J14_case_indentation_tabs_comments_and_quotes()
 		{
 			using (Ide ide = Open("transform.al4", "FUNCTION Main :", "\tabc = 1", "    q = 2 ."))
