@@ -146,6 +146,21 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J23: an enum item of a class
+		[Fact]
+		public void An_enum_item_of_a_class_opens_the_class_file_at_the_item()
+		{
+			string dir = Dir("j23e");
+			string color = Write(dir, Path.Combine("lib", "Color.al4"),
+				"/*\r\n\r\nCLASS {Color}, UNTESTED:\r\n\r\nENUM {Tone}:\r\n\t'Red',\r\n\t'Green' .\r\n\r\nEND\r\n\r\n*/\r\n");
+			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape.Replace("\ts = \"text\" .", "\ts = {Color}.'Green' .")))) {
+				ide.Caret(16, 16);
+				ide.Key(Keys.Control | Keys.Enter);
+				Assert.Equal(color, ide.Source.F_File_path);
+				Assert.Equal("\t'Green' .", ide.Lines[ide.Source.F_Y_pos]);
+			}
+		}
+
 		// J23: FUN_PARAM, SECTION_n
 		[Fact]
 		public void The_section_strip_lists_the_titled_comments_and_an_item_goes_there()
