@@ -1373,8 +1373,7 @@ return false;
 }
 
 /// <summary>
-/// The field is assigned, but the method returns false whether or not an index matched, so callers
-/// cannot use the result to tell whether the assignment happened.
+/// Returns true when an index names a string field and the field is assigned, false otherwise.
 /// </summary>
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array)
 {
@@ -1408,8 +1407,10 @@ case 57:
 F_Use_initial_path = Value;
 break;
 
-} //switch//
+default:
 return false;
+} //switch//
+return true;
 }
 
 /// <summary>
