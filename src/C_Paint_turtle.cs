@@ -1757,8 +1757,10 @@ case 61:
 return false;
 case 62:
 return false;
-}
+default:
 return false;
+}
+return true;
 }
 public C_Paint_turtle Write
 {
