@@ -1406,7 +1406,7 @@ namespace AL4_project
                     break;
                 case 6:
                     F_String_start = Value;
-                    break;
+                    return true;
                 case 7:
                     return false /*function result not set*/;
                     break;
