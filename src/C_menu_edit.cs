@@ -1548,9 +1548,7 @@ case 84: return false;
 return false;
 }
 /// <summary>
-/// A successful assignment breaks out of the switch to the final return, so this method reports
-/// false even when the value was stored. A false result therefore does not distinguish an unknown
-/// index from a completed assignment.
+/// Returns true when the value was stored, false for an index that is not a string field.
 /// </summary>
 public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) {
 switch(index) {
@@ -1639,7 +1637,8 @@ case 81: return false;
 case 82: return false;
 case 83: return false;
 case 84: return false;
-} return false; }
+default: return false;
+} return true; }
 /// <summary>
 /// Write is a typed view of the base write reference. For the NONE instance, write points at the
 /// dummy object, so writes made through Write land on the dummy rather than on the shared NONE
