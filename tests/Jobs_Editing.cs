@@ -415,6 +415,9 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => ((C_Checkbox)find.F_In_current_fun.Obj).Do.M_Set_check(true));
 				Ide.Click(find.F_Replace_all);
 				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tabc = 2 ." }, ide.Lines.Skip(4).Take(3));
+				ide.Caret(5, 0);                          // on the header line of the function
+				Ide.Click(find.F_Replace_all);
+				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tq = 2 ." }, ide.Lines.Skip(4).Take(3));
 			}
 		}
 
