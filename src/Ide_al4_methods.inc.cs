@@ -168,7 +168,7 @@ public virtual void M_Update_position_info() {
 public virtual string M_if_cannot_move(int X_Dir) {
   string p__X_Result = "";
   // When this function is invoked from Edit_tabs the program can be at the initialization stage and doesn't have tabs;
-  if(X_Dir < 0 && ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Current <= 0 || X_Dir > 0 && ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Current >= ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Tabs.Count)
+  if(X_Dir < 0 && ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Current <= 0 || X_Dir > 0 && ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Current >= ((C_Paint_tabs)(object)((C_Ide_al4)(object)THIS.hard_link.Obj).F_Header.Obj).F_Tabs.Count - 1)
   {
     p__X_Result = ",disabled";
   }
