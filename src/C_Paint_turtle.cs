@@ -1757,8 +1757,10 @@ case 61:
 return false;
 case 62:
 return false;
-}
+default:
 return false;
+}
+return true;
 }
 public C_Paint_turtle Write
 {
@@ -2444,8 +2446,8 @@ break;
 case 3 :
 V1_count--;
 // Every ")" met while scanning raises the count and every "(" lowers it. The scan stops at the
-// first "(" after which the count is 1 or less.
-if (V1_count <= 1) {
+// first "(" that takes the count below zero.
+if (V1_count < 0) {
 return V6_Result;
 }
 break;

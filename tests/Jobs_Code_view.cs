@@ -80,6 +80,24 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J22: built-in names, a word at the line start, Down in the list
+		[Fact]
+		public void Built_in_names_with_a_shared_prefix_are_all_offered_and_Down_leaves_the_clipboard()
+		{
+			using (Ide ide = new Ide(Write(Dir("j22b"), "shape.al4", Shape))) {
+				ide.Caret(14, ide.Lines[14].Length);
+				ide.Type("\r");
+				ide.Type("\b");                          // to column 0
+				Ui.Run(() => C_Clipboard.M_Text_to_clipboard("kept"));
+				Type_slowly(ide, "rota");
+				Assert.Equal(new[] { "ROTATEL", "ROTATER" }, Words(ide).Skip(1));
+				ide.Key(Keys.Down); ide.Key(Keys.Down);
+				Assert.Equal("kept", Ui.Run(() => C_Clipboard.M_Text_from_clipboard()));
+				ide.Type("\r");                          // the whole word takes the listed case
+				Assert.Equal("ROTATER", ide.Lines[15]);
+			}
+		}
+
 		// J22: V_HINTS_KEY
 		[Fact]
 		public void A_call_typed_hints_the_parameters_unless_key_hints_are_off()
@@ -125,6 +143,21 @@ namespace IDE_AL4.Tests
 				ide.Menu("E_UNDER");
 				Assert.Equal(circle, ide.Source.F_File_path);
 				Assert.Equal("CLASS {Circle}, UNTESTED:", ide.Lines[ide.Source.F_Y_pos]);
+			}
+		}
+
+		// J23: an enum item of a class
+		[Fact]
+		public void An_enum_item_of_a_class_opens_the_class_file_at_the_item()
+		{
+			string dir = Dir("j23e");
+			string color = Write(dir, Path.Combine("lib", "Color.al4"),
+				"/*\r\n\r\nCLASS {Color}, UNTESTED:\r\n\r\nENUM {Tone}:\r\n\t'Red',\r\n\t'Green' .\r\n\r\nEND\r\n\r\n*/\r\n");
+			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape.Replace("\ts = \"text\" .", "\ts = {Color}.'Green' .")))) {
+				ide.Caret(16, 16);
+				ide.Key(Keys.Control | Keys.Enter);
+				Assert.Equal(color, ide.Source.F_File_path);
+				Assert.Equal("\t'Green' .", ide.Lines[ide.Source.F_Y_pos]);
 			}
 		}
 
@@ -343,6 +376,24 @@ namespace IDE_AL4.Tests
 			}
 		}
 
+		// J26: E_SPLIT on a line of a Pascal file, read in long comments, lays the expression out
+		// again and keeps its text
+		[Fact]
+		public void Split_in_long_comments_keeps_a_Pascal_expression()
+		{
+			using (Ide ide = new Ide(Write(Dir("j26s"), "unit1.pas", "begin\r\n  f( a, g(b,c) ) + 1\r\nend.\r\n"))) {
+				bool was = ide.Obj.F_Treat_long_comments;
+				if (!was) ide.Menu("V_IN_LONG_COMMENTS");
+				try {
+					ide.Caret(1, 0);
+					ide.Menu("E_SPLIT");
+					Assert.Equal(new[] { "begin", "f(a,g(b,c)) + 1", "end." }, ide.Lines.Take(3).Select(l => l.Trim()));
+				} finally {
+					if (!was) ide.Menu("V_IN_LONG_COMMENTS");
+				}
+			}
+		}
+
 		// J29: a //[diagram:name] line under the mouse opens name.dia beside the source in the viewer
 		[Fact]
 		public void The_mouse_on_a_diagram_marker_opens_the_diagram_in_the_viewer()
@@ -360,6 +411,26 @@ namespace IDE_AL4.Tests
 					// Numbers that end a line are read whole: the box's colour 3, the line's height.
 					Assert.Equal(C_Draw_diagram.M_color_by_index(3), box.f_Background);
 					Assert.Equal(4, ((C_Geometry.St_rect)line.f_Bounds.Obj).f_Height);
+				});
+			}
+		}
+
+		// J29: scrolled right with the bar, the viewer keeps its left side when a wheel notch scrolls it down
+		[Fact]
+		public void A_wheel_notch_in_the_diagram_viewer_keeps_the_sideways_scroll()
+		{
+			string dir = Dir("j29w");
+			Write(dir, "flow.dia", "R X64 Y32 W160 H32 E\"Start\" F3\r\n");
+			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape))) {
+				Ui.Run(() => Ide.Raise(ide.Editor, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * 7.5), 0)));
+				C_View_diagram v = Ui.Run(() => (C_View_diagram)ide.Obj.F_VDiag.Obj);
+				Scrolled_paintbox box = Ui.Run(() => (Scrolled_paintbox)Ide.Win(v.F_Pbox));
+				Ui.Run(() => {
+					box.HBar.Value = 200;
+					Message notch = Message.Create(box.PBox.Handle, 0x20A, (IntPtr)(-120 << 16), (IntPtr)(20 << 16 | 20));
+					typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box.PBox, new object[] { notch });
+					Ui.Pump(50);
+					Assert.Equal(200, box.HBar.Value);
 				});
 			}
 		}

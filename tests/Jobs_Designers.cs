@@ -114,6 +114,17 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void Converting_a_CONSTRUCT_right_below_another_line_leaves_that_line_above_the_new_code()
+		{
+			string path = Ide.Temp_file("no_blank.al4", Address_form.Replace("BASE CLASS: {Form} .\r\n\r\n", "BASE CLASS: {Form} .\r\n"));
+			using (Ide ide = new Ide(path)) {
+				Designer(ide);
+				Assert.True(ide.Lines.IndexOf("BASE CLASS: {Form} .") < ide.Lines.FindIndex(l => l.StartsWith("CONSTRUCT://")));
+				Assert.Equal("", ide.Lines[ide.Lines.IndexOf("METHOD old_CONSTRUCT:") - 1]);
+			}
+		}
+
+		[Fact]
 		public void A_form_without_CONSTRUCT_gets_one_to_design()
 		{
 			string path = Ide.Temp_file("no_construct.al4", Address_form.Substring(0, Address_form.IndexOf("CONSTRUCT:")) + Address_form.Substring(Address_form.IndexOf("FUNCTION")));
@@ -148,6 +159,34 @@ namespace IDE_AL4.Tests
 				c = Construct(ide);
 				Assert.Equal("Checkbox_1 = New_checkbox(THIS, \"CHECKBOX_1\", \"\")", c[Array.IndexOf(c, "Name = New_edit(THIS, \"NAME\")") + 1]);
 				Assert.True(ide.Lines.IndexOf("IMPORT: {Checkbox} .") < ide.Lines.IndexOf("BASE CLASS: {Form} ."));
+			}
+		}
+
+		[Fact]
+		public void A_click_on_a_control_in_the_form_view_makes_it_current()
+		{
+			string path = Ide.Temp_file("click.al4", Address_form);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				// A left click in the middle of a column's child, where the form view draws it.
+				Func<int, int, string> click = (c, i) => Ui.Run(() => {
+					C_Paintbox show = (C_Paintbox)d.F_Form_show.Obj;
+					C_Info_control col = (C_Info_control)((C_Info_control)d.F_Form_info.Obj).F_Child_.get_obj(c).Obj;
+					C_Geometry.St_rect at = (C_Geometry.St_rect)C_Geometry.M_Offset_rect(((C_Info_control)col.F_Child_.get_obj(i).Obj).F_Draw_bounds,
+						C_Geometry.M_Left(show.Do.M_Bounds()) + C_Geometry.M_Left(col.F_Draw_bounds) - C_Geometry.M_Left(show.Do.M_Visible_area()),
+						C_Geometry.M_Top(show.Do.M_Bounds()) + C_Geometry.M_Top(col.F_Draw_bounds) - C_Geometry.M_Top(show.Do.M_Visible_area())).Obj;
+					Control box = ((Scrolled_paintbox)Ide.Win(d.F_Form_show)).PBox;
+					System.Drawing.Point p = box.PointToClient(box.FindForm().PointToScreen(new System.Drawing.Point(
+						AL4Form.Points(C_Geometry.M_Left(at.hard_link) + at.f_Width / 2), AL4Form.Points(C_Geometry.M_Top(at.hard_link) + at.f_Height / 2))));
+					MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0);
+					foreach (string n in new[] { "OnMouseDown", "OnMouseUp" }) Ide.Raise(box, n, e);
+					return ((C_Info_control)d.F_current.Obj).F_Alias;
+				});
+				Assert.Equal("NAME", click(0, 1));
+				// A plain click beside a selection (as Shift+click leaves it) takes that control, not its column.
+				Ui.Run(() => d.F_selection.Add(((C_Info_control)((C_Info_control)d.F_Form_info.Obj).F_Child_.get_obj(1).Obj).F_Child_.get_obj(0)));
+				Assert.Equal("NAME", click(0, 1));
+				Assert.Equal(0, Ui.Run(() => d.F_selection.Count));
 			}
 		}
 
@@ -211,6 +250,30 @@ namespace IDE_AL4.Tests
 				text = File.ReadAllLines(ex);
 				Assert.Contains("    STR  Street", text);
 				Assert.DoesNotContain("    STR  Name", text);
+			}
+		}
+
+		[Fact]
+		public void EX_stores_and_loads_each_field_under_the_key_the_other_reads()
+		{
+			string path = Ide.Temp_file("config.al4", Address_form.Replace("\tName = New_edit(THIS, \"NAME\")\r\n",
+				"\tNotes_as_str = New_memo(THIS, \"NOTES_AS_STR\", 0)\r\n\tPicks = New_listbox(THIS, \"PICKS\", TRUE)\r\n"));
+			string ex = Path.Combine(Path.GetDirectoryName(path), "Ex_config.al4");
+			File.Delete(ex);
+			using (Ide ide = new Ide(path)) {
+				C_Designer d = Designer(ide);
+				Ide.Click(d.F_Insert_date_picker);
+				Ide.Menu(ide.Obj.F_Designer, "EX");
+				string[] text = File.ReadAllLines(ex);
+				string[] save = text.SkipWhile(l => l != "FUNCTION Save_config(").TakeWhile(l => l != "FUNCTION Load_config(").ToArray();
+				string[] load = text.SkipWhile(l => l != "FUNCTION Load_config(").ToArray();
+				Assert.Contains("        Config.Set_s(\"Notes_as_str[\"ss.Index.S\"]\", ss) ;", save);
+				Assert.Contains("    Config.Set_i(\"Notes_as_str.Count\", spl[].Count)", save);
+				Assert.Contains("        Config.Set_i(\"Picks[\"ii.Index\"]\", ii) ;", save);
+				Assert.Contains("    Config.Set_s(\"Date_picker_1\", St.Date_picker_1.Format([YYYY/MM/DD])) ;", save);
+				Assert.Contains("    spl[].Clear", load);
+				Assert.Contains("    FOR i IN [0 TO Config.Int(\"Picks.Count\")-1] :", load);
+				Assert.Contains("    Split(spl[], Config.Str(\"Date_picker_1\"), \"/\")", load);
 			}
 		}
 
@@ -425,6 +488,23 @@ namespace IDE_AL4.Tests
 				Ide.Menu(editor, "UNDO_DEL");
 				Assert.Contains("Cell(\"A2\",", names());
 				Ui.Run(() => Assert.Equal(3, r.Do.M_count_bands()));
+			}
+		}
+
+		[Fact]
+		public void A_band_above_the_last_can_be_moved_down()
+		{
+			string path = Ide.Temp_file("sales_bands.al4", Sales_report);
+			using (Ide ide = new Ide(path)) {
+				ide.Key(Keys.F12);
+				Ref_obj editor = ide.Obj.F_Report_editor;
+				C_Report_editor r = Ui.Run(() => (C_Report_editor)editor.Obj);
+				Ide.Menu(editor, "ADD_BAND");
+				Ui.Run(() => ((ComboBox)Ide.Win(r.F_Selector)).SelectedIndex = 2);   // LINES, the second of three bands
+				Assert.True(Ui.Run(() => Ide.Win(r.F_Down_move).Enabled));
+				Ide.Menu(editor, "MOVE_DOWN");
+				Assert.Equal(new[] { "Band(\"HEADER\")", "Cell(\"TITLE\",", "Band(\"B1\")", "Band(\"LINES\")", "Cell(\"AMOUNT\"," },
+					ide.Lines.Where(l => l.Trim().StartsWith("Band(") || l.Trim().StartsWith("Cell(")).Select(l => l.Trim()));
 			}
 		}
 

@@ -158,6 +158,19 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
+		public void J13_a_move_refused_at_the_first_line_leaves_the_caret_on_it()
+		{
+			using (Ide ide = Open("lines3.al4", "FUNCTION Main :", "\tabc = 1 ."))
+			{
+				ide.Caret(0, 0);
+				ide.Key(Keys.Control | Keys.Shift | Keys.Up);
+				Assert.Equal(0, ide.Source.F_Y_pos);
+				ide.Type("x");                            // and a key typed then lands there
+				Assert.Equal("x/*", ide.Lines[0]);
+			}
+		}
+
+		[Fact]
 		public void J14_case_indentation_tabs_comments_and_quotes()
 		{
 			using (Ide ide = Open("transform.al4", "FUNCTION Main :", "\tabc = 1", "    q = 2 ."))
@@ -269,6 +282,22 @@ namespace IDE_AL4.Tests
 				Assert.Equal("\tyyx = 1 .", ide.Lines[4]);
 				ide.Menu("E_REDO");
 				Assert.Equal("\tyyx = 1 .", ide.Lines[5]);
+			}
+		}
+
+		[Fact]
+		public void J15_typing_over_a_selection_of_two_rows_is_undone_in_two_steps()
+		{
+			using (Ide ide = Open("undo3.al4", "FUNCTION Main :", "\tabc = 1", "\tdef = 2 ."))
+			{
+				ide.Caret(5, 2);
+				ide.Key(Keys.Shift | Keys.Up);
+				ide.Type("q");
+				Assert.Equal("\taqef = 2 .", ide.Lines[4]);
+				ide.Key(Keys.Control | Keys.Z);           // first the typed key, then the deletion
+				Assert.Equal(new[] { "\taef = 2 .", "END" }, ide.Lines.Skip(4).Take(2));
+				ide.Key(Keys.Control | Keys.Z);
+				Assert.Equal(new[] { "\tabc = 1", "\tdef = 2 ." }, ide.Lines.Skip(4).Take(2));
 			}
 		}
 
@@ -386,6 +415,9 @@ namespace IDE_AL4.Tests
 				Ui.Run(() => ((C_Checkbox)find.F_In_current_fun.Obj).Do.M_Set_check(true));
 				Ide.Click(find.F_Replace_all);
 				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tabc = 2 ." }, ide.Lines.Skip(4).Take(3));
+				ide.Caret(5, 0);                          // on the header line of the function
+				Ide.Click(find.F_Replace_all);
+				Assert.Equal(new[] { "\tq = 1 .", "FUNCTION G :", "\tq = 2 ." }, ide.Lines.Skip(4).Take(3));
 			}
 		}
 
