@@ -484,7 +484,7 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// Typed view of an object known to be the IDE form (Methods_C_Ide_al4.16.cs).
+        /// Typed view of an object known to be the IDE form (Methods_C_Ide_al4.Mouse.cs).
         /// </summary>
         public static C_Ide_al4 cast(AL4_object X_Obj)
         {
@@ -684,7 +684,7 @@ namespace AL4_project
         }
 
         /// <summary>
-        /// A letter or a digit (no underline): the word steps of methods_c_ide_al4.17.cs.
+        /// A letter or a digit (no underline): the word steps of Methods_C_Ide_al4.Wheel_tabs_words.cs.
         /// </summary>
         public static bool M_is_letter_digit(string X_S)
         {
