@@ -165,7 +165,7 @@ public C_Sorting ()
 }
 				public static void M_data_sort_helper(Ref_obj X_Obj)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -178,22 +178,22 @@ public C_Sorting ()
 					int Save_R = 0;
 					
 					try {
-					X_Left = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1));
+					X_Count = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1));
 					X_Right = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1));
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					// Stack entries come in pairs: the start index is pushed first and the element
 					// count on top, so the count is read first. A range of exactly two elements is
 					// settled with one compare and swap, judged by M_data_compare.
-					if (X_Left == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, X_Right + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, X_Right + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, X_Right + 1); };
 					// Ranges of zero, one or two elements need no partitioning.
-					if ((int)X_Left <= 2) {
+					if ((int)X_Count <= 2) {
 						{ return; }
 					}
 					// Median is the last index and Median_reverse the middle one. For start 10 and
 					// count 7 they are 16 and 13.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
 					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Median) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median); };
@@ -207,7 +207,7 @@ public C_Sorting ()
 					}
 					// With three elements the median-of-three steps have already ordered the
 					// range, once the start and middle are swapped back.
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, Median_reverse);
 						{ return; }
 					}
@@ -265,9 +265,9 @@ public C_Sorting ()
 					// starts at Median_reverse and runs to the old last index.
 					Save_R = Median_reverse - Save_left;
 					// Count of the high part: the old end minus Median_reverse.
-					X_Left = X_Left + X_Right - Median_reverse;
+					X_Count = X_Count + X_Right - Median_reverse;
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Median_reverse);
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Left);
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Count);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Right);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Save_R);
 					}
@@ -343,7 +343,7 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_int(ArrayInt X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -358,22 +358,22 @@ finally {
 					int W_3 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_3 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_3 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// In this descending variant a smaller element at the lower index is swapped
 					// back.
-					if (X_Left == 2 && X_A.get_int(X_Right) < X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_int(X_Right) < X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
 					// Median is the last index of the range and Median_reverse its middle. For
 					// start 0 and count 5 they are 4 and 2.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three by descending order. The chosen pivot ends up at X_Right.
 					if (X_A.get_int(Median_reverse) < X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
 					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
@@ -387,7 +387,7 @@ finally {
 						}
 					}
 					// A three-element range is finished after this swap.
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -443,22 +443,22 @@ finally {
 					}
 					// Counts of the part before and the part after the pivot run.
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
+					X_Count = X_Count + X_Right - Median_reverse;
 					// The smaller subrange is pushed last so it is handled next. This keeps the
 					// stack short, about twice log2(n) entries.
-					if (X_Left < Save_R) {
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_3); };
+					} finally { X_Count = (int)(W_3); };
 					}
 catch (System.OutOfMemoryException E_23) {
 	AL4_system.Any_exception(E_23);
@@ -472,7 +472,7 @@ catch (System.OutOfMemoryException E_23) {
 				/// </summary>
 				public static void M_sort_helper_integer(ArrayInt X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -487,21 +487,21 @@ catch (System.OutOfMemoryException E_23) {
 					int W_4 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_4 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_4 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// Two elements: swapped if the first is larger.
-					if (X_Left == 2 && X_A.get_int(X_Right) > X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_int(X_Right) > X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three: the median of the start, middle and last elements is left
 					// at X_Right as the pivot.
 					if (X_A.get_int(Median_reverse) > X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
@@ -515,7 +515,7 @@ catch (System.OutOfMemoryException E_23) {
 							X_A.Swap(X_Right, Median);
 						}
 					}
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -567,21 +567,21 @@ catch (System.OutOfMemoryException E_23) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
+					X_Count = X_Count + X_Right - Median_reverse;
 					// The smaller part goes on top of the stack so it is sorted first.
-					if (X_Left < Save_R) {
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_4); };
+					} finally { X_Count = (int)(W_4); };
 					}
 catch (System.OutOfMemoryException E_24) {
 	AL4_system.Any_exception(E_24);
@@ -647,7 +647,7 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_real(ArrayReal X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -662,18 +662,18 @@ finally {
 					int W_7 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_7 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_7 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_real(X_Right) < X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_real(X_Right) < X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Median_reverse) < X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
 					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
 					if (Temp1) {
@@ -685,7 +685,7 @@ finally {
 							X_A.Swap(X_Right, Median);
 						}
 					}
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -734,20 +734,20 @@ finally {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
+					X_Count = X_Count + X_Right - Median_reverse;
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_7); };
+					} finally { X_Count = (int)(W_7); };
 					}
 catch (System.OutOfMemoryException E_27) {
 	AL4_system.Any_exception(E_27);
@@ -761,7 +761,7 @@ catch (System.OutOfMemoryException E_27) {
 				/// </summary>
 				public static void M_sort_helper_real1(ArrayReal X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -776,18 +776,18 @@ catch (System.OutOfMemoryException E_27) {
 					int W_8 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_8 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_8 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_real(X_Right) > X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_real(X_Right) > X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Median_reverse) > X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
 					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
 					if (Temp1) {
@@ -799,7 +799,7 @@ catch (System.OutOfMemoryException E_27) {
 							X_A.Swap(X_Right, Median);
 						}
 					}
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -848,20 +848,20 @@ catch (System.OutOfMemoryException E_27) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
+					X_Count = X_Count + X_Right - Median_reverse;
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_8); };
+					} finally { X_Count = (int)(W_8); };
 					}
 catch (System.OutOfMemoryException E_28) {
 	AL4_system.Any_exception(E_28);
@@ -927,7 +927,7 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_str(ArrayStr X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -942,19 +942,19 @@ finally {
 					int W_11 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_11 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_11 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// CompareTo throws if the left string is null, so null entries can fail here.
-					if (X_Left == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) < 0) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) < 0) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) < 0) { X_A.Swap(Median_reverse, Median); };
 					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
 					if (Temp1) {
@@ -966,7 +966,7 @@ finally {
 							X_A.Swap(X_Right, Median);
 						}
 					}
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -1015,20 +1015,20 @@ finally {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
+					X_Count = X_Count + X_Right - Median_reverse;
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_11); };
+					} finally { X_Count = (int)(W_11); };
 					}
 catch (System.OutOfMemoryException E_31) {
 	AL4_system.Any_exception(E_31);
@@ -1041,7 +1041,7 @@ catch (System.OutOfMemoryException E_31) {
 				/// </summary>
 				public static void M_sort_helper_str1(ArrayStr X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
+					int X_Count = 0;
 					int X_Right = 0;
 					int Median = 0;
 					int Median_reverse = 0;
@@ -1056,18 +1056,18 @@ catch (System.OutOfMemoryException E_31) {
 					int W_12 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_12 = (int)(X_Left);
+					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
+					W_12 = (int)(X_Count);
 					try {
 					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) > 0) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) > 0) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Median = X_Count - 1 + X_Right;
+					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) > 0) { X_A.Swap(Median_reverse, Median); };
 					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
 					if (Temp1) {
@@ -1079,7 +1079,7 @@ catch (System.OutOfMemoryException E_31) {
 							X_A.Swap(X_Right, Median);
 						}
 					}
-					if (X_Left == 3) {
+					if (X_Count == 3) {
 						X_A.Swap(X_Right, Median_reverse);
 						 { return; }
 					}
@@ -1128,20 +1128,20 @@ catch (System.OutOfMemoryException E_31) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
+					X_Count = X_Count + X_Right - Median_reverse;
+					if (X_Count < Save_R) {
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 					}
 					else {
 						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Right);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_12); };
+					} finally { X_Count = (int)(W_12); };
 					}
 catch (System.OutOfMemoryException E_32) {
 	AL4_system.Any_exception(E_32);
