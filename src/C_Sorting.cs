@@ -166,7 +166,7 @@ public C_Sorting ()
 				public static void M_data_sort_helper(Ref_obj X_Obj)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					int Temp = 0;
@@ -179,41 +179,41 @@ public C_Sorting ()
 					
 					try {
 					X_Count = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1));
-					X_Right = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1));
+					X_Start = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1));
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					// Stack entries come in pairs: the start index is pushed first and the element
 					// count on top, so the count is read first. A range of exactly two elements is
 					// settled with one compare and swap, judged by M_data_compare.
-					if (X_Count == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, X_Right + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, X_Start + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, X_Start + 1); };
 					// Ranges of zero, one or two elements need no partitioning.
 					if ((int)X_Count <= 2) {
 						{ return; }
 					}
 					// Median is the last index and Median_reverse the middle one. For start 10 and
 					// count 7 they are 16 and 13.
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
 					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Median) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median); };
-					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
+					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
 					if (Temp > 0) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, X_Right);
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, Median));
-						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, Median); };
+						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Median));
+						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Median); };
 					}
 					// With three elements the median-of-three steps have already ordered the
 					// range, once the start and middle are swapped back.
 					if (X_Count == 3) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, Median_reverse);
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Median_reverse);
 						{ return; }
 					}
-					// Elements equal to the pivot are gathered just after it, from X_Right + 1 up
+					// Elements equal to the pivot are gathered just after it, from X_Start + 1 up
 					// to Save_left - 1. Median_reverse scans upward and Median scans downward.
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					// The outer bound is only a ceiling. The loop always ends when the two scans
 					// meet.
@@ -221,7 +221,7 @@ public C_Sorting ()
 					// The shared counter is decremented in every loop so the runtime gets regular
 					// calls to check_long_operation during long sorts.
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
+						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp > 0) { break; } if (Temp == 0) {
@@ -230,12 +230,12 @@ public C_Sorting ()
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
+							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, Median));
+							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Median));
 							if (Temp < 0) {
 								Median = Median - 1;
 							}
@@ -249,9 +249,9 @@ public C_Sorting ()
 						if (Median_reverse >= Median) { break; }
 					}
 					// Moves Median_reverse past the last element that belongs to the low side.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right) <= 0) { Median_reverse = Median_reverse + 1; };
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start) <= 0) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					// Swaps the pivot and its equal run into the middle, so they sit between the
 					// low and high parts and are never pushed again.
 					for (K = R; K < L + 1 + 1; K = K + 1) {
@@ -261,14 +261,14 @@ public C_Sorting ()
 						R = R + 1;
 						L = L - 1;
 					}
-					// The low part starts at X_Right and holds Save_R elements. The high part
+					// The low part starts at X_Start and holds Save_R elements. The high part
 					// starts at Median_reverse and runs to the old last index.
 					Save_R = Median_reverse - Save_left;
 					// Count of the high part: the old end minus Median_reverse.
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Median_reverse);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Count);
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Right);
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Start);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Save_R);
 					}
 catch (System.OutOfMemoryException E_20) {
@@ -344,7 +344,7 @@ finally {
 				public static void M_sort_helper_int(ArrayInt X_A, ArrayInt X_Stack, bool X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -361,45 +361,45 @@ finally {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_3 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// In this descending variant a smaller element at the lower index is swapped
 					// back.
-					if (X_Count == 2 && X_A.get_int(X_Right) < X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_int(X_Start) < X_A.get_int(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
 					// Median is the last index of the range and Median_reverse its middle. For
 					// start 0 and count 5 they are 4 and 2.
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					// Median-of-three by descending order. The chosen pivot ends up at X_Right.
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
 					if (X_A.get_int(Median_reverse) < X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
+					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Right) < X_A.get_int(Median);
+						Temp1 = X_A.get_int(X_Start) < X_A.get_int(Median);
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					// A three-element range is finished after this swap.
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					// Equal-to-pivot values collect from X_Right + 1 to Save_left - 1 while
+					// Equal-to-pivot values collect from X_Start + 1 to Save_left - 1 while
 					// Median_reverse and Median scan toward each other.
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
+						Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
 						// Temp2 is true only for an element equal to the pivot.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Right);
+						Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -408,14 +408,14 @@ finally {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Right);
+							Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
+							Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Right) < X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Right) <= X_A.get_int(Median);
+							Temp1 = X_A.get_int(X_Start) < X_A.get_int(Median);
+							Temp2 = !Temp1 && X_A.get_int(X_Start) <= X_A.get_int(Median);
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -429,9 +429,9 @@ finally {
 						if (Median_reverse >= Median) { break; }
 					}
 					// Steps past the last element that belongs before the pivot.
-					if (X_A.get_int(Median_reverse) >= X_A.get_int(X_Right)) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_int(Median_reverse) >= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					// Moves the run of equal elements next to the pivot into the middle of the
 					// range.
 					for (K = R; K < L + 1 + 1; K = K + 1) {
@@ -443,11 +443,11 @@ finally {
 					}
 					// Counts of the part before and the part after the pivot run.
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					// The smaller subrange is pushed last so it is handled next. This keeps the
 					// stack short, about twice log2(n) entries.
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -455,7 +455,7 @@ finally {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_3); };
@@ -473,7 +473,7 @@ catch (System.OutOfMemoryException E_23) {
 				public static void M_sort_helper_integer(ArrayInt X_A, ArrayInt X_Stack, int X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -490,43 +490,43 @@ catch (System.OutOfMemoryException E_23) {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_4 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// Two elements: swapped if the first is larger.
-					if (X_Count == 2 && X_A.get_int(X_Right) > X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_int(X_Start) > X_A.get_int(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three: the median of the start, middle and last elements is left
-					// at X_Right as the pivot.
+					// at X_Start as the pivot.
 					if (X_A.get_int(Median_reverse) > X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
+					Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Right) > X_A.get_int(Median);
+						Temp1 = X_A.get_int(X_Start) > X_A.get_int(Median);
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
+						Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
 						// Temp2 marks an element equal to the pivot. Such elements are moved next
 						// to the pivot so later passes skip them.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Right);
+						Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -535,14 +535,14 @@ catch (System.OutOfMemoryException E_23) {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Right);
+							Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
+							Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Right) > X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Right) >= X_A.get_int(Median);
+							Temp1 = X_A.get_int(X_Start) > X_A.get_int(Median);
+							Temp2 = !Temp1 && X_A.get_int(X_Start) >= X_A.get_int(Median);
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -556,9 +556,9 @@ catch (System.OutOfMemoryException E_23) {
 						if (Median_reverse >= Median) { break; }
 					}
 					// An element not above the pivot still belongs to the low side.
-					if (X_A.get_int(Median_reverse) <= X_A.get_int(X_Right)) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_int(Median_reverse) <= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -567,10 +567,10 @@ catch (System.OutOfMemoryException E_23) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					// The smaller part goes on top of the stack so it is sorted first.
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -578,7 +578,7 @@ catch (System.OutOfMemoryException E_23) {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_4); };
@@ -648,7 +648,7 @@ finally {
 				public static void M_sort_helper_real(ArrayReal X_A, ArrayInt X_Stack, bool X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -665,36 +665,36 @@ finally {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_7 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Count == 2 && X_A.get_real(X_Right) < X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_real(X_Start) < X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Median_reverse) < X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
+					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Right) < X_A.get_real(Median);
+						Temp1 = X_A.get_real(X_Start) < X_A.get_real(Median);
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Right);
+						Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
+						Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -703,14 +703,14 @@ finally {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Right);
+							Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
+							Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Right) < X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Right) <= X_A.get_real(Median);
+							Temp1 = X_A.get_real(X_Start) < X_A.get_real(Median);
+							Temp2 = !Temp1 && X_A.get_real(X_Start) <= X_A.get_real(Median);
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -723,9 +723,9 @@ finally {
 						}
 						if (Median_reverse >= Median) { break; }
 					}
-					if (X_A.get_real(Median_reverse) >= X_A.get_real(X_Right)) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_real(Median_reverse) >= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -734,9 +734,9 @@ finally {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -744,7 +744,7 @@ finally {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_7); };
@@ -762,7 +762,7 @@ catch (System.OutOfMemoryException E_27) {
 				public static void M_sort_helper_real1(ArrayReal X_A, ArrayInt X_Stack, int X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -779,36 +779,36 @@ catch (System.OutOfMemoryException E_27) {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_8 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Count == 2 && X_A.get_real(X_Right) > X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_real(X_Start) > X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Median_reverse) > X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
+					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Right) > X_A.get_real(Median);
+						Temp1 = X_A.get_real(X_Start) > X_A.get_real(Median);
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Right);
+						Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
+						Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -817,14 +817,14 @@ catch (System.OutOfMemoryException E_27) {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Right);
+							Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
+							Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Right) > X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Right) >= X_A.get_real(Median);
+							Temp1 = X_A.get_real(X_Start) > X_A.get_real(Median);
+							Temp2 = !Temp1 && X_A.get_real(X_Start) >= X_A.get_real(Median);
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -837,9 +837,9 @@ catch (System.OutOfMemoryException E_27) {
 						}
 						if (Median_reverse >= Median) { break; }
 					}
-					if (X_A.get_real(Median_reverse) <= X_A.get_real(X_Right)) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_real(Median_reverse) <= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -848,9 +848,9 @@ catch (System.OutOfMemoryException E_27) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -858,7 +858,7 @@ catch (System.OutOfMemoryException E_27) {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_8); };
@@ -928,7 +928,7 @@ finally {
 				public static void M_sort_helper_str(ArrayStr X_A, ArrayInt X_Stack, bool X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -945,37 +945,37 @@ finally {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_11 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// CompareTo throws if the left string is null, so null entries can fail here.
-					if (X_Count == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) < 0) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_str(X_Start).CompareTo(X_A.get_str(X_Start + 1)) < 0) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) < 0) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
+					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) < 0;
+						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) < 0;
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0;
+						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
+						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -984,14 +984,14 @@ finally {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0;
+							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
+							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) <= 0;
+							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) < 0;
+							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) <= 0;
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -1004,9 +1004,9 @@ finally {
 						}
 						if (Median_reverse >= Median) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -1015,9 +1015,9 @@ finally {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -1025,7 +1025,7 @@ finally {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_11); };
@@ -1042,7 +1042,7 @@ catch (System.OutOfMemoryException E_31) {
 				public static void M_sort_helper_str1(ArrayStr X_A, ArrayInt X_Stack, int X_Desc)
 				{
 					int X_Count = 0;
-					int X_Right = 0;
+					int X_Start = 0;
 					int Median = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
@@ -1059,36 +1059,36 @@ catch (System.OutOfMemoryException E_31) {
 					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
 					W_12 = (int)(X_Count);
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Count == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) > 0) { X_A.Swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && X_A.get_str(X_Start).CompareTo(X_A.get_str(X_Start + 1)) > 0) { X_A.Swap(X_Start, X_Start + 1); };
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Median = X_Count - 1 + X_Start;
+					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) > 0) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
+					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) > 0;
+						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) > 0;
 						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+							X_A.Swap(X_Start, Median);
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+						X_A.Swap(X_Start, Median_reverse);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
+					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0;
+						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
+						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
@@ -1097,14 +1097,14 @@ catch (System.OutOfMemoryException E_31) {
 							}
 							if (Median_reverse >= Median) { break; }
 							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0;
+							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
+							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
 						}
 						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) >= 0;
+							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) > 0;
+							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) >= 0;
 							if (!Temp1) {
 								Median = Median - 1;
 							}
@@ -1117,9 +1117,9 @@ catch (System.OutOfMemoryException E_31) {
 						}
 						if (Median_reverse >= Median) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0) { Median_reverse = Median_reverse + 1; };
+					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
-					R = X_Right;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -1128,9 +1128,9 @@ catch (System.OutOfMemoryException E_31) {
 						L = L - 1;
 					}
 					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Right - Median_reverse;
+					X_Count = X_Count + X_Start - Median_reverse;
 					if (X_Count < Save_R) {
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
@@ -1138,7 +1138,7 @@ catch (System.OutOfMemoryException E_31) {
 					else {
 						X_Stack.Add(Median_reverse);
 						X_Stack.Add(X_Count);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
 					} finally { X_Count = (int)(W_12); };
