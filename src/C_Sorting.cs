@@ -167,7 +167,7 @@ public C_Sorting ()
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					int Temp = 0;
 					int Save_left = 0;
@@ -190,20 +190,20 @@ public C_Sorting ()
 					if ((int)X_Count <= 2) {
 						{ return; }
 					}
-					// Median is the last index and Median_reverse the middle one. For start 10 and
+					// Hi is the last index and Median_reverse the middle one. For start 10 and
 					// count 7 they are 16 and 13.
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Median) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median); };
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Hi) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Hi); };
 					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
 					if (Temp > 0) {
 						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Median));
-						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Median); };
+						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
+						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Hi); };
 					}
 					// With three elements the median-of-three steps have already ordered the
 					// range, once the start and middle are swapped back.
@@ -212,7 +212,7 @@ public C_Sorting ()
 						{ return; }
 					}
 					// Elements equal to the pivot are gathered just after it, from X_Start + 1 up
-					// to Save_left - 1. Median_reverse scans upward and Median scans downward.
+					// to Save_left - 1. Median_reverse scans upward and Hi scans downward.
 					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					// The outer bound is only a ceiling. The loop always ends when the two scans
@@ -222,31 +222,31 @@ public C_Sorting ()
 					// calls to check_long_operation during long sorts.
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp > 0) { break; } if (Temp == 0) {
 								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Median));
+							if (Median_reverse >= Hi) { break; }
+							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
 							if (Temp < 0) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median);
+								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Hi);
 								if (Temp == 0) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					// Moves Median_reverse past the last element that belongs to the low side.
 					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start) <= 0) { Median_reverse = Median_reverse + 1; };
@@ -345,7 +345,7 @@ finally {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -370,20 +370,20 @@ finally {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					// Median is the last index of the range and Median_reverse its middle. For
+					// Hi is the last index of the range and Median_reverse its middle. For
 					// start 0 and count 5 they are 4 and 2.
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
-					if (X_A.get_int(Median_reverse) < X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_int(Median_reverse) < X_A.get_int(Hi)) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Start) < X_A.get_int(Median);
+						Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					// A three-element range is finished after this swap.
@@ -392,7 +392,7 @@ finally {
 						 { return; }
 					}
 					// Equal-to-pivot values collect from X_Start + 1 to Save_left - 1 while
-					// Median_reverse and Median scan toward each other.
+					// Median_reverse and Hi scan toward each other.
 					Save_left = X_Start + 1;
 					Median_reverse = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
@@ -400,33 +400,33 @@ finally {
 						Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
 						// Temp2 is true only for an element equal to the pivot.
 						Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
 							Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Start) < X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Start) <= X_A.get_int(Median);
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
+							Temp2 = !Temp1 && X_A.get_int(X_Start) <= X_A.get_int(Hi);
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					// Steps past the last element that belongs before the pivot.
 					if (X_A.get_int(Median_reverse) >= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
@@ -474,7 +474,7 @@ catch (System.OutOfMemoryException E_23) {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -500,19 +500,19 @@ catch (System.OutOfMemoryException E_23) {
 					}
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three: the median of the start, middle and last elements is left
 					// at X_Start as the pivot.
-					if (X_A.get_int(Median_reverse) > X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_int(Median_reverse) > X_A.get_int(Hi)) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Start) > X_A.get_int(Median);
+						Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					if (X_Count == 3) {
@@ -527,33 +527,33 @@ catch (System.OutOfMemoryException E_23) {
 						// Temp2 marks an element equal to the pivot. Such elements are moved next
 						// to the pivot so later passes skip them.
 						Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
 							Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Start) > X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Start) >= X_A.get_int(Median);
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
+							Temp2 = !Temp1 && X_A.get_int(X_Start) >= X_A.get_int(Hi);
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					// An element not above the pivot still belongs to the low side.
 					if (X_A.get_int(Median_reverse) <= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
@@ -649,7 +649,7 @@ finally {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -672,17 +672,17 @@ finally {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_real(Median_reverse) < X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_real(Median_reverse) < X_A.get_real(Hi)) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Start) < X_A.get_real(Median);
+						Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					if (X_Count == 3) {
@@ -695,33 +695,33 @@ finally {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
 						Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
 							Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Start) < X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Start) <= X_A.get_real(Median);
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
+							Temp2 = !Temp1 && X_A.get_real(X_Start) <= X_A.get_real(Hi);
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					if (X_A.get_real(Median_reverse) >= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
@@ -763,7 +763,7 @@ catch (System.OutOfMemoryException E_27) {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -786,17 +786,17 @@ catch (System.OutOfMemoryException E_27) {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_real(Median_reverse) > X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_real(Median_reverse) > X_A.get_real(Hi)) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Start) > X_A.get_real(Median);
+						Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					if (X_Count == 3) {
@@ -809,33 +809,33 @@ catch (System.OutOfMemoryException E_27) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
 						Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
 							Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Start) > X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Start) >= X_A.get_real(Median);
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
+							Temp2 = !Temp1 && X_A.get_real(X_Start) >= X_A.get_real(Hi);
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					if (X_A.get_real(Median_reverse) <= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
@@ -929,7 +929,7 @@ finally {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -953,17 +953,17 @@ finally {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) < 0) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) < 0;
+						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					if (X_Count == 3) {
@@ -976,33 +976,33 @@ finally {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
 						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
 							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) <= 0;
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
+							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) <= 0;
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
@@ -1043,7 +1043,7 @@ catch (System.OutOfMemoryException E_31) {
 				{
 					int X_Count = 0;
 					int X_Start = 0;
-					int Median = 0;
+					int Hi = 0;
 					int Median_reverse = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
@@ -1066,17 +1066,17 @@ catch (System.OutOfMemoryException E_31) {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Count - 1 + X_Start;
+					Hi = X_Count - 1 + X_Start;
 					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) > 0) { X_A.Swap(Median_reverse, Median); };
+					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Median_reverse, Hi); };
 					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
 					if (Temp1) {
 						X_A.Swap(Median_reverse, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) > 0;
+						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
 						if (Temp1) {
-							X_A.Swap(X_Start, Median);
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					if (X_Count == 3) {
@@ -1089,33 +1089,33 @@ catch (System.OutOfMemoryException E_31) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
 						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
 								X_A.Swap(Median_reverse, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
+							if (Median_reverse >= Hi) { break; }
 							Median_reverse = Median_reverse + 1;
 							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
 							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Median)) >= 0;
+							if (Median_reverse >= Hi) { break; }
+							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
+							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) >= 0;
 							if (!Temp1) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
+								X_A.Swap(Median_reverse, Hi);
 								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Median_reverse >= Hi) { break; }
 					}
 					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0) { Median_reverse = Median_reverse + 1; };
 					L = Median_reverse - 1;
