@@ -168,7 +168,7 @@ public C_Sorting ()
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					int Temp = 0;
 					int Save_left = 0;
 					int K = 0;
@@ -190,16 +190,16 @@ public C_Sorting ()
 					if ((int)X_Count <= 2) {
 						{ return; }
 					}
-					// Hi is the last index and Median_reverse the middle one. For start 10 and
+					// Hi is the last index and Lo the middle one. For start 10 and
 					// count 7 they are 16 and 13.
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Hi) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Hi); };
-					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, Hi) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Hi); };
+					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
 					if (Temp > 0) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, X_Start);
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, X_Start);
 					}
 					else {
 						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
@@ -208,49 +208,49 @@ public C_Sorting ()
 					// With three elements the median-of-three steps have already ordered the
 					// range, once the start and middle are swapped back.
 					if (X_Count == 3) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Median_reverse);
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Lo);
 						{ return; }
 					}
 					// Elements equal to the pivot are gathered just after it, from X_Start + 1 up
-					// to Save_left - 1. Median_reverse scans upward and Hi scans downward.
+					// to Save_left - 1. Lo scans upward and Hi scans downward.
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					// The outer bound is only a ceiling. The loop always ends when the two scans
 					// meet.
 					for (K = 0; K < (2147483646 + 1); K = K + 1) {
 					// The shared counter is decremented in every loop so the runtime gets regular
 					// calls to check_long_operation during long sorts.
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp > 0) { break; } if (Temp == 0) {
-								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Save_left);
+								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start));
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
 							if (Temp < 0) {
 								Hi = Hi - 1;
 							}
 							else {
-								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Hi);
-								if (Temp == 0) { break; } Median_reverse = Median_reverse + 1;
+								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Hi);
+								if (Temp == 0) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					// Moves Median_reverse past the last element that belongs to the low side.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Start) <= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					// Moves Lo past the last element that belongs to the low side.
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start) <= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					// Swaps the pivot and its equal run into the middle, so they sit between the
 					// low and high parts and are never pushed again.
@@ -262,11 +262,11 @@ public C_Sorting ()
 						L = L - 1;
 					}
 					// The low part starts at X_Start and holds Save_R elements. The high part
-					// starts at Median_reverse and runs to the old last index.
-					Save_R = Median_reverse - Save_left;
-					// Count of the high part: the old end minus Median_reverse.
-					X_Count = X_Count + X_Start - Median_reverse;
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Median_reverse);
+					// starts at Lo and runs to the old last index.
+					Save_R = Lo - Save_left;
+					// Count of the high part: the old end minus Lo.
+					X_Count = X_Count + X_Start - Lo;
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Lo);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Count);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Start);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Save_R);
@@ -346,7 +346,7 @@ finally {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -370,15 +370,15 @@ finally {
 					if (X_Count <= 2) {
 						 { return; }
 					}
-					// Hi is the last index of the range and Median_reverse its middle. For
+					// Hi is the last index of the range and Lo its middle. For
 					// start 0 and count 5 they are 4 and 2.
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
-					if (X_A.get_int(Median_reverse) < X_A.get_int(Hi)) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
+					if (X_A.get_int(Lo) < X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
@@ -388,49 +388,49 @@ finally {
 					}
 					// A three-element range is finished after this swap.
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					// Equal-to-pivot values collect from X_Start + 1 to Save_left - 1 while
-					// Median_reverse and Hi scan toward each other.
+					// Lo and Hi scan toward each other.
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
+						Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
 						// Temp2 is true only for an element equal to the pivot.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp2 = !Temp1 && X_A.get_int(Lo) <= X_A.get_int(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Start);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Start);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
+							Temp2 = !Temp1 && X_A.get_int(Lo) <= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
 							Temp2 = !Temp1 && X_A.get_int(X_Start) <= X_A.get_int(Hi);
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
 					// Steps past the last element that belongs before the pivot.
-					if (X_A.get_int(Median_reverse) >= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_int(Lo) >= X_A.get_int(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					// Moves the run of equal elements next to the pivot into the middle of the
 					// range.
@@ -442,18 +442,18 @@ finally {
 						L = L - 1;
 					}
 					// Counts of the part before and the part after the pivot run.
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					// The smaller subrange is pushed last so it is handled next. This keeps the
 					// stack short, about twice log2(n) entries.
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
@@ -475,7 +475,7 @@ catch (System.OutOfMemoryException E_23) {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -501,13 +501,13 @@ catch (System.OutOfMemoryException E_23) {
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three: the median of the start, middle and last elements is left
 					// at X_Start as the pivot.
-					if (X_A.get_int(Median_reverse) > X_A.get_int(Hi)) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
+					if (X_A.get_int(Lo) > X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
@@ -516,48 +516,48 @@ catch (System.OutOfMemoryException E_23) {
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
+						Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
 						// Temp2 marks an element equal to the pivot. Such elements are moved next
 						// to the pivot so later passes skip them.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp2 = !Temp1 && X_A.get_int(Lo) >= X_A.get_int(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Start);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Start);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
+							Temp2 = !Temp1 && X_A.get_int(Lo) >= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
 							Temp2 = !Temp1 && X_A.get_int(X_Start) >= X_A.get_int(Hi);
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
 					// An element not above the pivot still belongs to the low side.
-					if (X_A.get_int(Median_reverse) <= X_A.get_int(X_Start)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_int(Lo) <= X_A.get_int(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
@@ -566,17 +566,17 @@ catch (System.OutOfMemoryException E_23) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					// The smaller part goes on top of the stack so it is sorted first.
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
@@ -650,7 +650,7 @@ finally {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -673,11 +673,11 @@ finally {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_real(Median_reverse) < X_A.get_real(Hi)) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					if (X_A.get_real(Lo) < X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
@@ -686,45 +686,45 @@ finally {
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
+						Temp2 = !Temp1 && X_A.get_real(Lo) <= X_A.get_real(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Start);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Start);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
+							Temp2 = !Temp1 && X_A.get_real(Lo) <= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
 							Temp2 = !Temp1 && X_A.get_real(X_Start) <= X_A.get_real(Hi);
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_real(Median_reverse) >= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_real(Lo) >= X_A.get_real(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
@@ -733,16 +733,16 @@ finally {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
@@ -764,7 +764,7 @@ catch (System.OutOfMemoryException E_27) {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -787,11 +787,11 @@ catch (System.OutOfMemoryException E_27) {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_real(Median_reverse) > X_A.get_real(Hi)) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					if (X_A.get_real(Lo) > X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
@@ -800,45 +800,45 @@ catch (System.OutOfMemoryException E_27) {
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
+						Temp2 = !Temp1 && X_A.get_real(Lo) >= X_A.get_real(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Start);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Start);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
+							Temp2 = !Temp1 && X_A.get_real(Lo) >= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
 							Temp2 = !Temp1 && X_A.get_real(X_Start) >= X_A.get_real(Hi);
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_real(Median_reverse) <= X_A.get_real(X_Start)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_real(Lo) <= X_A.get_real(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
@@ -847,16 +847,16 @@ catch (System.OutOfMemoryException E_27) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
@@ -930,7 +930,7 @@ finally {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -954,11 +954,11 @@ finally {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
@@ -967,45 +967,45 @@ finally {
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+						Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0;
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+							Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
 							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) <= 0;
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
@@ -1014,16 +1014,16 @@ finally {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
@@ -1044,7 +1044,7 @@ catch (System.OutOfMemoryException E_31) {
 					int X_Count = 0;
 					int X_Start = 0;
 					int Hi = 0;
-					int Median_reverse = 0;
+					int Lo = 0;
 					bool Temp1 = false;
 					int Save_left = 0;
 					int K = 0;
@@ -1067,11 +1067,11 @@ catch (System.OutOfMemoryException E_31) {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Median_reverse = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Median_reverse, Hi); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
+					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Lo, Hi); };
+					Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
 					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Start);
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
 						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
@@ -1080,45 +1080,45 @@ catch (System.OutOfMemoryException E_31) {
 						}
 					}
 					if (X_Count == 3) {
-						X_A.Swap(X_Start, Median_reverse);
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
 					Save_left = X_Start + 1;
-					Median_reverse = Save_left;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+						Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Hi) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) >= 0;
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+							Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Hi) { break; }
+							if (Lo >= Hi) { break; }
 							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
 							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) >= 0;
 							if (!Temp1) {
 								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Hi);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
+								X_A.Swap(Lo, Hi);
+								if (Temp2) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Hi) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Start)) <= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
 					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
@@ -1127,16 +1127,16 @@ catch (System.OutOfMemoryException E_31) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Count = X_Count + X_Start - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					if (X_Count < Save_R) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
+						X_Stack.Add(Lo);
 						X_Stack.Add(X_Count);
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
