@@ -347,10 +347,10 @@ finally {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -376,13 +376,13 @@ finally {
 					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
 					if (X_A.get_int(Lo) < X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
-					if (Temp1) {
+					Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
-						if (Temp1) {
+						Sorts_after = X_A.get_int(X_Start) < X_A.get_int(Hi);
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -397,31 +397,31 @@ finally {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
-						// Temp2 is true only for an element equal to the pivot.
-						Temp2 = !Temp1 && X_A.get_int(Lo) <= X_A.get_int(X_Start);
+						Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+						// Equal is true only for an element equal to the pivot.
+						Equal = !Sorts_after && X_A.get_int(Lo) <= X_A.get_int(X_Start);
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_int(Lo) < X_A.get_int(X_Start);
-							Temp2 = !Temp1 && X_A.get_int(Lo) <= X_A.get_int(X_Start);
+							Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+							Equal = !Sorts_after && X_A.get_int(Lo) <= X_A.get_int(X_Start);
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_int(X_Start) < X_A.get_int(Hi);
-							Temp2 = !Temp1 && X_A.get_int(X_Start) <= X_A.get_int(Hi);
-							if (!Temp1) {
+							Sorts_after = X_A.get_int(X_Start) < X_A.get_int(Hi);
+							Equal = !Sorts_after && X_A.get_int(X_Start) <= X_A.get_int(Hi);
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
@@ -476,10 +476,10 @@ catch (System.OutOfMemoryException E_23) {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -505,13 +505,13 @@ catch (System.OutOfMemoryException E_23) {
 					// Median-of-three: the median of the start, middle and last elements is left
 					// at X_Start as the pivot.
 					if (X_A.get_int(Lo) > X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
-					if (Temp1) {
+					Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
-						if (Temp1) {
+						Sorts_after = X_A.get_int(X_Start) > X_A.get_int(Hi);
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -523,32 +523,32 @@ catch (System.OutOfMemoryException E_23) {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
-						// Temp2 marks an element equal to the pivot. Such elements are moved next
+						Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+						// Equal marks an element equal to the pivot. Such elements are moved next
 						// to the pivot so later passes skip them.
-						Temp2 = !Temp1 && X_A.get_int(Lo) >= X_A.get_int(X_Start);
+						Equal = !Sorts_after && X_A.get_int(Lo) >= X_A.get_int(X_Start);
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_int(Lo) > X_A.get_int(X_Start);
-							Temp2 = !Temp1 && X_A.get_int(Lo) >= X_A.get_int(X_Start);
+							Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+							Equal = !Sorts_after && X_A.get_int(Lo) >= X_A.get_int(X_Start);
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_int(X_Start) > X_A.get_int(Hi);
-							Temp2 = !Temp1 && X_A.get_int(X_Start) >= X_A.get_int(Hi);
-							if (!Temp1) {
+							Sorts_after = X_A.get_int(X_Start) > X_A.get_int(Hi);
+							Equal = !Sorts_after && X_A.get_int(X_Start) >= X_A.get_int(Hi);
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
@@ -651,10 +651,10 @@ finally {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -675,13 +675,13 @@ finally {
 					Hi = X_Count - 1 + X_Start;
 					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Lo) < X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
-					if (Temp1) {
+					Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
-						if (Temp1) {
+						Sorts_after = X_A.get_real(X_Start) < X_A.get_real(Hi);
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -693,30 +693,30 @@ finally {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
-						Temp2 = !Temp1 && X_A.get_real(Lo) <= X_A.get_real(X_Start);
+						Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+						Equal = !Sorts_after && X_A.get_real(Lo) <= X_A.get_real(X_Start);
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_real(Lo) < X_A.get_real(X_Start);
-							Temp2 = !Temp1 && X_A.get_real(Lo) <= X_A.get_real(X_Start);
+							Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+							Equal = !Sorts_after && X_A.get_real(Lo) <= X_A.get_real(X_Start);
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_real(X_Start) < X_A.get_real(Hi);
-							Temp2 = !Temp1 && X_A.get_real(X_Start) <= X_A.get_real(Hi);
-							if (!Temp1) {
+							Sorts_after = X_A.get_real(X_Start) < X_A.get_real(Hi);
+							Equal = !Sorts_after && X_A.get_real(X_Start) <= X_A.get_real(Hi);
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
@@ -765,10 +765,10 @@ catch (System.OutOfMemoryException E_27) {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -789,13 +789,13 @@ catch (System.OutOfMemoryException E_27) {
 					Hi = X_Count - 1 + X_Start;
 					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_real(Lo) > X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
-					if (Temp1) {
+					Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
-						if (Temp1) {
+						Sorts_after = X_A.get_real(X_Start) > X_A.get_real(Hi);
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -807,30 +807,30 @@ catch (System.OutOfMemoryException E_27) {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
-						Temp2 = !Temp1 && X_A.get_real(Lo) >= X_A.get_real(X_Start);
+						Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+						Equal = !Sorts_after && X_A.get_real(Lo) >= X_A.get_real(X_Start);
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_real(Lo) > X_A.get_real(X_Start);
-							Temp2 = !Temp1 && X_A.get_real(Lo) >= X_A.get_real(X_Start);
+							Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+							Equal = !Sorts_after && X_A.get_real(Lo) >= X_A.get_real(X_Start);
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_real(X_Start) > X_A.get_real(Hi);
-							Temp2 = !Temp1 && X_A.get_real(X_Start) >= X_A.get_real(Hi);
-							if (!Temp1) {
+							Sorts_after = X_A.get_real(X_Start) > X_A.get_real(Hi);
+							Equal = !Sorts_after && X_A.get_real(X_Start) >= X_A.get_real(Hi);
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
@@ -931,10 +931,10 @@ finally {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -956,13 +956,13 @@ finally {
 					Hi = X_Count - 1 + X_Start;
 					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
-					if (Temp1) {
+					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
-						if (Temp1) {
+						Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -974,30 +974,30 @@ finally {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
-						Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
+						Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+						Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
+							Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+							Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) <= 0;
-							if (!Temp1) {
+							Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
+							Equal = !Sorts_after && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) <= 0;
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
@@ -1045,10 +1045,10 @@ catch (System.OutOfMemoryException E_31) {
 					int X_Start = 0;
 					int Hi = 0;
 					int Lo = 0;
-					bool Temp1 = false;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -1069,13 +1069,13 @@ catch (System.OutOfMemoryException E_31) {
 					Hi = X_Count - 1 + X_Start;
 					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
 					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Lo, Hi); };
-					Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
-					if (Temp1) {
+					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+					if (Sorts_after) {
 						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
-						if (Temp1) {
+						Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
+						if (Sorts_after) {
 							X_A.Swap(X_Start, Hi);
 						}
 					}
@@ -1087,30 +1087,30 @@ catch (System.OutOfMemoryException E_31) {
 					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
-						Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
+						Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+						Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
+							if (Sorts_after) { break; } if (Equal) {
 								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp1 = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
+							Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+							Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp1 = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) >= 0;
-							if (!Temp1) {
+							Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
+							Equal = !Sorts_after && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) >= 0;
+							if (!Sorts_after) {
 								Hi = Hi - 1;
 							}
 							else {
 								X_A.Swap(Lo, Hi);
-								if (Temp2) { break; } Lo = Lo + 1;
+								if (Equal) { break; } Lo = Lo + 1;
 								Hi = Hi - 1;
 								break;
 							}
