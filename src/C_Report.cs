@@ -144,10 +144,9 @@ namespace AL4_project
 		/// </summary>
 		public override int RTTI_object_info_field (int index, int What)
 		{
-			{int __SelectTemp30=index;
 			
 			
-			if(__SelectTemp30==0)
+			if(index==0)
 			{
 				{int __SelectTemp31=What;
 				
@@ -169,7 +168,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==1)
+			else if(index==1)
 			{
 				{int __SelectTemp32=What;
 				
@@ -191,7 +190,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==2)
+			else if(index==2)
 			{
 				{int __SelectTemp33=What;
 				
@@ -213,7 +212,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==3)
+			else if(index==3)
 			{
 				{int __SelectTemp34=What;
 				
@@ -235,7 +234,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==4)
+			else if(index==4)
 			{
 				{int __SelectTemp35=What;
 				
@@ -257,7 +256,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==5)
+			else if(index==5)
 			{
 				switch(What)
 				{
@@ -269,7 +268,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==6)
+			else if(index==6)
 			{
 				switch(What)
 				{
@@ -281,7 +280,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==7)
+			else if(index==7)
 			{
 				{int __SelectTemp38=What;
 				
@@ -303,7 +302,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==8)
+			else if(index==8)
 			{
 				{int __SelectTemp39=What;
 				
@@ -325,7 +324,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==9)
+			else if(index==9)
 			{
 				{int __SelectTemp40=What;
 				
@@ -347,7 +346,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==10)
+			else if(index==10)
 			{
 				{int __SelectTemp41=What;
 				
@@ -369,7 +368,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==11)
+			else if(index==11)
 			{
 				{int __SelectTemp42=What;
 				
@@ -391,7 +390,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==12)
+			else if(index==12)
 			{
 				{int __SelectTemp43=What;
 				
@@ -413,7 +412,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==13)
+			else if(index==13)
 			{
 				{int __SelectTemp44=What;
 				
@@ -435,7 +434,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==14)
+			else if(index==14)
 			{
 				switch(What)
 				{
@@ -447,7 +446,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==15)
+			else if(index==15)
 			{
 				switch(What)
 				{
@@ -459,7 +458,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==16)
+			else if(index==16)
 			{
 				switch(What)
 				{
@@ -471,7 +470,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==17)
+			else if(index==17)
 			{
 				switch(What)
 				{
@@ -483,7 +482,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==18)
+			else if(index==18)
 			{
 				switch(What)
 				{
@@ -495,7 +494,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==19)
+			else if(index==19)
 			{
 				{int __SelectTemp54=What;
 				
@@ -517,7 +516,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==20)
+			else if(index==20)
 			{
 				{int __SelectTemp55=What;
 				
@@ -539,7 +538,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==21)
+			else if(index==21)
 			{
 				{int __SelectTemp56=What;
 				
@@ -561,7 +560,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==22)
+			else if(index==22)
 			{
 				{int __SelectTemp57=What;
 				
@@ -583,7 +582,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==23)
+			else if(index==23)
 			{
 				{int __SelectTemp58=What;
 				
@@ -605,7 +604,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==24)
+			else if(index==24)
 			{
 				{int __SelectTemp59=What;
 				
@@ -627,7 +626,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==25)
+			else if(index==25)
 			{
 				{int __SelectTemp60=What;
 				
@@ -649,7 +648,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==26)
+			else if(index==26)
 			{
 				switch(What)
 				{
@@ -661,7 +660,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==27)
+			else if(index==27)
 			{
 				switch(What)
 				{
@@ -673,7 +672,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==28)
+			else if(index==28)
 			{
 				switch(What)
 				{
@@ -685,7 +684,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==29)
+			else if(index==29)
 			{
 				switch(What)
 				{
@@ -697,7 +696,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==30)
+			else if(index==30)
 			{
 				switch(What)
 				{
@@ -709,7 +708,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==31)
+			else if(index==31)
 			{
 				{int __SelectTemp76=What;
 				
@@ -731,7 +730,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==32)
+			else if(index==32)
 			{
 				switch(What)
 				{
@@ -743,7 +742,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==33)
+			else if(index==33)
 			{
 				switch(What)
 				{
@@ -755,7 +754,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==34)
+			else if(index==34)
 			{
 				switch(What)
 				{
@@ -767,7 +766,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==35)
+			else if(index==35)
 			{
 				switch(What)
 				{
@@ -779,7 +778,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==36)
+			else if(index==36)
 			{
 				{int __SelectTemp82=What;
 				
@@ -801,7 +800,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==37)
+			else if(index==37)
 			{
 				switch(What)
 				{
@@ -813,7 +812,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==38)
+			else if(index==38)
 			{
 				switch(What)
 				{
@@ -825,7 +824,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==39)
+			else if(index==39)
 			{
 				switch(What)
 				{
@@ -837,7 +836,7 @@ namespace AL4_project
  			}
 			
 			
-			else if(__SelectTemp30==40)
+			else if(index==40)
 			{
 				{int __SelectTemp88=What;
 				
@@ -859,7 +858,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==41)
+			else if(index==41)
 			{
 				{int __SelectTemp89=What;
 				
@@ -881,7 +880,7 @@ namespace AL4_project
 			}
 			
 			
-			else if(__SelectTemp30==42)
+			else if(index==42)
 			{
 				{int __SelectTemp90=What;
 				
@@ -901,7 +900,6 @@ namespace AL4_project
 				else if(__SelectTemp90==4) {return DATA.Count;}}
 				
 			}
- }
 			
 			
 			return 0;
