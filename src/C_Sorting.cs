@@ -1151,74 +1151,56 @@ catch (System.OutOfMemoryException E_32) {
 				}
 				public static int M_IMax(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
 					// Ties return X_A.
-					if (X_A < X_B) { Result_Temp = (int)(X_B); return Result_Temp; };
-					Result_Temp = (int)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static int M_IMin(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
 					// Ties return X_B.
-					if (X_A < X_B) { Result_Temp = (int)(X_A); return Result_Temp; };
-					Result_Temp = (int)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static int M_Max(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (int)(X_B); return Result_Temp; };
-					Result_Temp = (int)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static double M_Maximum_of_two_values(double X_A, double X_B)
 				{
-					double Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (double)(X_B); return Result_Temp; };
-					Result_Temp = (double)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static string M_Max1(string X_A, string X_B)
 				{
-					string Result_Temp = "";
-					
 					// Ordered by CompareTo. Ties return X_A, and a null X_A throws.
 					if (X_A.CompareTo(X_B) < 0) {
-						Result_Temp = (string)(X_B); return Result_Temp;
+						return X_B;
 					};
-					Result_Temp = (string)(X_A); return Result_Temp;
+					return X_A;
 				}
 				public static int M_Min(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (int)(X_A); return Result_Temp; };
-					Result_Temp = (int)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static double M_Minimum_of_two_real_values(double X_A, double X_B)
 				{
-					double Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (double)(X_A); return Result_Temp; };
-					Result_Temp = (double)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static double M_Restrict(double X_V, double X_Min, double X_Max)
 				{
-					double Result_Temp = 0;
-					
 					// X_V kept within X_Min..X_Max: (5, 0, 3) gives 3, (-1, 0, 3) gives 0.
-					Result_Temp = M_Minimum_of_two_real_values(M_Maximum_of_two_values(X_V, X_Min), X_Max); return Result_Temp;
+					return M_Minimum_of_two_real_values(M_Maximum_of_two_values(X_V, X_Min), X_Max);
 				}
 				public static string M_Min1(string X_A, string X_B)
 				{
-					string Result_Temp = "";
-					
 					// Ties return X_B.
 					if (X_A.CompareTo(X_B) < 0) {
-						Result_Temp = (string)(X_A); return Result_Temp;
+						return X_A;
 					};
-					Result_Temp = (string)(X_B); return Result_Temp;
+					return X_B;
 				}
 				/// <summary>
 				/// The first element is read before the loop, so the array must hold at least one
@@ -1358,45 +1340,27 @@ catch (System.OutOfMemoryException E_32) {
 				/// </summary>
 				public static int M_Find_min(ArrayInt X_A)
 				{
-					int Result_Temp = 0;
-					
-					Result_Temp = (int)(X_A.get_int(M_Index_of_min(X_A)));
-					return Result_Temp;
+					return X_A.get_int(M_Index_of_min(X_A));
 				}
 				public static double M_Find_minimal_value_in_array(ArrayReal X_A)
 				{
-					double Result_Temp = 0;
-					
-					Result_Temp = (double)(X_A.get_real(M_Index_of_minimal_in_array(X_A)));
-					return Result_Temp;
+					return X_A.get_real(M_Index_of_minimal_in_array(X_A));
 				}
 				public static string M_Find_min1(ArrayStr X_A)
 				{
-					string Result_Temp = "";
-					
-					Result_Temp = (string)(X_A.get_str(M_Index_of_min1(X_A)));
-					return Result_Temp;
+					return X_A.get_str(M_Index_of_min1(X_A));
 				}
 				public static int M_Find_max(ArrayInt X_A)
 				{
-					int Result_Temp = 0;
-					
-					Result_Temp = (int)(X_A.get_int(M_Index_of_max(X_A)));
-					return Result_Temp;
+					return X_A.get_int(M_Index_of_max(X_A));
 				}
 				public static double M_Find_maximal_value_in_array(ArrayReal X_A)
 				{
-					double Result_Temp = 0;
-					
-					Result_Temp = (double)(X_A.get_real(M_Index_of_maximal_in_array(X_A)));
-					return Result_Temp;
+					return X_A.get_real(M_Index_of_maximal_in_array(X_A));
 				}
 				public static string M_Find_max1(ArrayStr X_A)
 				{
-					string Result_Temp = "";
-					
-					Result_Temp = (string)(X_A.get_str(M_Index_of_max1(X_A)));
-					return Result_Temp;
+					return X_A.get_str(M_Index_of_max1(X_A));
 				}
 	}
 }
