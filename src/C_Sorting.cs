@@ -178,8 +178,8 @@ public C_Sorting ()
 					int Save_R = 0;
 					
 					try {
-					X_Count = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1));
-					X_Start = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1));
+					X_Count = ((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
+					X_Start = ((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					// Stack entries come in pairs: the start index is pushed first and the element
@@ -187,22 +187,22 @@ public C_Sorting ()
 					// settled with one compare and swap, judged by M_data_compare.
 					if (X_Count == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, X_Start + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, X_Start + 1); };
 					// Ranges of zero, one or two elements need no partitioning.
-					if ((int)X_Count <= 2) {
+					if (X_Count <= 2) {
 						{ return; }
 					}
 					// Hi is the last index and Lo the middle one. For start 10 and
 					// count 7 they are 16 and 13.
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
 					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, Hi) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Hi); };
-					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
+					Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
 					if (Temp > 0) {
 						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, X_Start);
 					}
 					else {
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
+						Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi);
 						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Hi); };
 					}
 					// With three elements the median-of-three steps have already ordered the
@@ -221,7 +221,7 @@ public C_Sorting ()
 					// The shared counter is decremented in every loop so the runtime gets regular
 					// calls to check_long_operation during long sorts.
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
+						Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp > 0) { break; } if (Temp == 0) {
@@ -230,12 +230,12 @@ public C_Sorting ()
 							}
 							if (Lo >= Hi) { break; }
 							Lo = Lo + 1;
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start));
+							Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
 						}
 						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Lo >= Hi) { break; }
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi));
+							Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi);
 							if (Temp < 0) {
 								Hi = Hi - 1;
 							}
@@ -358,10 +358,10 @@ finally {
 					int W_3 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_3 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_3 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// In this descending variant a smaller element at the lower index is swapped
@@ -373,7 +373,7 @@ finally {
 					// Hi is the last index of the range and Lo its middle. For
 					// start 0 and count 5 they are 4 and 2.
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
 					if (X_A.get_int(Lo) < X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
 					Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
@@ -458,7 +458,7 @@ finally {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_3); };
+					} finally { X_Count = W_3; };
 					}
 catch (System.OutOfMemoryException E_23) {
 	AL4_system.Any_exception(E_23);
@@ -487,10 +487,10 @@ catch (System.OutOfMemoryException E_23) {
 					int W_4 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_4 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_4 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// Two elements: swapped if the first is larger.
@@ -501,7 +501,7 @@ catch (System.OutOfMemoryException E_23) {
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					// Median-of-three: the median of the start, middle and last elements is left
 					// at X_Start as the pivot.
 					if (X_A.get_int(Lo) > X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
@@ -581,7 +581,7 @@ catch (System.OutOfMemoryException E_23) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_4); };
+					} finally { X_Count = W_4; };
 					}
 catch (System.OutOfMemoryException E_24) {
 	AL4_system.Any_exception(E_24);
@@ -662,10 +662,10 @@ finally {
 					int W_7 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_7 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_7 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					if (X_Count == 2 && X_A.get_real(X_Start) < X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
@@ -673,7 +673,7 @@ finally {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					if (X_A.get_real(Lo) < X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
 					Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
 					if (Sorts_after) {
@@ -747,7 +747,7 @@ finally {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_7); };
+					} finally { X_Count = W_7; };
 					}
 catch (System.OutOfMemoryException E_27) {
 	AL4_system.Any_exception(E_27);
@@ -776,10 +776,10 @@ catch (System.OutOfMemoryException E_27) {
 					int W_8 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_8 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_8 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					if (X_Count == 2 && X_A.get_real(X_Start) > X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
@@ -787,7 +787,7 @@ catch (System.OutOfMemoryException E_27) {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					if (X_A.get_real(Lo) > X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
 					Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
 					if (Sorts_after) {
@@ -861,7 +861,7 @@ catch (System.OutOfMemoryException E_27) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_8); };
+					} finally { X_Count = W_8; };
 					}
 catch (System.OutOfMemoryException E_28) {
 	AL4_system.Any_exception(E_28);
@@ -942,10 +942,10 @@ finally {
 					int W_11 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_11 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_11 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// CompareTo throws if the left string is null, so null entries can fail here.
@@ -954,7 +954,7 @@ finally {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Lo, Hi); };
 					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
 					if (Sorts_after) {
@@ -1028,7 +1028,7 @@ finally {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_11); };
+					} finally { X_Count = W_11; };
 					}
 catch (System.OutOfMemoryException E_31) {
 	AL4_system.Any_exception(E_31);
@@ -1056,10 +1056,10 @@ catch (System.OutOfMemoryException E_31) {
 					int W_12 = 0;
 					
 					try {
-					X_Count = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_12 = (int)(X_Count);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_12 = X_Count;
 					try {
-					X_Start = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					if (X_Count == 2 && X_A.get_str(X_Start).CompareTo(X_A.get_str(X_Start + 1)) > 0) { X_A.Swap(X_Start, X_Start + 1); };
@@ -1067,7 +1067,7 @@ catch (System.OutOfMemoryException E_31) {
 						 { return; }
 					}
 					Hi = X_Count - 1 + X_Start;
-					Lo = X_Start + (int)((AL4_system.Safe_div_int(X_Count,2)));
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Lo, Hi); };
 					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
 					if (Sorts_after) {
@@ -1141,7 +1141,7 @@ catch (System.OutOfMemoryException E_31) {
 						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Count = (int)(W_12); };
+					} finally { X_Count = W_12; };
 					}
 catch (System.OutOfMemoryException E_32) {
 	AL4_system.Any_exception(E_32);
