@@ -1214,14 +1214,14 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					int Result = 0;
 					
-					Min = (int)(X_A.get_int(0));
+					Min = X_A.get_int(0);
 					// imax(1, 0) is 1, so the scan starts at the second element.
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (int)(X_A.get_int(K));
+						Result = X_A.get_int(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result < Min) {
-							Min = (int)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1238,13 +1238,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					double Result = 0;
 					
-					Min = (double)(X_A.get_real(0));
+					Min = X_A.get_real(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (double)(X_A.get_real(K));
+						Result = X_A.get_real(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result < Min) {
-							Min = (double)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1259,13 +1259,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					string Result = "";
 					
-					Min = (string)(X_A.get_str(0));
+					Min = X_A.get_str(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (string)(X_A.get_str(K));
+						Result = X_A.get_str(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result.CompareTo(Min) < 0) {
-							Min = (string)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1280,13 +1280,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					int Result = 0;
 					
-					Max = (int)(X_A.get_int(0));
+					Max = X_A.get_int(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (int)(X_A.get_int(K));
+						Result = X_A.get_int(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result > Max) {
-							Max = (int)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1302,13 +1302,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					double Result = 0;
 					
-					Max = (double)(X_A.get_real(0));
+					Max = X_A.get_real(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (double)(X_A.get_real(K));
+						Result = X_A.get_real(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result > Max) {
-							Max = (double)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1323,13 +1323,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					string Result = "";
 					
-					Max = (string)(X_A.get_str(0));
+					Max = X_A.get_str(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (string)(X_A.get_str(K));
+						Result = X_A.get_str(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result.CompareTo(Max) > 0) {
-							Max = (string)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
