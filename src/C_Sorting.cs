@@ -165,10 +165,10 @@ public C_Sorting ()
 }
 				public static void M_data_sort_helper(Ref_obj X_Obj)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
 					int Temp = 0;
 					int Save_left = 0;
 					int K = 0;
@@ -178,80 +178,80 @@ public C_Sorting ()
 					int Save_R = 0;
 					
 					try {
-					X_Left = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1));
-					X_Right = (int)(((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1));
+					X_Count = ((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
+					X_Start = ((C_Sorting)X_Obj.Obj).F_levels_stack.get_int(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1 - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					((C_Sorting)X_Obj.Obj).F_levels_stack.Delete(((C_Sorting)X_Obj.Obj).F_levels_stack.Count - 1);
 					// Stack entries come in pairs: the start index is pushed first and the element
 					// count on top, so the count is read first. A range of exactly two elements is
 					// settled with one compare and swap, judged by M_data_compare.
-					if (X_Left == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, X_Right + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, X_Right + 1); };
+					if (X_Count == 2 && ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, X_Start + 1) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, X_Start + 1); };
 					// Ranges of zero, one or two elements need no partitioning.
-					if ((int)X_Left <= 2) {
+					if (X_Count <= 2) {
 						{ return; }
 					}
-					// Median is the last index and Median_reverse the middle one. For start 10 and
+					// Hi is the last index and Lo the middle one. For start 10 and
 					// count 7 they are 16 and 13.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					// These compare-and-swap steps on the middle, last and start elements leave
 					// the median of the three at the start index, where it serves as the pivot.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, Median) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median); };
-					Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, Hi) > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Hi); };
+					Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
 					if (Temp > 0) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, X_Right);
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, X_Start);
 					}
 					else {
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, Median));
-						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, Median); };
+						Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi);
+						if (Temp > 0) { ((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Hi); };
 					}
 					// With three elements the median-of-three steps have already ordered the
 					// range, once the start and middle are swapped back.
-					if (X_Left == 3) {
-						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						((C_Sorting)X_Obj.Obj).Do.M_data_swap(X_Start, Lo);
 						{ return; }
 					}
-					// Elements equal to the pivot are gathered just after it, from X_Right + 1 up
-					// to Save_left - 1. Median_reverse scans upward and Median scans downward.
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					// Elements equal to the pivot are gathered just after it, from X_Start + 1 up
+					// to Save_left - 1. Lo scans upward and Hi scans downward.
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					// The outer bound is only a ceiling. The loop always ends when the two scans
 					// meet.
 					for (K = 0; K < (2147483646 + 1); K = K + 1) {
 					// The shared counter is decremented in every loop so the runtime gets regular
 					// calls to check_long_operation during long sorts.
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 							if (Temp > 0) { break; } if (Temp == 0) {
-								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Save_left);
+								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right));
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp = (int)(((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Right, Median));
+							if (Lo >= Hi) { break; }
+							Temp = ((C_Sorting)X_Obj.Obj).Do.M_data_compare(X_Start, Hi);
 							if (Temp < 0) {
-								Median = Median - 1;
+								Hi = Hi - 1;
 							}
 							else {
-								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Median_reverse, Median);
-								if (Temp == 0) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								((C_Sorting)X_Obj.Obj).Do.M_data_swap(Lo, Hi);
+								if (Temp == 0) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					// Moves Median_reverse past the last element that belongs to the low side.
-					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Median_reverse, X_Right) <= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					// Moves Lo past the last element that belongs to the low side.
+					if (((C_Sorting)X_Obj.Obj).Do.M_data_compare(Lo, X_Start) <= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					// Swaps the pivot and its equal run into the middle, so they sit between the
 					// low and high parts and are never pushed again.
 					for (K = R; K < L + 1 + 1; K = K + 1) {
@@ -261,14 +261,14 @@ public C_Sorting ()
 						R = R + 1;
 						L = L - 1;
 					}
-					// The low part starts at X_Right and holds Save_R elements. The high part
-					// starts at Median_reverse and runs to the old last index.
-					Save_R = Median_reverse - Save_left;
-					// Count of the high part: the old end minus Median_reverse.
-					X_Left = X_Left + X_Right - Median_reverse;
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Median_reverse);
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Left);
-					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Right);
+					// The low part starts at X_Start and holds Save_R elements. The high part
+					// starts at Lo and runs to the old last index.
+					Save_R = Lo - Save_left;
+					// Count of the high part: the old end minus Lo.
+					X_Count = X_Count + X_Start - Lo;
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Lo);
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Count);
+					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(X_Start);
 					((C_Sorting)X_Obj.Obj.write).F_levels_stack.Add(Save_R);
 					}
 catch (System.OutOfMemoryException E_20) {
@@ -343,14 +343,14 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_int(ArrayInt X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -358,80 +358,80 @@ finally {
 					int W_3 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_3 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_3 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// In this descending variant a smaller element at the lower index is swapped
 					// back.
-					if (X_Left == 2 && X_A.get_int(X_Right) < X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_int(X_Start) < X_A.get_int(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					// Median is the last index of the range and Median_reverse its middle. For
+					// Hi is the last index of the range and Lo its middle. For
 					// start 0 and count 5 they are 4 and 2.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
-					// Median-of-three by descending order. The chosen pivot ends up at X_Right.
-					if (X_A.get_int(Median_reverse) < X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
+					// Median-of-three by descending order. The chosen pivot ends up at X_Start.
+					if (X_A.get_int(Lo) < X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Right) < X_A.get_int(Median);
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_int(X_Start) < X_A.get_int(Hi);
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
 					// A three-element range is finished after this swap.
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					// Equal-to-pivot values collect from X_Right + 1 to Save_left - 1 while
-					// Median_reverse and Median scan toward each other.
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					// Equal-to-pivot values collect from X_Start + 1 to Save_left - 1 while
+					// Lo and Hi scan toward each other.
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
-						// Temp2 is true only for an element equal to the pivot.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Right);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+						// Equal is true only for an element equal to the pivot.
+						Equal = !Sorts_after && X_A.get_int(Lo) <= X_A.get_int(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) < X_A.get_int(X_Right);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) <= X_A.get_int(X_Right);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_int(Lo) < X_A.get_int(X_Start);
+							Equal = !Sorts_after && X_A.get_int(Lo) <= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Right) < X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Right) <= X_A.get_int(Median);
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_int(X_Start) < X_A.get_int(Hi);
+							Equal = !Sorts_after && X_A.get_int(X_Start) <= X_A.get_int(Hi);
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
 					// Steps past the last element that belongs before the pivot.
-					if (X_A.get_int(Median_reverse) >= X_A.get_int(X_Right)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_int(Lo) >= X_A.get_int(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					// Moves the run of equal elements next to the pivot into the middle of the
 					// range.
 					for (K = R; K < L + 1 + 1; K = K + 1) {
@@ -442,23 +442,23 @@ finally {
 						L = L - 1;
 					}
 					// Counts of the part before and the part after the pivot run.
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					// The smaller subrange is pushed last so it is handled next. This keeps the
 					// stack short, about twice log2(n) entries.
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_3); };
+					} finally { X_Count = W_3; };
 					}
 catch (System.OutOfMemoryException E_23) {
 	AL4_system.Any_exception(E_23);
@@ -472,14 +472,14 @@ catch (System.OutOfMemoryException E_23) {
 				/// </summary>
 				public static void M_sort_helper_integer(ArrayInt X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -487,78 +487,78 @@ catch (System.OutOfMemoryException E_23) {
 					int W_4 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_4 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_4 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// Two elements: swapped if the first is larger.
-					if (X_Left == 2 && X_A.get_int(X_Right) > X_A.get_int(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_int(X_Start) > X_A.get_int(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
 					// Last and middle index of the range. For start 3 and count 8 they are 10 and
 					// 7.
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
 					// Median-of-three: the median of the start, middle and last elements is left
-					// at X_Right as the pivot.
-					if (X_A.get_int(Median_reverse) > X_A.get_int(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					// at X_Start as the pivot.
+					if (X_A.get_int(Lo) > X_A.get_int(Hi)) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_int(X_Right) > X_A.get_int(Median);
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_int(X_Start) > X_A.get_int(Hi);
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
-						// Temp2 marks an element equal to the pivot. Such elements are moved next
+						Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+						// Equal marks an element equal to the pivot. Such elements are moved next
 						// to the pivot so later passes skip them.
-						Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Right);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Equal = !Sorts_after && X_A.get_int(Lo) >= X_A.get_int(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_int(Median_reverse) > X_A.get_int(X_Right);
-							Temp2 = !Temp1 && X_A.get_int(Median_reverse) >= X_A.get_int(X_Right);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_int(Lo) > X_A.get_int(X_Start);
+							Equal = !Sorts_after && X_A.get_int(Lo) >= X_A.get_int(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_int(X_Right) > X_A.get_int(Median);
-							Temp2 = !Temp1 && X_A.get_int(X_Right) >= X_A.get_int(Median);
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_int(X_Start) > X_A.get_int(Hi);
+							Equal = !Sorts_after && X_A.get_int(X_Start) >= X_A.get_int(Hi);
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
 					// An element not above the pivot still belongs to the low side.
-					if (X_A.get_int(Median_reverse) <= X_A.get_int(X_Right)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_int(Lo) <= X_A.get_int(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -566,22 +566,22 @@ catch (System.OutOfMemoryException E_23) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
 					// The smaller part goes on top of the stack so it is sorted first.
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_4); };
+					} finally { X_Count = W_4; };
 					}
 catch (System.OutOfMemoryException E_24) {
 	AL4_system.Any_exception(E_24);
@@ -647,14 +647,14 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_real(ArrayReal X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -662,70 +662,70 @@ finally {
 					int W_7 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_7 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_7 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_real(X_Right) < X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_real(X_Start) < X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
-					if (X_A.get_real(Median_reverse) < X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
+					if (X_A.get_real(Lo) < X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Right) < X_A.get_real(Median);
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_real(X_Start) < X_A.get_real(Hi);
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Right);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+						Equal = !Sorts_after && X_A.get_real(Lo) <= X_A.get_real(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) < X_A.get_real(X_Right);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) <= X_A.get_real(X_Right);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_real(Lo) < X_A.get_real(X_Start);
+							Equal = !Sorts_after && X_A.get_real(Lo) <= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Right) < X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Right) <= X_A.get_real(Median);
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_real(X_Start) < X_A.get_real(Hi);
+							Equal = !Sorts_after && X_A.get_real(X_Start) <= X_A.get_real(Hi);
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_real(Median_reverse) >= X_A.get_real(X_Right)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_real(Lo) >= X_A.get_real(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -733,21 +733,21 @@ finally {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_7); };
+					} finally { X_Count = W_7; };
 					}
 catch (System.OutOfMemoryException E_27) {
 	AL4_system.Any_exception(E_27);
@@ -761,14 +761,14 @@ catch (System.OutOfMemoryException E_27) {
 				/// </summary>
 				public static void M_sort_helper_real1(ArrayReal X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -776,70 +776,70 @@ catch (System.OutOfMemoryException E_27) {
 					int W_8 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_8 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_8 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_real(X_Right) > X_A.get_real(X_Right + 1)) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_real(X_Start) > X_A.get_real(X_Start + 1)) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
-					if (X_A.get_real(Median_reverse) > X_A.get_real(Median)) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
+					if (X_A.get_real(Lo) > X_A.get_real(Hi)) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_real(X_Right) > X_A.get_real(Median);
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_real(X_Start) > X_A.get_real(Hi);
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
-						Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Right);
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+						Equal = !Sorts_after && X_A.get_real(Lo) >= X_A.get_real(X_Start);
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_real(Median_reverse) > X_A.get_real(X_Right);
-							Temp2 = !Temp1 && X_A.get_real(Median_reverse) >= X_A.get_real(X_Right);
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_real(Lo) > X_A.get_real(X_Start);
+							Equal = !Sorts_after && X_A.get_real(Lo) >= X_A.get_real(X_Start);
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_real(X_Right) > X_A.get_real(Median);
-							Temp2 = !Temp1 && X_A.get_real(X_Right) >= X_A.get_real(Median);
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_real(X_Start) > X_A.get_real(Hi);
+							Equal = !Sorts_after && X_A.get_real(X_Start) >= X_A.get_real(Hi);
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_real(Median_reverse) <= X_A.get_real(X_Right)) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_real(Lo) <= X_A.get_real(X_Start)) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -847,21 +847,21 @@ catch (System.OutOfMemoryException E_27) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_8); };
+					} finally { X_Count = W_8; };
 					}
 catch (System.OutOfMemoryException E_28) {
 	AL4_system.Any_exception(E_28);
@@ -927,14 +927,14 @@ finally {
 				/// </summary>
 				public static void M_sort_helper_str(ArrayStr X_A, ArrayInt X_Stack, bool X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -942,71 +942,71 @@ finally {
 					int W_11 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_11 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_11 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					// CompareTo throws if the left string is null, so null entries can fail here.
-					if (X_Left == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) < 0) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_str(X_Start).CompareTo(X_A.get_str(X_Start + 1)) < 0) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) < 0) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) < 0) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) < 0;
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0;
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+						Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0;
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) < 0;
+							Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) < 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) <= 0;
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) < 0;
+							Equal = !Sorts_after && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) <= 0;
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -1014,21 +1014,21 @@ finally {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_11); };
+					} finally { X_Count = W_11; };
 					}
 catch (System.OutOfMemoryException E_31) {
 	AL4_system.Any_exception(E_31);
@@ -1041,14 +1041,14 @@ catch (System.OutOfMemoryException E_31) {
 				/// </summary>
 				public static void M_sort_helper_str1(ArrayStr X_A, ArrayInt X_Stack, int X_Desc)
 				{
-					int X_Left = 0;
-					int X_Right = 0;
-					int Median = 0;
-					int Median_reverse = 0;
-					bool Temp1 = false;
+					int X_Count = 0;
+					int X_Start = 0;
+					int Hi = 0;
+					int Lo = 0;
+					bool Sorts_after = false;
 					int Save_left = 0;
 					int K = 0;
-					bool Temp2 = false;
+					bool Equal = false;
 					int Max_index = 0;
 					int L = 0;
 					int R = 0;
@@ -1056,70 +1056,70 @@ catch (System.OutOfMemoryException E_31) {
 					int W_12 = 0;
 					
 					try {
-					X_Left = (int)(X_Stack.get_int(X_Stack.Count - 1));
-					W_12 = (int)(X_Left);
+					X_Count = X_Stack.get_int(X_Stack.Count - 1);
+					W_12 = X_Count;
 					try {
-					X_Right = (int)(X_Stack.get_int(X_Stack.Count - 1 - 1));
+					X_Start = X_Stack.get_int(X_Stack.Count - 1 - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
 					X_Stack.Delete(X_Stack.Count - 1);
-					if (X_Left == 2 && X_A.get_str(X_Right).CompareTo(X_A.get_str(X_Right + 1)) > 0) { X_A.Swap(X_Right, X_Right + 1); };
-					if (X_Left <= 2) {
+					if (X_Count == 2 && X_A.get_str(X_Start).CompareTo(X_A.get_str(X_Start + 1)) > 0) { X_A.Swap(X_Start, X_Start + 1); };
+					if (X_Count <= 2) {
 						 { return; }
 					}
-					Median = X_Left - 1 + X_Right;
-					Median_reverse = X_Right + (int)((AL4_system.Safe_div_int(X_Left,2)));
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(Median)) > 0) { X_A.Swap(Median_reverse, Median); };
-					Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
-					if (Temp1) {
-						X_A.Swap(Median_reverse, X_Right);
+					Hi = X_Count - 1 + X_Start;
+					Lo = X_Start + AL4_system.Safe_div_int(X_Count,2);
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(Hi)) > 0) { X_A.Swap(Lo, Hi); };
+					Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+					if (Sorts_after) {
+						X_A.Swap(Lo, X_Start);
 					}
 					else {
-						Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) > 0;
-						if (Temp1) {
-							X_A.Swap(X_Right, Median);
+						Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
+						if (Sorts_after) {
+							X_A.Swap(X_Start, Hi);
 						}
 					}
-					if (X_Left == 3) {
-						X_A.Swap(X_Right, Median_reverse);
+					if (X_Count == 3) {
+						X_A.Swap(X_Start, Lo);
 						 { return; }
 					}
-					Save_left = X_Right + 1;
-					Median_reverse = Save_left;
+					Save_left = X_Start + 1;
+					Lo = Save_left;
 					for (K = 0; K < 2147483646 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-						Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
-						Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0;
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+						Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Temp1) { break; } if (Temp2) {
-								X_A.Swap(Median_reverse, Save_left);
+							if (Sorts_after) { break; } if (Equal) {
+								X_A.Swap(Lo, Save_left);
 								Save_left = Save_left + 1;
 							}
-							if (Median_reverse >= Median) { break; }
-							Median_reverse = Median_reverse + 1;
-							Temp1 = X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) >= 0;
+							if (Lo >= Hi) { break; }
+							Lo = Lo + 1;
+							Sorts_after = X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) > 0;
+							Equal = !Sorts_after && X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) >= 0;
 						}
-						for (Max_index = Median_reverse; Max_index < Median + 1 + 1; Max_index = Max_index + 1) {
+						for (Max_index = Lo; Max_index < Hi + 1 + 1; Max_index = Max_index + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
-							if (Median_reverse >= Median) { break; }
-							Temp1 = X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) > 0;
-							Temp2 = !Temp1 && X_A.get_str(X_Right).CompareTo(X_A.get_str(Median)) >= 0;
-							if (!Temp1) {
-								Median = Median - 1;
+							if (Lo >= Hi) { break; }
+							Sorts_after = X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) > 0;
+							Equal = !Sorts_after && X_A.get_str(X_Start).CompareTo(X_A.get_str(Hi)) >= 0;
+							if (!Sorts_after) {
+								Hi = Hi - 1;
 							}
 							else {
-								X_A.Swap(Median_reverse, Median);
-								if (Temp2) { break; } Median_reverse = Median_reverse + 1;
-								Median = Median - 1;
+								X_A.Swap(Lo, Hi);
+								if (Equal) { break; } Lo = Lo + 1;
+								Hi = Hi - 1;
 								break;
 							}
 						}
-						if (Median_reverse >= Median) { break; }
+						if (Lo >= Hi) { break; }
 					}
-					if (X_A.get_str(Median_reverse).CompareTo(X_A.get_str(X_Right)) <= 0) { Median_reverse = Median_reverse + 1; };
-					L = Median_reverse - 1;
-					R = X_Right;
+					if (X_A.get_str(Lo).CompareTo(X_A.get_str(X_Start)) <= 0) { Lo = Lo + 1; };
+					L = Lo - 1;
+					R = X_Start;
 					for (K = R; K < L + 1 + 1; K = K + 1) {
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (R >= Save_left || Save_left > L) { break; }
@@ -1127,21 +1127,21 @@ catch (System.OutOfMemoryException E_31) {
 						R = R + 1;
 						L = L - 1;
 					}
-					Save_R = Median_reverse - Save_left;
-					X_Left = X_Left + X_Right - Median_reverse;
-					if (X_Left < Save_R) {
-						X_Stack.Add(X_Right);
+					Save_R = Lo - Save_left;
+					X_Count = X_Count + X_Start - Lo;
+					if (X_Count < Save_R) {
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
 					}
 					else {
-						X_Stack.Add(Median_reverse);
-						X_Stack.Add(X_Left);
-						X_Stack.Add(X_Right);
+						X_Stack.Add(Lo);
+						X_Stack.Add(X_Count);
+						X_Stack.Add(X_Start);
 						X_Stack.Add(Save_R);
 					}
-					} finally { X_Left = (int)(W_12); };
+					} finally { X_Count = W_12; };
 					}
 catch (System.OutOfMemoryException E_32) {
 	AL4_system.Any_exception(E_32);
@@ -1151,74 +1151,56 @@ catch (System.OutOfMemoryException E_32) {
 				}
 				public static int M_IMax(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
 					// Ties return X_A.
-					if (X_A < X_B) { Result_Temp = (int)(X_B); return Result_Temp; };
-					Result_Temp = (int)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static int M_IMin(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
 					// Ties return X_B.
-					if (X_A < X_B) { Result_Temp = (int)(X_A); return Result_Temp; };
-					Result_Temp = (int)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static int M_Max(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (int)(X_B); return Result_Temp; };
-					Result_Temp = (int)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static double M_Maximum_of_two_values(double X_A, double X_B)
 				{
-					double Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (double)(X_B); return Result_Temp; };
-					Result_Temp = (double)(X_A); return Result_Temp;
+					if (X_A < X_B) { return X_B; };
+					return X_A;
 				}
 				public static string M_Max1(string X_A, string X_B)
 				{
-					string Result_Temp = "";
-					
 					// Ordered by CompareTo. Ties return X_A, and a null X_A throws.
 					if (X_A.CompareTo(X_B) < 0) {
-						Result_Temp = (string)(X_B); return Result_Temp;
+						return X_B;
 					};
-					Result_Temp = (string)(X_A); return Result_Temp;
+					return X_A;
 				}
 				public static int M_Min(int X_A, int X_B)
 				{
-					int Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (int)(X_A); return Result_Temp; };
-					Result_Temp = (int)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static double M_Minimum_of_two_real_values(double X_A, double X_B)
 				{
-					double Result_Temp = 0;
-					
-					if (X_A < X_B) { Result_Temp = (double)(X_A); return Result_Temp; };
-					Result_Temp = (double)(X_B); return Result_Temp;
+					if (X_A < X_B) { return X_A; };
+					return X_B;
 				}
 				public static double M_Restrict(double X_V, double X_Min, double X_Max)
 				{
-					double Result_Temp = 0;
-					
 					// X_V kept within X_Min..X_Max: (5, 0, 3) gives 3, (-1, 0, 3) gives 0.
-					Result_Temp = M_Minimum_of_two_real_values(M_Maximum_of_two_values(X_V, X_Min), X_Max); return Result_Temp;
+					return M_Minimum_of_two_real_values(M_Maximum_of_two_values(X_V, X_Min), X_Max);
 				}
 				public static string M_Min1(string X_A, string X_B)
 				{
-					string Result_Temp = "";
-					
 					// Ties return X_B.
 					if (X_A.CompareTo(X_B) < 0) {
-						Result_Temp = (string)(X_A); return Result_Temp;
+						return X_A;
 					};
-					Result_Temp = (string)(X_B); return Result_Temp;
+					return X_B;
 				}
 				/// <summary>
 				/// The first element is read before the loop, so the array must hold at least one
@@ -1232,14 +1214,14 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					int Result = 0;
 					
-					Min = (int)(X_A.get_int(0));
+					Min = X_A.get_int(0);
 					// imax(1, 0) is 1, so the scan starts at the second element.
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (int)(X_A.get_int(K));
+						Result = X_A.get_int(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result < Min) {
-							Min = (int)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1256,13 +1238,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					double Result = 0;
 					
-					Min = (double)(X_A.get_real(0));
+					Min = X_A.get_real(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (double)(X_A.get_real(K));
+						Result = X_A.get_real(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result < Min) {
-							Min = (double)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1277,13 +1259,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					string Result = "";
 					
-					Min = (string)(X_A.get_str(0));
+					Min = X_A.get_str(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (string)(X_A.get_str(K));
+						Result = X_A.get_str(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result.CompareTo(Min) < 0) {
-							Min = (string)(Result);
-							Result_Temp = (int)(K);
+							Min = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1298,13 +1280,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					int Result = 0;
 					
-					Max = (int)(X_A.get_int(0));
+					Max = X_A.get_int(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (int)(X_A.get_int(K));
+						Result = X_A.get_int(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result > Max) {
-							Max = (int)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1320,13 +1302,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					double Result = 0;
 					
-					Max = (double)(X_A.get_real(0));
+					Max = X_A.get_real(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (double)(X_A.get_real(K));
+						Result = X_A.get_real(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result > Max) {
-							Max = (double)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1341,13 +1323,13 @@ catch (System.OutOfMemoryException E_32) {
 					int K = 0;
 					string Result = "";
 					
-					Max = (string)(X_A.get_str(0));
+					Max = X_A.get_str(0);
 					for (K = AL4_system.imax(1, 0); K < X_A.Count - 1 + 1; K = K + 1) {
-						Result = (string)(X_A.get_str(K));
+						Result = X_A.get_str(K);
 					if (--AL4_system.global_activity_counter < 0) { AL4_system.check_long_operation(); }
 						if (Result.CompareTo(Max) > 0) {
-							Max = (string)(Result);
-							Result_Temp = (int)(K);
+							Max = Result;
+							Result_Temp = K;
 						}
 					}
 					return Result_Temp;
@@ -1358,45 +1340,27 @@ catch (System.OutOfMemoryException E_32) {
 				/// </summary>
 				public static int M_Find_min(ArrayInt X_A)
 				{
-					int Result_Temp = 0;
-					
-					Result_Temp = (int)(X_A.get_int(M_Index_of_min(X_A)));
-					return Result_Temp;
+					return X_A.get_int(M_Index_of_min(X_A));
 				}
 				public static double M_Find_minimal_value_in_array(ArrayReal X_A)
 				{
-					double Result_Temp = 0;
-					
-					Result_Temp = (double)(X_A.get_real(M_Index_of_minimal_in_array(X_A)));
-					return Result_Temp;
+					return X_A.get_real(M_Index_of_minimal_in_array(X_A));
 				}
 				public static string M_Find_min1(ArrayStr X_A)
 				{
-					string Result_Temp = "";
-					
-					Result_Temp = (string)(X_A.get_str(M_Index_of_min1(X_A)));
-					return Result_Temp;
+					return X_A.get_str(M_Index_of_min1(X_A));
 				}
 				public static int M_Find_max(ArrayInt X_A)
 				{
-					int Result_Temp = 0;
-					
-					Result_Temp = (int)(X_A.get_int(M_Index_of_max(X_A)));
-					return Result_Temp;
+					return X_A.get_int(M_Index_of_max(X_A));
 				}
 				public static double M_Find_maximal_value_in_array(ArrayReal X_A)
 				{
-					double Result_Temp = 0;
-					
-					Result_Temp = (double)(X_A.get_real(M_Index_of_maximal_in_array(X_A)));
-					return Result_Temp;
+					return X_A.get_real(M_Index_of_maximal_in_array(X_A));
 				}
 				public static string M_Find_max1(ArrayStr X_A)
 				{
-					string Result_Temp = "";
-					
-					Result_Temp = (string)(X_A.get_str(M_Index_of_max1(X_A)));
-					return Result_Temp;
+					return X_A.get_str(M_Index_of_max1(X_A));
 				}
 	}
 }
