@@ -10,7 +10,7 @@ public partial class Methods_C_Designer : Methods_C_Form {
 /// </summary>
 public virtual void M_draw_control(Ref_obj X_Contr, Ref_obj X_Col) {
 List<ArrayAny> list_temps = ArrayAny.allocate_list_temps();
-Ref_obj TS_0 = C_Canvas.NoneObj_C_Canvas.hard_link;
+Ref_obj form_canvas = C_Canvas.NoneObj_C_Canvas.hard_link;
 Ref_obj TV_1 = C_Geometry.St_point.New();
 double TV_2 = 0d;
 double TV_3 = 0d;
@@ -61,9 +61,9 @@ Ref_obj TV_47 = C_Geometry.St_point.New();
 Ref_obj TV_48 = C_Geometry.St_point.New();
 try {
 try {
-// TS_0 is the canvas of the form being shown and is shared by all controls. It is released in the
+// form_canvas is the canvas of the form being shown and is shared by all controls. It is released in the
 // outer finally.
-AL4_object.Object_assign_hard(ref TS_0, ((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).F_Canvas.Obj);
+AL4_object.Object_assign_hard(ref form_canvas, ((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).F_Canvas.Obj);
 // TV_1 is a clone of the location, so moving it during the list, memo and tab layouts never moves
 // the control itself.
 AL4_object.Object_assign_hard(ref TV_1, ((Structure_any)((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Loc.Obj).Clone().Obj);
@@ -73,40 +73,40 @@ AL4_object.Object_assign_hard(ref TV_4, X_Contr.Obj);
 // Font face, size and styles each fall back from the control to the collection X_Col and then to a
 // fixed default. Each property is chosen on its own.
 if(!"".Equals(((C_Info_control)TV_4.Obj).F_Font_face)) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Face = ((C_Info_control)TV_4.Obj).F_Font_face;
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Face = ((C_Info_control)TV_4.Obj).F_Font_face;
 }
 else {
 if(!"".Equals(((C_Info_control)X_Col.Obj).F_Font_face)) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Face = ((C_Info_control)X_Col.Obj).F_Font_face;
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Face = ((C_Info_control)X_Col.Obj).F_Font_face;
 }
 else {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Face = "Tahoma";
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Face = "Tahoma";
 }
 }
 // Only a positive size counts as set. The size is scaled by the designer zoom. For example, 10 at
 // zoom 1.5 becomes 15, and the default 8 becomes 12.
 if(((C_Info_control)TV_4.Obj).F_Font_size>0d) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Size = ((C_Info_control)TV_4.Obj).F_Font_size*((C_Designer)THIS.hard_link.Obj).F_Zoom;
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Size = ((C_Info_control)TV_4.Obj).F_Font_size*((C_Designer)THIS.hard_link.Obj).F_Zoom;
 }
 else {
 if(((C_Info_control)X_Col.Obj).F_Font_size>0d) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Size = ((C_Info_control)X_Col.Obj).F_Font_size*((C_Designer)THIS.hard_link.Obj).F_Zoom;
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Size = ((C_Info_control)X_Col.Obj).F_Font_size*((C_Designer)THIS.hard_link.Obj).F_Zoom;
 }
 else {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj.write).F_Size = 8d*((C_Designer)THIS.hard_link.Obj).F_Zoom;
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj.write).F_Size = 8d*((C_Designer)THIS.hard_link.Obj).F_Zoom;
 }
 }
 // An empty style string is still passed on, so styles left on the shared canvas by a previous
 // control are always replaced.
 if(!"".Equals(((C_Info_control)TV_4.Obj).F_Font_styles)) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).Do.M_Set_styles(((C_Info_control)TV_4.Obj).F_Font_styles);
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).Do.M_Set_styles(((C_Info_control)TV_4.Obj).F_Font_styles);
 }
 else {
 if(!"".Equals(((C_Info_control)X_Col.Obj).F_Font_styles)) {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).Do.M_Set_styles(((C_Info_control)X_Col.Obj).F_Font_styles);
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).Do.M_Set_styles(((C_Info_control)X_Col.Obj).F_Font_styles);
 }
 else {
-((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).Do.M_Set_styles("");
+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).Do.M_Set_styles("");
 }
 }
 // The draw-bounds width is saved here and written back in the finally at the end of this try. Both
@@ -125,22 +125,22 @@ AL4_object.Object_assign_hard(ref TV_5, ((Structure_any)((C_Info_control)TV_4.Ob
 // finally blocks still restore the width and release the references.
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==3) {
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.M_Inflate(TV_5, -2d, -2d).Obj);
-int TV_50 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_50 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_Mix(-12566464, -4144960);
-byte TV_51 = ((C_Canvas)TS_0.Obj).F_Brush;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_Mix(-12566464, -4144960);
+byte TV_51 = ((C_Canvas)form_canvas.Obj).F_Brush;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Brush = 1;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_5);
+((C_Canvas)form_canvas.Obj.write).F_Brush = 1;
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_5);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Brush = TV_51;
+((C_Canvas)form_canvas.Obj.write).F_Brush = TV_51;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_50;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_50;
 }
 return ;
 }
@@ -255,53 +255,53 @@ TSW_2 = 13;
 switch (TSW_2) {
 case 0:
 {
-int TV_54 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_54 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_54;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_54;
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text)).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text)).Obj);
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 // Button text is centred. For example, bounds at x 10, width 80, and text 40 wide give 10 +
 // (80-40)/2 = 30.
 AL4_object.Object_assign_hard(ref TV_8, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_2-((C_Geometry.St_rect)TV_7.Obj).f_Width, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_8,C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text));
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_8,C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text));
 }
 }
 break;
 case 1:
 {
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-int TV_55 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_55 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-byte TV_56 = ((C_Canvas)TS_0.Obj).F_Pen_style;
+byte TV_56 = ((C_Canvas)form_canvas.Obj).F_Pen_style;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 1;
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 1;
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = TV_56;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = TV_56;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_55;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_55;
 }
 }
-int TV_57 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_57 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
-int TV_58 = ((C_Canvas)TS_0.Obj).F_Foreground;
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
+int TV_58 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
 // A non-zero radio group draws a circle, otherwise a square. Both are inset by 1 and sized height
 // - 2, so they stay square whatever the width.
 if(((C_Info_control)X_Contr.Obj).F_Radio_group!=0) {
@@ -309,64 +309,64 @@ AL4_object.Object_assign_hard(ref TV_9, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_9.Obj.write).f_Loc, C_Geometry.M_Offset_pt(TV_1,  1d, 1d).Obj);
 ((C_Geometry.St_rect)TV_9.Obj.write).f_Width = TV_3-2d;
 ((C_Geometry.St_rect)TV_9.Obj.write).f_Height = TV_3-2d;
-((C_Canvas)TS_0.Obj).Do.M_Ellipse(TV_9);
+((C_Canvas)form_canvas.Obj).Do.M_Ellipse(TV_9);
 }
 else {
 AL4_object.Object_assign_hard(ref TV_10, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_10.Obj.write).f_Loc, C_Geometry.M_Offset_pt(TV_1,  1d, 1d).Obj);
 ((C_Geometry.St_rect)TV_10.Obj.write).f_Width = TV_3-2d;
 ((C_Geometry.St_rect)TV_10.Obj.write).f_Height = TV_3-2d;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_10);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_10);
 }
 if(((C_Info_control)X_Contr.Obj).F_Checked_checkbox) {
-double TV_59 = ((C_Canvas)TS_0.Obj).F_Pen_width;
+double TV_59 = ((C_Canvas)form_canvas.Obj).F_Pen_width;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_width = 2d;
-int TV_60 = ((C_Canvas)TS_0.Obj).F_Foreground;
+((C_Canvas)form_canvas.Obj.write).F_Pen_width = 2d;
+int TV_60 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 // The check mark is two 2 px strokes. For height 16 at (0,0), they run (2,8) → (8,15) → (14,2).
 AL4_object.Object_assign_hard(ref TV_11, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3, 2d)).Obj);
 AL4_object.Object_assign_hard(ref TV_12, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+TV_3-1d).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Line(TV_11,TV_12);
+((C_Canvas)form_canvas.Obj).Do.M_Line(TV_11,TV_12);
 AL4_object.Object_assign_hard(ref TV_13, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+TV_3-1d).Obj);
 AL4_object.Object_assign_hard(ref TV_14, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_3-2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+2d).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Line(TV_13,TV_14);
+((C_Canvas)form_canvas.Obj).Do.M_Line(TV_13,TV_14);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_60;
-}
-}
-} finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_width = TV_59;
-}
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_60;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_58;
+((C_Canvas)form_canvas.Obj.write).F_Pen_width = TV_59;
+}
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_57;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_58;
+}
+}
+} finally {
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_57;
 }
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
-int TV_61 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_61 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 TV_15 = C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text);
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 // Check box text starts one box height plus 2 to the right of the box and is centred vertically.
 AL4_object.Object_assign_hard(ref TV_16, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_3+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_16,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_16,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_61;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_61;
 }
 }
 else {
@@ -378,25 +378,25 @@ AL4_object.Object_assign_hard(ref TV_1, C_Geometry.M_Offset_pt(TV_1,  TV_3, 0d).
 break;
 case 2:
 {
-int TV_62 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_62 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_63 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_63 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_63;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_63;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_62;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_62;
 }
 // The combo shows only the text before any line feed, with a leading "@" removed and spaces
 // trimmed at both ends.
@@ -406,25 +406,25 @@ TV_15 = C_String_functions.M_TrimR(AL4_system.Substring(TV_15, 0, AL4_system.Fin
 }
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 TV_15 = C_Designer.M_Unquoted(TV_15);
-int TV_64 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_64 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_17, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_17,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_17,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_64;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_64;
 }
 }
-int TV_65 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_65 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Width = TV_3;
@@ -433,7 +433,7 @@ AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_
 // after the left edge, that is, when width ≥ height. For example, width 100 and height 20 put it
 // at x + 80.
 if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)TV_1.Obj).f_X) {
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_5);
 // The arrow is shrunk by a quarter of the height horizontally and 0.35 of it vertically. For
 // height 20 the amounts are -5 and -7.
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.M_Inflate(TV_5,  -TV_3*0.25, -TV_3*0.35).Obj);
@@ -444,66 +444,66 @@ AL4_object.Object_assign_hard(ref TV_18, C_Geometry.M_Pt(C_Geometry.M_Right(TV_5
 TV_6.Add(TV_18);
 AL4_object.Object_assign_hard(ref TV_19, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X+AL4_system.Safe_div(((C_Geometry.St_rect)TV_5.Obj).f_Width, 2d),  C_Geometry.M_Bottom(TV_5)).Obj);
 TV_6.Add(TV_19);
-((C_Canvas)TS_0.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),true);
+((C_Canvas)form_canvas.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),true);
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_65;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_65;
 }
 }
 break;
 case 3:
 {
-int TV_66 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_66 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_67 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_67 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_67;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_67;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_66;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_66;
 }
 // The date picker preview always shows today's date, without the time part.
 AL4_object.Object_assign_hard(ref TV_20, C_Date_time.M_Now().Obj);
 AL4_object.Object_assign_hard(ref TV_21, C_Date_time.M_Only_date(TV_20).Obj);
 TV_15 = C_Date_time.M_S(TV_21);
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
-int TV_68 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_68 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_22, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_22,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_22,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_68;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_68;
 }
 }
-int TV_69 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_69 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Width = TV_3;
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Height = TV_3;
 if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)TV_1.Obj).f_X) {
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.M_Inflate(TV_5,  -TV_3*0.25, -TV_3*0.35).Obj);
 TV_6.Clear();
 TV_6.Add(((Structure_any)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).Clone());
@@ -511,51 +511,51 @@ AL4_object.Object_assign_hard(ref TV_23, C_Geometry.M_Pt(C_Geometry.M_Right(TV_5
 TV_6.Add(TV_23);
 AL4_object.Object_assign_hard(ref TV_24, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X+AL4_system.Safe_div(((C_Geometry.St_rect)TV_5.Obj).f_Width, 2d),  C_Geometry.M_Bottom(TV_5)).Obj);
 TV_6.Add(TV_24);
-((C_Canvas)TS_0.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),true);
+((C_Canvas)form_canvas.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),true);
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_69;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_69;
 }
 }
 break;
 case 4:
 {
-int TV_70 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_70 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_71 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_71 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_71;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_71;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_70;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_70;
 }
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 TV_15 = C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text);
-int TV_72 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_72 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_25, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_25,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_25,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_72;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_72;
 }
 }
 }
@@ -566,69 +566,69 @@ case 5:
 // the whole control.
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 TV_15 = C_Designer.M_Unquoted(C_String_functions.M_Trim(((C_Info_control)X_Contr.Obj).F_Text));
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
-int TV_73 = ((C_Canvas)TS_0.Obj).F_Background;
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
+int TV_73 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(4);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(4);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-byte TV_74 = ((C_Canvas)TS_0.Obj).F_Pen_style;
+byte TV_74 = ((C_Canvas)form_canvas.Obj).F_Pen_style;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 1;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 1;
 AL4_object.Object_assign_hard(ref TV_26, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_26.Obj.write).f_Loc, ((Structure_any)TV_1.Obj).Clone().Obj);
 ((C_Geometry.St_rect)TV_26.Obj.write).f_Width = ((C_Geometry.St_rect)TV_7.Obj).f_Width;
 ((C_Geometry.St_rect)TV_26.Obj.write).f_Height = ((C_Geometry.St_rect)TV_7.Obj).f_Height;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_26);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_26);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = TV_74;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = TV_74;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_73;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_73;
 }
-int TV_75 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_75 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_27, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_27,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_27,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_75;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_75;
 }
 }
 }
 break;
 case 6:
 {
-int TV_76 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_76 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_77 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_77 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_77;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_77;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_76;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_76;
 }
 // The string list is emptied here; only in style 0 is the text split into it.
 TV_28.Delete_range(0, Int32.MaxValue);
@@ -645,45 +645,45 @@ AL4_system.check_long_operation();
 }
 // List items stop when the next row would pass the bottom edge. Outside style 0 no items are
 // split, and the check also breaks at once.
-if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0||((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).F_Size>C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
+if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0||((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size>C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
-int TV_80 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_80 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-int TV_81 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_81 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
 // Only the first item gets a different background. The text colour is set again just below, so
 // only the background differs from the other rows.
 if(TNVAR_29==0) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(18);
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(17);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(18);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(17);
 }
 TV_15 = C_Designer.M_Unquoted(TV_28.get_str(TNVAR_29));
-int TV_82 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_82 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_30, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_30,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_30,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_82;
-}
-}
-} finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_81;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_82;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_80;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_81;
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).F_Size;
+}
+} finally {
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_80;
+}
+((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
 }
 // The list always shows a vertical scrollbar spanning the full draw height.
 THIS.Do.M_vertical_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height);
@@ -691,25 +691,25 @@ THIS.Do.M_vertical_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_Con
 break;
 case 7:
 {
-int TV_83 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_83 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_84 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_84 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_84;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_84;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_83;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_83;
 }
 // The memo text is split only in style 0, so the loop below has no rows in other styles.
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
@@ -727,21 +727,21 @@ if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0) {
 break;
 }
 TV_15 = C_Designer.M_Unquoted(TV_28.get_str(TNVAR_29));
-int TV_87 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_87 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
-AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)TS_0.Obj).Do.M_Measure(TV_15).Obj);
+AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 AL4_object.Object_assign_hard(ref TV_31, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_31,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_31,TV_15);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_87;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_87;
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).F_Size;
+((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
 }
 // With both scrollbars, each is 10 px shorter, so they do not overlap in the corner.
 if(((C_Info_control)X_Contr.Obj).F_Vertical_scroll&&((C_Info_control)X_Contr.Obj).F_Horizontal_scroll) {
@@ -762,62 +762,62 @@ THIS.Do.M_horizontal_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_C
 break;
 case 8:
 {
-int TV_88 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_88 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = -16777216;
-int TV_89 = ((C_Canvas)TS_0.Obj).F_Foreground;
+((C_Canvas)form_canvas.Obj.write).F_Background = -16777216;
+int TV_89 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_89;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_89;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_88;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_88;
 }
 }
 break;
 case 9:
 {
-int TV_90 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_90 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-int TV_91 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_91 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_91;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_91;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_90;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_90;
 }
 // The middle third is filled to suggest a column. For example, a width of 90 fills x + 30 to x +
 // 60.
 if(AL4_system.ArrayContains<string>(new string[]{"{Paint_table}","{Paint_tree}"},((C_Info_control)X_Contr.Obj).F_Class)) {
-byte TV_92 = ((C_Canvas)TS_0.Obj).F_Brush;
+byte TV_92 = ((C_Canvas)form_canvas.Obj).F_Brush;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Brush = 1;
+((C_Canvas)form_canvas.Obj.write).F_Brush = 1;
 AL4_object.Object_assign_hard(ref TV_32, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_32.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width, 3d),  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_32.Obj.write).f_Width = AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width, 3d);
 ((C_Geometry.St_rect)TV_32.Obj.write).f_Height = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_32);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_32);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Brush = TV_92;
+((C_Canvas)form_canvas.Obj.write).F_Brush = TV_92;
 }
 }
 int TV_93 = 0;
@@ -830,12 +830,12 @@ for (; TNVAR_29<TV_94; ++TNVAR_29) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).F_Size;
+((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
 if(((C_Geometry.St_point)TV_1.Obj).f_Y>=C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
 AL4_object.Object_assign_hard(ref TV_33, C_Geometry.M_Offset_pt(TV_1,  ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width-1d, 0d).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Line(TV_1,TV_33);
+((C_Canvas)form_canvas.Obj).Do.M_Line(TV_1,TV_33);
 }
 if(((C_Info_control)X_Contr.Obj).F_Vertical_scroll&&((C_Info_control)X_Contr.Obj).F_Horizontal_scroll) {
 THIS.Do.M_vertical_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height-10d);
@@ -858,7 +858,7 @@ case 10:
 // Each tab is 25 px wide and font size + 4 high, clamped to the control size. For example, a size
 // of 8 at zoom 1 gives tabs 12 high.
 TV_2 = 25d;
-TV_3 = ((C_Font)((C_Canvas)TS_0.Obj).F_Font.Obj).F_Size+4d;
+TV_3 = ((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size+4d;
 if(TV_3>((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height) {
 TV_3 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height;
 }
@@ -881,18 +881,18 @@ ArrayAny.clear_list_temps(list_temps);
 if(TNVAR_29>1&&((C_Geometry.St_point)TV_1.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
-int TV_97 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_97 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
 // The first pass draws the flat strip along the bottom. It then lowers the tab height by 2 and
 // moves in by 3, so the tabs sit slightly inside the strip.
 if(TNVAR_29==0) {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(20);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 AL4_object.Object_assign_hard(ref TV_34, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_34.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
 ((C_Geometry.St_rect)TV_34.Obj.write).f_Width = TV_2;
 ((C_Geometry.St_rect)TV_34.Obj.write).f_Height = TV_3;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_34);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_34);
 TV_3 = TV_3-2d;
 ((C_Geometry.St_point)TV_1.Obj.write).f_X = ((C_Geometry.St_point)TV_1.Obj).f_X+3d;
 }
@@ -910,26 +910,26 @@ AL4_object.Object_assign_hard(ref TV_38, C_Geometry.M_Pt(((C_Geometry.St_point)T
 TV_6.Add(TV_38);
 AL4_object.Object_assign_hard(ref TV_39, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)).Obj);
 TV_6.Add(TV_39);
-((C_Canvas)TS_0.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),false);
+((C_Canvas)form_canvas.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),false);
 }
 ((C_Geometry.St_point)TV_1.Obj.write).f_X = ((C_Geometry.St_point)TV_1.Obj).f_X+(TV_2-3d);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_97;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_97;
 }
 }
 }
 break;
 case 11:
 {
-int TV_98 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_98 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_98;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_98;
 }
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 // The turtle preview uses the control's draw bounds at a fixed 45-degree angle. Foreground and
@@ -949,56 +949,56 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Background)) {
 ((C_Paint_turtle.St_turtle_data)TV_40.Obj.write).f_Fill = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Background);
 }
-C_Paint_turtle.M_Paint_turtle(TS_0,TV_40,((C_Info_control)X_Contr.Obj).F_Text);
+C_Paint_turtle.M_Paint_turtle(form_canvas,TV_40,((C_Info_control)X_Contr.Obj).F_Text);
 }
 }
 break;
 case 12:
 {
-int TV_99 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_99 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_99;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_99;
 }
 }
 break;
 case 13:
 {
-int TV_100 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_100 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_100;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_100;
 }
-byte TV_101 = ((C_Canvas)TS_0.Obj).F_Pen_style;
+byte TV_101 = ((C_Canvas)form_canvas.Obj).F_Pen_style;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 1;
-int TV_102 = ((C_Canvas)TS_0.Obj).F_Background;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 1;
+int TV_102 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = C_Canvas.M_System_color(1);
+((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(1);
 // The progress fill is 40% of the width. The control's own width is changed only inside this try
 // and put back in its finally. For example, 200 draws as 80.
 double TV_103 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width;
 try {
 {
 ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width*0.4;
-int TV_104 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_104 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(7);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)TV_4.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_104;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_104;
 }
 }
 } finally {
@@ -1006,11 +1006,11 @@ try {
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_102;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_102;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = TV_101;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = TV_101;
 }
 }
 break;
@@ -1018,22 +1018,22 @@ break;
 // still shows on the surface.
 default:
 {
-int TV_105 = ((C_Canvas)TS_0.Obj).F_Background;
+int TV_105 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = -256;
-int TV_106 = ((C_Canvas)TS_0.Obj).F_Foreground;
+((C_Canvas)form_canvas.Obj.write).F_Background = -256;
+int TV_106 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
-((C_Canvas)TS_0.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
+((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(((C_Info_control)X_Contr.Obj).F_Draw_bounds);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_106;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_106;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_105;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_105;
 }
 }
 break;
@@ -1041,22 +1041,22 @@ break;
 // A selected control gets a dotted frame inset by 1 on every side, so its 2 px pen stays inside
 // the bounds.
 if(((C_Designer)THIS.hard_link.Obj).F_selection.Contains(X_Contr)) {
-byte TV_107 = ((C_Canvas)TS_0.Obj).F_Pen_style;
+byte TV_107 = ((C_Canvas)form_canvas.Obj).F_Pen_style;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 0;
-double TV_108 = ((C_Canvas)TS_0.Obj).F_Pen_width;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 0;
+double TV_108 = ((C_Canvas)form_canvas.Obj).F_Pen_width;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_width = 2d;
-int TV_109 = ((C_Canvas)TS_0.Obj).F_Foreground;
+((C_Canvas)form_canvas.Obj.write).F_Pen_width = 2d;
+int TV_109 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = -65536;
-byte TV_110 = ((C_Canvas)TS_0.Obj).F_Brush;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = -65536;
+byte TV_110 = ((C_Canvas)form_canvas.Obj).F_Brush;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Brush = 1;
+((C_Canvas)form_canvas.Obj.write).F_Brush = 1;
 AL4_object.Object_assign_hard(ref TV_41, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_41.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Loc,  1d, 1d).Obj);
 ((C_Geometry.St_rect)TV_41.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width-2d;
@@ -1064,19 +1064,19 @@ AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_41.Obj.write).f_Loc, C
 THIS.Do.M_dotted_rect(TV_41);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Brush = TV_110;
+((C_Canvas)form_canvas.Obj.write).F_Brush = TV_110;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_109;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_109;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_width = TV_108;
+((C_Canvas)form_canvas.Obj.write).F_Pen_width = TV_108;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = TV_107;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = TV_107;
 }
 }
 AL4_object.Object_assign_hard(ref TV_42, C_Date_time.M_Now().Obj);
@@ -1084,18 +1084,18 @@ AL4_object.Object_assign_hard(ref TV_42, C_Date_time.M_Now().Obj);
 // only after at least 200 ms since the mouse went down, so a plain click never flashes the
 // highlight.
 if(((C_Designer)THIS.hard_link.Obj).F_dragging&&((C_Designer)THIS.hard_link.Obj).F_target.Obj==X_Contr.Obj&&C_Date_time.M_Milliseconds_diff(TV_42,((C_Designer)THIS.hard_link.Obj).F_time_mouse_down)>=200d) {
-byte TV_111 = ((C_Canvas)TS_0.Obj).F_Pen_style;
+byte TV_111 = ((C_Canvas)form_canvas.Obj).F_Pen_style;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 1;
-int TV_112 = ((C_Canvas)TS_0.Obj).F_Background;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 1;
+int TV_112 = ((C_Canvas)form_canvas.Obj).F_Background;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Background = -2147418113;
+((C_Canvas)form_canvas.Obj.write).F_Background = -2147418113;
 // When the target is itself part of the dragged selection, a different fill is used so a drop onto
 // itself looks different from a real drop target.
 if(((C_Designer)THIS.hard_link.Obj).F_dragging&&((C_Designer)THIS.hard_link.Obj).F_selection.Contains(((C_Designer)THIS.hard_link.Obj).F_target)) {
-((C_Canvas)TS_0.Obj.write).F_Background = -2147483393;
+((C_Canvas)form_canvas.Obj.write).F_Background = -2147483393;
 }
 // Only the first child of the collection, with the mouse in its upper half, gets the marker at the
 // top (offset 1). Every other target gets it in the lower half. For example, with a draw height of
@@ -1111,14 +1111,14 @@ AL4_object.Object_assign_hard(ref TV_44, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_44.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Loc,  2d, TV_43).Obj);
 ((C_Geometry.St_rect)TV_44.Obj.write).f_Width = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width-4d;
 ((C_Geometry.St_rect)TV_44.Obj.write).f_Height = AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height, 2d)-2d;
-((C_Canvas)TS_0.Obj).Do.M_Rect(TV_44);
+((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_44);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Background = TV_112;
+((C_Canvas)form_canvas.Obj.write).F_Background = TV_112;
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Pen_style = TV_111;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = TV_111;
 }
 }
 }
@@ -1131,25 +1131,25 @@ AL4_object.Object_assign_hard(ref TV_5, TV_52.Obj);
 } finally {
 ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj.write).f_Width = TV_49;
 }
-((C_Canvas)TS_0.Obj.write).F_Pen_style = 0;
+((C_Canvas)form_canvas.Obj.write).F_Pen_style = 0;
 // Hatching runs for every view style except 3 (which returned earlier), and only for controls that
 // can be hidden or greyed.
 if(((C_Designer)THIS.hard_link.Obj).F_Hatching_on) {
 if(((C_Info_control)X_Contr.Obj).F_Can_hide||((C_Info_control)X_Contr.Obj).F_Grayable) {
 Ref_obj TV_113 = C_Geometry.St_rect.NoneObj_St_rect.hard_link;
-AL4_object.Object_assign_hard(ref TV_113, ((C_Canvas)TS_0.Obj).F_Clip.Obj);
+AL4_object.Object_assign_hard(ref TV_113, ((C_Canvas)form_canvas.Obj).F_Clip.Obj);
 try {
 // Clipping to the control rectangle lets the slanted lines run past its corners without marking
 // neighbouring controls. The previous clip is restored in the finally.
-AL4_object.Object_assign_hard(ref ((C_Canvas)TS_0.Obj.write).F_Clip, ((Structure_any)TV_5.Obj).Clone().Obj);
-int TV_114 = ((C_Canvas)TS_0.Obj).F_Foreground;
+AL4_object.Object_assign_hard(ref ((C_Canvas)form_canvas.Obj.write).F_Clip, ((Structure_any)TV_5.Obj).Clone().Obj);
+int TV_114 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
-((C_Canvas)TS_0.Obj.write).F_Foreground = 1999870463;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = 1999870463;
 // A control that can be hidden takes this colour. A control that is only greyable keeps the colour
 // set just above.
 if(((C_Info_control)X_Contr.Obj).F_Can_hide) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = 2013200384;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = 2013200384;
 }
 // The x range runs from the left edge to right plus height. Each line slants back by the full
 // height, so the last lines still cover the top-right corner. For example, left 10, width 50,
@@ -1165,30 +1165,30 @@ AL4_system.check_long_operation();
 // A line is drawn only at x positions that are multiples of 8, in canvas coordinates, so adjacent
 // controls get aligned stripes.
 if(AL4_system.Safe_rest(TNVAR_45, 8)==0) {
-int TV_117 = ((C_Canvas)TS_0.Obj).F_Foreground;
+int TV_117 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
 // When a control can be both hidden and greyed, every 16th position uses the greyable colour. The
 // stripes then alternate between the two colours.
 if(((C_Info_control)X_Contr.Obj).F_Can_hide&&((C_Info_control)X_Contr.Obj).F_Grayable&&AL4_system.Safe_rest(TNVAR_45, 16)==0) {
-((C_Canvas)TS_0.Obj.write).F_Foreground = 1999870463;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = 1999870463;
 }
 AL4_object.Object_assign_hard(ref TV_46, C_Geometry.M_Pt(TNVAR_45,  C_Geometry.M_Top(TV_5)).Obj);
 // Each hatch line runs from (x, top) to (x - height, bottom), a 45-degree slant.
 AL4_object.Object_assign_hard(ref TV_47, C_Geometry.M_Pt(TNVAR_45-((C_Geometry.St_rect)TV_5.Obj).f_Height,  C_Geometry.M_Bottom(TV_5)).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Line(TV_46,TV_47);
+((C_Canvas)form_canvas.Obj).Do.M_Line(TV_46,TV_47);
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_117;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_117;
 }
 }
 }
 }
 } finally {
-((C_Canvas)TS_0.Obj.write).F_Foreground = TV_114;
+((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_114;
 }
 } finally {
-AL4_object.Object_assign_hard(ref ((C_Canvas)TS_0.Obj.write).F_Clip, TV_113.Obj);
+AL4_object.Object_assign_hard(ref ((C_Canvas)form_canvas.Obj.write).F_Clip, TV_113.Obj);
 }
 }
 }
@@ -1210,7 +1210,7 @@ TV_15 = C_Designer.M_Unquoted(C_String_functions.M_Trim(((C_Info_control)X_Contr
 // The caption sits 2 px right and 1 px down from TV_1. For a check box in styles 1 and 2, TV_1 was
 // already shifted past the box.
 AL4_object.Object_assign_hard(ref TV_48, C_Geometry.M_Offset_pt(TV_1,  2d, 1d).Obj);
-((C_Canvas)TS_0.Obj).Do.M_Text(TV_48,TV_15);
+((C_Canvas)form_canvas.Obj).Do.M_Text(TV_48,TV_15);
 } catch(System.OutOfMemoryException TEV_0) {
 AL4_system.Any_exception(TEV_0);
 if(AL4_system.Recursion_counter>1) {
@@ -1223,7 +1223,7 @@ return ;
 } finally {
 // Every reference taken for the temporaries is released here on all exit paths, including the
 // early returns and the exception path.
-TS_0.Ref_dec_hard();
+form_canvas.Ref_dec_hard();
 TV_1.Ref_dec_hard();
 TV_4.Ref_dec_hard();
 TV_5.Ref_dec_hard();
