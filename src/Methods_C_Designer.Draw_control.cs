@@ -11,7 +11,7 @@ public partial class Methods_C_Designer : Methods_C_Form {
 public virtual void M_draw_control(Ref_obj X_Contr, Ref_obj X_Col) {
 List<ArrayAny> list_temps = ArrayAny.allocate_list_temps();
 Ref_obj form_canvas = C_Canvas.NoneObj_C_Canvas.hard_link;
-Ref_obj TV_1 = C_Geometry.St_point.New();
+Ref_obj loc = C_Geometry.St_point.New();
 double TV_2 = 0d;
 double TV_3 = 0d;
 Ref_obj TV_4 = C_Info_control.NoneObj_C_Info_control.hard_link;
@@ -64,9 +64,9 @@ try {
 // form_canvas is the canvas of the form being shown and is shared by all controls. It is released in the
 // outer finally.
 AL4_object.Object_assign_hard(ref form_canvas, ((C_Paintbox)((C_Designer)THIS.hard_link.Obj).F_Form_show.Obj).F_Canvas.Obj);
-// TV_1 is a clone of the location, so moving it during the list, memo and tab layouts never moves
+// loc is a clone of the location, so moving it during the list, memo and tab layouts never moves
 // the control itself.
-AL4_object.Object_assign_hard(ref TV_1, ((Structure_any)((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Loc.Obj).Clone().Obj);
+AL4_object.Object_assign_hard(ref loc, ((Structure_any)((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Loc.Obj).Clone().Obj);
 TV_2 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width;
 TV_3 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height;
 AL4_object.Object_assign_hard(ref TV_4, X_Contr.Obj);
@@ -268,7 +268,7 @@ AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure
 if(((C_Designer)THIS.hard_link.Obj).F_view_style==0) {
 // Button text is centred. For example, bounds at x 10, width 80, and text 40 wide give 10 +
 // (80-40)/2 = 30.
-AL4_object.Object_assign_hard(ref TV_8, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_2-((C_Geometry.St_rect)TV_7.Obj).f_Width, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_8, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+AL4_system.Safe_div(TV_2-((C_Geometry.St_rect)TV_7.Obj).f_Width, 2d),  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_8,C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text));
 }
 }
@@ -306,14 +306,14 @@ try {
 // - 2, so they stay square whatever the width.
 if(((C_Info_control)X_Contr.Obj).F_Radio_group!=0) {
 AL4_object.Object_assign_hard(ref TV_9, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_9.Obj.write).f_Loc, C_Geometry.M_Offset_pt(TV_1,  1d, 1d).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_9.Obj.write).f_Loc, C_Geometry.M_Offset_pt(loc,  1d, 1d).Obj);
 ((C_Geometry.St_rect)TV_9.Obj.write).f_Width = TV_3-2d;
 ((C_Geometry.St_rect)TV_9.Obj.write).f_Height = TV_3-2d;
 ((C_Canvas)form_canvas.Obj).Do.M_Ellipse(TV_9);
 }
 else {
 AL4_object.Object_assign_hard(ref TV_10, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_10.Obj.write).f_Loc, C_Geometry.M_Offset_pt(TV_1,  1d, 1d).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_10.Obj.write).f_Loc, C_Geometry.M_Offset_pt(loc,  1d, 1d).Obj);
 ((C_Geometry.St_rect)TV_10.Obj.write).f_Width = TV_3-2d;
 ((C_Geometry.St_rect)TV_10.Obj.write).f_Height = TV_3-2d;
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_10);
@@ -328,11 +328,11 @@ try {
 {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 // The check mark is two 2 px strokes. For height 16 at (0,0), they run (2,8) → (8,15) → (14,2).
-AL4_object.Object_assign_hard(ref TV_11, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3, 2d)).Obj);
-AL4_object.Object_assign_hard(ref TV_12, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+TV_3-1d).Obj);
+AL4_object.Object_assign_hard(ref TV_11, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_12, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)loc.Obj).f_Y+TV_3-1d).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Line(TV_11,TV_12);
-AL4_object.Object_assign_hard(ref TV_13, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)TV_1.Obj).f_Y+TV_3-1d).Obj);
-AL4_object.Object_assign_hard(ref TV_14, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_3-2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+2d).Obj);
+AL4_object.Object_assign_hard(ref TV_13, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+AL4_system.Safe_div(TV_3, 2d),  ((C_Geometry.St_point)loc.Obj).f_Y+TV_3-1d).Obj);
+AL4_object.Object_assign_hard(ref TV_14, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_3-2d,  ((C_Geometry.St_point)loc.Obj).f_Y+2d).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Line(TV_13,TV_14);
 }
 } finally {
@@ -362,7 +362,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 TV_15 = C_Designer.M_Unquoted(((C_Info_control)X_Contr.Obj).F_Text);
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
 // Check box text starts one box height plus 2 to the right of the box and is centred vertically.
-AL4_object.Object_assign_hard(ref TV_16, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_3+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_16, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_3+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_16,TV_15);
 }
 } finally {
@@ -372,7 +372,7 @@ AL4_object.Object_assign_hard(ref TV_16, C_Geometry.M_Pt(((C_Geometry.St_point)T
 else {
 // Outside style 0 the check box text is not drawn. The start point moves right by one box height
 // so the caption drawn at the end does not overlap the box.
-AL4_object.Object_assign_hard(ref TV_1, C_Geometry.M_Offset_pt(TV_1,  TV_3, 0d).Obj);
+AL4_object.Object_assign_hard(ref loc, C_Geometry.M_Offset_pt(loc,  TV_3, 0d).Obj);
 }
 }
 break;
@@ -414,7 +414,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_17, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_17, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_17,TV_15);
 }
 } finally {
@@ -426,13 +426,13 @@ try {
 {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)loc.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Width = TV_3;
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Height = TV_3;
 // The arrow square sits at the right end, one height wide. It is drawn only if it starts at or
 // after the left edge, that is, when width ≥ height. For example, width 100 and height 20 put it
 // at x + 80.
-if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)TV_1.Obj).f_X) {
+if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)loc.Obj).f_X) {
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_5);
 // The arrow is shrunk by a quarter of the height horizontally and 0.35 of it vertically. For
 // height 20 the amounts are -5 and -7.
@@ -487,7 +487,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_22, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_22, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_22,TV_15);
 }
 } finally {
@@ -499,10 +499,10 @@ try {
 {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_5.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_2-TV_3,  ((C_Geometry.St_point)loc.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Width = TV_3;
 ((C_Geometry.St_rect)TV_5.Obj.write).f_Height = TV_3;
-if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)TV_1.Obj).f_X) {
+if(((C_Geometry.St_point)((C_Geometry.St_rect)TV_5.Obj).f_Loc.Obj).f_X>=((C_Geometry.St_point)loc.Obj).f_X) {
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_5);
 AL4_object.Object_assign_hard(ref TV_5, C_Geometry.M_Inflate(TV_5,  -TV_3*0.25, -TV_3*0.35).Obj);
 TV_6.Clear();
@@ -551,7 +551,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_25, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_25, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_25,TV_15);
 }
 } finally {
@@ -579,7 +579,7 @@ try {
 {
 ((C_Canvas)form_canvas.Obj.write).F_Pen_style = 1;
 AL4_object.Object_assign_hard(ref TV_26, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_26.Obj.write).f_Loc, ((Structure_any)TV_1.Obj).Clone().Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_26.Obj.write).f_Loc, ((Structure_any)loc.Obj).Clone().Obj);
 ((C_Geometry.St_rect)TV_26.Obj.write).f_Width = ((C_Geometry.St_rect)TV_7.Obj).f_Width;
 ((C_Geometry.St_rect)TV_26.Obj.write).f_Height = ((C_Geometry.St_rect)TV_7.Obj).f_Height;
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_26);
@@ -599,7 +599,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_27, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_27, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_27,TV_15);
 }
 } finally {
@@ -645,7 +645,7 @@ AL4_system.check_long_operation();
 }
 // List items stop when the next row would pass the bottom edge. Outside style 0 no items are
 // split, and the check also breaks at once.
-if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0||((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size>C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
+if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0||((C_Geometry.St_point)loc.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size>C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
 int TV_80 = ((C_Canvas)form_canvas.Obj).F_Background;
@@ -669,7 +669,7 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_30, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_30, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_30,TV_15);
 }
 } finally {
@@ -683,7 +683,7 @@ AL4_object.Object_assign_hard(ref TV_30, C_Geometry.M_Pt(((C_Geometry.St_point)T
 } finally {
 ((C_Canvas)form_canvas.Obj.write).F_Background = TV_80;
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
+((C_Geometry.St_point)loc.Obj.write).f_Y = ((C_Geometry.St_point)loc.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
 }
 // The list always shows a vertical scrollbar spanning the full draw height.
 THIS.Do.M_vertical_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height);
@@ -735,13 +735,13 @@ if(!"".Equals(((C_Info_control)X_Contr.Obj).F_Foreground)) {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Designer.M_get_color(((C_Info_control)X_Contr.Obj).F_Foreground);
 }
 AL4_object.Object_assign_hard(ref TV_7, ((C_Canvas)form_canvas.Obj).Do.M_Measure(TV_15).Obj);
-AL4_object.Object_assign_hard(ref TV_31, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+2d,  ((C_Geometry.St_point)TV_1.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
+AL4_object.Object_assign_hard(ref TV_31, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+2d,  ((C_Geometry.St_point)loc.Obj).f_Y+AL4_system.Safe_div(TV_3-((C_Geometry.St_rect)TV_7.Obj).f_Height, 2d)).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_31,TV_15);
 }
 } finally {
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = TV_87;
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
+((C_Geometry.St_point)loc.Obj.write).f_Y = ((C_Geometry.St_point)loc.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
 }
 // With both scrollbars, each is 10 px shorter, so they do not overlap in the corner.
 if(((C_Info_control)X_Contr.Obj).F_Vertical_scroll&&((C_Info_control)X_Contr.Obj).F_Horizontal_scroll) {
@@ -811,7 +811,7 @@ try {
 {
 ((C_Canvas)form_canvas.Obj.write).F_Brush = 1;
 AL4_object.Object_assign_hard(ref TV_32, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_32.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width, 3d),  ((C_Geometry.St_point)TV_1.Obj).f_Y).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_32.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width, 3d),  ((C_Geometry.St_point)loc.Obj).f_Y).Obj);
 ((C_Geometry.St_rect)TV_32.Obj.write).f_Width = AL4_system.Safe_div(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width, 3d);
 ((C_Geometry.St_rect)TV_32.Obj.write).f_Height = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height;
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_32);
@@ -830,12 +830,12 @@ for (; TNVAR_29<TV_94; ++TNVAR_29) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_Y = ((C_Geometry.St_point)TV_1.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
-if(((C_Geometry.St_point)TV_1.Obj).f_Y>=C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
+((C_Geometry.St_point)loc.Obj.write).f_Y = ((C_Geometry.St_point)loc.Obj).f_Y+((C_Font)((C_Canvas)form_canvas.Obj).F_Font.Obj).F_Size;
+if(((C_Geometry.St_point)loc.Obj).f_Y>=C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
-AL4_object.Object_assign_hard(ref TV_33, C_Geometry.M_Offset_pt(TV_1,  ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width-1d, 0d).Obj);
-((C_Canvas)form_canvas.Obj).Do.M_Line(TV_1,TV_33);
+AL4_object.Object_assign_hard(ref TV_33, C_Geometry.M_Offset_pt(loc,  ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width-1d, 0d).Obj);
+((C_Canvas)form_canvas.Obj).Do.M_Line(loc,TV_33);
 }
 if(((C_Info_control)X_Contr.Obj).F_Vertical_scroll&&((C_Info_control)X_Contr.Obj).F_Horizontal_scroll) {
 THIS.Do.M_vertical_scrollbar(X_Contr,((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height-10d);
@@ -878,7 +878,7 @@ AL4_system.check_long_operation();
 ArrayAny.clear_list_temps(list_temps);
 // Drawing stops once a tab would pass the control's right edge, but only after the first two
 // iterations, so the strip and at least one tab always appear.
-if(TNVAR_29>1&&((C_Geometry.St_point)TV_1.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
+if(TNVAR_29>1&&((C_Geometry.St_point)loc.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
 int TV_97 = ((C_Canvas)form_canvas.Obj).F_Background;
@@ -889,30 +889,30 @@ try {
 if(TNVAR_29==0) {
 ((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 AL4_object.Object_assign_hard(ref TV_34, C_Geometry.St_rect.New().Obj);
-AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_34.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
+AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_34.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
 ((C_Geometry.St_rect)TV_34.Obj.write).f_Width = TV_2;
 ((C_Geometry.St_rect)TV_34.Obj.write).f_Height = TV_3;
 ((C_Canvas)form_canvas.Obj).Do.M_Rect(TV_34);
 TV_3 = TV_3-2d;
-((C_Geometry.St_point)TV_1.Obj.write).f_X = ((C_Geometry.St_point)TV_1.Obj).f_X+3d;
+((C_Geometry.St_point)loc.Obj.write).f_X = ((C_Geometry.St_point)loc.Obj).f_X+3d;
 }
 else {
 // An open five-point outline: a short vertical stub, the top edge, a slanted right side down to
 // the bottom, and back along the bottom.
 TV_6.Clear();
-AL4_object.Object_assign_hard(ref TV_35, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3+2d).Obj);
+AL4_object.Object_assign_hard(ref TV_35, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3+2d).Obj);
 TV_6.Add(TV_35);
-AL4_object.Object_assign_hard(ref TV_36, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
+AL4_object.Object_assign_hard(ref TV_36, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
 TV_6.Add(TV_36);
-AL4_object.Object_assign_hard(ref TV_37, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2-5d,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
+AL4_object.Object_assign_hard(ref TV_37, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_2-5d,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
 TV_6.Add(TV_37);
-AL4_object.Object_assign_hard(ref TV_38, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X+TV_2,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)).Obj);
+AL4_object.Object_assign_hard(ref TV_38, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X+TV_2,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)).Obj);
 TV_6.Add(TV_38);
-AL4_object.Object_assign_hard(ref TV_39, C_Geometry.M_Pt(((C_Geometry.St_point)TV_1.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)).Obj);
+AL4_object.Object_assign_hard(ref TV_39, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)).Obj);
 TV_6.Add(TV_39);
 ((C_Canvas)form_canvas.Obj).Do.M_Poly(FixAObj.new_FixAObj(list_temps,TV_6,0,TV_6.Count-1),false);
 }
-((C_Geometry.St_point)TV_1.Obj.write).f_X = ((C_Geometry.St_point)TV_1.Obj).f_X+(TV_2-3d);
+((C_Geometry.St_point)loc.Obj.write).f_X = ((C_Geometry.St_point)loc.Obj).f_X+(TV_2-3d);
 }
 } finally {
 ((C_Canvas)form_canvas.Obj.write).F_Background = TV_97;
@@ -1207,9 +1207,9 @@ TV_15 = C_Designer.M_Unquoted(C_String_functions.M_Trim(((C_Info_control)X_Contr
 }
 }
 }
-// The caption sits 2 px right and 1 px down from TV_1. For a check box in styles 1 and 2, TV_1 was
+// The caption sits 2 px right and 1 px down from loc. For a check box in styles 1 and 2, loc was
 // already shifted past the box.
-AL4_object.Object_assign_hard(ref TV_48, C_Geometry.M_Offset_pt(TV_1,  2d, 1d).Obj);
+AL4_object.Object_assign_hard(ref TV_48, C_Geometry.M_Offset_pt(loc,  2d, 1d).Obj);
 ((C_Canvas)form_canvas.Obj).Do.M_Text(TV_48,TV_15);
 } catch(System.OutOfMemoryException TEV_0) {
 AL4_system.Any_exception(TEV_0);
@@ -1224,7 +1224,7 @@ return ;
 // Every reference taken for the temporaries is released here on all exit paths, including the
 // early returns and the exception path.
 form_canvas.Ref_dec_hard();
-TV_1.Ref_dec_hard();
+loc.Ref_dec_hard();
 TV_4.Ref_dec_hard();
 TV_5.Ref_dec_hard();
 TV_6.Clear();
