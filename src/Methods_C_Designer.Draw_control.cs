@@ -39,7 +39,7 @@ Ref_obj TV_25 = C_Geometry.St_point.New();
 Ref_obj TV_26 = C_Geometry.St_rect.New();
 Ref_obj TV_27 = C_Geometry.St_point.New();
 DynAStr TV_28 = new DynAStr();
-int TNVAR_29 = 0;
+int i = 0;
 Ref_obj TV_30 = C_Geometry.St_point.New();
 Ref_obj TV_31 = C_Geometry.St_point.New();
 Ref_obj TV_32 = C_Geometry.St_rect.New();
@@ -638,8 +638,8 @@ C_String_functions.M_Split(TV_28, ((C_Info_control)X_Contr.Obj).F_Text, ((char)'
 int TV_78 = 0;
 int TV_79 = TV_28.Count;
 TV_79 = TV_79-1;
-TNVAR_29 = TV_78;
-for (; TNVAR_29<=TV_79; ++TNVAR_29) {
+i = TV_78;
+for (; i<=TV_79; ++i) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
@@ -656,11 +656,11 @@ try {
 {
 // Only the first item gets a different background. The text colour is set again just below, so
 // only the background differs from the other rows.
-if(TNVAR_29==0) {
+if(i==0) {
 ((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(18);
 ((C_Canvas)form_canvas.Obj.write).F_Foreground = C_Canvas.M_System_color(17);
 }
-TV_15 = C_Designer.M_Unquoted(TV_28.get_str(TNVAR_29));
+TV_15 = C_Designer.M_Unquoted(TV_28.get_str(i));
 int TV_82 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
@@ -718,15 +718,15 @@ C_String_functions.M_Split(TV_28, ((C_Info_control)X_Contr.Obj).F_Text, ((char)'
 int TV_85 = 0;
 int TV_86 = TV_28.Count;
 TV_86 = TV_86-1;
-TNVAR_29 = TV_85;
-for (; TNVAR_29<=TV_86; ++TNVAR_29) {
+i = TV_85;
+for (; i<=TV_86; ++i) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
 if(((C_Designer)THIS.hard_link.Obj).F_view_style!=0) {
 break;
 }
-TV_15 = C_Designer.M_Unquoted(TV_28.get_str(TNVAR_29));
+TV_15 = C_Designer.M_Unquoted(TV_28.get_str(i));
 int TV_87 = ((C_Canvas)form_canvas.Obj).F_Foreground;
 try {
 {
@@ -825,8 +825,8 @@ int TV_93 = 0;
 // the font size rather than 1.
 int TV_94 = AL4_system.RealAsInt(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Height);
 TV_94 = TV_94+1;
-TNVAR_29 = TV_93;
-for (; TNVAR_29<TV_94; ++TNVAR_29) {
+i = TV_93;
+for (; i<TV_94; ++i) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
@@ -868,8 +868,8 @@ TV_2 = ((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_W
 int TV_95 = 0;
 int TV_96 = AL4_system.RealAsInt(((C_Geometry.St_rect)((C_Info_control)X_Contr.Obj).F_Draw_bounds.Obj).f_Width);
 TV_96 = TV_96+1;
-TNVAR_29 = TV_95;
-for (; TNVAR_29<TV_96; ++TNVAR_29) {
+i = TV_95;
+for (; i<TV_96; ++i) {
 if(--AL4_system.global_activity_counter<0) {
 AL4_system.check_long_operation();
 }
@@ -878,7 +878,7 @@ AL4_system.check_long_operation();
 ArrayAny.clear_list_temps(list_temps);
 // Drawing stops once a tab would pass the control's right edge, but only after the first two
 // iterations, so the strip and at least one tab always appear.
-if(TNVAR_29>1&&((C_Geometry.St_point)loc.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
+if(i>1&&((C_Geometry.St_point)loc.Obj).f_X+TV_2>C_Geometry.M_Right(((C_Info_control)X_Contr.Obj).F_Draw_bounds)) {
 break;
 }
 int TV_97 = ((C_Canvas)form_canvas.Obj).F_Background;
@@ -886,7 +886,7 @@ try {
 {
 // The first pass draws the flat strip along the bottom. It then lowers the tab height by 2 and
 // moves in by 3, so the tabs sit slightly inside the strip.
-if(TNVAR_29==0) {
+if(i==0) {
 ((C_Canvas)form_canvas.Obj.write).F_Background = C_Canvas.M_System_color(20);
 AL4_object.Object_assign_hard(ref TV_34, C_Geometry.St_rect.New().Obj);
 AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)TV_34.Obj.write).f_Loc, C_Geometry.M_Pt(((C_Geometry.St_point)loc.Obj).f_X,  C_Geometry.M_Bottom(((C_Info_control)X_Contr.Obj).F_Draw_bounds)-TV_3).Obj);
