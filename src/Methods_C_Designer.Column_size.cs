@@ -8,7 +8,7 @@ namespace AL4_project {
             // children, and places each child inside it. It also sets F_Nesting_in_ to the
             // matching column, or to none. The canvas, font face, font size and styles are reset
             // for every auto-arranged child, so nothing carries over from one child to the next.
-            AL4.Ref_obj ctrl = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; bool horiz = false; AL4.Ref_obj bmp = (AL4_project.C_Bitmap.NoneObj_C_Bitmap).hard_link; AL4.Ref_obj canv = (AL4_project.C_Canvas.NoneObj_C_Canvas).hard_link; double colW = 0; double colH = 0; bool have_addsize_x = false; bool have_addsize_y = false; double posx = 0; double gap = 0; AL4.Ref_obj othr_ctrl = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; double next_x = 0; double next_y = 0; double end_x = 0; bool anchor_right = false; bool anchor_bottom = false; AL4.Ref_obj tmp_oth = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; AL4.Ref_obj sz = (AL4_project.C_Geometry.St_rect.New());try {
+            AL4.Ref_obj ctrl = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; bool horiz = false; AL4.Ref_obj bmp = (AL4_project.C_Bitmap.NoneObj_C_Bitmap).hard_link; AL4.Ref_obj canv = (AL4_project.C_Canvas.NoneObj_C_Canvas).hard_link; double colW = 0; double colH = 0; bool have_addsize_x = false; bool have_addsize_y = false; double posx = 0; double gap = 0; AL4.Ref_obj othr_ctrl = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; double next_x = 0; double next_y = 0; double end_x = 0; bool anchor_right = false; bool anchor_bottom = false; AL4.Ref_obj child = (AL4_project.C_Info_control.NoneObj_C_Info_control).hard_link; AL4.Ref_obj sz = (AL4_project.C_Geometry.St_rect.New());try {
             // On reset the column moves to (0,0). Its draw size is cleared, or taken from Bounds
             // when it is custom-sized, so that earlier results don't feed into the max steps
             // below.
@@ -124,48 +124,48 @@ namespace AL4_project {
             }
             { int ML_82_i0 = 0; int ML_83_len1 = ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count; while ((ML_82_i0 < ML_83_len1)) {
             {
-                AL4.AL4_object.Object_assign_hard(ref tmp_oth, ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.get_obj(ML_82_i0).Obj);
+                AL4.AL4_object.Object_assign_hard(ref child, ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.get_obj(ML_82_i0).Obj);
                 // Same activity accounting as in the nesting scan.
                 if (((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter-1) < 0)) {AL4.AL4_system.check_long_operation();}
-                if ((AL4_project.C_Designer.M_Is_visual(tmp_oth))) {
+                if ((AL4_project.C_Designer.M_Is_visual(child))) {
                     // Without auto-arrange, Draw_bounds is a clone of Bounds, so later size
                     // adjustments leave the stored Bounds untouched. Empty sizes become 40x20
                     // unless the size is marked custom.
                     if (!(((AL4_project.C_Info_control)X_Col.Obj).F_Auto_arrange)) {
                         // If not set to auto-arrange children, simply tell draw_bounds where it's at.
-                        AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Info_control)tmp_oth.Obj.write).F_Draw_bounds, ((AL4.Structure_any)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).Clone().Obj);
-                        if (((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj).f_Width < 1) && (!(((AL4_project.C_Info_control)tmp_oth.Obj).F_Custom_size)))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = 40;
+                        AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Info_control)child.Obj.write).F_Draw_bounds, ((AL4.Structure_any)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).Clone().Obj);
+                        if (((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj).f_Width < 1) && (!(((AL4_project.C_Info_control)child.Obj).F_Custom_size)))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 40;
                         }
-                        if (((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj).f_Height < 1) && (!(((AL4_project.C_Info_control)tmp_oth.Obj).F_Custom_size)))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = 20;
+                        if (((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj).f_Height < 1) && (!(((AL4_project.C_Info_control)child.Obj).F_Custom_size)))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = 20;
                         }
                         // The column grows to cover each child's right and bottom edge, measured
                         // from the column's origin.
-                        if ((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds) > colW)) {
-                            colW = AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds);
+                        if ((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds) > colW)) {
+                            colW = AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds);
                         }
-                        if ((AL4_project.C_Geometry.M_Bottom(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds) > colH)) {
-                            colH = AL4_project.C_Geometry.M_Bottom(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds);
+                        if ((AL4_project.C_Geometry.M_Bottom(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds) > colH)) {
+                            colH = AL4_project.C_Geometry.M_Bottom(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds);
                         }
                     } else {
                         // Otherwise, do all the calculations yourself.
-                        if (!("".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_face))) {
-                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Face = ((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_face;
+                        if (!("".Equals(((AL4_project.C_Info_control)child.Obj).F_Font_face))) {
+                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Face = ((AL4_project.C_Info_control)child.Obj).F_Font_face;
                         } else if (!("".Equals(((AL4_project.C_Info_control)X_Col.Obj).F_Font_face))) {
                             ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Face = ((AL4_project.C_Info_control)X_Col.Obj).F_Font_face;
                         } else {
                             ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Face = "Tahoma";
                         }
-                        if (((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_size > 0) {
-                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Size = (((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_size) * (((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom);
+                        if (((AL4_project.C_Info_control)child.Obj).F_Font_size > 0) {
+                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Size = (((AL4_project.C_Info_control)child.Obj).F_Font_size) * (((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom);
                         } else if (((AL4_project.C_Info_control)X_Col.Obj).F_Font_size > 0) {
                             ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Size = (((AL4_project.C_Info_control)X_Col.Obj).F_Font_size) * (((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom);
                         } else {
                             ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj.write).F_Size = 8 * (((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom);
                         }
-                        if (!("".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_styles))) {
-                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).Do.M_Set_styles(((AL4_project.C_Info_control)tmp_oth.Obj).F_Font_styles);
+                        if (!("".Equals(((AL4_project.C_Info_control)child.Obj).F_Font_styles))) {
+                            ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).Do.M_Set_styles(((AL4_project.C_Info_control)child.Obj).F_Font_styles);
                         } else if (!("".Equals(((AL4_project.C_Info_control)X_Col.Obj).F_Font_styles))) {
                             ((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).Do.M_Set_styles(((AL4_project.C_Info_control)X_Col.Obj).F_Font_styles);
                         } else {
@@ -173,69 +173,69 @@ namespace AL4_project {
                         }
                         // The first auto-arranged child goes at (gap, gap), which is (4, 4).
                         if (AL4.AL4_system.Is_none(othr_ctrl)) {
-                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(next_x,next_y).Obj);
+                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(next_x,next_y).Obj);
                         } else if (horiz) {
                             // In horizontal mode each child starts gap pixels to the right of the
                             // previous auto-arranged child, on the same row.
-                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds))+gap),next_y).Obj);
-                        } else if ((((!("{Label}".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Class))) && ("{Label}".Equals(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Class))) && ((posx<=0) || ((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds))<=posx)))) {
+                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds))+gap),next_y).Obj);
+                        } else if ((((!("{Label}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class))) && ("{Label}".Equals(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Class))) && ((posx<=0) || ((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds))<=posx)))) {
                             // A non-label that follows a label sits on the label's row at x =
                             // posx, forming a label/field pair, but only if the label ends at or
                             // before posx. A wider label pushes the control onto the next stacked
                             // row instead.
-                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(posx,((AL4_project.C_Geometry.St_point)((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_Y).Obj);
+                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(posx,((AL4_project.C_Geometry.St_point)((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_Y).Obj);
                         } else {
-                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(next_x,next_y).Obj);
+                            AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Loc, AL4_project.C_Geometry.M_Pt(next_x,next_y).Obj);
                         }
                         // Width precedence: a custom size with a positive Bounds width; then, in
                         // vertical mode for non-labels, stretch to end_x - gap; then measured text
                         // for labels and buttons; then the Bounds width with a floor of 10; else
                         // 40.
-                        if (((((AL4_project.C_Info_control)tmp_oth.Obj).F_Custom_size) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Width>0))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Width;
-                        } else if ((((!(horiz)) && (!("{Label}".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Class)))) && (end_x>0))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = (((end_x-gap)-((AL4_project.C_Geometry.St_point)((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_X));
-                        } else if ((AL4.AL4_system.ArrayContains(new string[] {"{Label}", "{Button}"}, ((AL4_project.C_Info_control)tmp_oth.Obj).F_Class))) {
+                        if (((((AL4_project.C_Info_control)child.Obj).F_Custom_size) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width>0))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width;
+                        } else if ((((!(horiz)) && (!("{Label}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class)))) && (end_x>0))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = (((end_x-gap)-((AL4_project.C_Geometry.St_point)((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj).f_Loc.Obj).f_X));
+                        } else if ((AL4.AL4_system.ArrayContains(new string[] {"{Label}", "{Button}"}, ((AL4_project.C_Info_control)child.Obj).F_Class))) {
                             // Labels and buttons get their unquoted text width plus 10 using the
                             // font chosen above. For example, text measuring 50 gives a width of
                             // 60.
-                            AL4.AL4_object.Object_assign_hard(ref sz, ((AL4_project.C_Canvas)canv.Obj).Do.M_Measure(AL4_project.C_Designer.M_Unquoted(((AL4_project.C_Info_control)tmp_oth.Obj).F_Text)).Obj);
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = (((AL4_project.C_Geometry.St_rect)sz.Obj).f_Width + 10);
-                        } else if (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Width > 0) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Width,10);
+                            AL4.AL4_object.Object_assign_hard(ref sz, ((AL4_project.C_Canvas)canv.Obj).Do.M_Measure(AL4_project.C_Designer.M_Unquoted(((AL4_project.C_Info_control)child.Obj).F_Text)).Obj);
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = (((AL4_project.C_Geometry.St_rect)sz.Obj).f_Width + 10);
+                        } else if (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width > 0) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width,10);
                         } else {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = 40;
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 40;
                         }
                         // Height precedence mirrors width. F_Size already includes zoom, and these
                         // formulas multiply by zoom again. At zoom 1 with the default size 8: a
                         // button is (8+6)*1+2 = 16, an edit or combo is (8+4)*1+2 = 14, and other
                         // controls are 8*1+2 = 10.
-                        if (((((AL4_project.C_Info_control)tmp_oth.Obj).F_Custom_size) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height>0))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height;
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height;
-                        } else if (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height > 0) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height,10);
-                        } else if ("{Button}".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Class)) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 6) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
-                        } else if ((AL4.AL4_system.ArrayContains(new string[] {"{Edit}", "{Combo}"}, ((AL4_project.C_Info_control)tmp_oth.Obj).F_Class))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 4) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
-                        } else if (((("{Paint_turtle}".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Class)) && (((AL4_project.C_Info_control)tmp_oth.Obj).F_Like_button)) && ((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Width <= 0) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Bounds.Obj).f_Height <= 0)))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = 18;
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = 18;
+                        if (((((AL4_project.C_Info_control)child.Obj).F_Custom_size) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height>0))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height;
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height;
+                        } else if (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height > 0) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height,10);
+                        } else if ("{Button}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class)) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 6) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                        } else if ((AL4.AL4_system.ArrayContains(new string[] {"{Edit}", "{Combo}"}, ((AL4_project.C_Info_control)child.Obj).F_Class))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 4) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                        } else if (((("{Paint_turtle}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class)) && (((AL4_project.C_Info_control)child.Obj).F_Like_button)) && ((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width <= 0) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height <= 0)))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 18;
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = 18;
                         } else {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
                         }
                         // Bottom-anchored children get a minimum extent: 100 tall when stacked,
                         // 150 wide when side by side.
-                        if (((!(horiz)) && ((((AL4_project.C_Info_control)tmp_oth.Obj).F_Anchor_bottom) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj).f_Height < 100)))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Height = 100;
-                        } else if (((horiz) && ((((AL4_project.C_Info_control)tmp_oth.Obj).F_Anchor_bottom) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj).f_Width < 150)))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = 150;
+                        if (((!(horiz)) && ((((AL4_project.C_Info_control)child.Obj).F_Anchor_bottom) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj).f_Height < 100)))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = 100;
+                        } else if (((horiz) && ((((AL4_project.C_Info_control)child.Obj).F_Anchor_bottom) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj).f_Width < 150)))) {
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 150;
                         }
 
                         // Only auto-arranged visual children become the previous control. Children
                         // that are placed manually never affect where the next one goes.
-                        AL4.AL4_object.Object_assign_hard(ref othr_ctrl, tmp_oth.Obj);
+                        AL4.AL4_object.Object_assign_hard(ref othr_ctrl, child.Obj);
                         if ((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds) > colW)) {
                             colW = AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds);
                         }
@@ -249,17 +249,17 @@ namespace AL4_project {
                         } else {
                             next_x = (((AL4_project.C_Geometry.M_Right(((AL4_project.C_Info_control)othr_ctrl.Obj).F_Draw_bounds) + gap)));
                         }
-                        if (((AL4_project.C_Designer.M_Is_visual(tmp_oth)) && (((AL4_project.C_Info_control)X_Col.Obj).F_Auto_arrange))) {
-                            if (((horiz) && ("{Label}".Equals(((AL4_project.C_Info_control)tmp_oth.Obj).F_Class))) == false) {
+                        if (((AL4_project.C_Designer.M_Is_visual(child)) && (((AL4_project.C_Info_control)X_Col.Obj).F_Auto_arrange))) {
+                            if (((horiz) && ("{Label}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class))) == false) {
                                 // With layout 6 each child is stretched to reach end_x - gap. In
                                 // the left half there is no floor. After the split the width has a
                                 // floor of 10. Labels in horizontal mode are left at their
                                 // measured width.
                                 if (anchor_right) {
                                     if (anchor_bottom) {
-                                        ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = (end_x-gap-AL4_project.C_Geometry.M_Left(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds));
+                                        ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = (end_x-gap-AL4_project.C_Geometry.M_Left(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds));
                                     } else {
-                                        ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds.Obj.write).f_Width = AL4_project.C_Sorting.M_Maximum_of_two_values((end_x-gap-AL4_project.C_Geometry.M_Left(((AL4_project.C_Info_control)tmp_oth.Obj).F_Draw_bounds)),10);
+                                        ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = AL4_project.C_Sorting.M_Maximum_of_two_values((end_x-gap-AL4_project.C_Geometry.M_Left(((AL4_project.C_Info_control)child.Obj).F_Draw_bounds)),10);
                                     }
                                 }
                             }
@@ -331,7 +331,7 @@ namespace AL4_project {
             } else if ((((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Height < 10) && (((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count==0)))) {
                 ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj.write).f_Height = 10;
             }
-        } finally {(ctrl).Ref_dec_hard(); (bmp).Ref_dec_hard(); (canv).Ref_dec_hard(); (othr_ctrl).Ref_dec_hard(); (tmp_oth).Ref_dec_hard(); (sz).Ref_dec_hard();}
+        } finally {(ctrl).Ref_dec_hard(); (bmp).Ref_dec_hard(); (canv).Ref_dec_hard(); (othr_ctrl).Ref_dec_hard(); (child).Ref_dec_hard(); (sz).Ref_dec_hard();}
         }
     }
 }
