@@ -27,9 +27,9 @@ namespace AL4_project {
             // When Nested_in is empty, or no column matches, the link stays none as set just
             // above, so an earlier link never survives.
             if (!("".Equals(((AL4_project.C_Info_control)X_Col.Obj).F_Nested_in))) {
-                { int ML_80_i0 = 0; int ML_81_len1 = ((AL4_project.C_Info_control)((AL4_project.C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count; while ((ML_80_i0 < ML_81_len1)) {
+                { int i = 0; int count = ((AL4_project.C_Info_control)((AL4_project.C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count; while ((i < count)) {
                 {
-                    AL4.AL4_object.Object_assign_hard(ref ctrl, ((AL4_project.C_Info_control)((AL4_project.C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(ML_80_i0).Obj);
+                    AL4.AL4_object.Object_assign_hard(ref ctrl, ((AL4_project.C_Info_control)((AL4_project.C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.get_obj(i).Obj);
                     // Each iteration spends one unit of the global activity counter. When it drops
                     // below zero, check_long_operation is called.
                     if (((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter-1) < 0)) {AL4.AL4_system.check_long_operation();}
@@ -50,7 +50,7 @@ namespace AL4_project {
                         }
                     }
                 }
-                ML_80_i0 = ML_80_i0 + 1; }}
+                i = i + 1; }}
             }
             // Children run side by side only when the layout is 3 or 4 and the controls layout is
             // neither 5 nor 6. Every other combination stacks them vertically.
@@ -122,9 +122,9 @@ namespace AL4_project {
             } else {
                 end_x = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Width;
             }
-            { int ML_82_i0 = 0; int ML_83_len1 = ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count; while ((ML_82_i0 < ML_83_len1)) {
+            { int ci = 0; int child_count = ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count; while ((ci < child_count)) {
             {
-                AL4.AL4_object.Object_assign_hard(ref child, ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.get_obj(ML_82_i0).Obj);
+                AL4.AL4_object.Object_assign_hard(ref child, ((AL4_project.C_Info_control)X_Col.Obj).F_Child_.get_obj(ci).Obj);
                 // Same activity accounting as in the nesting scan.
                 if (((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter-1) < 0)) {AL4.AL4_system.check_long_operation();}
                 if ((AL4_project.C_Designer.M_Is_visual(child))) {
@@ -271,7 +271,7 @@ namespace AL4_project {
                         // 200 + 2 = 202, and end_x becomes the column's Bounds width. The index
                         // counts non-visual children too. Clearing anchor_bottom makes the switch
                         // happen only once.
-                        if ((anchor_bottom && ML_82_i0==AL4.AL4_system.Safe_div_int(((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count,2)-1)) {
+                        if ((anchor_bottom && ci==AL4.AL4_system.Safe_div_int(((AL4_project.C_Info_control)X_Col.Obj).F_Child_.Count,2)-1)) {
                             anchor_bottom = false;
                             next_y = gap;
                             next_x = ((end_x)+(AL4.AL4_system.Safe_div(gap,2)));
@@ -280,7 +280,7 @@ namespace AL4_project {
                     }
                 }
             }
-            ML_82_i0 = ML_82_i0 + 1; }}
+            ci = ci + 1; }}
             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj.write).f_Height = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Height,(colH+gap));
             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj.write).f_Width = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Width,(colW+gap));
             // When nothing fixes the size, the column shrinks to exactly content plus gap, even if
