@@ -219,7 +219,7 @@ public virtual void M_load_construct(string X_name) {
     int X_line_nr = 0;
     string X_line = "";
     AL4.DynAStr X_lines = new AL4.DynAStr();
-    int _127_alx0, _127_end0;
+    int ln, end;
     AL4.DynAStr X_lines2 = new AL4.DynAStr();
     string X_line2 = "";
     string X_last_line = "";
@@ -244,10 +244,10 @@ public virtual void M_load_construct(string X_name) {
         // Further lines are collected up to and including the first line ending in ".", which
         // closes the construct. If no line ends that way, collection runs to the end of the
         // source.
-        for (_127_alx0 = X_line_nr + 1, _127_end0 = ((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Count; _127_alx0 < _127_end0; ++_127_alx0)
+        for (ln = X_line_nr + 1, end = ((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.Count; ln < end; ++ln)
         {
             if (--AL4.AL4_system.global_activity_counter < 0) { AL4.AL4_system.check_long_operation(); }
-            X_line = C_Designer.M_remove_ending_comments(((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(_127_alx0));
+            X_line = C_Designer.M_remove_ending_comments(((C_Ide_source)((C_Designer)THIS.hard_link.Obj).F_Ide_source_.Obj).F_Text.get_str(ln));
             X_lines.Add(C_String_functions.M_Trim(X_line));
             if (C_String_functions.M_Ending(X_line, "."))
             {
@@ -280,10 +280,10 @@ public virtual void M_load_construct(string X_name) {
         // Each statement is tested against a fixed order of forms. Set_size, Set_position,
         // Set_column_auto_arrange and Set_column_controls_layout skip the rest of the loop.
         // Keywords that do not match any listed case are ignored without being reported.
-        for (_127_alx0 = 0, _127_end0 = X_lines.Count; _127_alx0 < _127_end0; ++_127_alx0)
+        for (ln = 0, end = X_lines.Count; ln < end; ++ln)
         {
             if (--AL4.AL4_system.global_activity_counter < 0) { AL4.AL4_system.check_long_operation(); }
-            X_line = X_lines.get_str(_127_alx0);
+            X_line = X_lines.get_str(ln);
             if ("".Equals(X_line) || C_String_functions.M_Starting(X_line, "--"))
             {
                 continue;
@@ -352,7 +352,7 @@ public virtual void M_load_construct(string X_name) {
             {
                 if (!((Methods_C_Designer)THIS.Do).M_recognize_new_column(X_line))
                 {
-                    ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                    ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                 }
                 else
                 {
@@ -369,7 +369,7 @@ public virtual void M_load_construct(string X_name) {
                     X_last_line = "";
                     if (!((Methods_C_Designer)THIS.Do).M_recognize_new_control("", AL4.AL4_system.Substring(X_line, AL4.AL4_system.Find_str(X_line, "=") + 1, X_line.Length - 1)))
                     {
-                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                     }
                 }
                 else if (X_line.Contains("=New_"))
@@ -385,7 +385,7 @@ public virtual void M_load_construct(string X_name) {
                     }
                     else if (!((Methods_C_Designer)THIS.Do).M_recognize_new_control(X_control_name, AL4.AL4_system.Substring(X_line, AL4.AL4_system.Find_str(X_line, "=") + 1, X_line.Length - 1)))
                     {
-                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                     }
                 }
                 else if (X_line.Contains("={"))
@@ -400,7 +400,7 @@ public virtual void M_load_construct(string X_name) {
                         X_control_name = ((Methods_C_Designer)THIS.Do).M_exact_control_name(X_last_line, X_line_nr);
                         if (!((Methods_C_Designer)THIS.Do).M_recognize_new_control(X_control_name, AL4.AL4_system.Substring(X_line, AL4.AL4_system.Find_str(X_line, "=") + 1, X_line.Length - 1)))
                         {
-                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                         }
                     }
                 }
@@ -414,21 +414,21 @@ public virtual void M_load_construct(string X_name) {
                     }
                     else
                     {
-                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                     }
                 }
                 else if (!"".Equals(X_last_line) && C_String_functions.M_Starting(X_line, "..."))
                 {
                     if (!((Methods_C_Designer)THIS.Do).M_change_control_option(AL4.AL4_system.Substring(X_line, 3, X_line.Length - 1)))
                     {
-                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                     }
                 }
                 else if (!"".Equals(X_last_line) && C_String_functions.M_Starting(X_line, X_last_line + "."))
                 {
                     if (!((Methods_C_Designer)THIS.Do).M_change_control_option(AL4.AL4_system.Substring(X_line, X_last_line.Length + 1, X_line.Length - 1)))
                     {
-                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                     }
                 }
                 else if (C_String_functions.M_Starting(X_line, "Set_column_height("))
@@ -465,7 +465,7 @@ public virtual void M_load_construct(string X_name) {
                             ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_parent_col.Obj.write).F_Auto_arrange = false;
                             break;
                         default:
-                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                             break;
                         }
                         continue;
@@ -479,7 +479,7 @@ public virtual void M_load_construct(string X_name) {
                         C_String_functions.M_Split(X_parts, X_line, ",");
                         if (X_parts.Count != 3)
                         {
-                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                            ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                         }
                         else
                         {
@@ -533,15 +533,15 @@ public virtual void M_load_construct(string X_name) {
                         // "after_CONSTRUCT." anywhere, "after_CONSTRUCT" as the second-to-last
                         // line, and "." as the last line. Everything else is reported as not
                         // recognized.
-                        if (!"before_CONSTRUCT".Equals(X_line) || _127_alx0 != 1)
+                        if (!"before_CONSTRUCT".Equals(X_line) || ln != 1)
                         {
                             if (!"after_CONSTRUCT.".Equals(X_line))
                             {
-                                if (!"after_CONSTRUCT".Equals(X_line) || _127_alx0 != X_lines.Count - 2)
+                                if (!"after_CONSTRUCT".Equals(X_line) || ln != X_lines.Count - 2)
                                 {
-                                    if (!".".Equals(X_line) || _127_alx0 != X_lines.Count - 1)
+                                    if (!".".Equals(X_line) || ln != X_lines.Count - 1)
                                     {
-                                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(_127_alx0));
+                                        ((C_Designer)THIS.hard_link.Obj.write).F_not_recognized.Add(X_lines2.get_str(ln));
                                     }
                                 }
                             }
