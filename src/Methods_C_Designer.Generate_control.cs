@@ -37,73 +37,73 @@ namespace AL4_project {
                 f_S = C_String_functions.M_Replace_all(C_String_functions.M_Replace_all(((C_Info_control)(X_C.Obj)).F_Alias, ((char)(34)).ToString(), ""), ",", "");
                 f_S = C_Designer.M_Quoted(C_String_functions.M_Trim(f_S));
                 int l7 = -1;
-                string l32_str = ((C_Info_control)(X_C.Obj)).F_Class;
+                string cls = ((C_Info_control)(X_C.Obj)).F_Class;
                 // Appending '\0' gives an empty class name a first character to test, so indexing
                 // never fails. An empty or non-brace name leaves l7 at -1 and falls to the default
                 // branch.
-                char l48 = (l32_str + '\0')[0];
-                if ((l48 == '{')) {
-                    if ((l32_str == "{Separator}")) {
+                char cls_ch = (cls + '\0')[0];
+                if ((cls_ch == '{')) {
+                    if ((cls == "{Separator}")) {
                         l7 = 0;
                     }
-                    else if ((l32_str == "{Button}")) {
+                    else if ((cls == "{Button}")) {
                         l7 = 1;
                     }
-                    else if ((l32_str == "{Checkbox}")) {
+                    else if ((cls == "{Checkbox}")) {
                         l7 = 2;
                     }
-                    else if ((l32_str == "{Combo}")) {
+                    else if ((cls == "{Combo}")) {
                         l7 = 3;
                     }
-                    else if ((l32_str == "{Date_picker}")) {
+                    else if ((cls == "{Date_picker}")) {
                         l7 = 4;
                     }
-                    else if ((l32_str == "{Dialog_dir}")) {
+                    else if ((cls == "{Dialog_dir}")) {
                         l7 = 5;
                     }
-                    else if ((l32_str == "{Dialog_file}")) {
+                    else if ((cls == "{Dialog_file}")) {
                         l7 = 6;
                     }
-                    else if ((l32_str == "{Edit}")) {
+                    else if ((cls == "{Edit}")) {
                         l7 = 7;
                     }
-                    else if ((l32_str == "{Label}")) {
+                    else if ((cls == "{Label}")) {
                         l7 = 8;
                     }
-                    else if ((l32_str == "{Listbox}")) {
+                    else if ((cls == "{Listbox}")) {
                         l7 = 9;
                     }
-                    else if ((l32_str == "{Memo}")) {
+                    else if ((cls == "{Memo}")) {
                         l7 = 10;
                     }
-                    else if ((l32_str == "{OpenGL}")) {
+                    else if ((cls == "{OpenGL}")) {
                         l7 = 11;
                     }
-                    else if ((l32_str == "{Paint_lines}")) {
+                    else if ((cls == "{Paint_lines}")) {
                         l7 = 12;
                     }
-                    else if ((l32_str == "{Paint_table}")) {
+                    else if ((cls == "{Paint_table}")) {
                         l7 = 13;
                     }
-                    else if ((l32_str == "{Paint_tree}")) {
+                    else if ((cls == "{Paint_tree}")) {
                         l7 = 14;
                     }
-                    else if ((l32_str == "{Paint_tabs}")) {
+                    else if ((cls == "{Paint_tabs}")) {
                         l7 = 15;
                     }
-                    else if ((l32_str == "{Paint_turtle}")) {
+                    else if ((cls == "{Paint_turtle}")) {
                         l7 = 16;
                     }
-                    else if ((l32_str == "{Paintbox}")) {
+                    else if ((cls == "{Paintbox}")) {
                         l7 = 17;
                     }
-                    else if ((l32_str == "{Progress}")) {
+                    else if ((cls == "{Progress}")) {
                         l7 = 18;
                     }
-                    else if ((l32_str == "{Timer}")) {
+                    else if ((cls == "{Timer}")) {
                         l7 = 19;
                     }
-                    else if ((l32_str == "{Tray}")) {
+                    else if ((cls == "{Tray}")) {
                         l7 = 20;
                     }
                 }
