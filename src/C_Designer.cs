@@ -3479,16 +3479,16 @@ if ((M_is_num(AX_subopt) )) {
 // M_is_num accepts '_', so Int receives text that may contain underscores.
 AX_result = AX_result | Int(AX_subopt);
 continue;}
-int I_2 = -1;
-string I_2_source = AX_subopt;
-char I_2_char = (I_2_source+'\0')[0];
-if (I_2_char == 'M') { if (I_2_source == "MEMO_NO_HSCROLL") {I_2 = 0; }
-else if (I_2_source == "MEMO_NO_VSCROLL") {I_2 = 1; }
-else if (I_2_source == "MEMO_READ_ONLY") {I_2 = 2; }
-else if (I_2_source == "MEMO_NO_SUGGESTIONS") {I_2 = 3; }
-else if (I_2_source == "MEMO_NO_CARET_ENTER") {I_2 = 4; }
+int opt_code = -1;
+string opt = AX_subopt;
+char opt_ch = (opt+'\0')[0];
+if (opt_ch == 'M') { if (opt == "MEMO_NO_HSCROLL") {opt_code = 0; }
+else if (opt == "MEMO_NO_VSCROLL") {opt_code = 1; }
+else if (opt == "MEMO_READ_ONLY") {opt_code = 2; }
+else if (opt == "MEMO_NO_SUGGESTIONS") {opt_code = 3; }
+else if (opt == "MEMO_NO_CARET_ENTER") {opt_code = 4; }
 }
-switch(I_2){
+switch(opt_code){
 case 0:
 AX_result = AX_result | 2;
 break;
