@@ -4029,61 +4029,61 @@ var A_system = "";
 int AX_i = 0;
 int result = 0;
 A_system = C_String_functions.M_Remove_starting(X_C, "{system_color}.");
-int I_2 = -1;
-string I_2_source = A_system;
-char I_2_char = (I_2_source+'\0')[0];
-if (I_2_char == '\'') { if (I_2_source == "'ACTIVE_CAPTION'") {I_2 = 0; }
-else if (I_2_source == "'ACTIVE_GRADIENT'") {I_2 = 1; }
-else if (I_2_source == "'ACTIVE_BORDER'") {I_2 = 2; }
-else if (I_2_source == "'ACTIVE_TEXT'") {I_2 = 3; }
-else if (I_2_source == "'BUTTON'") {I_2 = 4; }
-else if (I_2_source == "'BUTTON_TEXT'") {I_2 = 5; }
-else if (I_2_source == "'BUTTON_HIGHLIGHT'") {I_2 = 6; }
-else if (I_2_source == "'BUTTON_SHADOW'") {I_2 = 7; }
-else if (I_2_source == "'DESKTOP'") {I_2 = 8; }
-else if (I_2_source == "'GRAY_TEXT'") {I_2 = 9; }
-else if (I_2_source == "'HELP'") {I_2 = 10; }
-else if (I_2_source == "'HELP_TEXT'") {I_2 = 11; }
-else if (I_2_source == "'INACTIVE_CAPTION'") {I_2 = 12; }
-else if (I_2_source == "'INACTIVE_GRADIENT'") {I_2 = 13; }
-else if (I_2_source == "'INACTIVE_BORDER'") {I_2 = 14; }
-else if (I_2_source == "'INACTIVE_TEXT'") {I_2 = 15; }
-else if (I_2_source == "'MENU'") {I_2 = 16; }
-else if (I_2_source == "'MENU_TEXT'") {I_2 = 17; }
-else if (I_2_source == "'MENU_HIGHLIGHT'") {I_2 = 18; }
-else if (I_2_source == "'SCROLLBAR'") {I_2 = 19; }
-else if (I_2_source == "'WINDOW'") {I_2 = 20; }
-else if (I_2_source == "'WINDOW_TEXT'") {I_2 = 21; }
-else if (I_2_source == "'WINDOW_FRAME'") {I_2 = 22; }
+int name_code = -1;
+string name = A_system;
+char name_ch = (name+'\0')[0];
+if (name_ch == '\'') { if (name == "'ACTIVE_CAPTION'") {name_code = 0; }
+else if (name == "'ACTIVE_GRADIENT'") {name_code = 1; }
+else if (name == "'ACTIVE_BORDER'") {name_code = 2; }
+else if (name == "'ACTIVE_TEXT'") {name_code = 3; }
+else if (name == "'BUTTON'") {name_code = 4; }
+else if (name == "'BUTTON_TEXT'") {name_code = 5; }
+else if (name == "'BUTTON_HIGHLIGHT'") {name_code = 6; }
+else if (name == "'BUTTON_SHADOW'") {name_code = 7; }
+else if (name == "'DESKTOP'") {name_code = 8; }
+else if (name == "'GRAY_TEXT'") {name_code = 9; }
+else if (name == "'HELP'") {name_code = 10; }
+else if (name == "'HELP_TEXT'") {name_code = 11; }
+else if (name == "'INACTIVE_CAPTION'") {name_code = 12; }
+else if (name == "'INACTIVE_GRADIENT'") {name_code = 13; }
+else if (name == "'INACTIVE_BORDER'") {name_code = 14; }
+else if (name == "'INACTIVE_TEXT'") {name_code = 15; }
+else if (name == "'MENU'") {name_code = 16; }
+else if (name == "'MENU_TEXT'") {name_code = 17; }
+else if (name == "'MENU_HIGHLIGHT'") {name_code = 18; }
+else if (name == "'SCROLLBAR'") {name_code = 19; }
+else if (name == "'WINDOW'") {name_code = 20; }
+else if (name == "'WINDOW_TEXT'") {name_code = 21; }
+else if (name == "'WINDOW_FRAME'") {name_code = 22; }
 }
-else if (I_2_char == 'W') { if (I_2_source == "WHITE") {I_2 = 23; }  }
-else if (I_2_char == 'B') { if (I_2_source == "BLACK") {I_2 = 24; }
-else if (I_2_source == "BLUE") {I_2 = 37; }
-else if (I_2_source == "BROWN") {I_2 = 41; }
+else if (name_ch == 'W') { if (name == "WHITE") {name_code = 23; }  }
+else if (name_ch == 'B') { if (name == "BLACK") {name_code = 24; }
+else if (name == "BLUE") {name_code = 37; }
+else if (name == "BROWN") {name_code = 41; }
 }
-else if (I_2_char == 'M') { if (I_2_source == "MAROON") {I_2 = 25; }  }
-else if (I_2_char == 'G') { if (I_2_source == "GREEN") {I_2 = 26; }
-else if (I_2_source == "GRAY") {I_2 = 31; }
+else if (name_ch == 'M') { if (name == "MAROON") {name_code = 25; }  }
+else if (name_ch == 'G') { if (name == "GREEN") {name_code = 26; }
+else if (name == "GRAY") {name_code = 31; }
 }
-else if (I_2_char == 'O') { if (I_2_source == "OLIVE") {I_2 = 27; }
-else if (I_2_source == "ORANGE") {I_2 = 43; }
+else if (name_ch == 'O') { if (name == "OLIVE") {name_code = 27; }
+else if (name == "ORANGE") {name_code = 43; }
 }
-else if (I_2_char == 'N') { if (I_2_source == "NAVY") {I_2 = 28; }  }
-else if (I_2_char == 'P') { if (I_2_source == "PURPLE") {I_2 = 29; }  }
-else if (I_2_char == 'T') { if (I_2_source == "TEAL") {I_2 = 30; }  }
-else if (I_2_char == 'D') { if (I_2_source == "DK_GRAY") {I_2 = 32; }
-else if (I_2_source == "DK_BROWN") {I_2 = 42; }
+else if (name_ch == 'N') { if (name == "NAVY") {name_code = 28; }  }
+else if (name_ch == 'P') { if (name == "PURPLE") {name_code = 29; }  }
+else if (name_ch == 'T') { if (name == "TEAL") {name_code = 30; }  }
+else if (name_ch == 'D') { if (name == "DK_GRAY") {name_code = 32; }
+else if (name == "DK_BROWN") {name_code = 42; }
 }
-else if (I_2_char == 'S') { if (I_2_source == "SILVER") {I_2 = 33; }
-else if (I_2_source == "SKY_BLUE") {I_2 = 44; }
+else if (name_ch == 'S') { if (name == "SILVER") {name_code = 33; }
+else if (name == "SKY_BLUE") {name_code = 44; }
 }
-else if (I_2_char == 'R') { if (I_2_source == "RED") {I_2 = 34; }  }
-else if (I_2_char == 'L') { if (I_2_source == "LIME") {I_2 = 35; }  }
-else if (I_2_char == 'Y') { if (I_2_source == "YELLOW") {I_2 = 36; }  }
-else if (I_2_char == 'F') { if (I_2_source == "FUCHSIA") {I_2 = 38; }  }
-else if (I_2_char == 'A') { if (I_2_source == "AQUA") {I_2 = 39; }  }
-else if (I_2_char == 'C') { if (I_2_source == "CYAN") {I_2 = 40; }  }
-switch(I_2){
+else if (name_ch == 'R') { if (name == "RED") {name_code = 34; }  }
+else if (name_ch == 'L') { if (name == "LIME") {name_code = 35; }  }
+else if (name_ch == 'Y') { if (name == "YELLOW") {name_code = 36; }  }
+else if (name_ch == 'F') { if (name == "FUCHSIA") {name_code = 38; }  }
+else if (name_ch == 'A') { if (name == "AQUA") {name_code = 39; }  }
+else if (name_ch == 'C') { if (name == "CYAN") {name_code = 40; }  }
+switch(name_code){
 case 0:
 result = C_Canvas.M_System_color(0);
 break;
