@@ -3212,7 +3212,7 @@ return result;}
 public static   bool M_has_colors(Ref_obj X_Item)
 {
 bool result = false;
-if (((X_Item.Obj as C_Info_control)).F_Kind != 2) {
+if (((X_Item.Obj as C_Info_control)).F_Kind != C_Designer.E_ctrl_kind.Kind_own_control) {
 return result;}
 int I_1 = -1;
 string I_1_source = ((X_Item.Obj as C_Info_control)).F_Class;

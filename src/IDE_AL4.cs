@@ -23,7 +23,7 @@ Ref_obj Parent = C_Info_control.NoneObj_C_Info_control.hard_link;
 try
 {{
     // if X_Contr~.F_Kind <> 2: return X_Contr
-    if (((C_Info_control)X_Contr.Obj).F_Kind != 2) { AL4.AL4_object.Object_assign_hard(ref Result, X_Contr.Obj); return Result; }
+    if (((C_Info_control)X_Contr.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_own_control) { AL4.AL4_object.Object_assign_hard(ref Result, X_Contr.Obj); return Result; }
     int i = 0;
     int Count_16 = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.Count;
     int i_168 = 0;
@@ -348,7 +348,7 @@ try
       // case "TYPE"
       case "TYPE":
       // Result := F_current~.F_Kind <> 2
-      Result = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 2;
+      Result = ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_own_control;
       // break
       break;
       // case "DUPLICATE"

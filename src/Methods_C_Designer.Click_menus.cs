@@ -149,7 +149,7 @@ namespace AL4_project {
         + C_Menu.M_Disabled(C_Menu.M_Item("E_DUPLICATE",AL4_system.Localize_str[99+C_Designer.First_localize_item]),AL4_system.Is_none(THIS.F_current))
 
         + C_Menu.M_Hotkey(C_Menu.M_Disabled(C_Menu.M_Item("E_DELETE",AL4_system.Localize_str[100+C_Designer.First_localize_item]),AL4_system.Is_none(THIS.F_current) ||
-        ((C_Info_control)THIS.F_current.Obj).F_Kind==0),"ALT+DELETE")
+        ((C_Info_control)THIS.F_current.Obj).F_Kind==C_Designer.E_ctrl_kind.Kind_form),"ALT+DELETE")
 
 
         + C_Menu.M_Hotkey(C_Menu.M_Disabled(C_Menu.M_Item("E_RESTORE",AL4_system.Localize_str[101+C_Designer.First_localize_item]),(THIS.F_deleted.Count==0)),""));

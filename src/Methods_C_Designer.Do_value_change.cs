@@ -384,7 +384,7 @@ namespace AL4_project
                             // Type changes apply only to controls of kind 2. For other kinds the
                             // method returns before rebuilding, and the finally block restores the
                             // level.
-                            if (  ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) != (2))  )
+                            if (  ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) != (C_Designer.E_ctrl_kind.Kind_own_control))  )
                             {
                                 return;
                             }
@@ -443,7 +443,7 @@ namespace AL4_project
                         {
                             // The splitter flag applies only to kind 1 controls. Other kinds
                             // return without any change.
-                            if (  ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) != (1))  )
+                            if (  ((((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) != (C_Designer.E_ctrl_kind.Kind_vertical))  )
                             {
                                 return;
                             }

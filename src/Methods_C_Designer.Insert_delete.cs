@@ -110,7 +110,7 @@ try {
    X_I = ((C_Info_control) X_C.Obj).F_Child_.IndexOf(X_T);
    // When the current item is itself the column, the new control is placed at the top of that
    // column.
-   if (X_C.Obj == X_T.Obj && ((C_Info_control) X_T.Obj).F_Kind == 1) {
+   if (X_C.Obj == X_T.Obj && ((C_Info_control) X_T.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_vertical) {
      ((C_Info_control) X_C.Obj).F_Child_.Insert(0, X_Ni);
    }
    else {
@@ -140,7 +140,7 @@ try {
    AL4_object.Object_assign_hard(ref ((C_Designer) THIS.hard_link.Obj.write).F_current, X_Ni.Obj);
    // Only controls touch the source: first the import is ensured, then the declaration line is
    // added.
-   if (((C_Info_control) X_Ni.Obj).F_Kind == 2) {
+   if (((C_Info_control) X_Ni.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_own_control) {
      THIS.Do.M_provide_import(((C_Info_control) X_Ni.Obj).F_Class);
      THIS.Do.M_insert_control_decl(X_Ni);
    }
@@ -297,7 +297,7 @@ try {
        if (((C_Info_control) X_Del.Obj).F_Group_del == X_N) {
          ((C_Designer) THIS.hard_link.Obj.write).F_selection.Add(X_Del);
          // A restored column goes back at form level, after the column of the current item.
-         if (((C_Info_control) X_Del.Obj).F_Kind == 1) {
+         if (((C_Info_control) X_Del.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_vertical) {
            AL4_object.Object_assign_hard(ref X_Cit, X_Del.Obj);
            AL4_object.Object_assign_hard(ref X_Ci, ((C_Designer) THIS.hard_link.Obj).F_current.Obj);
            switch (((C_Info_control) X_Ci.Obj).F_Kind) {
@@ -332,7 +332,7 @@ try {
            AL4_object.Object_assign_hard(ref X_Ci, ((C_Designer) THIS.hard_link.Obj).F_current.Obj);
            AL4_object.Object_assign_hard(ref X_Cit, THIS.Do.M_parent_column(X_Ci).Obj);
            X_I = ((C_Info_control) X_Cit.Obj).F_Child_.IndexOf(X_Ci);
-           if (X_Cit.Obj == X_Ci.Obj && ((C_Info_control) X_Ci.Obj).F_Kind == 1) {
+           if (X_Cit.Obj == X_Ci.Obj && ((C_Info_control) X_Ci.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_vertical) {
              ((C_Info_control) X_Cit.Obj).F_Child_.Insert(0, X_Ni);
            }
            else {
@@ -358,7 +358,7 @@ try {
              }
            }
            AL4_object.Object_assign_hard(ref ((C_Designer) THIS.hard_link.Obj.write).F_current, X_Ni.Obj);
-           if (((C_Info_control) X_Ni.Obj).F_Kind == 2) {
+           if (((C_Info_control) X_Ni.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_own_control) {
              THIS.Do.M_provide_import(((C_Info_control) X_Ni.Obj).F_Class);
              THIS.Do.M_insert_control_decl(X_Ni);
            }
@@ -427,7 +427,7 @@ try {
    // M_delete_control_column
  { // {check not none current, not form_}
  // Nothing is deleted when there is no current item or when the form itself is current.
- if (AL4_system.Is_none(((C_Designer) THIS.hard_link.Obj).F_current) || (((C_Info_control) ((C_Designer) THIS.hard_link.Obj).F_current.Obj).F_Kind == 0)) {
+ if (AL4_system.Is_none(((C_Designer) THIS.hard_link.Obj).F_current) || (((C_Info_control) ((C_Designer) THIS.hard_link.Obj).F_current.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_form)) {
    //_return_ 
    return;
  }

@@ -116,7 +116,7 @@ public partial class Methods_C_Designer:Methods_C_Form
         } for(int item_index = 0, item_count = ((C_Designer)this.hard_link.Obj).F_All_items.Count; item_index < item_count; ++item_index){
           AL4_object.Object_assign_hard(ref packet_hard,((C_Designer)this.hard_link.Obj).F_All_items.get_obj(item_index).Obj);
           if(--AL4_system.global_activity_counter<0) AL4_system.check_long_operation();
-          if(!"".Equals((((C_Info_control)packet_hard.Obj).F_Alias)) && ((C_Info_control)packet_hard.Obj).F_Kind==2) if(!AL4_system.ArrayContains(new string[]{"{Dialog_file}", "{Dialog_dir}"}, ((C_Info_control)packet_hard.Obj).F_Class)) params_hard.Add(packet_hard);
+          if(!"".Equals((((C_Info_control)packet_hard.Obj).F_Alias)) && ((C_Info_control)packet_hard.Obj).F_Kind==C_Designer.E_ctrl_kind.Kind_own_control) if(!AL4_system.ArrayContains(new string[]{"{Dialog_file}", "{Dialog_dir}"}, ((C_Info_control)packet_hard.Obj).F_Class)) params_hard.Add(packet_hard);
         }
         // A positive position means a handler for this event already exists, so the caret jumps to
         // it instead of generating a new one.

@@ -131,7 +131,7 @@ public override void M_mouse_down() {
               // control must already be selected, or the selection must be empty and the control's
               // F_Kind must be 2.
               if (!(((C_Form.St_key_info)((C_Designer)THIS.hard_link.Obj).F_Key.Obj).f_Shift)&&THIS.Do.M_mouse_button()==1) {
-                if ((((C_Designer)THIS.hard_link.Obj).F_selection.Contains(V_ii))||(((C_Designer)THIS.hard_link.Obj).F_selection.Count==0)&&((C_Info_control)V_ii.Obj).F_Kind==2) {
+                if ((((C_Designer)THIS.hard_link.Obj).F_selection.Contains(V_ii))||(((C_Designer)THIS.hard_link.Obj).F_selection.Count==0)&&((C_Info_control)V_ii.Obj).F_Kind==C_Designer.E_ctrl_kind.Kind_own_control) {
                   // The position is cloned so that later changes to V_show_pos do not move the
                   // stored drag origin.
                   AL4_object.Object_assign_hard(ref ((C_Designer)THIS.hard_link.Obj.write).F_down_pos, ((Structure_any)V_show_pos.Obj).Clone().Obj);
@@ -448,7 +448,7 @@ public virtual void M_fullfill_selection(bool X_append_curr) {
       // IndexOf returns the first occurrence. A smaller index means this entry is a later
       // duplicate. Entries whose F_Kind is not 2 are dropped too. For example, with [A, B, A] the
       // loop at index 2 finds IndexOf(A)=0 and deletes that copy.
-      if (((C_Designer)THIS.hard_link.Obj).F_selection.IndexOf(V_i)<index_89||((C_Info_control)V_i.Obj).F_Kind!=2) {
+      if (((C_Designer)THIS.hard_link.Obj).F_selection.IndexOf(V_i)<index_89||((C_Info_control)V_i.Obj).F_Kind!=C_Designer.E_ctrl_kind.Kind_own_control) {
         // This flag is reused to mean "the selection changed", so a removal also refreshes the
         // count label.
         V_added = true;

@@ -234,21 +234,21 @@ namespace AL4_project {
                 case "UNKNOWN_CONSTRUCTOR": case_index = 31; break;
             }
             switch(case_index) {
-                case 0: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind == 1);
-                case 1: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 1);
+                case 0: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_vertical);
+                case 1: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_vertical);
                 // The coordinate fields are shown only while the custom position box is checked.
                 case 2: return (! ((C_Checkbox)((C_Designer)THIS.hard_link.Obj).F_Custom_position.Obj).Do.M_Checked());
-                case 3: return (! ((C_Checkbox)((C_Designer)THIS.hard_link.Obj).F_Custom_position.Obj).Do.M_Checked() || ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 0);
+                case 3: return (! ((C_Checkbox)((C_Designer)THIS.hard_link.Obj).F_Custom_position.Obj).Do.M_Checked() || ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_form);
                 // The size fields are hidden only while the size is not custom, the stored bounds
                 // are near zero width and height, and the custom size box is unchecked.
                 case 4: return ((! ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Custom_size && C_Mathematics.M_Near(((C_Geometry.St_rect)((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Bounds.Obj).f_Width,0d) && C_Mathematics.M_Near(((C_Geometry.St_rect)((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Bounds.Obj).f_Height,0d)) && ! ((C_Checkbox)((C_Designer)THIS.hard_link.Obj).F_Custom_size.Obj).Do.M_Checked());
-                case 5: return (! ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Custom_size || ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 0);
-                case 6: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 1);
+                case 5: return (! ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Custom_size || ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_form);
+                case 6: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_vertical);
                 case 7: return (! "{Paint_turtle}".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 // These options are hidden for non-visual components and for the form itself.
                 case 8: return (AL4.AL4_system.ArrayContains(new string[] {"{Dialog_file}","{Dialog_dir}","{Timer}","{Tray}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class) || object.ReferenceEquals(((C_Designer)THIS.hard_link.Obj).F_current.Obj, ((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj));
                 case 9: return AL4.AL4_system.ArrayContains(new string[] {"{Dialog_file}","{Dialog_dir}","{Timer}","{Tray}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class);
-                case 10: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 1);
+                case 10: return (((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_vertical);
                 case 11: return (! "{Button}".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 12: return (! "{Edit}".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 13: return (! AL4.AL4_system.ArrayContains(new string[] {"{Edit}","{Label}","{Button}","{Memo}","{Listbox}","{Combo}","{Checkbox}","{Paint_turtle}","{Tray}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
@@ -262,7 +262,7 @@ namespace AL4_project {
                 case 21: return (! AL4.AL4_system.ArrayContains(new string[] {"{Paint_lines}","{Paint_table}","{Paint_tree}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 22: return (! AL4.AL4_system.ArrayContains(new string[] {"{Paint_lines}","{Paintbox}","{Memo}","{Listbox}","{Paint_table}","{Paint_tree}","{Combo}","{Edit}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 23: return (! AL4.AL4_system.ArrayContains(new string[] {"{Memo}","{Edit}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
-                case 24: return (! AL4.AL4_system.ArrayContains(new string[] {"{Dialog_dir}","{Dialog_file}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class) && ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != 0);
+                case 24: return (! AL4.AL4_system.ArrayContains(new string[] {"{Dialog_dir}","{Dialog_file}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class) && ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind != C_Designer.E_ctrl_kind.Kind_form);
                 case 25: return (! "{Dialog_file}".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 26: return (! AL4.AL4_system.ArrayContains(new string[] {"{Timer}","{Tray}"},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 case 27: return (! "{Timer}".Equals(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
@@ -271,7 +271,7 @@ namespace AL4_project {
                 case 30: return ((! ((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Custom_font || object.ReferenceEquals(((C_Designer)THIS.hard_link.Obj).F_current.Obj, ((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj)));
                 // The unknown constructor field is shown only for a control whose kind is not 0 or
                 // 1 and whose class is not a known class.
-                case 31: return (AL4.AL4_system.ArrayContains(new byte[] {0,1},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) || C_Designer.M_is_known_class(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
+                case 31: return (AL4.AL4_system.ArrayContains(new byte[] {C_Designer.E_ctrl_kind.Kind_form,C_Designer.E_ctrl_kind.Kind_vertical},((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Kind) || C_Designer.M_is_known_class(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_current.Obj).F_Class));
                 // Any alias not in the groups above stays visible.
                 default: return false;
             }

@@ -520,19 +520,19 @@ public partial class Methods_C_Designer : Methods_C_Form
       }
       X_ndx_str = ((C_Combo)(object)THIS.F_Selector.Obj).Do.M_Item(X_ndx);
       // Kind 0 is the form, which is always entry 0. A "none" current also selects the form.
-      if ((((C_Info_control)(object)THIS.F_current.Obj).F_Kind == 0 && X_ndx == 0) || AL4_system.Is_none(THIS.F_current))
+      if ((((C_Info_control)(object)THIS.F_current.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_form && X_ndx == 0) || AL4_system.Is_none(THIS.F_current))
       {
         ((C_Combo)(object)THIS.F_Selector.Obj).Do.M_Select(0);
         break;
       }
       // Kind 1 is a column, matched by its full display text.
-      if (((C_Info_control)(object)THIS.F_current.Obj).F_Kind == 1 && (C_Designer.M_L_column() + (": " + ((C_Info_control)(object)THIS.F_current.Obj).F_Alias)).Equals(X_ndx_str))
+      if (((C_Info_control)(object)THIS.F_current.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_vertical && (C_Designer.M_L_column() + (": " + ((C_Info_control)(object)THIS.F_current.Obj).F_Alias)).Equals(X_ndx_str))
       {
         ((C_Combo)(object)THIS.F_Selector.Obj).Do.M_Select(X_ndx);
         break;
       }
       // Kind 2 is a control, matched by the "[alias]" ending.
-      if (((C_Info_control)(object)THIS.F_current.Obj).F_Kind == 2 && C_String_functions.M_Ending(X_ndx_str, ("[" + ((C_Info_control)(object)THIS.F_current.Obj).F_Alias) + "]"))
+      if (((C_Info_control)(object)THIS.F_current.Obj).F_Kind == C_Designer.E_ctrl_kind.Kind_own_control && C_String_functions.M_Ending(X_ndx_str, ("[" + ((C_Info_control)(object)THIS.F_current.Obj).F_Alias) + "]"))
       {
         ((C_Combo)(object)THIS.F_Selector.Obj).Do.M_Select(X_ndx);
         break;
