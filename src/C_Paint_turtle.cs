@@ -1925,7 +1925,7 @@ public static void M_Paint_turtle(AL4.Ref_obj X_C, AL4.Ref_obj X_Data, string X_
 {
 int V1_old_color = 0;
 int V2_old_back = 0;
-AL4.Ref_obj V3_tData = AL4_project.C_Paint_turtle.St_turtle_data.New();
+AL4.Ref_obj data = AL4_project.C_Paint_turtle.St_turtle_data.New();
 AL4.DynAObjHard V4_one_call = new AL4.DynAObjHard(AL4_project.C_Paint_turtle.St_turtle_data.NoneObj_St_turtle_data.hard_link);
 AL4.Ref_obj V5_border1 = C_Geometry.St_rect.New();
 AL4.Ref_obj V6_border2 = C_Geometry.St_rect.New();
@@ -1944,17 +1944,17 @@ AL4.Ref_obj V19_r5 = C_Geometry.St_rect.New();
 try {
 V1_old_color = ((AL4_project.C_Canvas)X_C.Obj).F_Foreground;
 V2_old_back = ((AL4_project.C_Canvas)X_C.Obj).F_Background;
-AL4.AL4_object.Object_assign_hard(ref V3_tData, ((AL4.Structure_any)X_Data.Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.Obj).Clone().Obj);
 V4_one_call.Delete_range(0, int.MaxValue);
-((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj.write).f_Fill_pass = true;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Fill_pass = true;
 // The fill pass is skipped only when the control is disabled and the disabled fill colour has a
 // zero alpha byte, which is the top byte of the ARGB value. With the default Fill_disabled of 0, a
 // disabled control shows no fills.
-if ((((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Fill_disabled & -16777216) != 0 || ((AL4_project.C_Paint_turtle.St_turtle_data)X_Data.Obj).f_Disabled == false) {
+if ((((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_disabled & -16777216) != 0 || ((AL4_project.C_Paint_turtle.St_turtle_data)X_Data.Obj).f_Disabled == false) {
 if (((AL4_project.C_Paint_turtle.St_turtle_data)X_Data.Obj).f_Disabled) {
-((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj.write).f_Fill = ((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Fill_disabled;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Fill = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_disabled;
 }
-V4_one_call.Add(((AL4.Structure_any)V3_tData.Obj).Clone());
+V4_one_call.Add(((AL4.Structure_any)data.Obj).Clone());
 // Any "C" or "A" anywhere in the string switches every move to exact trigonometric steps, not only
 // the moves after that letter.
 AL4_project.C_Paint_turtle.M_turtle_commands(X_C, V4_one_call, X_Seq, X_Seq.Contains("C") || X_Seq.Contains("A"));
@@ -1962,8 +1962,8 @@ AL4_project.C_Paint_turtle.M_turtle_commands(X_C, V4_one_call, X_Seq, X_Seq.Cont
 V4_one_call.Clear();
 // The line pass starts again from the original data, so it does not inherit the position or
 // heading where the fill pass ended.
-AL4.AL4_object.Object_assign_hard(ref V3_tData, ((AL4.Structure_any)X_Data.Obj).Clone().Obj);
-((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj.write).f_Fill_pass = false;
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.Obj).Clone().Obj);
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Fill_pass = false;
 V4_one_call.Add(((AL4.Structure_any)X_Data.Obj).Clone());
 int SW_29 = ((AL4_project.C_Canvas)X_C.Obj).F_Foreground;
 try {
@@ -1977,16 +1977,16 @@ else {
 }
 AL4_project.C_Paint_turtle.M_turtle_commands(X_C, V4_one_call, X_Seq, X_Seq.Contains("C") || X_Seq.Contains("A"));
 // Border values follow Names_E_border: 0 none, 1 flat, 2 raised, 3 sunken.
-switch (((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Border) {
+switch (((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Border) {
 case 0 :
 break;
 case 1 :
 // Flat: a single outline in the canvas's original foreground colour. The width and height are
 // reduced by 1 so the right and bottom edges stay inside f_Dest.
 AL4.AL4_object.Object_assign_hard(ref V5_border1, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V5_border1.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
-((C_Geometry.St_rect)V5_border1.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 1;
-((C_Geometry.St_rect)V5_border1.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 1;
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V5_border1.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
+((C_Geometry.St_rect)V5_border1.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 1;
+((C_Geometry.St_rect)V5_border1.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 1;
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Foreground = V1_old_color;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V5_border1);
 break;
@@ -2001,14 +2001,14 @@ int SW_31 = ((AL4_project.C_Canvas)X_C.Obj).F_Background;
 try {
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Background = ((AL4_project.C_Canvas)X_C.Obj).F_Foreground;
 AL4.AL4_object.Object_assign_hard(ref V5_border1, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V5_border1.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
-((C_Geometry.St_rect)V5_border1.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width;
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V5_border1.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
+((C_Geometry.St_rect)V5_border1.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width;
 ((C_Geometry.St_rect)V5_border1.Obj.write).f_Height = 1;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V5_border1);
 AL4.AL4_object.Object_assign_hard(ref V6_border2, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V6_border2.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V6_border2.Obj.write).f_Loc, ((AL4.Structure_any)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).Clone().Obj);
 ((C_Geometry.St_rect)V6_border2.Obj.write).f_Width = 1;
-((C_Geometry.St_rect)V6_border2.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height;
+((C_Geometry.St_rect)V6_border2.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V6_border2);
 }
 finally {
@@ -2019,14 +2019,14 @@ int SW_32 = ((AL4_project.C_Canvas)X_C.Obj).F_Background;
 try {
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Background = ((AL4_project.C_Canvas)X_C.Obj).F_Foreground;
 AL4.AL4_object.Object_assign_hard(ref V7_r3, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V7_r3.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, 0, ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 1).Obj);
-((C_Geometry.St_rect)V7_r3.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width;
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V7_r3.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, 0, ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 1).Obj);
+((C_Geometry.St_rect)V7_r3.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width;
 ((C_Geometry.St_rect)V7_r3.Obj.write).f_Height = 1;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V7_r3);
 AL4.AL4_object.Object_assign_hard(ref V8_r4, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V8_r4.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 1, 1).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V8_r4.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 1, 1).Obj);
 ((C_Geometry.St_rect)V8_r4.Obj.write).f_Width = 1;
-((C_Geometry.St_rect)V8_r4.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 1;
+((C_Geometry.St_rect)V8_r4.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 1;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V8_r4);
 }
 finally {
@@ -2038,9 +2038,9 @@ byte SW_33 = ((AL4_project.C_Canvas)X_C.Obj).F_Brush;
 try {
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Brush = 1;
 AL4.AL4_object.Object_assign_hard(ref V9_r4, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V9_r4.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, 1, 1).Obj);
-((C_Geometry.St_rect)V9_r4.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 2;
-((C_Geometry.St_rect)V9_r4.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 2;
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V9_r4.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, 1, 1).Obj);
+((C_Geometry.St_rect)V9_r4.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 2;
+((C_Geometry.St_rect)V9_r4.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 2;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V9_r4);
 }
 finally {
@@ -2052,18 +2052,18 @@ break;
 // bottom and right. This is the mirror image of the raised style.
 case 3 :
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Foreground = V1_old_color;
-AL4.AL4_object.Object_assign_hard(ref V10_r5, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, 2, 2).Obj);
-AL4.AL4_object.Object_assign_hard(ref V11_p1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 4, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + 2).Obj);
+AL4.AL4_object.Object_assign_hard(ref V10_r5, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, 2, 2).Obj);
+AL4.AL4_object.Object_assign_hard(ref V11_p1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 4, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + 2).Obj);
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Line(V10_r5, V11_p1);
-AL4.AL4_object.Object_assign_hard(ref V12_p2, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, 2, 2).Obj);
-AL4.AL4_object.Object_assign_hard(ref V13_p3, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + 2, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 4).Obj);
+AL4.AL4_object.Object_assign_hard(ref V12_p2, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, 2, 2).Obj);
+AL4.AL4_object.Object_assign_hard(ref V13_p3, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + 2, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 4).Obj);
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Line(V12_p2, V13_p3);
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Foreground = C_Canvas.M_Mix(V2_old_back, -1);
-AL4.AL4_object.Object_assign_hard(ref V14_p4, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 1).Obj);
-AL4.AL4_object.Object_assign_hard(ref V15_dest1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 1).Obj);
+AL4.AL4_object.Object_assign_hard(ref V14_p4, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 1).Obj);
+AL4.AL4_object.Object_assign_hard(ref V15_dest1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 1).Obj);
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Line(V14_p4, V15_dest1);
-AL4.AL4_object.Object_assign_hard(ref V16_dest2, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height).Obj);
-AL4.AL4_object.Object_assign_hard(ref V17_src1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + 1).Obj);
+AL4.AL4_object.Object_assign_hard(ref V16_dest2, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height).Obj);
+AL4.AL4_object.Object_assign_hard(ref V17_src1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 1, ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + 1).Obj);
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Line(V16_dest2, V17_src1);
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Foreground = C_Canvas.M_Mix(V1_old_color, -16777216);
 {
@@ -2071,9 +2071,9 @@ byte SW_34 = ((AL4_project.C_Canvas)X_C.Obj).F_Brush;
 try {
 ((AL4_project.C_Canvas)X_C.Obj.write).F_Brush = 1;
 AL4.AL4_object.Object_assign_hard(ref V19_r5, C_Geometry.St_rect.New().Obj);
-AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V19_r5.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Loc, 1, 1).Obj);
-((C_Geometry.St_rect)V19_r5.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Width - 2;
-((C_Geometry.St_rect)V19_r5.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V3_tData.Obj).f_Dest.Obj).f_Height - 2;
+AL4.AL4_object.Object_assign_hard(ref ((C_Geometry.St_rect)V19_r5.Obj.write).f_Loc, C_Geometry.M_Offset_pt(((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc, 1, 1).Obj);
+((C_Geometry.St_rect)V19_r5.Obj.write).f_Width = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width - 2;
+((C_Geometry.St_rect)V19_r5.Obj.write).f_Height = ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height - 2;
 ((AL4_project.C_Canvas)X_C.Obj).Do.M_Rect(V19_r5);
 }
 finally {
@@ -2101,7 +2101,7 @@ throw;
 return;
 }
 finally {
-V3_tData.Ref_dec_hard();
+data.Ref_dec_hard();
 V4_one_call.Clear();
 V5_border1.Ref_dec_hard();
 V6_border2.Ref_dec_hard();
@@ -2136,7 +2136,7 @@ AL4.AL4_system.Recursion_counter++;
 int V1_i = 0;
 bool V2_skip = false;
 bool V3_enabled = false;
-AL4.Ref_obj V4_t = AL4_project.C_Paint_turtle.St_turtle_data.New();
+AL4.Ref_obj data = AL4_project.C_Paint_turtle.St_turtle_data.New();
 int V5_i = 0;
 int V6_d = 0;
 int V7_x = 0;
@@ -2147,7 +2147,7 @@ try {
 V1_i = 0;
 V2_skip = false;
 V3_enabled = false;
-AL4.AL4_object.Object_assign_hard(ref V4_t, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
 V5_i = 0;
 V6_d = X_S.Length;
 V6_d = V6_d-1;
@@ -2274,29 +2274,29 @@ SW_21 = 12;
 }
 switch (SW_21) {
 case 0 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle + 45, 360);
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle + 45, 360);
 break;
 case 1 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle - 45 + 360, 360);
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle - 45 + 360, 360);
 break;
 case 2 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle + 180, 360);
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = AL4.AL4_system.Safe_rest(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle + 180, 360);
 break;
 case 3 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Pen = true;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Pen = true;
 break;
 case 4 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Pen = false;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Pen = false;
 break;
 case 5 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_X_sav = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_X;
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Y_sav = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Y;
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Save_dir = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_X_sav = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Y_sav = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Save_dir = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle;
 break;
 case 6 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_X = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_X_sav;
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Y = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Y_sav;
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Save_dir;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_X = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X_sav;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Y = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y_sav;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Save_dir;
 break;
 case 7 :
 // Digits build a decimal count one character at a time, for example "1" then "2" gives 1*10+2 =
@@ -2306,17 +2306,17 @@ V1_i = V1_i * 10 + AL4_project.C_String_functions.M_Ord(AL4.AL4_system.Single_sy
 if ("0123456789".Contains(AL4.AL4_system.Single_symbol(X_S, V8_n + 1))) {
 }
 else if ("C".Equals(AL4.AL4_system.Single_symbol(X_S, V8_n + 1))) {
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle + V1_i;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle + V1_i;
 V1_i = 0;
 }
 else if ("A".Equals(AL4.AL4_system.Single_symbol(X_S, V8_n + 1))) {
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Angle - V1_i;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Angle = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle - V1_i;
 V1_i = 0;
 }
 else if (V2_skip == false) {
-X_Data.set_obj(0, ((AL4.Structure_any)V4_t.Obj).Clone());
+X_Data.set_obj(0, ((AL4.Structure_any)data.Obj).Clone());
 AL4_project.C_Paint_turtle.M_move_turtle(X_C, X_Data, V1_i, X_New_style);
-AL4.AL4_object.Object_assign_hard(ref V4_t, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
 V1_i = 0;
 }
 else {
@@ -2325,7 +2325,7 @@ else {
 // "(R10)3" runs the body three times in all.
 V5_i = AL4_project.C_String_functions.M_Find_last(AL4.AL4_system.Substring(X_S, 0, V8_n - 1), ")");
 V6_d = AL4_project.C_Paint_turtle.M_find_start_pos(X_S, V5_i);
-X_Data.set_obj(0, ((AL4.Structure_any)V4_t.Obj).Clone());
+X_Data.set_obj(0, ((AL4.Structure_any)data.Obj).Clone());
 V7_x = 1;
 // A count of 0 or 1 makes this loop run zero times.
 V9_fin = V1_i - 1;
@@ -2338,7 +2338,7 @@ AL4_project.C_Paint_turtle.M_turtle_commands(X_C, X_Data, AL4.AL4_system.Substri
 }
 // The repeats changed slot 0, so the local turtle has to be reloaded from it before parsing
 // continues. Without this, the repeated movement would be lost.
-AL4.AL4_object.Object_assign_hard(ref V4_t, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
 V2_skip = false;
 V1_i = 0;
 }
@@ -2354,20 +2354,20 @@ case 10 :
 V2_skip = true;
 break;
 case 11 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Do_fill = true;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Do_fill = true;
 // The fill anchor is kept in the same percentage coordinates as the turtle. Each later move in the
 // fill pass draws a triangle from this anchor.
-AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Fill_from, C_Geometry.M_Pt(((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_X, ((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj).f_Y).Obj);
+AL4.AL4_object.Object_assign_hard(ref ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Fill_from, C_Geometry.M_Pt(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X, ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y).Obj);
 break;
 case 12 :
-((AL4_project.C_Paint_turtle.St_turtle_data)V4_t.Obj.write).f_Do_fill = false;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Do_fill = false;
 break;
 }
 }
 }
 // The final turtle state is published so that a caller running a repeat continues from the point
 // this pass ended.
-X_Data.set_obj(0, ((AL4.Structure_any)V4_t.Obj).Clone());
+X_Data.set_obj(0, ((AL4.Structure_any)data.Obj).Clone());
 }
 catch (TooDeepRecursionException V11_dex) {
 // A depth overflow is reported, and it is rethrown only while nested calls remain. The outermost
@@ -2382,7 +2382,7 @@ finally {
 // This runs on every exit path so the recursion depth stays balanced even when an exception
 // propagates.
 AL4.AL4_system.Recursion_counter--;
-V4_t.Ref_dec_hard();
+data.Ref_dec_hard();
 }
 }
 /// <summary>
@@ -2467,7 +2467,7 @@ return V6_Result;
 public static void M_move_turtle(AL4.Ref_obj X_Canvas, AL4.ArrayObjHard X_Data, int X_N, bool X_New_style)
 {
 System.Collections.Generic.List<AL4.ArrayAny> _Temps_A = AL4.ArrayAny.allocate_list_temps();
-AL4.Ref_obj V1_tData = AL4_project.C_Paint_turtle.St_turtle_data.New();
+AL4.Ref_obj data = AL4_project.C_Paint_turtle.St_turtle_data.New();
 double V2_x = 0;
 double V3_y = 0;
 AL4.DynAObjHard V4_pts = new AL4.DynAObjHard(C_Geometry.St_point.NoneObj_St_point.hard_link);
@@ -2477,45 +2477,45 @@ AL4.Ref_obj V7_p3 = C_Geometry.St_point.New();
 AL4.Ref_obj V8_p4 = C_Geometry.St_point.New();
 AL4.Ref_obj V9_p5 = C_Geometry.St_point.New();
 try {
-AL4.AL4_object.Object_assign_hard(ref V1_tData, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
+AL4.AL4_object.Object_assign_hard(ref data, ((AL4.Structure_any)X_Data.get_obj(0).Obj).Clone().Obj);
 if (X_New_style) {
-V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_X + M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle) * X_N;
-V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Y + M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle) * X_N;
+V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X + M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle) * X_N;
+V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y + M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle) * X_N;
 }
 else {
 // Old style moves along each axis by the sign of the direction only. So a 45 degree move of 10
 // shifts both x and y by 10, not by about 7.07, and diagonal strokes come out longer than straight
 // ones. M_Near suppresses the tiny cosine left at 90 and 270 degrees.
-if (C_Mathematics.M_Near(M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle), 0)) {
-V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_X;
+if (C_Mathematics.M_Near(M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle), 0)) {
+V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X;
 }
 else {
-V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_X + C_Mathematics.M_Sign_of_number(M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle)) * X_N;
+V2_x = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X + C_Mathematics.M_Sign_of_number(M_x_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle)) * X_N;
 }
-if (C_Mathematics.M_Near(M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle), 0)) {
-V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Y;
+if (C_Mathematics.M_Near(M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle), 0)) {
+V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y;
 }
 else {
-V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Y + C_Mathematics.M_Sign_of_number(M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Angle)) * X_N;
+V3_y = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y + C_Mathematics.M_Sign_of_number(M_y_off(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Angle)) * X_N;
 }
 }
 // f_Fill_pass separates the two passes: fills are drawn only in the first pass and lines only in
 // the second.
-if (((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill_pass && ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Do_fill) {
-AL4.AL4_object.Object_assign_hard(ref V5_p1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((C_Geometry.St_point)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill_from.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((C_Geometry.St_point)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill_from.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Height, 100)).Obj);
+if (((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_pass && ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Do_fill) {
+AL4.AL4_object.Object_assign_hard(ref V5_p1, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((C_Geometry.St_point)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_from.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((C_Geometry.St_point)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_from.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height, 100)).Obj);
 V4_pts.Add(V5_p1);
-AL4.AL4_object.Object_assign_hard(ref V6_p2, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Height, 100)).Obj);
+AL4.AL4_object.Object_assign_hard(ref V6_p2, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height, 100)).Obj);
 V4_pts.Add(V6_p2);
-AL4.AL4_object.Object_assign_hard(ref V7_p3, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(V2_x * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(V3_y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Height, 100)).Obj);
+AL4.AL4_object.Object_assign_hard(ref V7_p3, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(V2_x * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(V3_y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height, 100)).Obj);
 V4_pts.Add(V7_p3);
 {
 int SW_35 = ((AL4_project.C_Canvas)X_Canvas.Obj).F_Background;
 try {
-((AL4_project.C_Canvas)X_Canvas.Obj.write).F_Background = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill;
+((AL4_project.C_Canvas)X_Canvas.Obj.write).F_Background = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill;
 {
 int SW_36 = ((AL4_project.C_Canvas)X_Canvas.Obj).F_Foreground;
 try {
-((AL4_project.C_Canvas)X_Canvas.Obj.write).F_Foreground = ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill;
+((AL4_project.C_Canvas)X_Canvas.Obj.write).F_Foreground = ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill;
 {
 byte SW_37 = ((AL4_project.C_Canvas)X_Canvas.Obj).F_Brush;
 try {
@@ -2537,14 +2537,14 @@ finally {
 }
 }
 }
-else if (((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Fill_pass == false && ((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Pen) {
-AL4.AL4_object.Object_assign_hard(ref V8_p4, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Height, 100)).Obj);
-AL4.AL4_object.Object_assign_hard(ref V9_p5, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(V2_x * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(V3_y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj).f_Dest.Obj).f_Height, 100)).Obj);
+else if (((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Fill_pass == false && ((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Pen) {
+AL4.AL4_object.Object_assign_hard(ref V8_p4, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_X * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height, 100)).Obj);
+AL4.AL4_object.Object_assign_hard(ref V9_p5, C_Geometry.M_Pt(((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_X + AL4.AL4_system.Safe_div(V2_x * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Width, 100), ((C_Geometry.St_point)((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Loc.Obj).f_Y + AL4.AL4_system.Safe_div(V3_y * ((C_Geometry.St_rect)((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj).f_Dest.Obj).f_Height, 100)).Obj);
 ((AL4_project.C_Canvas)X_Canvas.Obj).Do.M_Line(V8_p4, V9_p5);
 }
-((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj.write).f_X = V2_x;
-((AL4_project.C_Paint_turtle.St_turtle_data)V1_tData.Obj.write).f_Y = V3_y;
-X_Data.set_obj(0, ((AL4.Structure_any)V1_tData.Obj).Clone());
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_X = V2_x;
+((AL4_project.C_Paint_turtle.St_turtle_data)data.Obj.write).f_Y = V3_y;
+X_Data.set_obj(0, ((AL4.Structure_any)data.Obj).Clone());
 }
 catch (System.OutOfMemoryException V10_ex) {
 AL4.AL4_system.Any_exception(V10_ex);
@@ -2554,7 +2554,7 @@ throw;
 return;
 }
 finally {
-V1_tData.Ref_dec_hard();
+data.Ref_dec_hard();
 V4_pts.Clear();
 V5_p1.Ref_dec_hard();
 V6_p2.Ref_dec_hard();
