@@ -2161,114 +2161,114 @@ AL4.AL4_system.check_long_operation();
 // acts as a comment inside the command string.
 if (V3_enabled == false || "]".Equals(AL4.AL4_system.Single_symbol(X_S, V8_n))) {
 int SW_21 = - 1;
-string SW_22 = AL4.AL4_system.Single_symbol(X_S, V8_n);
-if (SW_22.StartsWith("R")) {
-if (SW_22== "R") {
+string cmd = AL4.AL4_system.Single_symbol(X_S, V8_n);
+if (cmd.StartsWith("R")) {
+if (cmd== "R") {
 SW_21 = 0;
 }
 }
-else if (SW_22.StartsWith("L")) {
-if (SW_22 == "L") {
+else if (cmd.StartsWith("L")) {
+if (cmd == "L") {
 SW_21 = 1;
 }
 }
-else if (SW_22.StartsWith("U")) {
-if (SW_22 == "U") {
+else if (cmd.StartsWith("U")) {
+if (cmd == "U") {
 SW_21 = 4;
 }
 }
-else if (SW_22.StartsWith("S")) {
-if (SW_22 == "S") {
+else if (cmd.StartsWith("S")) {
+if (cmd == "S") {
 SW_21 = 5;
 }
 }
-else if (SW_22.StartsWith("[")) {
-if (SW_22 == "[") {
+else if (cmd.StartsWith("[")) {
+if (cmd == "[") {
 SW_21 = 8;
 }
 }
-else if (SW_22.StartsWith("]")) {
-if (SW_22 == "]") {
+else if (cmd.StartsWith("]")) {
+if (cmd == "]") {
 SW_21 = 9;
 }
 }
-else if (SW_22.StartsWith("B")) {
-if (SW_22 == "B") {
+else if (cmd.StartsWith("B")) {
+if (cmd == "B") {
 SW_21 = 2;
 }
 }
-else if (SW_22.StartsWith("D")) {
-if (SW_22 == "D") {
+else if (cmd.StartsWith("D")) {
+if (cmd == "D") {
 SW_21 = 3;
 }
 }
-else if (SW_22.StartsWith("G")) {
-if (SW_22 == "G") {
+else if (cmd.StartsWith("G")) {
+if (cmd == "G") {
 SW_21 = 6;
 }
 }
-else if (SW_22.StartsWith("0")) {
-if (SW_22 == "0") {
+else if (cmd.StartsWith("0")) {
+if (cmd == "0") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("1")) {
-if (SW_22 == "1") {
+else if (cmd.StartsWith("1")) {
+if (cmd == "1") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("2")) {
-if (SW_22 == "2") {
+else if (cmd.StartsWith("2")) {
+if (cmd == "2") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("3")) {
-if (SW_22 == "3") {
+else if (cmd.StartsWith("3")) {
+if (cmd == "3") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("4")) {
-if (SW_22 == "4") {
+else if (cmd.StartsWith("4")) {
+if (cmd == "4") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("5")) {
-if (SW_22 == "5") {
+else if (cmd.StartsWith("5")) {
+if (cmd == "5") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("6")) {
-if (SW_22 == "6") {
+else if (cmd.StartsWith("6")) {
+if (cmd == "6") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("7")) {
-if (SW_22 == "7") {
+else if (cmd.StartsWith("7")) {
+if (cmd == "7") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("8")) {
-if (SW_22 == "8") {
+else if (cmd.StartsWith("8")) {
+if (cmd == "8") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith("9")) {
-if (SW_22 == "9") {
+else if (cmd.StartsWith("9")) {
+if (cmd == "9") {
 SW_21 = 7;
 }
 }
-else if (SW_22.StartsWith(")")) {
-if (SW_22 == ")") {
+else if (cmd.StartsWith(")")) {
+if (cmd == ")") {
 SW_21 = 10;
 }
 }
-else if (SW_22.StartsWith("F")) {
-if (SW_22 == "F") {
+else if (cmd.StartsWith("F")) {
+if (cmd == "F") {
 SW_21 = 11;
 }
 }
-else if (SW_22.StartsWith("N")) {
-if (SW_22 == "N") {
+else if (cmd.StartsWith("N")) {
+if (cmd == "N") {
 SW_21 = 12;
 }
 }
