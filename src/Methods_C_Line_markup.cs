@@ -558,33 +558,33 @@ namespace AL4_project {
           // inside an index are passed over.
           for (int I = _731; I > _732; I--) {
             if ((AL4_system.global_activity_counter = AL4_system.global_activity_counter - 1) < 0) {AL4_system.check_long_operation ();}
-            int V1 = -1;
-            string V2 = AL4_system.Single_symbol (X_S, I);
-            switch ((V2 + "\0") [0]) {
+            int kind = -1;
+            string ch = AL4_system.Single_symbol (X_S, I);
+            switch ((ch + "\0") [0]) {
             case ' ':
-              if (V2 == (" ")) {
-                V1 = 0;
+              if (ch == (" ")) {
+                kind = 0;
               }
               break;
             case '\t':
-              if (V2 == (new StringBuilder ().Append ("").Append ('\t').ToString ())) {
-                V1 = 0;
+              if (ch == (new StringBuilder ().Append ("").Append ('\t').ToString ())) {
+                kind = 0;
               }
               break;
             case ']':
-              if (V2 == ("]")) {
-                V1 = 1;
+              if (ch == ("]")) {
+                kind = 1;
               }
               break;
             case '[':
-              if (V2 == ("[")) {
-                V1 = 2;
+              if (ch == ("[")) {
+                kind = 2;
               }
               break;
             case '\\':
               break;
             }
-            switch (V1) {
+            switch (kind) {
             case 0:
               continue;
             case 1:
