@@ -448,22 +448,22 @@ namespace AL4_project
         /// </summary>
         public static AL4.Ref_obj  M_Write_file_stream(string  X_Path, bool  X_Can_read)  
         {
-            byte  var_0001_M_Write_file_stream   = (byte)(  0 )   ; 
+            byte  mode   = (byte)(  0 )   ; 
             
             AL4.Ref_obj  Result = NoneObj_C_File_stream.hard_link ; 
 
             C_System_functions.M_Stop_if_test((X_Path))  ; 
 
-            var_0001_M_Write_file_stream   = (byte)(  1 )  ; 
+            mode   = (byte)(  1 )  ; 
             if ( X_Can_read == true )  
             {
-                var_0001_M_Write_file_stream   = (byte)(  2 )   ; 
+                mode   = (byte)(  2 )   ; 
             }
 
             AL4.AL4_object.Object_assign_hard(ref Result , New().Obj)  ; 
 
             ((C_File_stream)(Result.Obj.write)).F_Path   = (X_Path)  ; 
-            ((C_File_stream)(Result.Obj.write)).F_Mode   = (byte)(var_0001_M_Write_file_stream)  ; 
+            ((C_File_stream)(Result.Obj.write)).F_Mode   = (byte)(mode)  ; 
             ((C_File_stream)(Result.Obj.write)).F_Handle = (int)(M_file_stream_open(((C_File_stream)(Result.Obj)).F_Path , ((C_File_stream)(Result.Obj)).F_Mode ))  ; 
 
             return Result ; 
@@ -476,12 +476,12 @@ namespace AL4_project
         public static int  M_file_stream_open(string  X_Path, byte  X_Mode)  
         {
                   int  Result = (int)(0)                   ; 
-            int  var_0004_M_file_stream_open = (int)(  0 )   ; 
+            int  slot = (int)(  0 )   ; 
 
-            System.IO.FileStream  var_0006_M_file_stream_open    ; 
+            System.IO.FileStream  file    ; 
 
-            System.IO.FileAccess  var_0007_M_file_stream_open    ; 
-            System.IO.FileMode   var_0008_M_file_stream_open    ; 
+            System.IO.FileAccess  access    ; 
+            System.IO.FileMode   file_mode    ; 
 
             // Slot 0 is filled with a null placeholder on first use so real handles start at 1.
             if (System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) == 0)             // native code 
@@ -491,44 +491,44 @@ namespace AL4_project
 
             // Reuses the highest free slot; a result of 0 or -1 means only the placeholder is
             // free, so a new slot is appended at the end.
-            var_0004_M_file_stream_open = (int)(  AL4.NATIVE_File_stream.All_streams.LastIndexOf(null)  ) ; 
-            if ( var_0004_M_file_stream_open <= 0 )             // native code 
+            slot = (int)(  AL4.NATIVE_File_stream.All_streams.LastIndexOf(null)  ) ; 
+            if ( slot <= 0 )             // native code 
             {                                                  // native code 
-                var_0004_M_file_stream_open = (int)(  (int)System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams)  )  ; 
+                slot = (int)(  (int)System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams)  )  ; 
             
                 AL4.NATIVE_File_stream.All_streams.Add(null)  ;                              // native code 
             }                                                  // native code 
 
-            var_0007_M_file_stream_open = (System.IO.FileAccess )(System.IO.FileAccess.Read)  ;        // native code 
-            var_0008_M_file_stream_open = (System.IO.FileMode )(System.IO.FileMode.Open)  ;        // native code 
+            access = (System.IO.FileAccess )(System.IO.FileAccess.Read)  ;        // native code 
+            file_mode = (System.IO.FileMode )(System.IO.FileMode.Open)  ;        // native code 
 
             switch ( X_Mode )   
             {                   
                 case 1:                
-                    var_0007_M_file_stream_open = (System.IO.FileAccess )(System.IO.FileAccess.Write)  ;        // native code 
-                    var_0008_M_file_stream_open = (System.IO.FileMode )(System.IO.FileMode.Create)  ;        // native code 
+                    access = (System.IO.FileAccess )(System.IO.FileAccess.Write)  ;        // native code 
+                    file_mode = (System.IO.FileMode )(System.IO.FileMode.Create)  ;        // native code 
                 break ;         
                 case 2:                 
-                    var_0007_M_file_stream_open = (System.IO.FileAccess )(System.IO.FileAccess.ReadWrite)  ;        // native code 
-                    var_0008_M_file_stream_open = (System.IO.FileMode )(System.IO.FileMode.OpenOrCreate)  ;        // native code 
+                    access = (System.IO.FileAccess )(System.IO.FileAccess.ReadWrite)  ;        // native code 
+                    file_mode = (System.IO.FileMode )(System.IO.FileMode.OpenOrCreate)  ;        // native code 
                 break ;         
             }                   
 
             try                                                
             {                                                  // native code 
                 
-                var_0006_M_file_stream_open = (System.IO.FileStream )(new System.IO.FileStream (X_Path, (System.IO.FileMode)var_0008_M_file_stream_open, (System.IO.FileAccess)var_0007_M_file_stream_open))  ;  // native code 
+                file = (System.IO.FileStream )(new System.IO.FileStream (X_Path, (System.IO.FileMode)file_mode, (System.IO.FileAccess)access))  ;  // native code 
             
                 // The file stream is wrapped in a 16384-byte buffer; all later operations go
                 // through this buffer.
-                AL4.NATIVE_File_stream.All_streams[var_0004_M_file_stream_open] = (System.IO.BufferedStream )(new System.IO.BufferedStream ((System.IO.Stream)var_0006_M_file_stream_open, 16384))  ;  // native code 
+                AL4.NATIVE_File_stream.All_streams[slot] = (System.IO.BufferedStream )(new System.IO.BufferedStream ((System.IO.Stream)file, 16384))  ;  // native code 
             }                                                  // native code 
             catch (System.Exception  exc)                      // native code 
             {                                                  // native code 
                 AL4.AL4_system.Any_exception(exc)              ;                          // native code 
             }                                                  // native code 
 
-            Result = (int)(  var_0004_M_file_stream_open   ) ; 
+            Result = (int)(  slot   ) ; 
             return Result ; 
         }
 
@@ -550,15 +550,15 @@ namespace AL4_project
         public static double  M_get_Size(int  X_Handle, bool  X_Is_closed)  
         {
                   double  Result                   =  0d                      ; 
-            System.IO.BufferedStream  var_0000_M_get_Size = null                   ; 
+            System.IO.BufferedStream  stream = null                   ; 
 
             try                                                
             {                                                 
                 
                 if (X_Handle < 1 || X_Handle >= System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) || AL4.NATIVE_File_stream.All_streams[X_Handle] == null || X_Is_closed != false) { Result = (double)(  0.0  ) ; return Result ; }                         // native code 
-                var_0000_M_get_Size = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                       // native code 
-                    if ( var_0000_M_get_Size.CanRead == false ) {return   Result ;}                // native code 
-                    Result = (double)(  (double)var_0000_M_get_Size.Length  ) ; 
+                stream = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                       // native code 
+                    if ( stream.CanRead == false ) {return   Result ;}                // native code 
+                    Result = (double)(  (double)stream.Length  ) ; 
             }                                                 
             catch (System.Exception)                     
             {                                                 
@@ -588,47 +588,47 @@ namespace AL4_project
         /// </summary>
         public static void  M_do_Set_pos(int  X_Handle, double  X_New, byte  X_Disp)  
         {
-            System.IO.BufferedStream  var_0000_M_do_Set_pos  = null                   ; 
+            System.IO.BufferedStream  stream  = null                   ; 
 
-            long    var_0003_M_do_Set_pos = (long)(  0 )  ; 
+            long    pos = (long)(  0 )  ; 
 
             try                                                
             {                                                 
                 
                 if (X_Handle < 1 || X_Handle >= System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) || AL4.NATIVE_File_stream.All_streams[X_Handle] == null) { return   ; }                   // native code 
-                var_0000_M_do_Set_pos = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                       // native code 
-                    if ( var_0000_M_do_Set_pos.CanSeek == false ) {return   ;}                  // native code 
+                stream = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                       // native code 
+                    if ( stream.CanSeek == false ) {return   ;}                  // native code 
                     // If writes have moved the position beyond the recorded length, the length is
                     // raised first so the clamp below does not cut off written data.
-                    if ( var_0000_M_do_Set_pos.Position > var_0000_M_do_Set_pos.Length)            // native code 
+                    if ( stream.Position > stream.Length)            // native code 
                     {                                              // native code 
-                        var_0000_M_do_Set_pos.SetLength( (long)(var_0000_M_do_Set_pos.Position) ) ;           // native code 
+                        stream.SetLength( (long)(stream.Position) ) ;           // native code 
                     }                                              // native code 
-                    var_0000_M_do_Set_pos.Flush()  ;                                 // native code 
+                    stream.Flush()  ;                                 // native code 
                     // The fractional part is dropped; for example 10.7 becomes 10.
-                    var_0003_M_do_Set_pos = (long)(  (long)X_New  ) ; 
+                    pos = (long)(  (long)X_New  ) ; 
 
                     switch ( X_Disp )   
                     {                   
                         case 1:                
-                            var_0003_M_do_Set_pos = (long)(  var_0003_M_do_Set_pos + (long)var_0000_M_do_Set_pos.Position  )  ; 
+                            pos = (long)(  pos + (long)stream.Position  )  ; 
 
                             break ;         
                         case 2:                 
-                            var_0003_M_do_Set_pos = (long)(  (long)var_0000_M_do_Set_pos.Length + var_0003_M_do_Set_pos  )  ; 
+                            pos = (long)(  (long)stream.Length + pos  )  ; 
 
                             break ;         
                     }                   
 
-                    if ( var_0003_M_do_Set_pos < 0L )                                        // native code 
+                    if ( pos < 0L )                                        // native code 
                     {                                              // native code 
-                        var_0003_M_do_Set_pos = (long)(  0  )            ; 
+                        pos = (long)(  0  )            ; 
                     }                                              // native code 
-                    if ( var_0003_M_do_Set_pos >= (long)var_0000_M_do_Set_pos.Length )          // native code 
+                    if ( pos >= (long)stream.Length )          // native code 
                     {                                              // native code 
-                        var_0003_M_do_Set_pos = (long)(var_0000_M_do_Set_pos.Length)  ;         
+                        pos = (long)(stream.Length)  ;         
                     }                                              // native code 
-                    var_0000_M_do_Set_pos.Seek( (long)var_0003_M_do_Set_pos , System.IO.SeekOrigin.Begin ) ;           // native code 
+                    stream.Seek( (long)pos , System.IO.SeekOrigin.Begin ) ;           // native code 
             }                                                 
             catch (System.Exception)                     
             {                                                 
@@ -644,16 +644,16 @@ namespace AL4_project
         public static void  M_do_Close(int  X_Handle)  
         {
 
-            System.IO.BufferedStream  var_0000_M_do_Close    = null                ; 
+            System.IO.BufferedStream  stream    = null                ; 
 
             try                                                
             {                                                 
                 
                 if (X_Handle < 1 || X_Handle >= System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) || AL4.NATIVE_File_stream.All_streams[X_Handle] == null) { return   ; }                  // native code 
-                var_0000_M_do_Close = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                      // native code 
-                if (  0 == 0 && var_0000_M_do_Close != null )  
+                stream = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;                      // native code 
+                if (  0 == 0 && stream != null )  
                 {
-                    var_0000_M_do_Close.Close()  ;                              // native code 
+                    stream.Close()  ;                              // native code 
                 }
             }                                                 
             catch (System.Exception)                     
@@ -686,35 +686,35 @@ namespace AL4_project
         public static int  M_do_Read_bytes(int  X_Handle, AL4.ArrayByte  X_Dest)  
         {
                   int  Result                                                       = (int)(0)                              ; 
-            System.IO.BufferedStream  var_0001_M_do_Read_bytes                       = null                                  ; 
-            byte[]  var_0006_M_do_Read_bytes                                  = null                                  ; 
+            System.IO.BufferedStream  stream                       = null                                  ; 
+            byte[]  buffer                                  = null                                  ; 
 
-            int  var_0008_M_do_Read_bytes                                     = (int)(0)                              ; 
-            int  var_0009_M_do_Read_bytes                                     = (int)(0)                              ; 
+            int  count                                     = (int)(0)                              ; 
+            int  i                                     = (int)(0)                              ; 
 
             if ( X_Handle < 1 || X_Handle >= System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) || AL4.NATIVE_File_stream.All_streams[X_Handle] == null) { Result = (int)(  0.0  ) ; return Result ; }              // native code 
-            var_0001_M_do_Read_bytes = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;              // native code 
-            if ( var_0001_M_do_Read_bytes.CanRead == false ) { Result = (int)(  0  ) ; return Result ; }                      // native code 
+            stream = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;              // native code 
+            if ( stream.CanRead == false ) { Result = (int)(  0  ) ; return Result ; }                      // native code 
 
             try                                                   
             {                                                    // native code 
                 
-                var_0006_M_do_Read_bytes = (byte[] )(new byte [  X_Dest.Count]) ;                             // native code 
+                buffer = (byte[] )(new byte [  X_Dest.Count]) ;                             // native code 
 
-                var_0008_M_do_Read_bytes = (int)(  (int)X_Dest.Count  )  ; 
+                count = (int)(  (int)X_Dest.Count  )  ; 
                 // Length minus Position is computed in long so a large file cannot overflow before
                 // the comparison.
-                if ( (long)var_0008_M_do_Read_bytes > (long)var_0001_M_do_Read_bytes.Length - (long)var_0001_M_do_Read_bytes.Position )                      // native code 
+                if ( (long)count > (long)stream.Length - (long)stream.Position )                      // native code 
                 {                                                 // native code 
-                    var_0008_M_do_Read_bytes = (int)(  (int)((long)var_0001_M_do_Read_bytes.Length-(long)var_0001_M_do_Read_bytes.Position)  ) ; 
+                    count = (int)(  (int)((long)stream.Length-(long)stream.Position)  ) ; 
                 }                                                 // native code 
-                Result = (int)(  (int)var_0001_M_do_Read_bytes.Read( var_0006_M_do_Read_bytes , 0 , (int)var_0008_M_do_Read_bytes )  ) ; 
-                    for ( var_0009_M_do_Read_bytes = (int)(  0  )  ;              // native code 
-                        (long)var_0009_M_do_Read_bytes < (long)Result ;     // native code 
-                        ++ var_0009_M_do_Read_bytes                                 // native code 
+                Result = (int)(  (int)stream.Read( buffer , 0 , (int)count )  ) ; 
+                    for ( i = (int)(  0  )  ;              // native code 
+                        (long)i < (long)Result ;     // native code 
+                        ++ i                                 // native code 
                     )                                                  
                     {                                              // native code 
-                        X_Dest[(int)var_0009_M_do_Read_bytes] = (byte)var_0006_M_do_Read_bytes[(int)var_0009_M_do_Read_bytes]  ;                 // native code 
+                        X_Dest[(int)i] = (byte)buffer[(int)i]  ;                 // native code 
                     }                                              // native code 
             }                                                    
             catch (System.Exception  exc)                        // native code 
@@ -733,22 +733,22 @@ namespace AL4_project
         {
                   int  Result                                                       = (int)(0)                              ; 
 
-            System.IO.BufferedStream  var_0001_M_do_Write_bytes                      = null                                  ; 
-            long    var_0004_M_do_Write_bytes                                    = 0L                                    ; 
-            byte[]  var_0006_M_do_Write_bytes                                 = null                                  ; 
+            System.IO.BufferedStream  stream                      = null                                  ; 
+            long    start_pos                                    = 0L                                    ; 
+            byte[]  buffer                                 = null                                  ; 
 
             if ( X_Handle < 1 || X_Handle >= System.Linq.Enumerable.Count(AL4.NATIVE_File_stream.All_streams) || AL4.NATIVE_File_stream.All_streams[X_Handle] == null) { Result = (int)(  0.0  ) ; return Result ; }              // native code 
-            var_0001_M_do_Write_bytes = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;              // native code 
+            stream = (System.IO.BufferedStream )(AL4.NATIVE_File_stream.All_streams[X_Handle])  ;              // native code 
 
             try                                                   
             {                                                    // native code 
                 
-                var_0004_M_do_Write_bytes = (long)(  (long)var_0001_M_do_Write_bytes.Position  ) ; 
-                var_0006_M_do_Write_bytes = (byte[] )(new byte [  X_Source.Count]) ;                         // native code 
-                X_Source.ToBytes(var_0006_M_do_Write_bytes, 0, (int)X_Source.Count ) ; 
+                start_pos = (long)(  (long)stream.Position  ) ; 
+                buffer = (byte[] )(new byte [  X_Source.Count]) ;                         // native code 
+                X_Source.ToBytes(buffer, 0, (int)X_Source.Count ) ; 
 
-                var_0001_M_do_Write_bytes.Write( var_0006_M_do_Write_bytes , 0 , (int)X_Source.Count )  ;                              // native code 
-                Result = (int)(  (int)((long)var_0001_M_do_Write_bytes.Position - (long)var_0004_M_do_Write_bytes)  ) ; 
+                stream.Write( buffer , 0 , (int)X_Source.Count )  ;                              // native code 
+                Result = (int)(  (int)((long)stream.Position - (long)start_pos)  ) ; 
 
             }                                                    
             catch (System.Exception  exc)                        // native code 
