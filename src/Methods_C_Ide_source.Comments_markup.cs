@@ -7,8 +7,8 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
 {
   public virtual System.Int32 M_do_provide_long_comments (System.Int32 X_To_line)
   {
-    System.Int32 Abc_n = 0;
-    System.Int32 Abc_i = 0;
+    System.Int32 start = 0;
+    System.Int32 last = 0;
     System.String LC_start = "";
     System.String LC_end = "";
     System.Boolean Is_marked = false;
@@ -33,10 +33,10 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
       Line_start = ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Count - 1;
       Line_end = ((C_Ide_source)THIS.hard_link.Obj).F_Text.Count;
       Line_end--;
-      Abc_n = Line_start;
+      start = Line_start;
       // Drops cached states past the last text line, so with 10 cached states and 7 text lines,
       // indexes 9, 8 and 7 are deleted.
-      for (Counter = Abc_n; Counter > Line_end; Counter--)
+      for (Counter = start; Counter > Line_end; Counter--)
       {
         if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
         ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Delete(Counter);
@@ -105,10 +105,10 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
       if (Line_start < 0)
       {
         Line_start = 0;}
-      Abc_n = Line_start;
+      start = Line_start;
       Line_end = X_To_line;
       Line_end++;
-      Counter = Abc_n;
+      Counter = start;
       for (; Counter < Line_end; Counter++)
       {
         if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
@@ -162,10 +162,10 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
           if (!((C_Ide_source)THIS.hard_link.Obj).F_long_comment.get_bool(Counter) && ((C_Ide_source)THIS.hard_link.Obj).F_line_END <= 0 && THIS.Do.M_is_end(Str_2_check_start))
           {
             ((C_Ide_source)THIS.hard_link.Obj.write).F_line_END = Counter;
-            Abc_i = ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Count - 1;
+            last = ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Count - 1;
             Deleted = ((C_Ide_source)THIS.hard_link.Obj).F_line_END + 1;
             Deleted--;
-            Line_end = Abc_i;
+            Line_end = last;
             // This inner loop reuses Counter; the break below leaves the outer loop right after,
             // so its value is not read again.
             for (Counter = Line_end; Counter > Deleted; Counter--)
@@ -244,17 +244,17 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
   /// </summary>
   public virtual void M_Reset_long_comments (System.Int32 X_Start)
   {
-    System.Int32 Abc_n = 0;
-    System.Int32 Abc_i = 0;
+    System.Int32 stop = 0;
+    System.Int32 last = 0;
     System.Int32 Counter = 0;
     THIS.hard_link.Count += 2;
     try 
       {
       
-      Abc_i = ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Count - 1;
-      Abc_n = X_Start;
-      Abc_n--;
-      for (Counter = Abc_i; Counter > Abc_n; Counter--)
+      last = ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Count - 1;
+      stop = X_Start;
+      stop--;
+      for (Counter = last; Counter > stop; Counter--)
       {
         if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
         ((C_Ide_source)THIS.hard_link.Obj).F_long_comment.Delete(Counter);
@@ -273,9 +273,9 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
   /// </summary>
   public virtual System.Boolean M_Provide_zebra (System.Int32 X_Line)
   {
-    System.Int32 Abc_n = 0;
-    System.Int32 Abc_i = 0;
-    System.Int32 Abc_j = 0;
+    System.Int32 start = 0;
+    System.Int32 first = 0;
+    System.Int32 stop = 0;
     System.Int32 Counter = 0;
     System.Int32 Last_zebra = 0;
     System.Boolean result = false;
@@ -301,11 +301,11 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
           return result;}
         
         // Add new lines in zebra
-        Abc_i = ((C_Ide_source)THIS.hard_link.Obj).F_zebra.Count;
-        Abc_j = X_Line;
-        Abc_j++;
-        Abc_n = Abc_i;
-        for (Counter = Abc_n; Counter < Abc_j; Counter++)
+        first = ((C_Ide_source)THIS.hard_link.Obj).F_zebra.Count;
+        stop = X_Line;
+        stop++;
+        start = first;
+        for (Counter = start; Counter < stop; Counter++)
         {
           if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
           ((C_Ide_source)THIS.hard_link.Obj.write).F_zebra.Add(0);
@@ -325,11 +325,11 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
         // Use ready part of zebra
         if (X_Line > Last_zebra)
         {
-          Abc_i = Last_zebra + 1;
-          Abc_j = X_Line;
-          Abc_j++;
-          Counter = Abc_i;
-          for (; Counter < Abc_j; Counter++)
+          first = Last_zebra + 1;
+          stop = X_Line;
+          stop++;
+          Counter = first;
+          for (; Counter < stop; Counter++)
           {
             if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
             if (THIS.Do.M_is_continue(Counter))
@@ -345,11 +345,11 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
         // since that line decides whether it joins the current one.
         if (X_Line < Last_zebra)
         {
-          Abc_i = Last_zebra - 1;
-          Abc_j = X_Line;
-          Abc_j--;
-          Counter = Abc_i;
-          for (; Counter > Abc_j; Counter--)
+          first = Last_zebra - 1;
+          stop = X_Line;
+          stop--;
+          Counter = first;
+          for (; Counter > stop; Counter--)
           {
             if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
             if (THIS.Do.M_is_continue((Counter + 1)))
@@ -610,7 +610,7 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
     } // M_provide_line_markup()
 
   /// <summary>
-  /// Deletes the cached markup of one line; setting Counter to Abc_n stops the loop after the first
+  /// Deletes the cached markup of one line; setting Counter to count stops the loop after the first
   /// match, so at most one is removed.
   /// </summary>
   public virtual void M_Remove_markups (System.Int32 X_Line)
@@ -618,14 +618,14 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
     AL4.Ref_obj Obj_line_mark = C_Line_markup.NoneObj_C_Line_markup.hard_link;
     
     
-    System.Int32 Abc_n = 0;
+    System.Int32 count = 0;
     System.Int32 Counter = 0;
     THIS.hard_link.Count += 2;
     try 
       {
       
-      Abc_n = ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count;
-      for (Counter = 0; Counter < Abc_n; Counter++)
+      count = ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count;
+      for (Counter = 0; Counter < count; Counter++)
       {
         AL4.AL4_object.Object_assign_hard(ref Obj_line_mark, ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.get_obj(Counter).Obj);
         if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
@@ -633,7 +633,7 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
         {
           ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Delete(Counter);
           
-          Counter = Abc_n;}
+          Counter = count;}
         }/*for*/
       
       } // try 
@@ -674,9 +674,9 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
     AL4.Ref_obj Obj_line_mark = C_Line_markup.NoneObj_C_Line_markup.hard_link;
     
     System.String Str_line = "";
-    System.Int32 Abc_n = 0;
-    System.Int32 Abc_i = 0;
-    System.Int32 Abc_j = 0;
+    System.Int32 start = 0;
+    System.Int32 last = 0;
+    System.Int32 stop = 0;
     System.Int32 Counter = 0;
     THIS.hard_link.Count += 2;
     try 
@@ -686,11 +686,11 @@ public partial class Methods_C_Ide_source : Methods_C_Sorting
       if (((C_Ide_source)THIS.hard_link.Obj).F_Line_open_br >= 0 || ((C_Ide_source)THIS.hard_link.Obj).F_Line_close_br >= 0)
       {
         // Walks backward so deleting an entry does not shift those still to visit.
-        Abc_i = AL4.AL4_system.imin(((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count - 1, ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count - 1);
-        Abc_j = 0;
-        Abc_j--;
-        Abc_n = Abc_i;
-        for (Counter = Abc_n; Counter > Abc_j; Counter--)
+        last = AL4.AL4_system.imin(((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count - 1, ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.Count - 1);
+        stop = 0;
+        stop--;
+        start = last;
+        for (Counter = start; Counter > stop; Counter--)
         {
           AL4.AL4_object.Object_assign_hard(ref Obj_line_mark, ((C_Ide_source)THIS.hard_link.Obj).F_Line_mark.get_obj(Counter).Obj);
           if ((AL4.AL4_system.global_activity_counter = AL4.AL4_system.global_activity_counter - 1) < 0) AL4.AL4_system.check_long_operation();
