@@ -618,7 +618,7 @@ namespace AL4_project
      string L_type="";
      string L_name="";
      string L_value="";
-     long L_8=0;
+     long L_row=0;
      double L_datetime=0;
      AL4.Ref_obj L_dt=C_Date_time.St_date_time.New();
      AL4.Ref_obj L_dt2=C_Date_time.St_date_time.New();
@@ -666,7 +666,7 @@ namespace AL4_project
         }
        }
       ((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).Do.M_Data_sort(((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).F_Names.Count);
-      L_8=0;
+      L_row=0;
       long L_34=0;
       long L_35=((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).F_Names.Count-1;
         L_35++;
@@ -681,14 +681,14 @@ namespace AL4_project
           L_value=C_String_functions.M_TrimR(L_value);
          // Every row is blanked before it is filled, because rows are reused from the previous
          // fill.
-         if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+         if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
          else 
-            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
-         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,L_stopped);
-         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,L_name);
+            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
+         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,L_stopped);
+         ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,L_name);
          // Strings, and brace types whose value contains ";", are measured to decide whether they
          // must wrap. Because && binds tighter than ||, STR is measured even without a ";".
          if("STR".Equals(L_stopped)||"{".Equals(AL4.AL4_system.Single_symbol(L_stopped,0))&&";".Length>0&&L_value.IndexOf(";")>=0)
@@ -721,38 +721,38 @@ namespace AL4_project
           }
          else if(((C_Checkbox)((C_Debugger)THIS.hard_link.Obj).F_Hex_view.Obj).Do.M_Checked()&&C_Debugger.M_only_digits(L_value))
           {
-            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,L_value+" = 0x"+C_String_functions.M_Hex(AL4.AL4_system.Int(L_value),2));
-            L_8=L_8+1;
+            ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,L_value+" = 0x"+C_String_functions.M_Hex(AL4.AL4_system.Int(L_value),2));
+            L_row=L_row+1;
             // The old-value row is added only when this name existed at the previous stop and its
             // value differs from it.
             L_new_index=THIS.Do.M_find_var(L_name);
             if(L_new_index<0||L_value.Equals(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V))
              continue;
 
-              if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+              if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
               else 
-               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
-              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"old---->");
-              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V+C_String_functions.M_if(C_Debugger.M_only_digits(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V)," = 0x"+C_String_functions.M_Hex(AL4.AL4_system.Int(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V),2)));
-              L_8=L_8+1;
+               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
+              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"old---->");
+              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V+C_String_functions.M_if(C_Debugger.M_only_digits(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V)," = 0x"+C_String_functions.M_Hex(AL4.AL4_system.Int(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V),2)));
+              L_row=L_row+1;
               continue;
           }
          // Values that were not measured, or that fit, take a single row. Otherwise the wrapping
          // branch below is used.
          if(!("STR".Equals(L_stopped)||"{".Equals(AL4.AL4_system.Single_symbol(L_stopped,0)))||((C_Geometry.St_rect)L_gs_on_line.Obj).f_Width<=L_width_c3)
           {
-              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,L_value);
+              ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,L_value);
               if("STR".Equals(L_stopped))
              {
                 // Indexed names, which contain "[", get no length suffix. The ".Len:" suffix is
                 // what M_find_var and M_paint_item remove again.
                 if("[".Length>0&&L_name.IndexOf("[")<0)
-                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,L_name+".Len:"+AL4.AL4_system.Str(L_value.Length));
+                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,L_name+".Len:"+AL4.AL4_system.Str(L_value.Length));
               }
-            L_8=L_8+1;
+            L_row=L_row+1;
               L_new_index=THIS.Do.M_find_var(L_name);
               L_line2print=((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V;
               if("{date_time}".Equals(L_stopped))
@@ -773,15 +773,15 @@ namespace AL4_project
             // changes.
             if((L_new_index>=0)&&(!(C_String_functions.M_Trim(L_value).Equals(C_String_functions.M_Trim(L_line2print)))))
                {
-                  if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+                  if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
                 else 
-                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,AL4.AL4_system.Localize_str[13+C_Debugger.First_localize_item_C_Debugger]+"---->");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,L_line2print);
-                L_8=L_8+1;
+                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,AL4.AL4_system.Localize_str[13+C_Debugger.First_localize_item_C_Debugger]+"---->");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,L_line2print);
+                L_row=L_row+1;
               }
           }
          else 
@@ -832,24 +832,24 @@ namespace AL4_project
                     // TO 9]" and then "[10 TO 16]".
                     if(L_since_pos_incr==true)
                    {
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,L_name+".[0 TO "+AL4.AL4_system.Str(L_since_pos.Length-1)+"]");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,L_name+".[0 TO "+AL4.AL4_system.Str(L_since_pos.Length-1)+"]");
                     }
                    else 
                    {
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"["+AL4.AL4_system.Str(L_since_pos_n)+" TO "+AL4.AL4_system.Str(L_since_pos_n+L_since_pos.Length-1)+"]");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"["+AL4.AL4_system.Str(L_since_pos_n)+" TO "+AL4.AL4_system.Str(L_since_pos_n+L_since_pos.Length-1)+"]");
                     }//IF
                   }//IF
                    L_since_pos_incr=false;
-                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,L_since_pos);
+                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,L_since_pos);
                   L_since_pos_n=L_since_pos_n+L_since_pos.Length;
                   L_since_pos="";
-                  L_8=L_8+1;
-                  if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+                  L_row=L_row+1;
+                  if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
                   else 
-                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
+                 ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+                  ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
               }
              }
               // The piece left after the loop is flushed into one last row.
@@ -859,28 +859,28 @@ namespace AL4_project
                {
                   if(L_since_pos_incr==true)
                  {
-                    ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,L_name+".[0 TO "+AL4.AL4_system.Str(L_since_pos.Length-1)+"]");
+                    ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,L_name+".[0 TO "+AL4.AL4_system.Str(L_since_pos.Length-1)+"]");
                   }
                  else 
                  {
-                    ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"["+AL4.AL4_system.Str(L_since_pos_n)+" TO "+AL4.AL4_system.Str(L_since_pos_n+L_since_pos.Length-1)+"]");
+                    ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"["+AL4.AL4_system.Str(L_since_pos_n)+" TO "+AL4.AL4_system.Str(L_since_pos_n+L_since_pos.Length-1)+"]");
                   }//IF
                 }//IF
                  L_since_pos_incr=false;
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,L_since_pos);
-                L_8=L_8+1;
-                if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,L_since_pos);
+                L_row=L_row+1;
+                if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
                 else 
-               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
+               ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+                ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
             }
            else 
              {
                 // Here the value was empty, so wrapping produced no row. A row whose type cell is
                 // filled still gets the old-value check and is counted.
-                if(!"".Equals(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_(L_8,0)))
+                if(!"".Equals(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_(L_row,0)))
              {
                   L_new_index=THIS.Do.M_find_var(L_name);
                   // The value is read again from the sorter because the wrapping loop consumed
@@ -888,26 +888,26 @@ namespace AL4_project
                   L_value=((C_Sort_var)((C_Debugger)THIS.hard_link.Obj).F_sorter.Obj).F_Value.get_str((int)L_J);
                   if((L_new_index>=0)&&(!L_value.Equals(((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V)))
                    {
-                      if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_8)
-                     ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_8,"");
+                      if(((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()<L_row)
+                     ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Insert_line(L_row,"");
                       else 
-                     ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,0,"");
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"");
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,"");
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,1,"old---->");
-                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_8,2,((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V);
-                      L_8=L_8+1;
+                     ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,0,"");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,"");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,1,"old---->");
+                      ((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Set_subitem(L_row,2,((C_Debugger.St_stopped_record)((C_Debugger)THIS.hard_link.Obj).F_prev_stopped.get_obj((int)L_new_index).Obj).f_V);
+                      L_row=L_row+1;
                     }//IF
                }//IF
 
-                  L_8=L_8+1;
+                  L_row=L_row+1;
               }//IF
         }//IF
         }
       // Rows beyond the last one written are left over from a longer previous list and are removed
       // from the end backwards.
       L_14=((C_Paint_table)((C_Debugger)THIS.hard_link.Obj).F_Local_var.Obj).Do.M_Count()-1;
-      long L_37=L_8;
+      long L_37=L_row;
          L_37--;
       for(long L_J=L_14;L_J>L_37;L_J--)
        {
