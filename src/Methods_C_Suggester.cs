@@ -274,11 +274,11 @@ if (((C_Suggester) THIS.hard_link.Obj).F_Var_mod.Count== 0) {
       ((C_Suggester) THIS.hard_link.Obj.write).F_Var_mod.Add("ABANDONED");
 }
 var S_loop_limit_5 = ((C_Suggester) THIS.hard_link.Obj).F_Var_mod.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_5;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_5;
+ ++i)
 {
- X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Var_mod.get_str(iAL4);
+ X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Var_mod.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
  if (C_String_functions.M_Starting(X_Mod, C_String_functions.M_Upper(X_Start)) && !X_Possible.Contains(X_Mod)) {
@@ -332,11 +332,11 @@ if (((C_Suggester) THIS.hard_link.Obj).F_Fun_mod.Count== 0) {
 ((C_Suggester) THIS.hard_link.Obj.write).F_Fun_mod.Add("UNSUPORTED");
 }
 var S_loop_limit_6 = ((C_Suggester) THIS.hard_link.Obj).F_Fun_mod.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_6;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_6;
+ ++i)
 {
- X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Fun_mod.get_str(iAL4);
+ X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Fun_mod.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
  if (C_String_functions.M_Starting(X_Mod, C_String_functions.M_Upper(X_Start)) && !X_Possible.Contains(X_Mod)) {
@@ -369,11 +369,11 @@ if (((C_Suggester) THIS.hard_link.Obj).F_For_mod.Count== 0) {
 ((C_Suggester) THIS.hard_link.Obj.write).F_For_mod.Add("UNROLL");
 }
 var S_loop_limit_7 = ((C_Suggester) THIS.hard_link.Obj).F_For_mod.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_7;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_7;
+ ++i)
 {
- X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_For_mod.get_str(iAL4);
+ X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_For_mod.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
  if (C_String_functions.M_Starting(X_Mod, C_String_functions.M_Upper(X_Start)) && !X_Possible.Contains(X_Mod)) {
@@ -409,11 +409,11 @@ if (((C_Suggester) THIS.hard_link.Obj).F_Import_mod.Count== 0) {
 ((C_Suggester) THIS.hard_link.Obj.write).F_Import_mod.Add("FRIENDS");
 }
 var S_loop_limit_8 = ((C_Suggester) THIS.hard_link.Obj).F_Import_mod.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_8;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_8;
+ ++i)
 {
- X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Import_mod.get_str(iAL4);
+ X_Mod= ((C_Suggester) THIS.hard_link.Obj).F_Import_mod.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
  if (C_String_functions.M_Starting(X_Mod, C_String_functions.M_Upper(X_Start)) && !X_Possible.Contains(X_Mod)) {
@@ -710,11 +710,11 @@ try {
  ((C_Ide_source) X_From_class.Obj).Do.M_List_import(X_Import);
  X_Only_first_fun= X_Only_1st;
  var S_loop_limit_11 = X_Import.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_11;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_11;
+ ++i)
 {
- X_Class_name= X_Import.get_str(iAL4);
+ X_Class_name= X_Import.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
 AL4.AL4_object.Object_assign_hard(ref X_Now, C_Date_time.M_Now().Obj);
@@ -812,11 +812,11 @@ bool X_Dont_remove_last_added= ((C_Suggester) THIS.hard_link.Obj).F_dont_remove_
 try {
  ((C_Suggester) THIS.hard_link.Obj.write).F_dont_remove_last_added= true;
  var S_loop_limit_13 = ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_13;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_13;
+ ++i)
 {
- X_S= ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str(iAL4);
+ X_S= ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
  THIS.Do.M_Add_to_dic(X_S);
@@ -904,11 +904,11 @@ THIS.hard_link.Count+= 2;
 try {
  if (((C_Suggester) THIS.hard_link.Obj).F_last_checked_id< ((C_Suggester) THIS.hard_link.Obj).F_All_id.Count) {
   var S_loop_limit_15 = ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.Count;
-for (var iAL4= 0;
- iAL4 < S_loop_limit_15;
- ++iAL4)
+for (var i= 0;
+ i < S_loop_limit_15;
+ ++i)
 {
- X_Src= ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str(iAL4);
+ X_Src= ((C_Ide_source) ((C_Suggester) THIS.hard_link.Obj).F_Source_.Obj).F_Text.get_str(i);
  if (--AL4.AL4_system.global_activity_counter < 0)
   AL4.AL4_system.check_long_operation();
   // This is a substring test, so an identifier that appears inside a longer word counts as still
