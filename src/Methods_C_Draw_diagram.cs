@@ -297,7 +297,7 @@ Ref_obj xpwh19 = C_Geometry.St_point.New();
 Ref_obj xp28 = C_Geometry.St_point.New();
 Ref_obj xp29 = C_Geometry.St_point.New();
 Ref_obj xpwh20 = C_Geometry.St_point.New();
-Ref_obj xrect21 = C_Geometry.St_rect.New();
+Ref_obj sized_rect = C_Geometry.St_rect.New();
 Ref_obj xp30 = C_Geometry.St_point.New();
 Ref_obj xrect22 = C_Geometry.St_rect.New();
 Ref_obj xp31 = C_Geometry.St_point.New();
@@ -680,34 +680,34 @@ break;
 }
 }
 AL4_object.Object_assign_hard(ref xpwh17, C_Geometry.M_Pt(x, y).Obj);
-AL4_object.Object_assign_hard(ref xrect21, THIS.Do.M_Sized_r(xpwh17, wd*2, ht*2).Obj);
+AL4_object.Object_assign_hard(ref sized_rect, THIS.Do.M_Sized_r(xpwh17, wd*2, ht*2).Obj);
 switch (dir)
 {
 case 0:
 {
 AL4_object.Object_assign_hard(ref xp27, C_Geometry.M_Pt(180, 270).Obj);
-((C_Canvas)THIS.F_canv.Obj).Do.M_Arc(xrect21, xp27, false);
+((C_Canvas)THIS.F_canv.Obj).Do.M_Arc(sized_rect, xp27, false);
 break;
 }
 case 1:
 {
 // The doubled box starts at the figure's corner. Each direction shifts it by one figure width
 // and/or height in pixels so that the chosen quarter lands on the figure.
-AL4_object.Object_assign_hard(ref xpwh18, C_Geometry.M_Offset_rect(xrect21, -wd*THIS.F_Cell_size, 0).Obj);
+AL4_object.Object_assign_hard(ref xpwh18, C_Geometry.M_Offset_rect(sized_rect, -wd*THIS.F_Cell_size, 0).Obj);
 AL4_object.Object_assign_hard(ref xp28, C_Geometry.M_Pt(270, 0).Obj);
 ((C_Canvas)THIS.F_canv.Obj).Do.M_Arc(xpwh18, xp28, false);
 break;
 }
 case 2:
 {
-AL4_object.Object_assign_hard(ref xpwh19, C_Geometry.M_Offset_rect(xrect21, -wd*THIS.F_Cell_size, -ht*THIS.F_Cell_size).Obj);
+AL4_object.Object_assign_hard(ref xpwh19, C_Geometry.M_Offset_rect(sized_rect, -wd*THIS.F_Cell_size, -ht*THIS.F_Cell_size).Obj);
 AL4_object.Object_assign_hard(ref xp29, C_Geometry.M_Pt(0, 90).Obj);
 ((C_Canvas)THIS.F_canv.Obj).Do.M_Arc(xpwh19, xp29, false);
 break;
 }
 case 3:
 {
-AL4_object.Object_assign_hard(ref xpwh20, C_Geometry.M_Offset_rect(xrect21, 0, -ht*THIS.F_Cell_size).Obj);
+AL4_object.Object_assign_hard(ref xpwh20, C_Geometry.M_Offset_rect(sized_rect, 0, -ht*THIS.F_Cell_size).Obj);
 AL4_object.Object_assign_hard(ref xp30, C_Geometry.M_Pt(90, 180).Obj);
 ((C_Canvas)THIS.F_canv.Obj).Do.M_Arc(xpwh20, xp30, false);
 break;
@@ -719,16 +719,16 @@ if (THIS.F_In_operation)
 {
 var oldfg = ((C_Canvas)THIS.F_canv.Obj).F_Foreground;try {
 ((C_Canvas)THIS.F_canv.Obj.write).F_Foreground = -16744448;
-AL4_object.Object_assign_hard(ref xrect21, THIS.Do.M_Sized_r(((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Loc, ((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Width, ((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Height).Obj);
-AL4_object.Object_assign_hard(ref xp31, C_Geometry.M_Pt(C_Geometry.M_Right(xrect21), ((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc.Obj).f_Y).Obj);
-C_Draw_diagram.M_Draw_dotted(THIS.F_canv, ((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc, xp31);
-AL4_object.Object_assign_hard(ref xp32, C_Geometry.M_Pt(((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(xrect21)).Obj);
-C_Draw_diagram.M_Draw_dotted(THIS.F_canv, ((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc, xp32);
-AL4_object.Object_assign_hard(ref xpoint3, C_Geometry.M_Pt(((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(xrect21)).Obj);
-AL4_object.Object_assign_hard(ref xp33, C_Geometry.M_Pt(C_Geometry.M_Right(xrect21), C_Geometry.M_Bottom(xrect21)).Obj);
+AL4_object.Object_assign_hard(ref sized_rect, THIS.Do.M_Sized_r(((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Loc, ((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Width, ((C_Geometry.St_rect)(object)((C_Draw_diagram.St_figure)(object)X_F.Obj).f_Bounds.Obj).f_Height).Obj);
+AL4_object.Object_assign_hard(ref xp31, C_Geometry.M_Pt(C_Geometry.M_Right(sized_rect), ((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc.Obj).f_Y).Obj);
+C_Draw_diagram.M_Draw_dotted(THIS.F_canv, ((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc, xp31);
+AL4_object.Object_assign_hard(ref xp32, C_Geometry.M_Pt(((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(sized_rect)).Obj);
+C_Draw_diagram.M_Draw_dotted(THIS.F_canv, ((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc, xp32);
+AL4_object.Object_assign_hard(ref xpoint3, C_Geometry.M_Pt(((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc.Obj).f_X, C_Geometry.M_Bottom(sized_rect)).Obj);
+AL4_object.Object_assign_hard(ref xp33, C_Geometry.M_Pt(C_Geometry.M_Right(sized_rect), C_Geometry.M_Bottom(sized_rect)).Obj);
 C_Draw_diagram.M_Draw_dotted(THIS.F_canv, xpoint3, xp33);
-AL4_object.Object_assign_hard(ref xp34, C_Geometry.M_Pt(C_Geometry.M_Right(xrect21), ((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)xrect21.Obj).f_Loc.Obj).f_Y).Obj);
-AL4_object.Object_assign_hard(ref xp35, C_Geometry.M_Pt(C_Geometry.M_Right(xrect21), C_Geometry.M_Bottom(xrect21)).Obj);
+AL4_object.Object_assign_hard(ref xp34, C_Geometry.M_Pt(C_Geometry.M_Right(sized_rect), ((C_Geometry.St_point)(object)((C_Geometry.St_rect)(object)sized_rect.Obj).f_Loc.Obj).f_Y).Obj);
+AL4_object.Object_assign_hard(ref xp35, C_Geometry.M_Pt(C_Geometry.M_Right(sized_rect), C_Geometry.M_Bottom(sized_rect)).Obj);
 C_Draw_diagram.M_Draw_dotted(THIS.F_canv, xp34, xp35);
 }
 finally {((C_Canvas)THIS.F_canv.Obj.write).F_Foreground = oldfg;}
@@ -983,7 +983,7 @@ AL4_object.Object_assign_hard(ref xrect35, THIS.Do.M_Sized_r(xp73, 1, 1).Obj);
 finally {((C_Canvas)THIS.F_canv.Obj.write).F_Brush = oldbr;}
 }
 }catch (OutOfMemoryException being_exp2) {AL4_system.Any_exception(being_exp2); if (AL4_system.Recursion_counter > 1) throw; return;}
-finally {p1.Ref_dec_hard(); p2.Ref_dec_hard(); points.Clear(); xp1.Ref_dec_hard(); xp2.Ref_dec_hard(); xp3.Ref_dec_hard(); xp4.Ref_dec_hard(); xp5.Ref_dec_hard(); xp6.Ref_dec_hard(); xp7.Ref_dec_hard(); xp8.Ref_dec_hard(); xp9.Ref_dec_hard(); xp10.Ref_dec_hard(); xp11.Ref_dec_hard(); xp12.Ref_dec_hard(); xp13.Ref_dec_hard(); xp14.Ref_dec_hard(); xrect1.Ref_dec_hard(); xrect2.Ref_dec_hard(); xrect3.Ref_dec_hard(); xpwh.Ref_dec_hard(); xrect4.Ref_dec_hard(); xrect5.Ref_dec_hard(); xp15.Ref_dec_hard(); xrect6.Ref_dec_hard(); xrect7.Ref_dec_hard(); xpwh1.Ref_dec_hard(); xrect8.Ref_dec_hard(); xpwh2.Ref_dec_hard(); xrect9.Ref_dec_hard(); xpwh3.Ref_dec_hard(); xrect10.Ref_dec_hard(); xpwh4.Ref_dec_hard(); xrect11.Ref_dec_hard(); xp16.Ref_dec_hard(); xrect12.Ref_dec_hard(); xp17.Ref_dec_hard(); xp18.Ref_dec_hard(); xp19.Ref_dec_hard(); xrect13.Ref_dec_hard(); xpwh5.Ref_dec_hard(); xpwh6.Ref_dec_hard(); xp20.Ref_dec_hard(); xrect14.Ref_dec_hard(); xpwh7.Ref_dec_hard(); xrect15.Ref_dec_hard(); xp21.Ref_dec_hard(); xrect16.Ref_dec_hard(); xp22.Ref_dec_hard(); xrect17.Ref_dec_hard(); xpwh8.Ref_dec_hard(); xpwh9.Ref_dec_hard(); xpwh10.Ref_dec_hard(); xpwh11.Ref_dec_hard(); xpwh12.Ref_dec_hard(); xpwh13.Ref_dec_hard(); xpwh14.Ref_dec_hard(); xp23.Ref_dec_hard(); xp24.Ref_dec_hard(); xrect18.Ref_dec_hard(); xrect19.Ref_dec_hard(); xrect20.Ref_dec_hard(); xpwh15.Ref_dec_hard(); xpwh16.Ref_dec_hard(); xp25.Ref_dec_hard(); xp26.Ref_dec_hard(); xpwh17.Ref_dec_hard(); xpwh18.Ref_dec_hard(); xp27.Ref_dec_hard(); xpwh19.Ref_dec_hard(); xp28.Ref_dec_hard(); xp29.Ref_dec_hard(); xpwh20.Ref_dec_hard(); xrect21.Ref_dec_hard(); xp30.Ref_dec_hard(); xrect22.Ref_dec_hard(); xp31.Ref_dec_hard(); xp32.Ref_dec_hard(); xpoint3.Ref_dec_hard(); xp33.Ref_dec_hard(); xp34.Ref_dec_hard(); xp35.Ref_dec_hard(); xp36.Ref_dec_hard(); xrect23.Ref_dec_hard(); xp37.Ref_dec_hard(); xp38.Ref_dec_hard(); xrect24.Ref_dec_hard(); xrect25.Ref_dec_hard(); xp39.Ref_dec_hard(); xp40.Ref_dec_hard(); xrect26.Ref_dec_hard(); xp41.Ref_dec_hard(); xrect27.Ref_dec_hard(); xrect28.Ref_dec_hard(); xp42.Ref_dec_hard(); xpwh21.Ref_dec_hard(); xp43.Ref_dec_hard(); xrect29.Ref_dec_hard(); xp44.Ref_dec_hard(); xp45.Ref_dec_hard(); xp46.Ref_dec_hard(); xp47.Ref_dec_hard(); xp48.Ref_dec_hard(); xp49.Ref_dec_hard(); xp50.Ref_dec_hard(); xp51.Ref_dec_hard(); xp52.Ref_dec_hard(); xp53.Ref_dec_hard(); xp54.Ref_dec_hard(); xp55.Ref_dec_hard(); xp56.Ref_dec_hard(); xp57.Ref_dec_hard(); xp58.Ref_dec_hard(); xp59.Ref_dec_hard(); xp60.Ref_dec_hard(); xp61.Ref_dec_hard(); xp62.Ref_dec_hard(); xp63.Ref_dec_hard(); xp64.Ref_dec_hard(); xp65.Ref_dec_hard(); xp66.Ref_dec_hard(); xp67.Ref_dec_hard(); xp68.Ref_dec_hard(); xrect30.Ref_dec_hard(); xp69.Ref_dec_hard(); xrect31.Ref_dec_hard(); xp70.Ref_dec_hard(); xrect32.Ref_dec_hard(); xp71.Ref_dec_hard(); xrect33.Ref_dec_hard(); xp72.Ref_dec_hard(); xrect34.Ref_dec_hard(); xp73.Ref_dec_hard(); xrect35.Ref_dec_hard(); ArrayAny.release_temp_lists(temp_lists);}
+finally {p1.Ref_dec_hard(); p2.Ref_dec_hard(); points.Clear(); xp1.Ref_dec_hard(); xp2.Ref_dec_hard(); xp3.Ref_dec_hard(); xp4.Ref_dec_hard(); xp5.Ref_dec_hard(); xp6.Ref_dec_hard(); xp7.Ref_dec_hard(); xp8.Ref_dec_hard(); xp9.Ref_dec_hard(); xp10.Ref_dec_hard(); xp11.Ref_dec_hard(); xp12.Ref_dec_hard(); xp13.Ref_dec_hard(); xp14.Ref_dec_hard(); xrect1.Ref_dec_hard(); xrect2.Ref_dec_hard(); xrect3.Ref_dec_hard(); xpwh.Ref_dec_hard(); xrect4.Ref_dec_hard(); xrect5.Ref_dec_hard(); xp15.Ref_dec_hard(); xrect6.Ref_dec_hard(); xrect7.Ref_dec_hard(); xpwh1.Ref_dec_hard(); xrect8.Ref_dec_hard(); xpwh2.Ref_dec_hard(); xrect9.Ref_dec_hard(); xpwh3.Ref_dec_hard(); xrect10.Ref_dec_hard(); xpwh4.Ref_dec_hard(); xrect11.Ref_dec_hard(); xp16.Ref_dec_hard(); xrect12.Ref_dec_hard(); xp17.Ref_dec_hard(); xp18.Ref_dec_hard(); xp19.Ref_dec_hard(); xrect13.Ref_dec_hard(); xpwh5.Ref_dec_hard(); xpwh6.Ref_dec_hard(); xp20.Ref_dec_hard(); xrect14.Ref_dec_hard(); xpwh7.Ref_dec_hard(); xrect15.Ref_dec_hard(); xp21.Ref_dec_hard(); xrect16.Ref_dec_hard(); xp22.Ref_dec_hard(); xrect17.Ref_dec_hard(); xpwh8.Ref_dec_hard(); xpwh9.Ref_dec_hard(); xpwh10.Ref_dec_hard(); xpwh11.Ref_dec_hard(); xpwh12.Ref_dec_hard(); xpwh13.Ref_dec_hard(); xpwh14.Ref_dec_hard(); xp23.Ref_dec_hard(); xp24.Ref_dec_hard(); xrect18.Ref_dec_hard(); xrect19.Ref_dec_hard(); xrect20.Ref_dec_hard(); xpwh15.Ref_dec_hard(); xpwh16.Ref_dec_hard(); xp25.Ref_dec_hard(); xp26.Ref_dec_hard(); xpwh17.Ref_dec_hard(); xpwh18.Ref_dec_hard(); xp27.Ref_dec_hard(); xpwh19.Ref_dec_hard(); xp28.Ref_dec_hard(); xp29.Ref_dec_hard(); xpwh20.Ref_dec_hard(); sized_rect.Ref_dec_hard(); xp30.Ref_dec_hard(); xrect22.Ref_dec_hard(); xp31.Ref_dec_hard(); xp32.Ref_dec_hard(); xpoint3.Ref_dec_hard(); xp33.Ref_dec_hard(); xp34.Ref_dec_hard(); xp35.Ref_dec_hard(); xp36.Ref_dec_hard(); xrect23.Ref_dec_hard(); xp37.Ref_dec_hard(); xp38.Ref_dec_hard(); xrect24.Ref_dec_hard(); xrect25.Ref_dec_hard(); xp39.Ref_dec_hard(); xp40.Ref_dec_hard(); xrect26.Ref_dec_hard(); xp41.Ref_dec_hard(); xrect27.Ref_dec_hard(); xrect28.Ref_dec_hard(); xp42.Ref_dec_hard(); xpwh21.Ref_dec_hard(); xp43.Ref_dec_hard(); xrect29.Ref_dec_hard(); xp44.Ref_dec_hard(); xp45.Ref_dec_hard(); xp46.Ref_dec_hard(); xp47.Ref_dec_hard(); xp48.Ref_dec_hard(); xp49.Ref_dec_hard(); xp50.Ref_dec_hard(); xp51.Ref_dec_hard(); xp52.Ref_dec_hard(); xp53.Ref_dec_hard(); xp54.Ref_dec_hard(); xp55.Ref_dec_hard(); xp56.Ref_dec_hard(); xp57.Ref_dec_hard(); xp58.Ref_dec_hard(); xp59.Ref_dec_hard(); xp60.Ref_dec_hard(); xp61.Ref_dec_hard(); xp62.Ref_dec_hard(); xp63.Ref_dec_hard(); xp64.Ref_dec_hard(); xp65.Ref_dec_hard(); xp66.Ref_dec_hard(); xp67.Ref_dec_hard(); xp68.Ref_dec_hard(); xrect30.Ref_dec_hard(); xp69.Ref_dec_hard(); xrect31.Ref_dec_hard(); xp70.Ref_dec_hard(); xrect32.Ref_dec_hard(); xp71.Ref_dec_hard(); xrect33.Ref_dec_hard(); xp72.Ref_dec_hard(); xrect34.Ref_dec_hard(); xp73.Ref_dec_hard(); xrect35.Ref_dec_hard(); ArrayAny.release_temp_lists(temp_lists);}
 }
 
 
@@ -1091,63 +1091,63 @@ if (THIS.F_lcur>=THIS.F_lines.Count)
 break;
 ss = THIS.Do.M_scan_letter();
 var be = ss;
-int be1 = -1;
+int letter_code = -1;
 // A single capital letter is mapped to a figure code. Appending '\0' makes an empty scan result
 // index safely and fall through to the error path.
 switch ((be + '\0')[0])
 {
 case 'S' :
-if ("S".Equals(ss)) be1 = 0;
+if ("S".Equals(ss)) letter_code = 0;
 break;
 case 'R' :
-if ("R".Equals(ss)) be1 = 1;
+if ("R".Equals(ss)) letter_code = 1;
 break;
 case 'C' :
-if ("C".Equals(ss)) be1 = 2;
+if ("C".Equals(ss)) letter_code = 2;
 break;
 case 'F' :
-if ("F".Equals(ss)) be1 = 2;
+if ("F".Equals(ss)) letter_code = 2;
 break;
 case 'H' :
-if ("H".Equals(ss)) be1 = 3;
+if ("H".Equals(ss)) letter_code = 3;
 break;
 case 'B' :
-if ("B".Equals(ss)) be1 = 3;
+if ("B".Equals(ss)) letter_code = 3;
 break;
 case 'V' :
-if ("V".Equals(ss)) be1 = 4;
+if ("V".Equals(ss)) letter_code = 4;
 break;
 case 'E' :
-if ("E".Equals(ss)) be1 = 5;
+if ("E".Equals(ss)) letter_code = 5;
 break;
 case 'A' :
-if ("A".Equals(ss)) be1 = 6;
+if ("A".Equals(ss)) letter_code = 6;
 break;
 case 'L' :
-if ("L".Equals(ss)) be1 = 7;
+if ("L".Equals(ss)) letter_code = 7;
 break;
 case 'I' :
-if ("I".Equals(ss)) be1 = 8;
+if ("I".Equals(ss)) letter_code = 8;
 break;
 case 'Q' :
-if ("Q".Equals(ss)) be1 = 9;
+if ("Q".Equals(ss)) letter_code = 9;
 break;
 case 'P' :
-if ("P".Equals(ss)) be1 = 10;
+if ("P".Equals(ss)) letter_code = 10;
 break;
 case 'D' :
-if ("D".Equals(ss)) be1 = 11;
+if ("D".Equals(ss)) letter_code = 11;
 break;
 case 'U' :
-if ("U".Equals(ss)) be1 = 12;
+if ("U".Equals(ss)) letter_code = 12;
 break;
 case 'O' :
-if ("O".Equals(ss)) be1 = 13;
+if ("O".Equals(ss)) letter_code = 13;
 break;
 }
 // The file letter code is not the shape number. C and F both give 2, H and B both give 3, A gives
 // arc 5, E gives ellipse 6, and O, P, D and U give 12, 13, 10 and 11.
-switch (be1)
+switch (letter_code)
 {
 case 0:
 sh = 0;
