@@ -973,10 +973,10 @@ public Methods_C_Paint_lines Do{ get{return (Methods_C_Paint_lines)(this.DO); }}
 /// CONSTRUCT already sees the parent, the alias and the flags. M_adjust_content runs last, after
 /// construction, so it works from the final line count and line height.
 /// </summary>
-public static Ref_obj M_New_paint_lines(Ref_obj X_Parent,string X_Alias,string X_Scrollbars) {string auto0="";Ref_obj h0=C_Paint_lines.NoneObj_C_Paint_lines.hard_link;auto0=
-C_String_functions.M_Lower(X_Scrollbars);AL4.AL4_object.Object_assign_hard(ref h0,C_Paint_lines.New().Obj);AL4.AL4_object.Object_assign_weak(ref ((C_Paint_lines)(h0.Obj.write)).F_Form_,X_Parent.Obj);((C_Paint_lines)(h0.Obj.write)).F_Alias=X_Alias;((C_Paint_lines)(h0.Obj.write)).F_Has_vertical_scroll=auto0.Contains("v");((C_Paint_lines)(h0.Obj.write)).F_Has_horizontal_scroll=auto0.Contains("h");((C_Paint_lines)(h0.Obj.write)).F_Can_focus=auto0.Contains("f");((C_Paint_lines)(h0.Obj.write)).F_options=X_Scrollbars;((C_Paint_lines)(h0.Obj.write)).F_Lines_count=1;((C_Paint_lines)(h0.Obj.write)).F_Line_height=20;((C_Paint_lines)(h0.Obj)).Do.CONSTRUCT();//..local Object
-((C_Paint_lines)(h0.Obj)).Do.M_adjust_content();//. Overrides
-return h0;}
+public static Ref_obj M_New_paint_lines(Ref_obj X_Parent,string X_Alias,string X_Scrollbars) {string auto0="";Ref_obj Result=C_Paint_lines.NoneObj_C_Paint_lines.hard_link;auto0=
+C_String_functions.M_Lower(X_Scrollbars);AL4.AL4_object.Object_assign_hard(ref Result,C_Paint_lines.New().Obj);AL4.AL4_object.Object_assign_weak(ref ((C_Paint_lines)(Result.Obj.write)).F_Form_,X_Parent.Obj);((C_Paint_lines)(Result.Obj.write)).F_Alias=X_Alias;((C_Paint_lines)(Result.Obj.write)).F_Has_vertical_scroll=auto0.Contains("v");((C_Paint_lines)(Result.Obj.write)).F_Has_horizontal_scroll=auto0.Contains("h");((C_Paint_lines)(Result.Obj.write)).F_Can_focus=auto0.Contains("f");((C_Paint_lines)(Result.Obj.write)).F_options=X_Scrollbars;((C_Paint_lines)(Result.Obj.write)).F_Lines_count=1;((C_Paint_lines)(Result.Obj.write)).F_Line_height=20;((C_Paint_lines)(Result.Obj)).Do.CONSTRUCT();//..local Object
+((C_Paint_lines)(Result.Obj)).Do.M_adjust_content();//. Overrides
+return Result;}
 /// <summary>
 /// Runs once before the class is first used. It fills DATA with a single empty entry, which gives
 /// the count of 1 reported for the DATA fields.

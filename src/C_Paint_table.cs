@@ -128,20 +128,20 @@ namespace AL4_project
         public static Ref_obj M_New_paint_table(Ref_obj X_Parent, string X_Alias, string X_Scrollbars)
         {
             string flags = C_String_functions.M_Lower(X_Scrollbars);
-            Ref_obj h0 = C_Paint_table.NoneObj_C_Paint_table.hard_link;
-            AL4_object.Object_assign_hard(ref h0, C_Paint_table.New().Obj);
-            AL4_object.Object_assign_weak(ref ((C_Paint_table)h0.Obj.write).F_Form_, X_Parent.Obj);
-            ((C_Paint_table)h0.Obj.write).F_Alias = X_Alias;
-            ((C_Paint_table)h0.Obj.write).F_Has_vertical_scroll = flags.Contains("v");
-            ((C_Paint_table)h0.Obj.write).F_Has_horizontal_scroll = flags.Contains("h");
-            ((C_Paint_table)h0.Obj.write).F_Can_focus = flags.Contains("f");
-            ((C_Paint_table)h0.Obj.write).F_options = X_Scrollbars;
-            ((C_Paint_table)h0.Obj.write).F_Lines_count = 0;
-            ((C_Paint_table)h0.Obj.write).F_Line_height = 20;
-            ((C_Paint_table)h0.Obj.write).F_Caret_width = 0;
-            ((C_Paint_table)h0.Obj).Do.CONSTRUCT();
-            ((C_Paint_table)h0.Obj).Do.M_adjust_content();
-            return h0;
+            Ref_obj Result = C_Paint_table.NoneObj_C_Paint_table.hard_link;
+            AL4_object.Object_assign_hard(ref Result, C_Paint_table.New().Obj);
+            AL4_object.Object_assign_weak(ref ((C_Paint_table)Result.Obj.write).F_Form_, X_Parent.Obj);
+            ((C_Paint_table)Result.Obj.write).F_Alias = X_Alias;
+            ((C_Paint_table)Result.Obj.write).F_Has_vertical_scroll = flags.Contains("v");
+            ((C_Paint_table)Result.Obj.write).F_Has_horizontal_scroll = flags.Contains("h");
+            ((C_Paint_table)Result.Obj.write).F_Can_focus = flags.Contains("f");
+            ((C_Paint_table)Result.Obj.write).F_options = X_Scrollbars;
+            ((C_Paint_table)Result.Obj.write).F_Lines_count = 0;
+            ((C_Paint_table)Result.Obj.write).F_Line_height = 20;
+            ((C_Paint_table)Result.Obj.write).F_Caret_width = 0;
+            ((C_Paint_table)Result.Obj).Do.CONSTRUCT();
+            ((C_Paint_table)Result.Obj).Do.M_adjust_content();
+            return Result;
         }
 
         /// <summary>

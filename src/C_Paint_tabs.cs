@@ -2186,23 +2186,23 @@ namespace AL4_project
         public static Ref_obj M_New_paint_tabs(
                                              Ref_obj X_Parent
                                            , string X_Alias)
-        { Ref_obj DoRes = NoneObj_C_Paint_tabs.hard_link;
-          // DoRes starts as the NONE link. The new object replaces it, so a failure inside New
+        { Ref_obj Result = NoneObj_C_Paint_tabs.hard_link;
+          // Result starts as the NONE link. The new object replaces it, so a failure inside New
           // leaves the NONE link rather than null.
-          Object_assign_hard(ref DoRes, New().Obj);
+          Object_assign_hard(ref Result, New().Obj);
           // Form_, Alias and both scroll flags are set before CONSTRUCT, so CONSTRUCT sees them.
-          Object_assign_weak(ref ((C_Paint_tabs) DoRes.Obj.write).F_Form_, X_Parent.Obj);
-          ((C_Paint_tabs) DoRes.Obj.write).F_Alias = X_Alias;
-          ((C_Paint_tabs) DoRes.Obj.write).F_Has_vertical_scroll = false;
-          ((C_Paint_tabs) DoRes.Obj.write).F_Has_horizontal_scroll = false;
-          ((C_Control) DoRes.Obj).Do.CONSTRUCT();
-          ((C_Paint_tabs) DoRes.Obj).Do.M_Set_content_size(1000.0, 22.0);
-          ((C_Paint_tabs) DoRes.Obj).Do.M_Set_size(-2.0, 24.0);
-          ((C_Paint_tabs) DoRes.Obj.write).F_Pan_content = false;
+          Object_assign_weak(ref ((C_Paint_tabs) Result.Obj.write).F_Form_, X_Parent.Obj);
+          ((C_Paint_tabs) Result.Obj.write).F_Alias = X_Alias;
+          ((C_Paint_tabs) Result.Obj.write).F_Has_vertical_scroll = false;
+          ((C_Paint_tabs) Result.Obj.write).F_Has_horizontal_scroll = false;
+          ((C_Control) Result.Obj).Do.CONSTRUCT();
+          ((C_Paint_tabs) Result.Obj).Do.M_Set_content_size(1000.0, 22.0);
+          ((C_Paint_tabs) Result.Obj).Do.M_Set_size(-2.0, 24.0);
+          ((C_Paint_tabs) Result.Obj.write).F_Pan_content = false;
           // At this point the control has content size 1000 by 22 and height 24, two units taller
           // than the content. Pan_content is set false after CONSTRUCT, so any value CONSTRUCT
           // gave it is overridden.
-          return DoRes;
+          return Result;
         } // End of function M_New_paint_tabs
 
 
@@ -2213,12 +2213,12 @@ namespace AL4_project
         public static double M_max(
                                               double X_A
                                     , double X_B)
-        { double DoRes = 0.0;
-          DoRes = X_A;
+        { double Result = 0.0;
+          Result = X_A;
           if (X_A < X_B)
-          { DoRes = X_B;
+          { Result = X_B;
           } // endif
-          return DoRes;
+          return Result;
         } // End of function M_max
 
         /// <summary>
@@ -2228,12 +2228,12 @@ namespace AL4_project
         public static double M_min(
                                                   double X_A
                                         , double X_B)
-        { double DoRes = 0;
-          DoRes = X_A;
+        { double Result = 0;
+          Result = X_A;
           if (X_A > X_B)
-          { DoRes = X_B;
+          { Result = X_B;
           } // endif
-          return DoRes;
+          return Result;
         } // End of function M_min
 
 
@@ -2248,7 +2248,7 @@ namespace AL4_project
                               ArrayObjHard X_v)
         { Ref_obj x1y1 = C_Geometry.St_point.New();
           Ref_obj x2y2 = C_Geometry.St_point.New();
-          Ref_obj DoRes = C_Geometry.St_rect.New();
+          Ref_obj Result = C_Geometry.St_rect.New();
           // x1y1 and x2y2 hold hard references only for the length of this call. The finally block
           // releases both, even when reading a corner throws.
           try
@@ -2270,20 +2270,20 @@ namespace AL4_project
                            , C_Sorting.M_Maximum_of_two_values(
                                           ((C_Geometry.St_point) X_v.get_obj(2).Obj).f_Y
                                         , ((C_Geometry.St_point) X_v.get_obj(3).Obj).f_Y)).Obj);
-            // DoRes is replaced with a fresh rectangle here. f_Loc then gets a clone of x1y1, so
+            // Result is replaced with a fresh rectangle here. f_Loc then gets a clone of x1y1, so
             // the result does not share the temporary point that the finally block releases.
-            Object_assign_hard(ref DoRes, C_Geometry.St_rect.New().Obj);
+            Object_assign_hard(ref Result, C_Geometry.St_rect.New().Obj);
             // Width and height are measured from the location to the far corner, both taken from
             // the points computed above.
-            Object_assign_hard(ref ((C_Geometry.St_rect) DoRes.Obj.write).f_Loc
+            Object_assign_hard(ref ((C_Geometry.St_rect) Result.Obj.write).f_Loc
               , ((Structure_any) x1y1.Obj).Clone().Obj);
-            ((C_Geometry.St_rect) DoRes.Obj.write).f_Width
+            ((C_Geometry.St_rect) Result.Obj.write).f_Width
               = ((C_Geometry.St_point) x2y2.Obj).f_X - ((C_Geometry.St_point) x1y1.Obj).f_X;
-            ((C_Geometry.St_rect) DoRes.Obj.write).f_Height
+            ((C_Geometry.St_rect) Result.Obj.write).f_Height
               = ((C_Geometry.St_point) x2y2.Obj).f_Y - ((C_Geometry.St_point) x1y1.Obj).f_Y;
-            // The caller receives the hard reference held by DoRes. It is not decremented here,
+            // The caller receives the hard reference held by Result. It is not decremented here,
             // unlike the two temporary points.
-            return DoRes;
+            return Result;
           }
           finally
           { x1y1.Ref_dec_hard();
