@@ -230,8 +230,8 @@ namespace AL4
 
         public void VBar_scroll(object sender, ScrollEventArgs e)
         {
-            AL4Form AL4F = (AL4Form)Parent.Parent;
-			C_Form Form = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+            AL4Form form = (AL4Form)Parent.Parent;
+			C_Form Form = (AL4_project.C_Form)form.AL4Object.Obj;
 			C_Paintbox Paintbox = (AL4_project.C_Paintbox)AL4Object.Obj;
 			
 			// Operation code 25 brackets the paintbox Scrolled event. A Stop thrown by the handler
@@ -255,8 +255,8 @@ namespace AL4
 			// The Tag of this panel is expected to hold the paintbox Ref_obj. The panel's parent's
 			// parent must be an AL4Form.
 			Ref_obj    Paintbox     = (Ref_obj)C.Tag;
-			AL4Form    AL4F         = (AL4Form)Parent.Parent;
-			C_Form     Form         = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+			AL4Form    form         = (AL4Form)Parent.Parent;
+			C_Form     Form         = (AL4_project.C_Form)form.AL4Object.Obj;
 
 			Form.Do.M_operation_started(25, Paintbox); // Do not use "call_for_obj" as it must call both Scrolled and Form event!
 			Form.Do.M_scrolled();
@@ -442,11 +442,11 @@ namespace AL4
 		public void Control_Enter(Object Sender, EventArgs E)  {}
 		public void Control_Leave(Object Sender, EventArgs E)  {}
 		public void Control_MouseDown(Object Sender, MouseEventArgs E) {
-			AL4Form AL4F = AL4Form.Parent_form(this);
+			AL4Form form = AL4Form.Parent_form(this);
 			if(Can_focus) ((Control)Sender).Focus();
 			// As on Windows, a click on a box that takes no focus activates its form, whose control
 			// that had the focus gets it back (X without a window manager activates nothing on a click)
-			else if(AL4F!=null && !AL4Form.Do_Is_form_active(((AL4_project.C_Form)AL4F.AL4Object.Obj).F_Handle)) AL4Form.Give_activation_back(AL4F);
+			else if(form!=null && !AL4Form.Do_Is_form_active(((AL4_project.C_Form)form.AL4Object.Obj).F_Handle)) AL4Form.Give_activation_back(form);
 		}
 
 
@@ -465,12 +465,12 @@ namespace AL4
 			CreateCaret(h, System.IntPtr.Zero, w_caret, h_caret);
 
 
-			AL4Form AL4F         = (AL4Form)P.Parent.Parent;
+			AL4Form form         = (AL4Form)P.Parent.Parent;
 			
 			// Focus is pulled only if the form is active. The caret is shown only when the box
 			// really owns keyboard focus, because Windows draws a caret only in the focused
 			// window.
-			if(AL4Form.Do_Is_form_active(((AL4_project.C_Form)AL4F.AL4Object.Obj).F_Handle) ) {
+			if(AL4Form.Do_Is_form_active(((AL4_project.C_Form)form.AL4Object.Obj).F_Handle) ) {
 				SetFocus(h);
 				}
 			// BECAUSE CREATE CARET SOMETIMES DOES NOT ASSIGN FOCUS
@@ -605,9 +605,9 @@ namespace AL4
 
 		// As on Windows, the focus goes back to the control that had it before the menu was opened,
 		// before the command runs (a window the command opens then takes it).
-		void Give_focus_back(AL4Form AL4F) {
-			if(Focus_back==null || Focus_back.IsDisposed || !Focus_back.CanFocus || AL4F.ActiveControl!=Opener) return;
-			if(AL4Form.Do_Is_form_active(((C_Form)AL4F.AL4Object.Obj).F_Handle)) Focus_back.Focus();
+		void Give_focus_back(AL4Form form) {
+			if(Focus_back==null || Focus_back.IsDisposed || !Focus_back.CanFocus || form.ActiveControl!=Opener) return;
+			if(AL4Form.Do_Is_form_active(((C_Form)form.AL4Object.Obj).F_Handle)) Focus_back.Focus();
 		}
 
 		public void Item_clicked(Object Sender, EventArgs E) {
@@ -616,13 +616,13 @@ namespace AL4
 			if(!(Sender is ToolStripMenuItem)) return;
 			Alias = (String)((ToolStripMenuItem)Sender).Tag;
 			Ready = true;
-			AL4Form    AL4F        = AL4Form.Parent_form(this);
+			AL4Form    form        = AL4Form.Parent_form(this);
 			// The form is repainted and pending messages are pumped so that the closed menu
 			// disappears before the handler runs.
-			AL4Form.invalidate_all(AL4F);
+			AL4Form.invalidate_all(form);
 			System.Windows.Forms.Application.DoEvents();
-			Give_focus_back(AL4F);
-			C_Form     Form        = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+			Give_focus_back(form);
+			C_Form     Form        = (AL4_project.C_Form)form.AL4Object.Obj;
 			Form.Do.M_operation_started(20, Form.hard_link);
 				try {
 					// F_menu_alias is visible only during the handler. finally resets it to an
@@ -633,14 +633,14 @@ namespace AL4
 					} finally { Form.F_menu_alias = ""; }
 				} catch(Stop s) { }
 			Form.Do.M_operation_ended(20);
-			AL4F.MenuPanel_to_remove = null;
+			form.MenuPanel_to_remove = null;
 		}
 
 		public void Item_selected(Object Sender, EventArgs E) {
 			if(!(Sender is ToolStripMenuItem)) return;
 			Alias = (String)((ToolStripMenuItem)Sender).Tag;
-			AL4Form    AL4F        = AL4Form.Parent_form(this);
-			C_Form     Form        = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+			AL4Form    form        = AL4Form.Parent_form(this);
+			C_Form     Form        = (AL4_project.C_Form)form.AL4Object.Obj;
 			Form.Do.M_operation_started(20, Form.hard_link);
 			try {
 				Form.F_menu_alias = Alias;
@@ -649,7 +649,7 @@ namespace AL4
 				} finally { Form.F_menu_alias = ""; }
 			} catch(Stop s) { }
 			Form.Do.M_operation_ended(20);
-			AL4F.MenuPanel_to_remove = null;
+			form.MenuPanel_to_remove = null;
 		}
         public void Item_key_up(Object Sender, EventArgs E) {
             // The Tag of the drop-down holds its owner menu item. Only the first selected child
@@ -660,8 +660,8 @@ namespace AL4
                     ToolStripMenuItem z = (ToolStripMenuItem)X;
                     if (!z.Selected) continue;
                     Alias = (String)z.Tag;
-                    AL4Form AL4F = AL4Form.Parent_form(this);
-                    C_Form Form = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+                    AL4Form form = AL4Form.Parent_form(this);
+                    C_Form Form = (AL4_project.C_Form)form.AL4Object.Obj;
                     Form.Do.M_operation_started(20, Form.hard_link);
                     try
                     {
@@ -674,7 +674,7 @@ namespace AL4
                     }
                     catch (Stop s) { }
                     Form.Do.M_operation_ended(20);
-                    AL4F.MenuPanel_to_remove = null;
+                    form.MenuPanel_to_remove = null;
                     break;
                 }
         }
@@ -685,9 +685,9 @@ namespace AL4
 			// A click close is already reported by Item_clicked. Any other close, such as Escape
 			// or clicking outside, runs the menu event with an empty alias.
 			if(S.CloseReason==ToolStripDropDownCloseReason.ItemClicked) return;
-			AL4Form    AL4F        = AL4Form.Parent_form(this);
-			Give_focus_back(AL4F);
-			C_Form     Form        = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+			AL4Form    form        = AL4Form.Parent_form(this);
+			Give_focus_back(form);
+			C_Form     Form        = (AL4_project.C_Form)form.AL4Object.Obj;
 			Form.Do.M_operation_started(20, Form.hard_link);
 			try {
 				Form.F_menu_alias = "";
@@ -705,23 +705,23 @@ namespace AL4
 		public NotifyIcon TrayObject;
 		public void Form_tray_icon_click(Object Sender, MouseEventArgs E) {
 			NotifyIcon I = (NotifyIcon)Sender;
-			AL4Form AL4F = AL4Form.Parent_form(this);
-			if(AL4F==null) return;
+			AL4Form form = AL4Form.Parent_form(this);
+			if(form==null) return;
 
 			Point P = Control.MousePosition;
-			P = AL4F.PointToClient(P);
+			P = form.PointToClient(P);
 			// button_index returns 255 or more for a button it does not map, and that case falls
 			// back to button 2.
-			if(AL4Form.button_index(E.Button)<255) AL4F.Mouse_button = AL4Form.button_index(E.Button);
-			else AL4F.Mouse_button=2;
+			if(AL4Form.button_index(E.Button)<255) form.Mouse_button = AL4Form.button_index(E.Button);
+			else form.Mouse_button=2;
 			// Conversion failures are ignored, so the previous mouse and popup points remain.
 			try {
-				AL4F.Mouse_point.X = (float)AL4Form.Pixels(P.X);
-				AL4F.Mouse_point.Y = (float)AL4Form.Pixels(P.Y);
-				AL4F.Popup_point.X = (float)AL4Form.Pixels(P.X);
-				AL4F.Popup_point.Y = (float)AL4Form.Pixels(P.Y);
+				form.Mouse_point.X = (float)AL4Form.Pixels(P.X);
+				form.Mouse_point.Y = (float)AL4Form.Pixels(P.Y);
+				form.Popup_point.X = (float)AL4Form.Pixels(P.X);
+				form.Popup_point.Y = (float)AL4Form.Pixels(P.Y);
 			} catch {}
-			C_Form        Form = (AL4_project.C_Form)AL4F.AL4Object.Obj;
+			C_Form        Form = (AL4_project.C_Form)form.AL4Object.Obj;
 			Form.Do.M_operation_started(0, (Ref_obj)I.Tag);
 			try {
 				Form.Do.M_click();
@@ -760,8 +760,8 @@ namespace AL4
 				Last_time = Now_time;
 				AL4_object         Long = Form.Do.M_Long_operation().Obj;
 				if(Long is C_Form) { C_Form Frm = (C_Form)Long; if(Frm.F_Handle>0) {
-					AL4Form        AL4F = (AL4Form)AL4Form.All_descriptors[Frm.F_Handle];
-					if(AL4F==null || (!AL4F.Visible && OP.Do.M_can_show())) Frm.Do.M_Show();           
+					AL4Form        form = (AL4Form)AL4Form.All_descriptors[Frm.F_Handle];
+					if(form==null || (!form.Visible && OP.Do.M_can_show())) Frm.Do.M_Show();           
 				} }
 
 			} }
@@ -775,8 +775,8 @@ namespace AL4
 				if(OP.F_Cancelled) {
 					OP.F_Cancelled = false;
 					OP.F_Finished  = true;
-					AL4Form        AL4F = (AL4Form)AL4Form.All_descriptors[Form.F_Handle];
-					if(AL4F!=null) AL4F.Enabled = true;
+					AL4Form        form = (AL4Form)AL4Form.All_descriptors[Form.F_Handle];
+					if(form!=null) form.Enabled = true;
 					throw new Stop("Long operation is cancelled");
 				}
 			}
