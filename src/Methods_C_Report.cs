@@ -1687,10 +1687,10 @@ namespace AL4_project {
                            byte[] _test_array_001 = new byte[]{((byte)C_Report.C_Report_commands.Text), ((byte)C_Report.C_Report_commands.Pager)};
                            if ( AL4.AL4_system.ArrayContains( _test_array_001, ((C_Report.St_command)L_command.Obj).f_Kind)) {
                               L_style = "";
-                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&1) != 0) L_style += "B";
-                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&2) != 0) L_style += "I";
-                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&4) != 0) L_style += "U";
-                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&8) != 0) L_style += "S";
+                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&C_Font.C_Font_style.Bold) != 0) L_style += "B";
+                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&C_Font.C_Font_style.Italic) != 0) L_style += "I";
+                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&C_Font.C_Font_style.Underline) != 0) L_style += "U";
+                              if ( (((C_Report.St_command)L_command.Obj).f_Font_style&C_Font.C_Font_style.Strikeout) != 0) L_style += "S";
                               int sold_Foreground0 = ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj).F_Foreground ;
                               try {
                                  ((C_Canvas)((C_Report)THIS.hard_link.Obj).F_Canvas.Obj.write).F_Foreground = ((C_Report.St_command)L_command.Obj).f_Color;
