@@ -171,7 +171,7 @@ namespace AL4_project {
               continue;
             }
             // A double quote ends a string only when it was not opened as a quoted-pair literal.
-            if (In_string && (new StringBuilder ().Append ("").Append ('"').ToString ()).Equals (AL4_system.Single_symbol (S, I)) && !(Is_char)) {
+            if (In_string && ("\"").Equals (AL4_system.Single_symbol (S, I)) && !(Is_char)) {
 
               ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = false;
@@ -183,7 +183,7 @@ namespace AL4_project {
             } else if (In_string) {
 
               ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
-            } else if ((new StringBuilder ().Append ("").Append ('"').ToString ()).Equals (AL4_system.Single_symbol (S, I))) {
+            } else if (("\"").Equals (AL4_system.Single_symbol (S, I))) {
 
               ((C_Line_markup)THIS.hard_link.Obj.write).F_Mark.set_int (I, (((C_Line_markup)THIS.hard_link.Obj).F_Mark.get_int (I)) | 4);
               In_string = true;
@@ -300,7 +300,7 @@ namespace AL4_project {
               }
               // A single quote toggles the character-constant state; both quotes and everything
               // between them get bit 128.
-              if ((new StringBuilder ().Append ("").Append ('\'').ToString ()).Equals (AL4_system.Single_symbol (S, I))) {
+              if (("'").Equals (AL4_system.Single_symbol (S, I))) {
 
                 if (!(Is_character_const)) {
 
@@ -567,7 +567,7 @@ namespace AL4_project {
               }
               break;
             case '\t':
-              if (V2 == (new StringBuilder ().Append ("").Append ('\t').ToString ())) {
+              if (V2 == ("\t")) {
                 V1 = 0;
               }
               break;
@@ -951,7 +951,7 @@ namespace AL4_project {
     public virtual /*virtual*/  bool M_is_big_header (string X_S) {
       bool Result = false;
       string S = "";
-      if ((new StringBuilder ().Append ("").Append ('-').ToString ()).Equals (AL4_system.Single_symbol (X_S, 0))) {
+      if (("-").Equals (AL4_system.Single_symbol (X_S, 0))) {
         Result = true;
         return Result;
       }
