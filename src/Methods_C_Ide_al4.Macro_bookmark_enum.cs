@@ -31,7 +31,7 @@ public virtual void M_execute_macro
 		((C_Ide_al4)THIS.hard_link.Obj.write).F_executing_macro=true;
 		i=0;
 		int i_to = THIS.F_macro_rec.Count-1;
-		for (; i <= i_to; i=(int)(i+(int)(1))){
+		for (; i <= i_to; i++){
 			AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 				AL4.AL4_system.check_long_operation();
 			} 
@@ -83,7 +83,7 @@ public virtual void M_next_bookmark
 	// 0 assumes the list is not empty.
 	i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(0);
 	int k_to = ((C_Ide_source)X_src.Obj).F_Sorted_b.Count-1;
-	for (j = 0; j <= k_to; j=(int)(j+(int)(1))){
+	for (j = 0; j <= k_to; j++){
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
 		} 
@@ -223,7 +223,7 @@ public virtual void M_goto_enum_item_decl
 	X_line=-1;
 	int scan_start = AL4.AL4_system.imax(X_line,0);
 	int scan_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-	for (int ln = scan_start; ln <= scan_to; ln=(int)(ln+(int)(1))){
+	for (int ln = scan_start; ln <= scan_to; ln++){
 		X_str=((C_Ide_source)X_src.Obj).F_Text.get_str(ln);
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
@@ -234,7 +234,7 @@ public virtual void M_goto_enum_item_decl
 			X_text="";
 			int decl_start = AL4.AL4_system.imax(ln,0);
 			int decl_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-			for (int dl = decl_start; dl <= decl_to; dl=(int)(dl+(int)(1))){
+			for (int dl = decl_start; dl <= decl_to; dl++){
 				X_row=((C_Ide_source)X_src.Obj).F_Text.get_str(dl);
 				AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 					AL4.AL4_system.check_long_operation();
@@ -274,7 +274,7 @@ public virtual void M_goto_enum_item_decl
 	
 	if (X_line>=0){
 		int find_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-		for (k = X_line; k <= find_to; k=(int)(k+(int)(1))){
+		for (k = X_line; k <= find_to; k++){
 			AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 				AL4.AL4_system.check_long_operation();
 			} 
@@ -363,7 +363,7 @@ public virtual void M_goto_enum_item_decl
 	X_imports.Delete_range(0,int.MaxValue);
 	((C_Ide_source)X_src.Obj).Do.M_List_import(X_imports);
 	int  X_imports_count = X_imports.Count;
-	for (int ii = 0; ii < X_imports_count; ii=(int)(ii+(int)(1))){
+	for (int ii = 0; ii < X_imports_count; ii++){
 		X_import=X_imports.get_str(ii);
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
@@ -375,7 +375,7 @@ public virtual void M_goto_enum_item_decl
 			// X_line is still -1 here, so every import is scanned from line 0.
 			int scan2_start = AL4.AL4_system.imax(X_line,0);
 			int scan2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-			for (int ln2 = scan2_start; ln2 <= scan2_to; ln2=(int)(ln2+(int)(1))){
+			for (int ln2 = scan2_start; ln2 <= scan2_to; ln2++){
 				X_str=((C_Ide_source)X_src.Obj).F_Text.get_str(ln2);
 				AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 					AL4.AL4_system.check_long_operation();
@@ -386,7 +386,7 @@ public virtual void M_goto_enum_item_decl
 					X_text="";
 					int decl2_start = AL4.AL4_system.imax(ln2,0);
 					int decl2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-					for (int dl2 = decl2_start; dl2 <= decl2_to; dl2=(int)(dl2+(int)(1))){
+					for (int dl2 = decl2_start; dl2 <= decl2_to; dl2++){
 						X_row=((C_Ide_source)X_src.Obj).F_Text.get_str(dl2);
 						AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 							AL4.AL4_system.check_long_operation();
@@ -421,7 +421,7 @@ public virtual void M_goto_enum_item_decl
 			
 			if (X_line>=0){
 				int find2_to = ((C_Ide_source)X_src.Obj).F_Text.Count-1;
-				for (k = X_line; k <= find2_to; k=(int)(k+(int)(1))){
+				for (k = X_line; k <= find2_to; k++){
 					AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 						AL4.AL4_system.check_long_operation();
 					} 
