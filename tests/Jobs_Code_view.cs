@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IDE_AL4.Tests
 {
-	// Group C, code and view: completion and hints, navigation, the class index, the display
+	// Code and view: completion and hints, navigation, the class index, the display
 	// and its View toggles, other languages' syntax, the diagram viewer, the interface language,
 	// font and size, About.
 	public class Jobs_Code_view
@@ -61,7 +61,6 @@ namespace IDE_AL4.Tests
 			});
 		}
 
-		// J22
 		[Fact]
 		public void A_word_begun_is_completed_from_the_source_and_Enter_takes_it()
 		{
@@ -80,7 +79,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J22: built-in names, a word at the line start, Down in the list
+		// built-in names, a word at the line start, Down in the list
 		[Fact]
 		public void Built_in_names_with_a_shared_prefix_are_all_offered_and_Down_leaves_the_clipboard()
 		{
@@ -98,7 +97,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J22: V_HINTS_KEY
+		// V_HINTS_KEY
 		[Fact]
 		public void A_call_typed_hints_the_parameters_unless_key_hints_are_off()
 		{
@@ -117,7 +116,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J23
 		[Fact]
 		public void Ctrl_Enter_goes_to_the_declaration_and_back_and_forward_retrace_it()
 		{
@@ -132,7 +130,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J23: M_find_source
+		// M_find_source
 		[Fact]
 		public void A_class_under_the_caret_opens_its_file_found_below_the_open_files()
 		{
@@ -146,7 +144,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J23: an enum item of a class
+		// an enum item of a class
 		[Fact]
 		public void An_enum_item_of_a_class_opens_the_class_file_at_the_item()
 		{
@@ -161,7 +159,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J23: FUN_PARAM, SECTION_n
+		// FUN_PARAM, SECTION_n
 		[Fact]
 		public void The_section_strip_lists_the_titled_comments_and_an_item_goes_there()
 		{
@@ -175,7 +173,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J24
 		[Fact]
 		public void Index_classes_writes_the_index_of_a_folder_and_the_library_index_is_loaded()
 		{
@@ -199,7 +196,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J24: a folder without classes
+		// a folder without classes
 		[Fact]
 		public void Indexing_a_folder_without_classes_writes_no_index()
 		{
@@ -218,7 +215,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J25
 		[Fact]
 		public void AL4_source_is_marked_by_kind_and_text_outside_the_class_as_comment()
 		{
@@ -235,7 +231,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J25, J26, J34: the View toggles that are kept (Show, Class names on tabs, Smooth font,
+		// the View toggles that are kept (Show, Class names on tabs, Smooth font,
 		// Hints on mouse, the alternative colours of other languages)
 		[Fact]
 		public void View_toggles_switch_their_option_and_the_next_start_keeps_it()
@@ -263,7 +259,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J25: V_CARETMARK draws its yellow mark under the caret: inside the text, at its end,
+		// V_CARETMARK draws its yellow mark under the caret: inside the text, at its end,
 		// past it, on an empty line.
 		[Fact]
 		public void The_caret_mark_is_drawn_under_the_caret_when_shown()
@@ -332,7 +328,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J25: V_TEXTONLY (F11)
+		// V_TEXTONLY (F11)
 		[Fact]
 		public void F11_shows_the_text_only()
 		{
@@ -347,7 +343,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J26
 		[Fact]
 		public void Syntax_in_long_comments_marks_Python_Pascal_and_FoxPro_at_once()
 		{
@@ -376,7 +371,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J26: E_SPLIT on a line of a Pascal file, read in long comments, lays the expression out
+		// E_SPLIT on a line of a Pascal file, read in long comments, lays the expression out
 		// again and keeps its text
 		[Fact]
 		public void Split_in_long_comments_keeps_a_Pascal_expression()
@@ -394,7 +389,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J29: a //[diagram:name] line under the mouse opens name.dia beside the source in the viewer
+		// a //[diagram:name] line under the mouse opens name.dia beside the source in the viewer
 		[Fact]
 		public void The_mouse_on_a_diagram_marker_opens_the_diagram_in_the_viewer()
 		{
@@ -415,7 +410,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J29: scrolled right with the bar, the viewer keeps its left side when a wheel notch scrolls it down
+		// scrolled right with the bar, the viewer keeps its left side when a wheel notch scrolls it down
 		[Fact]
 		public void A_wheel_notch_in_the_diagram_viewer_keeps_the_sideways_scroll()
 		{
@@ -435,7 +430,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J33
 		[Fact]
 		public void The_language_menu_lists_the_language_files_and_a_choice_is_applied_and_kept()
 		{
@@ -465,7 +459,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J34
 		[Fact]
 		public void The_font_grows_shrinks_resets_and_a_listed_font_can_be_chosen()
 		{
@@ -498,7 +491,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J34: V_WHEEL1..5
+		// V_WHEEL1..5
 		[Fact]
 		public void A_wheel_notch_scrolls_three_lines_times_the_wheel_speed()
 		{
@@ -522,7 +515,6 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// J35
 		[Fact]
 		public void About_shows_the_environment_and_closing_it_gives_the_IDE_back()
 		{

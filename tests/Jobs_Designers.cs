@@ -8,7 +8,7 @@ using Xunit;
 
 namespace IDE_AL4.Tests
 {
-	// J27 form designer and J28 report editor: the CONSTRUCT of the source is read, edited in the
+	// Form designer and report editor: the CONSTRUCT of the source is read, edited in the
 	// designer's window and written back into the text.
 	public class Jobs_Designers
 	{

@@ -8,7 +8,8 @@ using Xunit;
 
 namespace IDE_AL4.Tests
 {
-	// Group B, editing: jobs J12 to J21 of shared/gaps/jobs.md and the typing they stand on.
+	// Editing: clipboard, line operations, case and indentation, undo and redo, find and replace,
+	// go to line, bookmarks, macros, instant code, history blocks and the typing they stand on.
 	public class Jobs_Editing
 	{
 		// An AL4 class file: the comment frame, the class line and an empty line, then the body
@@ -62,7 +63,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J12_copy_cut_paste_and_paste_recent_go_through_the_clipboard()
+		public void Copy_cut_paste_and_paste_recent_go_through_the_clipboard()
 		{
 			using (Ide ide = Open("clip.al4", "FUNCTION Main :", "\tabc = 1", "\tx = 2 ."))
 			{
@@ -94,7 +95,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J12_paste_splits_lines_and_an_empty_clipboard_or_no_selection_changes_nothing()
+		public void Paste_splits_lines_and_an_empty_clipboard_or_no_selection_changes_nothing()
 		{
 			using (Ide ide = Open("clip2.al4", "FUNCTION Main :", "\tx = 2 ."))
 			{
@@ -115,7 +116,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J13_line_operations_duplicate_delete_move_and_join()
+		public void Line_operations_duplicate_delete_move_and_join()
 		{
 			using (Ide ide = Open("lines.al4", "FUNCTION Main :", "\ta = f( b,", "\t\tc ) .", "\tx = 1 ."))
 			{
@@ -139,7 +140,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J13_moves_stop_at_the_ends_and_a_duplicated_line_keeps_its_selection()
+		public void Moves_stop_at_the_ends_and_a_duplicated_line_keeps_its_selection()
 		{
 			using (Ide ide = Open("lines2.al4", "FUNCTION Main :", "\tabc = 1 ."))
 			{
@@ -158,7 +159,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J13_a_move_refused_at_the_first_line_leaves_the_caret_on_it()
+		public void A_move_refused_at_the_first_line_leaves_the_caret_on_it()
 		{
 			using (Ide ide = Open("lines3.al4", "FUNCTION Main :", "\tabc = 1 ."))
 			{
@@ -171,7 +172,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J14_case_indentation_tabs_comments_and_quotes()
+		public void Case_indentation_tabs_comments_and_quotes()
 		{
 			using (Ide ide = Open("transform.al4", "FUNCTION Main :", "\tabc = 1", "    q = 2 ."))
 			{
@@ -210,7 +211,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J14_backspace_variants_and_overwrite_mode()
+		public void Backspace_variants_and_overwrite_mode()
 		{
 			using (Ide ide = Open("bk.al4", "FUNCTION Main :", "\tCASE x ?", "\t\t\ty = 1 .", "\tz = 2 ."))
 			{
@@ -236,7 +237,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J14_word_highlight_alt_arrows_and_change_case_find_next()
+		public void Word_highlight_alt_arrows_and_change_case_find_next()
 		{
 			using (Ide ide = Open("hl.al4", "FUNCTION Main :", "\tabc = 1", "\tx = abc", "\tABC = 3 ."))
 			{
@@ -264,7 +265,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J15_undo_and_redo()
+		public void Undo_and_redo()
 		{
 			using (Ide ide = Open("undo.al4", "FUNCTION Main :", "\tx = 1 ."))
 			{
@@ -286,7 +287,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J15_typing_over_a_selection_of_two_rows_is_undone_in_two_steps()
+		public void Typing_over_a_selection_of_two_rows_is_undone_in_two_steps()
 		{
 			using (Ide ide = Open("undo3.al4", "FUNCTION Main :", "\tabc = 1", "\tdef = 2 ."))
 			{
@@ -302,7 +303,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J15_a_far_change_is_shown_first_and_a_new_edit_ends_redo()
+		public void A_far_change_is_shown_first_and_a_new_edit_ends_redo()
 		{
 			using (Ide ide = Open("undo2.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
 			{
@@ -323,7 +324,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J16_find_takes_the_word_at_the_caret_and_replace_all_replaces_every_match()
+		public void Find_takes_the_word_at_the_caret_and_replace_all_replaces_every_match()
 		{
 			using (Ide ide = Open("find.al4", "FUNCTION Main :", "\tabc = 1", "\tx = abc // abc", "\tABC = 3 ."))
 			{
@@ -354,7 +355,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J16_replace_all_replaces_each_match_once_also_when_the_new_text_holds_it()
+		public void Replace_all_replaces_each_match_once_also_when_the_new_text_holds_it()
 		{
 			using (Ide ide = new Ide(Ide.Temp_file("plain.al4", "red apple\r\ngreen apple\r\nblue sky\r\napple pie apple\r\n")))
 			{
@@ -371,7 +372,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J16_options_case_and_whole_words_and_a_miss_is_told()
+		public void Options_case_and_whole_words_and_a_miss_is_told()
 		{
 			using (Ide ide = Open("find2.al4", "FUNCTION Main :", "\tabcd = 1", "\tABC = 2 ."))
 			{
@@ -390,7 +391,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J16_search_in_all_files_and_replace_in_the_current_function()
+		public void Search_in_all_files_and_replace_in_the_current_function()
 		{
 			string other = Ide.Temp_file("find_other.al4", "/*\r\nCLASS Other, UNTESTED:\r\n\r\nFUNCTION F :\r\n\tzeta = 1 .\r\nEND\r\n*/\r\n");
 			using (Ide ide = Open("find3.al4", "FUNCTION Main :", "\tabc = 1 .", "FUNCTION G :", "\tabc = 2 ."))
@@ -513,7 +514,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J17_go_to_line_absolute_relative_and_out_of_range()
+		public void Go_to_line_absolute_relative_and_out_of_range()
 		{
 			using (Ide ide = Open("goto.al4", "FUNCTION Main :", "\tx = 1 ."))
 			{
@@ -538,7 +539,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J18_bookmarks_next_previous_numbered_and_following_their_line()
+		public void Bookmarks_next_previous_numbered_and_following_their_line()
 		{
 			using (Ide ide = Open("marks.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2", "\tz = 3 ."))
 			{
@@ -581,7 +582,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J19_a_recorded_macro_is_replayed()
+		public void A_recorded_macro_is_replayed()
 		{
 			using (Ide ide = Open("macro.al4", "FUNCTION Main :", "\tx = 1", "\ty = 2 ."))
 			{
@@ -602,7 +603,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J20_instant_code_expands_a_keyword_and_fills_its_places()
+		public void Instant_code_expands_a_keyword_and_fills_its_places()
 		{
 			using (Ide ide = Open("instant.al4", "FUNCTION Main :", "\t", "\t"))
 			{
@@ -625,7 +626,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J21_history_blocks_are_put_in_with_the_date()
+		public void History_blocks_are_put_in_with_the_date()
 		{
 			using (Ide ide = Open("history.al4", "", "FUNCTION Main :", "\tx = 1 ."))
 			{

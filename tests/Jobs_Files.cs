@@ -8,13 +8,14 @@ using Xunit;
 
 namespace IDE_AL4.Tests
 {
-	// Group A: files and session (jobs.md section 2: J1-J11, J36, J37).
+	// Files and session: new, open, save and close, tabs, the wizards, compile messages, recent files,
+	// the command line, another IDE window, changes on disk, UTF-8 and the restored session.
 	public class Jobs_Files
 	{
 		static string Tab(Ide ide) { return Ui.Run(() => ide.Tabs.F_Tabs.get_str(ide.Tabs.F_Current)); }
 
 		[Fact]
-		public void J1_new_empty_source_opens_an_unsaved_tab()
+		public void New_empty_source_opens_an_unsaved_tab()
 		{
 			using (Ide ide = new Ide()) {
 				ide.Menu("F_NEW_EMPTY");
@@ -35,7 +36,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J4_open_a_file_through_the_file_dialog()
+		public void Open_a_file_through_the_file_dialog()
 		{
 			string a = Ide.Temp_file("open_a.al4", "{A} CLASS\r\nEND\r\n");
 			string b = Ide.Temp_file("open_b.al4", "{B} CLASS\r\nEND\r\n");
@@ -58,7 +59,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J7_save_save_as_and_save_all()
+		public void Save_save_as_and_save_all()
 		{
 			string a = Ide.Temp_file("save_a.al4", "{A} CLASS\r\nEND\r\n");
 			string b = Ide.Temp_file("save_b.al4", "{B} CLASS\r\nEND\r\n");
@@ -90,7 +91,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J9_closing_a_changed_tab_asks_to_save()
+		public void Closing_a_changed_tab_asks_to_save()
 		{
 			string a = Ide.Temp_file("close_a.al4", "A\r\n");
 			string b = Ide.Temp_file("close_b.al4", "B\r\n");
@@ -121,7 +122,7 @@ namespace IDE_AL4.Tests
 		static int Current(Ide ide) { return Ui.Run(() => ide.Tabs.F_Current); }
 
 		[Fact]
-		public void J10_tabs_are_selected_and_moved()
+		public void Tabs_are_selected_and_moved()
 		{
 			string a = Ide.Temp_file("tab_a.al4", "A\r\n"), b = Ide.Temp_file("tab_b.al4", "B\r\n");
 			using (Ide ide = new Ide(a, b)) {
@@ -150,7 +151,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J2_the_class_wizard_writes_the_class_and_opens_it()
+		public void The_class_wizard_writes_the_class_and_opens_it()
 		{
 			string dir = Path.Combine(Ide.Home, "wizard");
 			Directory.CreateDirectory(dir);
@@ -174,7 +175,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J3_the_project_wizard_writes_build_scripts()
+		public void The_project_wizard_writes_build_scripts()
 		{
 			string dir = Path.Combine(Ide.Home, "project");
 			if (Directory.Exists(dir)) Directory.Delete(dir, true);
@@ -206,7 +207,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J3_compile_lists_the_messages_and_the_next_and_previous_items_go_to_them()
+		public void Compile_lists_the_messages_and_the_next_and_previous_items_go_to_them()
 		{
 			string dir = Path.Combine(Ide.Home, "compile");
 			if (Directory.Exists(dir)) Directory.Delete(dir, true);
@@ -254,7 +255,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J5_recent_files_lists_closed_files_and_opens_them()
+		public void Recent_files_lists_closed_files_and_opens_them()
 		{
 			string a = Ide.Temp_file("recent_a.al4", "A\r\n"), b = Ide.Temp_file("recent_b.al4", "B\r\n"), gone = Ide.Temp_file("recent_gone.al4", "");
 			using (Ide ide = new Ide(gone, a, b)) {
@@ -271,7 +272,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J6_open_files_from_the_command_line()
+		public void Open_files_from_the_command_line()
 		{
 			string a = Ide.Temp_file("cmd_a.al4", "1\r\n2\r\n3\r\n4\r\n"), b = Ide.Temp_file("cmd_b.al4", "B\r\n");
 			using (Ide ide = new Ide("/line", "2", "/x", "1", "/open", a)) {
@@ -293,7 +294,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J6_a_file_named_relative_to_the_working_folder_is_saved_in_place()
+		public void A_file_named_relative_to_the_working_folder_is_saved_in_place()
 		{
 			string a = Ide.Temp_file("relative.al4", "A\r\n"), cwd = Environment.CurrentDirectory;
 			Environment.CurrentDirectory = Path.GetDirectoryName(a);
@@ -307,7 +308,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J11_the_current_file_opens_in_another_ide_window()
+		public void The_current_file_opens_in_another_ide_window()
 		{
 			string a = Ide.Temp_file("other_window.al4", "1\r\n2\r\n3\r\n");
 			using (Ide ide = new Ide(a)) {
@@ -349,7 +350,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J36_a_file_changed_or_removed_on_disk_is_noticed_on_activation()
+		public void A_file_changed_or_removed_on_disk_is_noticed_on_activation()
 		{
 			string a = Ide.Temp_file("disk_a.al4", "A\r\n"), b = Ide.Temp_file("disk_b.al4", "B\r\n");
 			File.Delete(Path.Combine(Path.GetDirectoryName(a), "disk_a(1).al4.bak"));
@@ -372,7 +373,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J37_the_session_is_restored_in_a_new_run()
+		public void The_session_is_restored_in_a_new_run()
 		{
 			string a = Ide.Temp_file("session_a.al4", "A\r\n"), b = Ide.Temp_file("session_b.al4", "1\r\n2\r\n3\r\n4\r\n");
 			double font;
@@ -399,7 +400,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J8_files_are_saved_in_utf8_when_chosen()
+		public void Files_are_saved_in_utf8_when_chosen()
 		{
 			string a = Ide.Temp_file("utf8.al4", "A\r\n");
 			using (Ide ide = new Ide(a)) {
@@ -411,7 +412,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J8_a_file_saved_with_utf8_off_keeps_its_characters()
+		public void A_file_saved_with_utf8_off_keeps_its_characters()
 		{
 			// DEFAULT text is written in UTF-8 in a UTF-8 locale, else in Windows-1252 (Mono without a locale: ASCII).
 			System.Text.Encoding ansi = System.Text.Encoding.GetEncoding(1252);
@@ -429,7 +430,7 @@ namespace IDE_AL4.Tests
 		}
 	
 		[Fact]
-		public void J7_a_file_changed_on_disk_is_kept_as_a_backup_before_saving()
+		public void A_file_changed_on_disk_is_kept_as_a_backup_before_saving()
 		{
 			string a = Ide.Temp_file("outside.al4", "A\r\n");
 			string dir = Path.GetDirectoryName(a);
@@ -452,7 +453,7 @@ namespace IDE_AL4.Tests
 		}
 
 		[Fact]
-		public void J9_close_all_left_right_and_quit()
+		public void Close_all_left_right_and_quit()
 		{
 			string a = Ide.Temp_file("many_a.al4", "A\r\n"), b = Ide.Temp_file("many_b.al4", "B\r\n"), c = Ide.Temp_file("many_c.al4", "C\r\n");
 			string dir = Path.GetDirectoryName(a);
