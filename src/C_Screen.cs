@@ -233,8 +233,8 @@ namespace AL4_project
         /// </summary>
         public virtual void M_Form_destroyed(Ref_obj X_F)
         {
-            // Two extra references keep the screen alive while its list changes. Ref_dec_hard in
-            // the finally block gives one of them back.
+            // One extra reference (counts go in twos) keeps the screen alive while its list changes;
+            // Ref_dec_hard in the finally block gives it back.
             THIS.hard_link.Count += 2;
             try
             { 

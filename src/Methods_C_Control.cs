@@ -24,8 +24,8 @@ public override void CONSTRUCT()
 // that form's child list here.
 base.CONSTRUCT();
 {
-// The count is raised by 2 but lowered by one in finally, so one extra hard reference is left for
-// the form's child list.
+// One extra reference (counts go in twos) is held here and given back in finally; the form's
+// child list takes its own reference in Add.
 THIS.hard_link.Count += 2;
 try {
 try {

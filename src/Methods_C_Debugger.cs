@@ -188,7 +188,7 @@ namespace AL4_project
    string L_line="";
    long J=0;
    bool L_incr_pos=false;
-   // The extra hard references keep this form alive while nested calls run. They are released once
+   // The extra hard reference keeps this form alive while nested calls run. It is released
    // in the finally block, and every exit, including the early returns, passes through it.
    THIS.hard_link.Count+=2;
     // Only OutOfMemory and deep recursion are caught here. Any other exception reaches the caller

@@ -12,7 +12,7 @@ namespace AL4_project {
             AL4.Ref_obj f_Rnd = C_Random.NoneObj_C_Random.hard_link;
             double f_Sec = 0.0;
             AL4.Ref_obj f_Dt = C_Date_time.St_date_time.New();
-            // Two references to THIS are counted at entry. The finally block releases references
+            // One reference to THIS (counts go in twos) is taken at entry. The finally block releases
             // on every exit path.
             THIS.hard_link.Count+=2;
             try {

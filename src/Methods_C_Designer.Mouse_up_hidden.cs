@@ -14,7 +14,7 @@ namespace AL4_project {
             ++AL4_system.Recursion_counter;
             AL4.Ref_obj LOC_time_finish_mouse_up = C_Date_time.St_date_time.New();
             AL4.Ref_obj LOC_contexted_control = C_Control.NoneObj_C_Control.hard_link;
-            // Two references are added here but only one is released in finally. The pairing with
+            // One reference (counts go in twos) is held here and given back in finally. The pairing with
             // hard_link must stay as it is in every handler of this class.
             THIS.hard_link.Count += 2;
             try { try {

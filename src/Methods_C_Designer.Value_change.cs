@@ -19,7 +19,7 @@ namespace AL4_project
 				Recursion_counter++;
 				string v_prev_text = "";
 				var v_prev_range_sel=C_Control.St_from_to.New();
-				// Adds two hard references, which keeps THIS.hard_link alive while the refresh
+				// Adds one hard reference (counts go in twos), which keeps THIS.hard_link alive while the refresh
 				// runs.
 				THIS.hard_link.Count+=2;
 				  try

@@ -18,8 +18,8 @@ namespace AL4_project
         public virtual void M_show_form_designer(Boolean X_Show)
         {
             string WHAT_X = "";
-            // Pins this object with extra hard references for the whole call; the finally block
-            // releases one of them on every exit path, including the early return taken for report
+            // Pins this object with an extra hard reference for the whole call; the finally block
+            // gives it back on every exit path, including the early return taken for report
             // sources.
             THIS.hard_link.Count += 2;
             try

@@ -25,7 +25,7 @@ namespace AL4_project
 			int pos3 = 0;
 			int pos4 = 0;
 			bool Result = false;
-			// Two hard references are counted for the duration of the call. The finally block
+			// One hard reference on THIS (counts go in twos) is held for the call. The finally block
 			// releases THIS and the source reference on every return path, including the early
 			// returns.
 			THIS.hard_link.Count += 2;

@@ -30,8 +30,8 @@ namespace AL4_project
             int j = 0;
             int x_pos = 0;
             int key_kind = 0;
-            // Takes two extra hard references on THIS for the duration of the call; the finally
-            // block releases one, so every exit path, including the early returns, must pass
+            // Takes one extra hard reference on THIS (counts go in twos) for the call; the finally
+            // block gives it back, so every exit path, including the early returns, must pass
             // through finally.
             THIS.hard_link.Count += 2;
             try

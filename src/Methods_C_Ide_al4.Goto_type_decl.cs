@@ -207,8 +207,8 @@ public partial class Methods_C_Ide_al4 : Methods_C_Form
 		}
 		finally
 		{
-			// Releases one of the two references added to THIS at entry. The count went up by two,
-			// so the other one is left for the surrounding reference scheme to balance.
+			// Gives back the one reference added to THIS at entry (the count went up by two, as counts go
+			// in twos).
 			THIS.hard_link.Ref_dec_hard();
 			a.Ref_dec_hard();
 			b.Ref_dec_hard();

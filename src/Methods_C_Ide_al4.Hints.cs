@@ -317,7 +317,7 @@ public virtual void M_paint_hint_portion(Ref_obj X_C, int X_F, string X_Portion,
 public virtual void M_provide_function_parameters_hint() {
 	string decl = "";
 	string one = "";
-	// Adds two hard references so THIS stays alive during the call. Only one is released in the
+	// Adds one hard reference (counts go in twos) so THIS stays alive during the call, released in the
 	// finally block.
 	THIS.hard_link.Count += 2;
 	try {

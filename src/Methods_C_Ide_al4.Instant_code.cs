@@ -14,7 +14,7 @@ namespace AL4_project {
 			String first_spaces="";
 			int y=0;
 			bool grouped=false;
-			// Takes two references to this command's link, both released by one call in the
+			// Takes one reference to this command's link (counts go in twos), released by Ref_dec_hard in the
 			// finally block.
 			THIS.hard_link.Count+=2;
 			try {

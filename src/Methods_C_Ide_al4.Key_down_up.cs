@@ -15,7 +15,7 @@ namespace AL4_project
 			AL4.Ref_obj LV_key = (C_Ide_al4.St_key_event.New());
 			int LV_extra = (int)((byte)0);
 			byte Result = (byte)(0);
-			// Two references are taken, and finally releases them with Ref_dec_hard.
+			// One reference is taken (counts go in twos), and finally releases it with Ref_dec_hard.
 			THIS.hard_link.Count += 2;
 			
 			try

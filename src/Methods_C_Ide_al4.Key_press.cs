@@ -10,7 +10,7 @@ namespace AL4_project
   public virtual void M_check_changed_by_another_app(int X_Index,Ref_obj X_Source)
    {
     Ref_obj X_file_detail= C_File_path.St_file_detail.New();Ref_obj X_Date_Time_1= C_Date_time.St_date_time.New();Ref_obj X_Date_Time_2= C_Date_time.St_date_time.New();
-    // Count is raised by 2 here and lowered once for THIS in finally, matching the same pattern in
+    // Count is raised by 2 (one reference) here and given back in finally, matching the same pattern in
     // the other methods; every early return still passes through finally.
     THIS.hard_link.Count+=2;
 

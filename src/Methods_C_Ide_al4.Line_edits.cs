@@ -15,7 +15,7 @@ using global::AL4;
         public virtual void M_move_lines( int X_Dir ) {
             Ref_obj va_source = AL4_project.C_Ide_source.NoneObj_C_Ide_source.hard_link;
             int va_l;
-            // Takes two references on THIS for the call; the finally block releases them with
+            // Takes one reference on THIS (counts go in twos); the finally block releases it with
             // Ref_dec_hard.
             THIS.hard_link.Count = THIS.hard_link.Count + 1 + 1;
             try {

@@ -157,8 +157,8 @@ namespace AL4_project
     public virtual void M_switch_language(string X_Lang)
     {
       AL4.Ref_obj tmp_state = C_Config.NoneObj_C_Config.hard_link;
-      // Holds extra references on this form for the whole switch, since closing it below could
-      // otherwise release it mid-call; the finally block gives one back.
+      // Holds an extra reference on this form for the whole switch, since closing it below could
+      // otherwise release it mid-call; the finally block gives it back.
       THIS.hard_link.Count = THIS.hard_link.Count + 2;
       try
       {

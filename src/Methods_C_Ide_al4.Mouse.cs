@@ -147,7 +147,7 @@ public override void M_mouse_up()
 // balanced. The finally block undoes only the increase made below.
 if (Recursion_counter > Max_recursion_deep) throw new TooDeepRecursionException();
 Recursion_counter++;
-// The hard link count is raised by two here, but the finally block releases only one reference.
+// The hard link count is raised by two here (one reference); the finally block releases it.
 THIS.hard_link.Count += 2 /*hard_link*/;
 try
 {

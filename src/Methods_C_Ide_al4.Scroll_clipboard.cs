@@ -308,7 +308,7 @@ public partial class Methods_C_Ide_al4 : Methods_C_Form
 		{
 		Ref_obj source = C_Ide_source.NoneObj_C_Ide_source.hard_link;
 		string v = "";
-		// Holds two extra references on this form for the call. The finally block releases them.
+		// Holds one extra reference (counts go in twos) on this form; the finally block releases it.
 		THIS.hard_link.Count += 2;
 		try
 		{

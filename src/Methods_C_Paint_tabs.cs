@@ -85,8 +85,8 @@ namespace AL4_project
     {
     int Loc_to= 0;
     int Loc_from= 0;
-    // Two hard references are taken for the duration of the edit and given back in the finally
-    // block. The early return in the try still releases them.
+    // One hard reference (counts go in twos) is held during the edit and given back in the finally
+    // block. The early return in the try still releases it.
     THIS.hard_link.Count += 2;
     try {
         Loc_to = X_To;

@@ -10,8 +10,8 @@ namespace AL4_project {
 			int v_i = 0;
 			AL4.DynAStr v_used = new AL4.DynAStr();
 			AL4.Ref_obj v_cell = C_Report.St_cell.New ();
-			// Two extra hard references are taken on the editor here; the finally block releases
-			// one of them.
+			// One extra hard reference (counts go in twos) is taken on the editor here; the finally block gives
+			// it back.
 			THIS.hard_link.Count += 2; /* used, cell  */
 			try {
 				// All existing names are collected first, so M_unique_name can pick an "A" name

@@ -37,8 +37,8 @@ namespace AL4_project {
 			Ref_obj size_chosen = C_Geometry.St_rect.New();
 			Ref_obj size_not_chosen = C_Geometry.St_rect.New();
 			int f_count2 = 0;
-			// Two extra hard references keep this dialog alive while it is built; the finally
-			// block gives back one of them.
+			// One extra reference (counts go in twos) keeps this dialog alive while it is built; the finally
+			// block gives it back.
 			THIS.hard_link.Count+=2;
 			try {
 				THIS.Do.M_Set_caption(AL4_system.Localize_str[0+C_Select_font.First_localize_item]);

@@ -97,7 +97,7 @@ namespace AL4_project {
       if (AL4.AL4_system.Recursion_counter > AL4.AL4_system.Max_recursion_deep) throw new AL4.TooDeepRecursionException();
       ++AL4.AL4_system.Recursion_counter;
       double old_width = (double)0;
-      // Holds two extra references to this form for the duration of the handler, released once in
+      // Holds one extra reference (counts go in twos) to this form during the handler, released in
       // finally.
       THIS.hard_link.Count += 2;
       try {

@@ -30,7 +30,7 @@ namespace AL4_project
     public virtual void M_Data_sort( int X_Count )
     {
       int X_s = 0 ;
-      // Raises the link count by 2; the finally block releases one through Ref_dec_hard on every
+      // Raises the link count by 2 (one reference); the finally block releases it through Ref_dec_hard on every
       // exit path.
       THIS.hard_link.Count += 2;
       try

@@ -515,7 +515,7 @@ namespace AL4
 			form = AL4Form.Parent_form(C);
 			form.Control_timers.Add(this);
 			Ref_control = (Ref_obj)(C.Tag);
-			// The object is held by two references, so the hard link count goes up by two. Stop
+			// The animation holds its own reference to the object (counts go in twos, hence +2). Stop
 			// releases it through Ref_dec_hard.
 			Ref_control.Obj.hard_link.Count += 2; // when object is referenced by both Ref_control and animation
 			Last_counter = X_Count;
