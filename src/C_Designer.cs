@@ -4148,7 +4148,7 @@ case 20:
 result = C_Canvas.M_System_color(20);
 break;
 case 21:
-result = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+result = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
 break;
 case 22:
 result = C_Canvas.M_System_color(22);

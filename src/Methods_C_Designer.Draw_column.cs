@@ -50,7 +50,7 @@ public partial class Methods_C_Designer : Methods_C_Form
           // drawn below and to the right of that label, offset by the label's measured width and
           // height.
           if (((C_Designer)THIS.hard_link.Obj).F_view_style == 3) {
-            ((C_Canvas)canv.Obj.write).F_Foreground = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+            ((C_Canvas)canv.Obj.write).F_Foreground = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
             ss = AL4_system.Str(((C_Info_control)((C_Designer)THIS.hard_link.Obj).F_Form_info.Obj).F_Child_.IndexOf(X_Col));
             ((C_Canvas)canv.Obj).Do.M_Text(((C_Geometry.St_rect)((C_Info_control)X_Col.Obj).F_Draw_bounds.Obj).f_Loc, ss);
             AL4_object.Object_assign_hard(ref sz, ((C_Canvas)canv.Obj).Do.M_Measure(ss).Obj);

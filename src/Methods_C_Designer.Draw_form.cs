@@ -621,7 +621,7 @@ namespace AL4_project
           AL4_object.Object_assign_hard(ref C_Start6__b__17, C_Geometry.M_Pt(1, V_height_row__b__6 + 2).Obj);
           AL4_object.Object_assign_hard(ref C_End_point6__b__18, C_Geometry.M_Pt(V_l_pt__b__5 + 2, V_height_row__b__6 + 1).Obj);
           ((C_Canvas)C_Canvas__b__1.Obj).Do.M_Line(C_Start6__b__17, C_End_point6__b__18);
-          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+          ((C_Canvas)C_Canvas__b__1.Obj.write).F_Foreground = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
           int oldvalue_color = ((C_Canvas)C_Canvas__b__1.Obj).F_Background;
           try
           {

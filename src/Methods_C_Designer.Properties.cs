@@ -378,7 +378,7 @@ public virtual void M_check_name()
  }
  else
  {
-  ((C_Edit)THIS.F_Name.Obj).Do.M_Set_foreground(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext));
+  ((C_Edit)THIS.F_Name.Obj).Do.M_Set_foreground(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext));
  }
 }
 }

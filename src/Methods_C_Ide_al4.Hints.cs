@@ -248,7 +248,7 @@ public virtual void M_paint_hint_portion(Ref_obj X_C, int X_F, string X_Portion,
 		// applies. Bit 4 takes bold from bit 1 but gives its own colour.
 		if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 4) != 0) {
 			is_bold = !((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 1) == 0);
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -16744448), -16744448));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -16744448), -16744448));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 1024) != 0) {
 			is_bold = true;
 			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(-16776961);
@@ -256,22 +256,22 @@ public virtual void M_paint_hint_portion(Ref_obj X_C, int X_F, string X_Portion,
 			is_bold = true;
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 4096) != 0) {
 			is_italic = true;
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -16776961), -65536), -16776961));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -16776961), -65536), -16776961));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 64) != 0) {
 			is_bold = true;
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -11513696), -11513696));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -11513696), -11513696));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 512) != 0) {
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -16777216));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -16777216));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 16) != 0) {
 			is_italic = true;
 			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_System_color(5));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 8) != 0) {
 			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_System_color(5), -65536));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 128) != 0) {
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -65536), -65536));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -65536), -65536));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 32) != 0) {
 			is_italic = true;
-			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext), -65536), -65536));
+			((C_Canvas)X_C.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_Mix(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext), -65536), -65536));
 		} else if ((((C_Line_markup)X_lm.Obj).F_Mark.get_int(X_F) & 2048) != 0) is_bold = true;
 		AL4_object.Object_assign_hard(ref org_font, ((C_Canvas)X_C.Obj).F_Font.Obj);
 		// Styles are set directly on the canvas font and are not restored here. Each portion sets

@@ -198,7 +198,7 @@ if (((C_Ide_al4)THIS.hard_link.Obj).F_Smooth_font)
 ((C_Canvas)canvas.Obj.write).F_Quality = 1;
 }
 ((C_Canvas)canvas.Obj).Do.M_Reset_transform();
-((C_Canvas)canvas.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext));
+((C_Canvas)canvas.Obj.write).F_Foreground = THIS.Do.M_Themed(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext));
 if (((C_Ide_al4)THIS.hard_link.Obj).F_Background_modified)
 {
 ((C_Canvas)canvas.Obj.write).F_Background = THIS.Do.M_Themed(C_Canvas.M_Mix(C_Canvas.M_System_color(20), -256));

@@ -197,7 +197,7 @@ namespace AL4_project
                 {
                     return X_X + width;
                 }
-                color = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+                color = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
                 if ((mark & (16 | 32 | 8)) != 0) color = -16744448;
                 else if ((mark & 131072) != 0) color = -7829368;
                 else if ((mark & (4 | 128)) != 0) color = -8388608;

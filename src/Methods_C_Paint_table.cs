@@ -327,7 +327,7 @@ namespace AL4_project
 
                 Drawing_write.f_Item = -1;
                 Drawing_write.f_Column = -1;
-                ((C_Canvas)canvas.write).F_Foreground = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+                ((C_Canvas)canvas.write).F_Foreground = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
                 ((C_Canvas)canvas.write).F_Background = C_Canvas.M_System_color(20);
                 THIS.Do.M_call_paint_item();
                 canvas.Do.M_Erase();

@@ -443,7 +443,7 @@ namespace AL4_project
                else
                 {
                 ((C_Canvas)(((C_Paintbox)(THIS.hard_link.Obj)).F_Canvas.Obj.write)).F_Background = C_Canvas.M_System_color(20);
-                ((C_Canvas)(((C_Paintbox)(THIS.hard_link.Obj)).F_Canvas.Obj.write)).F_Foreground = C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext);
+                ((C_Canvas)(((C_Paintbox)(THIS.hard_link.Obj)).F_Canvas.Obj.write)).F_Foreground = C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext);
                 }
               // The current tab is a rectangle two pixels taller than the others that reaches the
               // bottom edge, so it looks raised and joined to the area below.

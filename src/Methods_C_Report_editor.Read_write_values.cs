@@ -355,7 +355,7 @@ namespace AL4_project
                 // that could not be stored, gets the fixed colour in the else branch.
                 if (lm_ok)
                 {
-                    ((C_Control)X_c.Obj).Do.M_Set_foreground(C_Canvas.M_System_color((int)C_Canvas.E_System_color.SysColor_windowtext));
+                    ((C_Control)X_c.Obj).Do.M_Set_foreground(C_Canvas.M_System_color(C_Canvas.E_System_color.SysColor_windowtext));
                 }
                 else
                 {
