@@ -118,7 +118,7 @@ public virtual void M_prev_bookmark
 	i=((C_Ide_source)X_src.Obj).F_Bookmark_i.get_int(((C_Ide_source)X_src.Obj).F_Bookmark_i.Count-1);
 	int k_downto = ((C_Ide_source)X_src.Obj).F_Sorted_b.Count-1;
 	int k_to = 0;
-	for (j = k_downto; j >= k_to; j=(int)(j-(int)(1))){
+	for (j = k_downto; j >= k_to; j--){
 		AL4.AL4_system.global_activity_counter-=1;if (AL4.AL4_system.global_activity_counter<0){
 			AL4.AL4_system.check_long_operation();
 		} 
