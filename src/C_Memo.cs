@@ -205,8 +205,8 @@ namespace AL4_project {
 			default: return false;
 		}}
 		/// <summary>
-		/// Unlike the other setters, the string cases leave the switch with break, and this method
-		/// then returns true after it assigns a field.
+		/// The string cases leave the switch with break, and this method then returns true after it
+		/// assigns a field; every other index returns false.
 		/// </summary>
 		public override bool RTTI_object_set_string(int index, string Value, int Index_in_array) { switch(index) {
 			case 0 : return false;  //Form_ [form]  /* += */

@@ -169,13 +169,10 @@ namespace AL4_project {
 					AL4_object.Object_assign_hard(ref var_Point, THIS.Do.M_mouse().Obj);
 					// The x position maps to one of four equal quarters of the width; for example
 					// x=75 on a 200 wide control gives 75*4/200=1.5, which selects the box at
-					// the index RealAsInt yields, kept within the four boxes.
+					// the index RealAsInt yields; a click at the right edge keeps to the last box.
 					var_Symbol_i = AL4_system.RealAsInt(AL4_system.Safe_div(((C_Geometry.St_point)var_Point.Obj).f_X * 4, THIS.Do.M_Width()));
 					if (var_Symbol_i > 3) {
 						var_Symbol_i = 3;
-					}
-					if (var_Symbol_i < 0) {
-						var_Symbol_i = 0;
 					}
 					if (((C_Paint_font_styles)THIS.hard_link.Obj).F_Styles.Contains(AL4_system.Single_symbol(var_String, var_Symbol_i))) {
 						((C_Paint_font_styles)THIS.hard_link.Obj.write).F_Styles = C_String_functions.M_Replace(((C_Paint_font_styles)THIS.hard_link.Obj).F_Styles, AL4_system.Single_symbol(var_String, var_Symbol_i), "");

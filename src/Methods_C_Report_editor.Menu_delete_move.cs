@@ -356,12 +356,10 @@ namespace AL4_project
       hard_link.Count += 2;
       try
         {
-Int32[] ks = new Int32[THIS.F_selected.Count];
-for (Int32 d = 0;d < ks.Length;d++) {ks[d] = THIS.F_selected.get_int(d);}
-System.Array.Sort(ks);
-for (Int32 d7k = ks.Length,k_ = d7k - 1;k_ >= 0;k_--)
+C_Sorting.M_Sort_int_dec(THIS.F_selected);
+for (Int32 d7k = THIS.F_selected.Count,k_ = 0;k_ < d7k;k_++)
   {
-    k = ks[k_];
+    k = THIS.F_selected.get_int(k_);
     AL4.AL4_system.global_activity_counter--;
     if (0>AL4.AL4_system.global_activity_counter) {AL4.AL4_system.check_long_operation();}
     AL4.AL4_object.Object_assign_hard(ref sel,((Structure_any)THIS.F_All_cells.get_obj(k).Obj).Clone().Obj);
