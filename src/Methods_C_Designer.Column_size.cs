@@ -206,24 +206,23 @@ namespace AL4_project {
                         } else {
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 40;
                         }
-                        // Height precedence mirrors width. F_Size already includes zoom, and these
-                        // formulas multiply by zoom again. At zoom 1 with the default size 8: a
-                        // button is (8+6)*1+2 = 16, an edit or combo is (8+4)*1+2 = 14, and other
-                        // controls are 8*1+2 = 10.
+                        // Height precedence mirrors width. F_Size already includes zoom. With the
+                        // default size 8 at zoom 1: a button is 8+6+2 = 16, an edit or combo is
+                        // 8+4+2 = 14, and other controls are 8+2 = 10.
                         if (((((AL4_project.C_Info_control)child.Obj).F_Custom_size) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height>0))) {
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height;
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height;
                         } else if (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height > 0) {
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = AL4_project.C_Sorting.M_Maximum_of_two_values(((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height,10);
                         } else if ("{Button}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class)) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 6) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 6) + 2);
                         } else if ((AL4.AL4_system.ArrayContains(new string[] {"{Edit}", "{Combo}"}, ((AL4_project.C_Info_control)child.Obj).F_Class))) {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 4) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size + 4) + 2);
                         } else if (((("{Paint_turtle}".Equals(((AL4_project.C_Info_control)child.Obj).F_Class)) && (((AL4_project.C_Info_control)child.Obj).F_Like_button)) && ((((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Width <= 0) && (((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Bounds.Obj).f_Height <= 0)))) {
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Width = 18;
                             ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = 18;
                         } else {
-                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size) * ((AL4_project.C_Designer)THIS.hard_link.Obj).F_Zoom + 2);
+                            ((AL4_project.C_Geometry.St_rect)((AL4_project.C_Info_control)child.Obj).F_Draw_bounds.Obj.write).f_Height = ((((AL4_project.C_Font)((AL4_project.C_Canvas)canv.Obj).F_Font.Obj).F_Size) + 2);
                         }
                         // Bottom-anchored children get a minimum extent: 100 tall when stacked,
                         // 150 wide when side by side.

@@ -582,8 +582,18 @@ namespace IDE_AL4.Tests
 				C_Designer d = Designer(ide);
 				Ide.Menu(ide.Obj.F_Designer, "V_ALIASES");
 				Assert.Equal(2, Ui.Run(() => d.F_view_style));
+				// The OK button is laid out as tall as its font, which the zoom already scales, plus 8.
+				Func<double> ok = () => Ui.Run(() => {
+					C_Info_control form = (C_Info_control)d.F_Form_info.Obj;
+					Ref_obj col = Enumerable.Range(0, form.F_Child_.Count).Select(i => form.F_Child_.get_obj(i))
+						.First(c => ((C_Info_control)c.Obj).F_Child_.Count > 0 && ((C_Info_control)((C_Info_control)c.Obj).F_Child_.get_obj(0).Obj).F_Class == "{Button}");
+					d.Do.M_calculate_column_size(col, true);
+					return ((C_Geometry.St_rect)((C_Info_control)((C_Info_control)col.Obj).F_Child_.get_obj(0).Obj).F_Draw_bounds.Obj).f_Height;
+				});
+				double h1 = ok();
 				Ide.Menu(ide.Obj.F_Designer, "ZOOM_IN");
 				Assert.Equal(1.05, Ui.Run(() => d.F_Zoom), 3);
+				Assert.Equal((h1 - 8) * 1.05 + 8, ok(), 3);
 				for (int i = 0; i < 20; i++) Ide.Menu(ide.Obj.F_Designer, "ZOOM_OUT");
 				Assert.InRange(Ui.Run(() => d.F_Zoom), 0.15, 0.21);   // it stops shrinking at 0.2
 				Ide.Menu(ide.Obj.F_Designer, "HIDE");
