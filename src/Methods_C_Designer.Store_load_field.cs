@@ -83,9 +83,10 @@ namespace AL4_project
                                 // reset of the index already declared.
                                 X_Out.Add("    " + ((C_Designer)THIS.hard_link.Obj).F_i_declared + " = -1");
                                 ((C_Designer)THIS.hard_link.Obj.write).F_i_declared = "i";
-                                // Loops once per item, Count times, and asks for the next selected
-                                // index each time. The j loop variable only counts passes.
-                                X_Out.Add("\t" + "  FOR j|dummy IN [0 TO F." + C_Designer.M_short_name(X_C) + ".Count-1] :");
+                                // Loops once per selected item, Sel_count times, and asks for the
+                                // next selected index each time. The j loop variable only counts
+                                // passes.
+                                X_Out.Add("\t" + "  FOR j|dummy IN [0 TO F." + C_Designer.M_short_name(X_C) + ".Sel_count-1] :");
                                 // Each call advances i from the previous selected index, so the
                                 // order of the emitted lines matters: i must be reset before this
                                 // loop.

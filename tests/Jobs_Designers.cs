@@ -270,6 +270,7 @@ namespace IDE_AL4.Tests
 				Assert.Contains("        Config.Set_s(\"Notes_as_str[\"ss.Index.S\"]\", ss) ;", save);
 				Assert.Contains("    Config.Set_i(\"Notes_as_str.Count\", spl[].Count)", save);
 				Assert.Contains("        Config.Set_i(\"Picks[\"ii.Index\"]\", ii) ;", save);
+				Assert.Contains("\t  FOR j|dummy IN [0 TO F.Picks.Sel_count-1] :", text);   // once per selected item
 				Assert.Contains("    Config.Set_s(\"Date_picker_1\", St.Date_picker_1.Format([YYYY/MM/DD])) ;", save);
 				Assert.Contains("    spl[].Clear", load);
 				Assert.Contains("    FOR i IN [0 TO Config.Int(\"Picks.Count\")-1] :", load);
