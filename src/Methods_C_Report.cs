@@ -400,8 +400,12 @@ namespace AL4_project {
             if ( L_max_r > THIS.Do.M_Page_width()-THIS.Do.M_Page_margin_right() && L_r > THIS.Do.M_Page_margin_left()) {
                if ( X_Wrap) {
                   // Wrapping starts the band under the lowest edge reached so far, back at the
-                  // left margin.
+                  // left margin. Its extents move with it, so the page-break test and the move
+                  // below see the band where it now lies.
+                  L_max_r = L_max_r-L_r+THIS.Do.M_Page_margin_left();
+                  double L_height = L_max_b-L_b;
                   L_b = L_max_b;
+                  L_max_b = L_b+L_height;
                   L_r = THIS.Do.M_Page_margin_left();
                } else if ( X_Move != 0)
                {
@@ -415,9 +419,10 @@ namespace AL4_project {
             if ( L_max_b >= THIS.Do.M_Page_height()-THIS.Do.M_Page_margin_bottom() && L_b > THIS.Do.M_Page_margin_top()) {
                if ( X_Next_page) {
                   THIS.Do.M_End_page();
-                  // Keeps the band's height while moving it to the new page top. With L_b 700,
-                  // L_max_b 760 and a new top of 28.34, L_max_b becomes 88.34.
+                  // Keeps the band's height and width while moving it to the new page's top-left
+                  // corner. With L_b 700, L_max_b 760 and a new top of 28.34, L_max_b becomes 88.34.
                   L_max_b = L_max_b-L_b+((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y;
+                  L_max_r = L_max_r-L_r+((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_X;
                   L_b = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_Y;
                   L_r = ((C_Geometry.St_point)((C_Report)THIS.hard_link.Obj).F_Position.Obj).f_X;
                } else if ( X_Move != 0)
@@ -1217,6 +1222,8 @@ namespace AL4_project {
                         L_first = false;
                      } else
                      {
+                        if ( C_Geometry.M_Left(((C_Report.St_cell)L_cell.Obj).f_Bounds) < C_Geometry.M_Left(R_r)) ((C_Geometry.St_rect)R_r.Obj.write).f_Width = C_Geometry.M_Right(R_r)-C_Geometry.M_Left(((C_Report.St_cell)L_cell.Obj).f_Bounds);
+                        if ( C_Geometry.M_Top(((C_Report.St_cell)L_cell.Obj).f_Bounds) < C_Geometry.M_Top(R_r)) ((C_Geometry.St_rect)R_r.Obj.write).f_Height = C_Geometry.M_Bottom(R_r)-C_Geometry.M_Top(((C_Report.St_cell)L_cell.Obj).f_Bounds);
                         ((C_Geometry.St_point)((C_Geometry.St_rect)R_r.Obj).f_Loc.Obj.write).f_X = C_Sorting.M_Minimum_of_two_real_values( ((C_Geometry.St_point)((C_Geometry.St_rect)R_r.Obj).f_Loc.Obj).f_X, ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc.Obj).f_X);
                         ((C_Geometry.St_point)((C_Geometry.St_rect)R_r.Obj).f_Loc.Obj.write).f_Y = C_Sorting.M_Minimum_of_two_real_values( ((C_Geometry.St_point)((C_Geometry.St_rect)R_r.Obj).f_Loc.Obj).f_Y, ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc.Obj).f_Y);
                         if ( C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds) > C_Geometry.M_Right(R_r)) ((C_Geometry.St_rect)R_r.Obj.write).f_Width = C_Geometry.M_Right(((C_Report.St_cell)L_cell.Obj).f_Bounds)-C_Geometry.M_Left(R_r);
@@ -1556,10 +1563,11 @@ namespace AL4_project {
             ((C_Report)THIS.hard_link.Obj.write).F_page_margin_bottom = 28.34;
             ((C_Report)THIS.hard_link.Obj.write).F_Landscape = false;
             AL4.AL4_object.Object_assign_hard( ref L_origin, C_Geometry.M_Pt(0, 0).Obj);
-            // M_Set_page overwrites the last entry of F_page_attr, which was just cleared. The
-            // entry for page 0 is added afterwards.
-            THIS.Do.M_Set_page( ((byte)C_Report.C_Page_format.Ax_P), L_origin, false);
+            // The position goes back to the top-left margin first, so M_Set_page sees an empty
+            // page and starts no new one. M_Set_page overwrites the last entry of F_page_attr,
+            // which was just cleared. The entry for page 0 is added afterwards.
             AL4.AL4_object.Object_assign_hard( ref ((C_Report)THIS.hard_link.Obj.write).F_Position, C_Geometry.M_Pt(THIS.Do.M_Page_margin_left(), THIS.Do.M_Page_margin_top()).Obj);
+            THIS.Do.M_Set_page( ((byte)C_Report.C_Page_format.Ax_P), L_origin, false);
             AL4.AL4_object.Object_assign_hard( ref L_params, C_Report.St_page_attr.New().Obj);
             ((C_Report.St_page_attr)L_params.Obj.write).f_Page_width = ((C_Report)THIS.hard_link.Obj).F_page_width;
             ((C_Report.St_page_attr)L_params.Obj.write).f_Page_height = ((C_Report)THIS.hard_link.Obj).F_page_height;

@@ -521,6 +521,48 @@ namespace IDE_AL4.Tests
 				Assert.Equal(new[] { "CONSTRUCT:", "before_CONSTRUCT", "after_CONSTRUCT", "----------------------------------------'BAND 0'", "Band(\"B1\")", "." }, c);
 			}
 		}
+
+		// A {Report} as its generator drives it: a band's bounding box, bands printed right
+		// that wrap to the next row and break to the next page, and Clear after another format.
+		[Fact]
+		public void A_report_lays_out_its_bands_across_rows_and_pages_and_clears()
+		{
+			Ui.Run(() => {
+				Ide.Init();
+				Func<double, double, double, double, Ref_obj> rect = (x, y, w, h) => {
+					Ref_obj r = C_Geometry.M_Offset_rect(C_Geometry.St_rect.New(), x, y);
+					((C_Geometry.St_rect)r.Obj.write).f_Width = w;
+					((C_Geometry.St_rect)r.Obj.write).f_Height = h;
+					return r;
+				};
+				Ref_obj link = C_Report.NoneObj_C_Report.hard_link, bmp = C_Bitmap.M_New_bitmap(10, 10, 32);
+				AL4_object.Object_assign_hard(ref link, C_Report.New().Obj);
+				C_Report rep = (C_Report)link.Obj;
+				Func<string> at = () => Math.Round(((C_Geometry.St_point)rep.F_Position.Obj).f_X, 2) + " " + Math.Round(((C_Geometry.St_point)rep.F_Position.Obj).f_Y, 2) + " page " + rep.F_page;
+				rep.Do.CONSTRUCT();
+				rep.Do.M_Destination(((C_Bitmap)bmp.Obj).Do.M_Canvas());
+				rep.Do.M_Band("A");
+				rep.Do.M_Cell("a", rect(100, 20, 50, 10), "");
+				rep.Do.M_Cell("b", rect(0, 0, 10, 10), "");   // left of and above the first
+				rep.Do.M_Band("B");
+				rep.Do.M_Cell("c", rect(0, 0, 200, 450), "");
+				rep.Do.M_Select("A");
+				Ref_obj box = rep.Do.M_Band_rect();
+				Assert.Equal(new[] { 150.0, 30.0 }, new[] { ((C_Geometry.St_rect)box.Obj).f_Width, ((C_Geometry.St_rect)box.Obj).f_Height });
+				rep.Do.M_Select("B");
+				rep.Do.M_Print_right();
+				rep.Do.M_Print_right();
+				rep.Do.M_Print_right();   // past the right edge: the next row lies past the bottom
+				Assert.Equal("256.6 28.34 page 1", at());
+				rep.Do.M_Print_down();
+				rep.Do.M_Print_right();   // past the bottom only
+				Assert.Equal("256.6 28.34 page 2", at());
+				rep.Do.M_Set_page(2, C_Geometry.M_Pt(0, 0), false);   // format 2, a smaller page
+				rep.Do.M_Print_down();
+				rep.Do.M_Clear();
+				Assert.Equal(new[] { 1, 0 }, new[] { rep.Do.M_Count(), rep.F_page });
+			});
+		}
 			// Dark pixels of the report preview as the window shows it.
 		static int Preview_ink(C_Report_editor r)
 		{
