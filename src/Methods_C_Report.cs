@@ -279,6 +279,7 @@ namespace AL4_project {
                   if ( ((C_Report.St_cell)L_cell.Obj).f_Band == ((C_Report)THIS.hard_link.Obj).F_Current) {
                      ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj).f_Loc.Obj.write).f_Y = AL4.AL4_system.Safe_div( ((C_Geometry.St_point)((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds0.Obj).f_Loc.Obj).f_Y*X_Percents, 100);
                      ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds.Obj.write).f_Height = AL4.AL4_system.Safe_div( ((C_Geometry.St_rect)((C_Report.St_cell)L_cell.Obj).f_Bounds0.Obj).f_Height*X_Percents, 100);
+                     ((C_Report)THIS.hard_link.Obj.write).F_Cells.set_obj( Xi, ((C_Report.St_cell)L_cell.Obj).Clone());
                   }
                }
             }

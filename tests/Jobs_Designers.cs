@@ -522,7 +522,7 @@ namespace IDE_AL4.Tests
 			}
 		}
 
-		// A {Report} as its generator drives it: a band's bounding box, bands printed right
+		// A {Report} as its generator drives it: a band's bounding box and resize, bands printed right
 		// that wrap to the next row and break to the next page, and Clear after another format.
 		[Fact]
 		public void A_report_lays_out_its_bands_across_rows_and_pages_and_clears()
@@ -549,6 +549,9 @@ namespace IDE_AL4.Tests
 				rep.Do.M_Select("A");
 				Ref_obj box = rep.Do.M_Band_rect();
 				Assert.Equal(new[] { 150.0, 30.0 }, new[] { ((C_Geometry.St_rect)box.Obj).f_Width, ((C_Geometry.St_rect)box.Obj).f_Height });
+				rep.Do.M_Resize(150);
+				box = ((C_Report.St_cell)rep.F_Cells.get_obj(0).Obj).f_Bounds;
+				Assert.Equal(new[] { 30.0, 15.0 }, new[] { C_Geometry.M_Top(box), ((C_Geometry.St_rect)box.Obj).f_Height });
 				rep.Do.M_Select("B");
 				rep.Do.M_Print_right();
 				rep.Do.M_Print_right();
