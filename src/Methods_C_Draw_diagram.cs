@@ -1246,8 +1246,8 @@ if (sh==5){
 // Equal start and end quarters mean a full circle, so it is added in two calls to keep M_add_arcs
 // from stopping at once.
 if (s_idx==sflag){
-THIS.Do.M_add_arcs(figure, s_idx, sflag-1);
-THIS.Do.M_add_arcs(figure, sflag-1, sflag);
+THIS.Do.M_add_arcs(figure, s_idx, (sflag+3)%4);
+THIS.Do.M_add_arcs(figure, (sflag+3)%4, sflag);
 }
 else{
 THIS.Do.M_add_arcs(figure, s_idx, sflag);

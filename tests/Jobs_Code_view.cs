@@ -394,7 +394,7 @@ namespace IDE_AL4.Tests
 		public void The_mouse_on_a_diagram_marker_opens_the_diagram_in_the_viewer()
 		{
 			string dir = Dir("j29");
-			Write(dir, "flow.dia", "R X64 Y32 W160 H32 E\"Start\" F3\r\nV X144 Y64 W0 H32\r\n");
+			Write(dir, "flow.dia", "R X64 Y32 W160 H32 E\"Start\" F3\r\nV X144 Y64 W0 H32\r\nA X64 Y96 W64 H64\r\n");
 			using (Ide ide = new Ide(Write(dir, "shape.al4", Shape))) {
 				// The pointer in the middle of line 7, the marker's line.
 				Ui.Run(() => Ide.Raise(ide.Editor, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 40, AL4Form.Points(((C_Paint_lines)ide.Obj.F_Edit.Obj).F_Line_height * 7.5), 0)));
@@ -406,6 +406,8 @@ namespace IDE_AL4.Tests
 					// Numbers that end a line are read whole: the box's colour 3, the line's height.
 					Assert.Equal(C_Draw_diagram.M_color_by_index(3), box.f_Background);
 					Assert.Equal(4, ((C_Geometry.St_rect)line.f_Bounds.Obj).f_Height);
+					// An arc without S and F is a full circle: its four quarters and nothing more.
+					Assert.Equal(6, d.F_Figure.Count);
 				});
 			}
 		}
