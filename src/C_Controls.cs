@@ -231,8 +231,7 @@ namespace AL4_project
 			}
 			}
 		/// <summary>
-		/// Unlike the normal colour setter, this only stores the ink and does not invalidate, so
-		/// the change shows at the next repaint.
+		/// The foreground of a turtle control is its ink; like the other setters, this repaints.
 		/// </summary>
 		public override void M_Set_foreground(int X_C)
 			{
@@ -240,6 +239,7 @@ namespace AL4_project
 			AL4_system.Recursion_counter ++;
 			try {
 			((C_Paint_turtle)THIS.hard_link.Obj.write).F_Ink = X_C;
+			THIS.Do.M_Invalidate_all();
 			} catch (TooDeepRecursionException newvar_o2au8ni6301pv50AL4) {
 			AL4_system.Any_exception(newvar_o2au8ni6301pv50AL4);
 			if (AL4_system.Recursion_counter > 1) throw;

@@ -144,6 +144,11 @@ namespace IDE_AL4.Tests
 					Color c = shot.GetPixel(5, 5);
 					Assert.Equal(new[] { 200, 30, 60 }, new[] { (int)c.R, c.G, c.B });
 				}
+				// A turtle control given a new foreground (its ink) is painted again at once.
+				Ref_obj turtle = C_Paint_turtle.M_New_paint_turtle_button(form, "TURTLE", "20L30");
+				Ui.Pump(100);
+				((C_Control)turtle.Obj).Do.M_Set_foreground(C_Canvas.M_RGB(0, 0, 255));
+				Assert.True(((C_Paintbox)turtle.Obj).F_Invalidated);
 				p.Do.M_Close();
 			});
 		}
