@@ -251,6 +251,13 @@ namespace IDE_AL4.Tests
 				// report's heading), Enter takes the editor there.
 				Ui.Run(() => { foreach (Keys k in Enumerable.Repeat(Keys.Up, 9).Concat(Enumerable.Repeat(Keys.Down, 4)).Concat(new[] { Keys.Enter })) { Ide.Raise(list, "OnKeyDown", new KeyEventArgs(k)); Ide.Raise(list, "OnKeyUp", new KeyEventArgs(k)); } });
 				Assert.Equal(11, ide.Source.F_Y_pos);
+				// A longer report in a list of seven rows: a message selected below the view is scrolled into it.
+				File.WriteAllText(command, "#!/bin/sh\nmkdir -p Compiled_C# && echo '<html><body>" + string.Join("<br><br>", Enumerable.Range(4, 16).Select(i => "[W] Counter.al4 " + i + "/1: {Counter} w")) + "</body></html>' >Compiled_C#/Compiler_messages.html\n");
+				Ui.Choose_file(command);
+				ide.Menu("P_COMPILE");
+				for (int i = 0; i < 50 && !shown("[W] Counter.al4 19/1: {Counter} w"); i++) Ui.Run(() => Ui.Pump(100));
+				int[] view = Ui.Run(() => { list.FindForm().Height += 120; Ui.Pump(50); errors.Do.M_Select_error("{Counter}", 9); return new[] { rows.Do.M_Top_line(), rows.Do.M_Lines_visible(), rows.F_Selection.get_int(0) }; });
+				Assert.InRange(view[2], view[0], view[0] + view[1] - 1);
 			}
 		}
 	
