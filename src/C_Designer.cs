@@ -3377,7 +3377,7 @@ return AX_result;}
 /// <summary>
 /// Drops a trailing "//" comment and the blanks before it. Quoted text is masked first so that a
 /// "//" inside a string literal is not taken as a comment start; if every "//" is inside a string,
-/// Find_str on the mask then finds nothing.
+/// the line is returned as it is.
 /// </summary>
 public static   string M_remove_ending_comments(string X_S)
 {
@@ -3403,6 +3403,8 @@ else if (AX_in_string ) {
 AX_X = Substring(AX_X, 0, AX_i - 1) + '"' + Substring(AX_X, AX_i + 1, AX_X.Length - 1);}  
 }
 AX_j = Find_str(AX_X, "//");
+if (AX_j < 0) {
+return AX_result;}
 // The cut uses the position found in the masked copy but is applied to the unmasked original,
 // which is valid only because masking keeps lengths equal.
 AX_result = C_String_functions.M_TrimR(Substring(AX_result, 0, AX_j - 1));

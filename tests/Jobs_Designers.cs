@@ -116,9 +116,11 @@ namespace IDE_AL4.Tests
 		[Fact]
 		public void Converting_a_CONSTRUCT_right_below_another_line_leaves_that_line_above_the_new_code()
 		{
-			string path = Ide.Temp_file("no_blank.al4", Address_form.Replace("BASE CLASS: {Form} .\r\n\r\n", "BASE CLASS: {Form} .\r\n"));
+			string path = Ide.Temp_file("no_blank.al4", Address_form.Replace("BASE CLASS: {Form} .\r\n\r\n", "BASE CLASS: {Form} .\r\n").Replace("\"Name:\"", "\"http://al4.org\""));
 			using (Ide ide = new Ide(path)) {
 				Designer(ide);
+				// A "//" inside a string is no comment: the line is kept.
+				Assert.Contains("NONE = New_label(THIS, \"http://al4.org\")", Construct(ide));
 				Assert.True(ide.Lines.IndexOf("BASE CLASS: {Form} .") < ide.Lines.FindIndex(l => l.StartsWith("CONSTRUCT://")));
 				Assert.Equal("", ide.Lines[ide.Lines.IndexOf("METHOD old_CONSTRUCT:") - 1]);
 			}
