@@ -4262,7 +4262,7 @@ AX_result = AX_result + 1; }
 return AX_result;}
 /// <summary>
 /// Adds a missing quote on lines that open or close a literal with only one of the two ends.
-/// Single-line text is returned unchanged when it has no quote or an odd number of quotes. A
+/// Single-line text is returned unchanged when it has no quote or an even number of quotes. A
 /// leading "@" is kept aside and put back. The original text is returned when nothing had to
 /// change, so line endings are preserved then.
 /// </summary>
@@ -4281,7 +4281,7 @@ if (!((X_S.Contains('\n'.ToString()) ) ) && !((X_S.Contains('"'.ToString()) ) ))
 {
 result = X_S;
 return result;} 
-if (!((X_S.Contains('\n'.ToString()) ) ) && Safe_rest(M_count_symbol(X_S, '"'.ToString()), 2) != 0)
+if (!((X_S.Contains('\n'.ToString()) ) ) && Safe_rest(M_count_symbol(X_S, '"'.ToString()), 2) == 0)
 {
 result = X_S;
 return result;} 

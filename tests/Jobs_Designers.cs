@@ -110,6 +110,12 @@ namespace IDE_AL4.Tests
 				Assert.Contains("{Edit} Street", ide.Lines);
 				ide.Key(Keys.Control | Keys.S);
 				Assert.Contains("\tStreet = New_edit(THIS, \"STREET\")", File.ReadAllLines(path));
+				// The text of a control: a lone quote is closed, a literal followed by more text stays as typed.
+				Select(d, "OK");
+				Ui.Run(() => Ide.Win(d.F_Text_of_control).Text = "\"Go");
+				Assert.Equal("\"Go\"", Ui.Run(() => ((C_Info_control)d.F_current.Obj).F_Text));
+				Ui.Run(() => Ide.Win(d.F_Text_of_control).Text = "\"Go\" + x");
+				Assert.Equal("\"Go\" + x", Ui.Run(() => ((C_Info_control)d.F_current.Obj).F_Text));
 			}
 		}
 
