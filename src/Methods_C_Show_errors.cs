@@ -785,7 +785,7 @@ namespace AL4_project {
                 // When the row is below the visible area, it is scrolled up so that five rows stay
                 // below it for the rest of the message; a list of six rows or fewer shows it on top.
                 if (((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place >= (((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Top_line()+((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Lines_visible())) {
-                  ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Set_top_line( ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place-System.Math.Max( ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Lines_visible()-6, 0 ) );
+                  ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Set_top_line( ((C_Show_errors.St_message)((C_Show_errors)THIS.hard_link.Obj).F_All_messages.get_obj( (int)i ).Obj).f_Place-C_Sorting.M_Max( ((C_Paint_table)((C_Show_errors)THIS.hard_link.Obj).F_Messages.Obj).Do.M_Lines_visible()-6, 0 ) );
                 }
               } finally { ((C_Show_errors)THIS.hard_link.Obj.write).F_ignore_sel = ignore_sel; };
               return;
